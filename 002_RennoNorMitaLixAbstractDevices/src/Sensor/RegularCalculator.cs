@@ -1,0 +1,163 @@
+using System;
+using System.Text.RegularExpressions;
+
+namespace RennoNor.MitaLix.AbstractDevices.Sensor
+{
+    /// <summary>
+    /// Evaluates an arithmetic expression by rewriting the string. Each innermost piece is replaced
+    /// by its result, formatted to two decimal places, until nothing matchable remains.
+    /// </summary>
+    public class RegularCalculator
+    {
+        public static string Calculate(string input)
+        {
+            // The first and last characters are always dropped, so the input must be wrapped in
+            // one pair of brackets. Recursive calls rely on this when they pass "(...)" groups. An
+            // input shorter than two characters throws.
+            input = input.Remove(0, 1);
+            input = input.Remove(input.Length - 1, 1);
+
+            //处理三角函数等问题  
+            const string exExpression = "(?<M>(sin)|(cos)|(tan)|(exp)|(abs)|(sqrt)|(asin)|(acos)|(atan))" +
+                                        @"(?<EX>\([^sctea\(\)]{1,}\))";
+
+            // A function matches only when its argument holds no letters from s, c, t, e or a and
+            // no brackets. Nested functions are therefore worked out from the innermost outward.
+            var exRegex = new Regex(exExpression, RegexOptions.IgnoreCase);
+            Match exMatch = exRegex.Match(input);
+
+            while (exMatch.Success)
+            {
+                GroupCollection groupCollection = exMatch.Groups;
+                // The EX group includes its own brackets, which the recursive call strips.
+                string tttString = Calculate(groupCollection["EX"].Value);
+                double tttVal = Convert.ToDouble(tttString);
+
+                switch (groupCollection["M"].Value.ToLower())
+                {
+                    case "sin":
+                        tttVal = Math.Sin(tttVal);
+                        break;
+                    case "cos":
+                        tttVal = Math.Cos(tttVal);
+                        break;
+                    case "exp":
+                        tttVal = Math.Exp(tttVal);
+                        break;
+                    case "tan":
+                        tttVal = Math.Tan(tttVal);
+                        break;
+                    case "abs":
+                        tttVal = Math.Abs(tttVal);
+                        break;
+                    case "sqrt":
+                        tttVal = Math.Sqrt(tttVal);
+                        break;
+                    case "asin":
+                        tttVal = Math.Asin(tttVal);
+                        break;
+                    case "acos":
+                        tttVal = Math.Acos(tttVal);
+                        break;
+                    case "atan":
+                        tttVal = Math.Atan(tttVal);
+                        break;
+                }
+
+                //替换掉本次计算结果  
+                input = input.Replace(exMatch.Value, string.Format("{0:f2}", tttVal));
+                //计算器下一个值  
+                exMatch = exRegex.Match(input);
+            }
+
+            //先处理表达式里面的括号  
+            var bracketsRegex = new Regex(@"\([^\(\)]*\)");
+            Match bracketsMatch = bracketsRegex.Match(input);
+
+            while (bracketsMatch.Success)
+            {
+                // The innermost bracket group with no nested brackets is evaluated first, and the
+                // loop repeats until no brackets are left.
+                input = input.Replace(bracketsMatch.Value, Calculate(bracketsMatch.Value));
+                bracketsMatch = bracketsRegex.Match(input);
+            }
+
+            //处理*、/、^  
+            const string multiplyDivideExpression = @"[\-]?([0-9]{1,}\.?[0-9]*)";
+            const string expressionLeft = "(?<NUM1>" + multiplyDivideExpression + ")";
+            const string expressionRight = "(?<NUM2>" + multiplyDivideExpression + ")";
+            const string multiplyDivideFormula = expressionLeft + @"(?<OP>[\*\/\^])" + expressionRight;
+            const string additionSubtractionFormula = expressionLeft + @"(?<OP>[\+\-])" + expressionRight;
+
+            //构造正则表达式  
+            var multiR = new Regex(multiplyDivideFormula);
+            var addSubR = new Regex(additionSubtractionFormula);
+
+            Match multiDivideMatch = multiR.Match(input);
+
+            // *, / and ^ share one precedence level and are applied left to right as they are
+            // matched. For example 2^3^2 becomes 8.00^2, which is 64.00.
+            while (multiDivideMatch.Success)
+            {
+                GroupCollection groupCollection = multiDivideMatch.Groups;
+                var num1 = Convert.ToDouble(groupCollection["NUM1"].Value);
+                var num2 = Convert.ToDouble(groupCollection["NUM2"].Value);
+
+                switch (groupCollection["OP"].Value)
+                {
+                    case "*":
+                        num1 *= num2;
+                        break;
+                    case "/":
+                        if (num2 != 0)
+                        {
+                            num1 /= num2;
+                        }
+                        else
+                        {
+                            // Division by zero ends the whole evaluation with this marker text
+                            // instead of a number. A caller that parses the result as a double
+                            // will fail on it.
+                            return "DivNumZero";
+                        }
+                        break;
+                    case "^":
+                        num1 = Math.Pow(num1, num2);
+                        break;
+                }
+                input = input.Replace(multiDivideMatch.Value, string.Format("{0:f2}", num1));
+                multiDivideMatch = multiR.Match(input);
+            }
+
+            //处理+、-  
+            Match sumSubMatch = addSubR.Match(input);
+
+            // + and - are applied left to right after all products are gone. Because the operand
+            // pattern allows a sign, "5-3" can also match "5" followed by "-3" only through the OP
+            // group, as written.
+            while (sumSubMatch.Success)
+            {
+                GroupCollection groupCollection = sumSubMatch.Groups;
+                var num1 = Convert.ToDouble(groupCollection["NUM1"].Value);
+                var num2 = Convert.ToDouble(groupCollection["NUM2"].Value);
+
+                switch (groupCollection["OP"].Value)
+                {
+                    case "+":
+                        num1 += num2;
+                        break;
+                    case "-":
+                        num1 -= num2;
+                        break;
+                }
+                input = input.Replace(sumSubMatch.Value, string.Format("{0:f2}", num1));
+                sumSubMatch = addSubR.Match(input);
+            }
+
+            // A result is always text, either a number with two decimals or whatever the patterns
+            // could not reduce.
+            return input;
+        }
+    }
+
+}

@@ -1,0 +1,45 @@
+using RennoNor.VeldeTia.Common;
+using MongoDB.Bson.Serialization.Attributes;
+using MongoDB.Driver;
+using MongoDB.Driver.Builders;
+using MongoDB.Driver.Linq;
+
+namespace RennoNor.MitaLix.CoreServerData
+{
+    public partial class APManageRealtionAccess
+    {
+        #region Others Method
+        private static object lockObj = new object();
+        private static MongoCollection<APManageRealtion> dataCollection;
+        /// <summary>
+        /// Binds the collection once per process; SetDataCollection can rebind it later.
+        /// </summary>
+        static APManageRealtionAccess()
+        {
+            SetDataCollection();
+        }
+        public static void SetDataCollection()
+        {
+            dataCollection = DataBaseConfig.DataBase.GetCollection<APManageRealtion>("Dvc_APManage");
+        }
+        /// <summary>
+        /// 获取受控ap的switchId
+        /// </summary>
+        public static string GetSwitchIdDirectlyMngAP(string apId)
+        {
+            // Null is returned both for an empty apId and when no directly managing relation is
+            // found.
+            if (!string.IsNullOrEmpty(apId))
+            {
+                var manageRealation = GetSwitchDirectlyMngRelation(apId);
+                if (manageRealation != null)
+                {
+                    return manageRealation.SwitchId;
+                }
+            }
+
+            return null;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using RennoNor.MitaLix.Common.Extensions;
+
+
+namespace RennoNor.MitaLix.CoreServerData
+{
+    /// <summary>
+    /// Holds no state or behavior; constructing it has no effect.
+    /// </summary>
+    public class CollisionDeviceAccess
+    {
+        public CollisionDeviceAccess()
+        {
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace RennoNor.MitaLix.CoreServerData
+{
+}

@@ -1,0 +1,7 @@
+namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
+{
+    public partial class DevEventAnalysisGrid
+    {
+        protected global::YYControls.SmartGridView GridEvent;
+    }
+}

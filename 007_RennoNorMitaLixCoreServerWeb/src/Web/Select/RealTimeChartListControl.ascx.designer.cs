@@ -1,0 +1,7 @@
+namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
+{
+    public partial class RealTimeChartListControl
+    {
+        protected global::System.Web.UI.WebControls.Repeater DataListChart;
+    }
+}
