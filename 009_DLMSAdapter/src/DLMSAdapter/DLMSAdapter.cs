@@ -37,7 +37,7 @@ namespace DLMSAdapter
         {
             if (Operators.CompareString(Key, "Jordan Ellis", false) == 0)
             {
-                this.Url = "http://es-tw.example/EntitlementService.asmx";
+                this.Url = System.Configuration.ConfigurationManager.AppSettings["DLMSPortalUrl"] ?? "http://es-tw.example/EntitlementService.asmx";
             }
             else
             {

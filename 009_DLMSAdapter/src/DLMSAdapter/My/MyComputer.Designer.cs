@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+
+namespace DLMSAdapter.My
+{
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "10.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    internal partial class MyComputer : global::Microsoft.VisualBasic.Devices.Computer
+    {
+        [System.Diagnostics.DebuggerHidden()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public MyComputer()
+            : base()
+        {
+        }
+    }
+}
+
+#pragma warning restore 1591
