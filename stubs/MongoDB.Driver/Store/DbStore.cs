@@ -105,8 +105,9 @@ namespace MongoDB.Driver
             try
             {
                 Directory.CreateDirectory(StoreFolder);
-                // The journal mode must be in the connection string: Open sets it on every connection.
-                var conn = new SqliteConnection("Data Source=" + FilePath + ";Version=3;Pooling=False;Journal Mode=Wal;Default Timeout=30");
+                // The journal mode must be in the connection string: Open sets it on every connection. Enlist=N
+                // keeps a write out of an ambient System.Transactions transaction (WCF hosting leaves one).
+                var conn = new SqliteConnection("Data Source=" + FilePath + ";Version=3;Pooling=False;Journal Mode=Wal;Default Timeout=30;Enlist=N");
                 conn.Open();
                 Exec(conn, "PRAGMA busy_timeout=30000");
                 return conn;
