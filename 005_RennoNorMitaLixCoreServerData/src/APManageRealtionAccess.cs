@@ -1,8 +1,9 @@
-using RennoNor.VeldeTia.Common;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using MongoDB.Driver.Linq;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -41,5 +42,17 @@ namespace RennoNor.MitaLix.CoreServerData
             return null;
         }
         #endregion
+
+        /// <summary>
+        /// The relation through which a switch manages the AP directly; null when there is none.
+        /// </summary>
+        public static APManageRealtion GetSwitchDirectlyMngRelation(string apId)
+        {
+            IQueryable<APManageRealtion> query = from r in dataCollection.AsQueryable<APManageRealtion>()
+                                                 where r.APId == apId && r.DirectlyMng
+                                                 select r;
+            List<APManageRealtion> relations = MongoDBOP.DBToList(query);
+            return relations != null ? relations.FirstOrDefault() : null;
+        }
     }
 }

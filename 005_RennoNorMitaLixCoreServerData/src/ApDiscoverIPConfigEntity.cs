@@ -1,5 +1,4 @@
 using MongoDB.Driver;
-using RennoNor.MitaLix.RedisHelper;
 using MongoDB.Bson;
 using System.Security.Cryptography;
 using MongoDB.Driver.Builders;

@@ -4,10 +4,10 @@ using MongoDB.Driver.Builders;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver.Linq;
-using RennoNor.MitaLix.Common.Interface;
 using RennoNor.MitaLix.CoreServerData;
 using System.Linq.Expressions;
 using RennoNor.MitaLix.Common.Tools;
+using System.Collections.Generic;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -48,6 +48,17 @@ namespace RennoNor.MitaLix.CoreServerData
         public static void DeleteBakScriptAsync(string profileID)
         {
             DeleteBakScript(profileID, WriteConcern.Unacknowledged);
+        }
+
+        /// <summary>
+        /// Deletes the script stored under the profile's id.
+        /// </summary>
+        public static void DeleteBakScript(string profileID, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(profileID))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", profileID), writeConcern ?? WriteConcern.Acknowledged);
+            }
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
-using RennoNor.MitaLix.CoreServerData.CommonDataBase;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -583,6 +582,19 @@ namespace RennoNor.MitaLix.CoreServerData
             IQueryable<CPULoadPercentSensorMerge> sensorDatas = collection.AsQueryable<CPULoadPercentSensorMerge>().
                 Where(sensor => devIds.Contains(sensor.DevId) && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime);
             return MongoDBOP.DBToList(sensorDatas);
+        }
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<CPULoadPercentSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<CPULoadPercentSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<CPULoadPercentSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
         }
     }
 }

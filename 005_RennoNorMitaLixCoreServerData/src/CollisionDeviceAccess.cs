@@ -1,4 +1,3 @@
-using RennoNor.MitaLix.Common.Extensions;
 
 
 namespace RennoNor.MitaLix.CoreServerData

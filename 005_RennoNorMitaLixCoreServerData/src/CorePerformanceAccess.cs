@@ -1,5 +1,3 @@
-using RennoNor.MitaLix.DataContract;
-using RennoNor.MitaLix.DataContract.InfoEntity;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 
@@ -30,7 +28,7 @@ namespace RennoNor.MitaLix.CoreServerData
             {
                 if (string.IsNullOrEmpty(performance._id))
                 {
-                    performance._id = RennoNor.MitaLix.Common.Helper.GetMongoId();
+                    performance._id = Helper.GetMongoId();
                 }
                 MongoDBOP.DBInsert(dataCollection, performance);
             }

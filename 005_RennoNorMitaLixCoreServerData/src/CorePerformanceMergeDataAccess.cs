@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
+using System.Collections.Generic;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -59,7 +60,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void Merge(DateTime t, MergeType mergeMode)
         {
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
             {
                 MergeReal(t);
                 return;
@@ -134,6 +135,56 @@ namespace RennoNor.MitaLix.CoreServerData
                     // exclusive-start and inclusive-end filter used by the next merge level.
                     sensor.ExecTime = endTime;
                     var mt = DataBaseConfig.DataBase.GetCollection<CorePerformanceMerge>(targetDataSetName);
+                    sensor._id = Helper.GetMongoId();
+                    MongoDBOP.DBInsert(mt, sensor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rolls the real-time samples of the half hour that ends just before t into one
+        /// half-hour record per core.
+        /// </summary>
+        private static void MergeReal(DateTime t)
+        {
+            DateTime startTime = DateTime.MinValue, endTime = DateTime.MinValue;
+            DataResolverHelper.SettingDataMergetDateTime(t, MergeType.Half, ref startTime, ref endTime);
+
+            var rs = DataBaseConfig.DataBase.GetCollection<CorePerformance>("Cor_Performance_Real");
+            var samplesQuery = from sample in rs.AsQueryable<CorePerformance>()
+                               where sample.ExecTime > startTime && sample.ExecTime <= endTime
+                               select sample;
+            List<CorePerformance> samples = MongoDBOP.DBToList<CorePerformance>(samplesQuery);
+            if (samples != null && samples.Any())
+            {
+                var mt = DataBaseConfig.DataBase.GetCollection<CorePerformanceMerge>("Cor_Performance_HalfHour");
+                foreach (var g in samples.GroupBy(s => s.CoreMAC))
+                {
+                    CorePerformanceMerge sensor = new CorePerformanceMerge();
+                    sensor.CoreMAC = g.Key;
+                    sensor.CPUMax = g.Max(s => s.CPU);
+                    sensor.CPUMin = g.Min(s => s.CPU);
+                    sensor.CPUAvg = Math.Round(g.Average(s => s.CPU), 2);
+                    sensor.MemoryMax = g.Max(s => s.Memory);
+                    sensor.MemoryMin = g.Min(s => s.Memory);
+                    sensor.MemoryAvg = Math.Round(g.Average(s => s.Memory), 2);
+                    sensor.TrafficRXMax = g.Max(s => s.TrafficRX);
+                    sensor.TrafficRXMin = g.Min(s => s.TrafficRX);
+                    sensor.TrafficRXAvg = Math.Round(g.Average(s => s.TrafficRX), 2);
+                    sensor.TrafficTXMax = g.Max(s => s.TrafficTX);
+                    sensor.TrafficTXMin = g.Min(s => s.TrafficTX);
+                    sensor.TrafficTXAvg = Math.Round(g.Average(s => s.TrafficTX), 2);
+                    sensor.FreeMegabytesMax = g.Max(s => s.FreeMegabytes);
+                    sensor.FreeMegabytesMin = g.Min(s => s.FreeMegabytes);
+                    sensor.FreeMegabytesAvg = Math.Round(g.Average(s => s.FreeMegabytes), 2);
+                    sensor.FreePercentMax = g.Max(s => s.FreePercent);
+                    sensor.FreePercentMin = g.Min(s => s.FreePercent);
+                    sensor.FreePercentAvg = Math.Round(g.Average(s => s.FreePercent), 2);
+                    sensor.TrafficTotalMax = g.Max(s => s.TrafficTotal);
+                    sensor.TrafficTotalMin = g.Min(s => s.TrafficTotal);
+                    sensor.TrafficTotalAvg = Math.Round(g.Average(s => s.TrafficTotal), 2);
+                    sensor.MergeMode = MergeType.Half;
+                    sensor.ExecTime = endTime;
                     sensor._id = Helper.GetMongoId();
                     MongoDBOP.DBInsert(mt, sensor);
                 }

@@ -1,6 +1,6 @@
 using System.Threading;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using MongoDB.Bson;
 
 namespace RennoNor.MitaLix.CoreServerData

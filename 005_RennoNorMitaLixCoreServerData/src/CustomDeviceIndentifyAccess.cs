@@ -63,5 +63,16 @@ namespace RennoNor.MitaLix.CoreServerData
             var query = dataCollection.AsQueryable<CustomDeviceIndentify>();
             return MongoDBOP.DBToList(query);
         }
+
+        /// <summary>
+        /// Deletes the custom models with these OIDs.
+        /// </summary>
+        public static void DeleteByOIDs(List<string> oids)
+        {
+            if (oids != null && oids.Any())
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("OID", new BsonArray(oids)));
+            }
+        }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -60,6 +62,40 @@ namespace RennoNor.MitaLix.CoreServerData
             var data = MongoDBOP.DBToList(cus);
 
             return data;
+        }
+
+        /// <summary>
+        /// Deletes the samples of one custom sensor of the device from the real-time and merged
+        /// tables.
+        /// </summary>
+        public static void DeleteSensorData(string devId, string sensorId, SensorType sensorType, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.And(Query.EQ("DevId", devId), Query.EQ("SensorId", sensorId)), writeConcern);
+        }
+
+        /// <summary>
+        /// Deletes the samples of one custom sensor of these devices from the real-time and
+        /// merged tables.
+        /// </summary>
+        public static void DeleteSensorData(List<string> devIds, string sensorId, SensorType sensorType, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.And(Query.In("DevId", new BsonArray(devIds)), Query.EQ("SensorId", sensorId)), writeConcern);
+        }
+
+        private static void RemoveFromTables(IMongoQuery query, WriteConcern writeConcern)
+        {
+            foreach (string tblName in tblNames)
+            {
+                MongoCollection<CustomSensor> collection = DataBaseConfig.DataBase.GetCollection<CustomSensor>(tblName);
+                if (writeConcern == null)
+                {
+                    MongoDBOP.DBRemove(collection, query);
+                }
+                else
+                {
+                    MongoDBOP.DBRemove(collection, query, writeConcern);
+                }
+            }
         }
     }
 }

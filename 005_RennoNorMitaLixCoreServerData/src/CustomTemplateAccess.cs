@@ -58,5 +58,16 @@ namespace RennoNor.MitaLix.CoreServerData
             return MongoDBOP.DBToList<CustomTemplate>(MongoDBOP.DBFindAll<CustomTemplate>(dataCollection));
         }
 
+
+        /// <summary>
+        /// Deletes the command templates of the sensor.
+        /// </summary>
+        public static void DeleteCmdBySensorId(string sensorId, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(sensorId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("SensorId", sensorId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
     }
 }

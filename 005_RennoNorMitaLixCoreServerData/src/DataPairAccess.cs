@@ -1,6 +1,8 @@
 using MongoDB.Driver;
 using System.Collections.Generic;
 using RennoNor.MitaLix.Common;
+using System.Linq;
+using MongoDB.Driver.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -63,5 +65,37 @@ namespace RennoNor.MitaLix.CoreServerData
             SetDataCollection();
             return DataBaseConfig.DataBase != null && dataCollection != null;
          }
+
+        /// <summary>
+        /// Stores the pair under its key: an existing pair with the key is replaced, keeping its
+        /// id; otherwise the pair is inserted.
+        /// </summary>
+        public static void SaveOrUpdate(DataPair dp)
+        {
+            if (dp != null)
+            {
+                lock (lockObj)
+                {
+                    DataPair stored = GetDataPair(dp.Key);
+                    dp._id = stored != null ? stored._id : Helper.GetMongoId();
+                    MongoDBOP.DBSave(dataCollection, dp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The value stored under the key; null when there is none.
+        /// </summary>
+        public static string GetValueOfKey(string key)
+        {
+            DataPair dp = GetDataPair(key);
+            return dp != null ? dp.Value : null;
+        }
+
+        private static DataPair GetDataPair(string key)
+        {
+            List<DataPair> dps = MongoDBOP.DBToList(dataCollection.AsQueryable<DataPair>().Where(d => d.Key == key));
+            return dps != null ? dps.FirstOrDefault() : null;
+        }
     }
 }

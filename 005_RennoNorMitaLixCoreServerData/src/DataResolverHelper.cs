@@ -2,8 +2,6 @@ using System;
 using MongoDB.Driver;
 using RennoNor.MitaLix.Common;
 using MongoDB.Bson;
-using RennoNor.MitaLix.Common.ExceptionExtend;
-using RennoNor.MitaLix.Common.DataCenter;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -21,7 +19,7 @@ namespace RennoNor.MitaLix.CoreServerData
             // milliseconds. It returns the window that has just finished before dt.
             startTime = DateTime.MinValue;
             endTime = DateTime.MinValue;
-            if (mode == MergeType.HalfH)
+            if (mode == MergeType.Half)
             {
                 // Before minute 30 the window is the previous hour's :30 to :00. For example, dt
                 // 10:15 gives 09:30 to 10:00, and dt 10:45 gives 10:00 to 10:30.
@@ -72,7 +70,7 @@ namespace RennoNor.MitaLix.CoreServerData
             // Records older than endTime are the ones to purge. Each mode keeps its own fixed span
             // of history.
             endTime = DateTime.MinValue;
-            if (mode == DataStoreType.HalfH)
+            if (mode == DataStoreType.Real)
             {
                 // Keeps 1050 minutes (25*42), which is 17.5 hours before the start of the current
                 // hour.

@@ -72,5 +72,15 @@ namespace RennoNor.MitaLix.CoreServerData
             }
             return null;
         }
+
+        /// <summary>
+        /// The stored properties of one device, or null when there are none.
+        /// </summary>
+        public static DevAppendProp GetAppendPropById(string devId)
+        {
+            var iquery = dataCollection.AsQueryable().Where(p => p.DeviceID == devId);
+            List<DevAppendProp> props = MongoDBOP.DBToList(iquery);
+            return props != null ? props.FirstOrDefault() : null;
+        }
     }
 }

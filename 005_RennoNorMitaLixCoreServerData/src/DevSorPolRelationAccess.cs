@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -242,8 +244,48 @@ namespace RennoNor.MitaLix.CoreServerData
                 .ToList();
         }
 
+        /// <summary>
+        /// Stores the time the relation's profile was last evaluated for its device.
+        /// </summary>
         public static void UpdateLastMonitorTime(string relationId, DateTime exeTime)
         {
+            if (!string.IsNullOrEmpty(relationId))
+            {
+                MongoDBOP.DBUpdate(dataCollection, Query.EQ("_id", relationId), Update.Set("LastMonitorTime", exeTime));
+            }
+        }
+
+        /// <summary>
+        /// Gives the device's relations to these profiles that were never evaluated their first
+        /// monitor time, from which the profiles' cycles are then counted.
+        /// </summary>
+        public static void UpdateLastMonitorTime(List<string> profileIds, string devId, DateTime exeTime)
+        {
+            if (profileIds != null && profileIds.Any() && !string.IsNullOrEmpty(devId))
+            {
+                var relations = dataCollection.AsQueryable()
+                    .Where(relation => relation.DeviceID == devId && profileIds.Contains(relation.ProfileID) && relation.LastMonitorTime == null);
+                List<DevSensorProfileRelation> list = MongoDBOP.DBToList(relations);
+                if (list != null)
+                {
+                    foreach (DevSensorProfileRelation relation in list)
+                    {
+                        relation.LastMonitorTime = exeTime;
+                        MongoDBOP.DBSave(dataCollection, relation);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes every device relation of the event profile.
+        /// </summary>
+        public static void DeleteRelationByProfileId(string profileId, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(profileId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("ProfileID", profileId), writeConcern ?? WriteConcern.Acknowledged);
+            }
         }
     }
 }

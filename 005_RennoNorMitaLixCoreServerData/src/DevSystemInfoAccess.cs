@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using RennoNor.VeldeTia.Common;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using MongoDB.Driver.Linq;

@@ -3,7 +3,6 @@ using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 
 using System.Runtime.Serialization;
-using System.Data.Entity;
 using MongoDB.Bson.Serialization.Attributes;
 
 using System.Xml.Serialization;

@@ -4,6 +4,7 @@ using MongoDB.Driver.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -234,6 +235,17 @@ namespace RennoNor.MitaLix.CoreServerData
         public static void DeleteRelationByDevAndTaskAsync(List<string> devIds, string taskId)
         {
             DeleteRelationByDevAndTask(devIds, taskId, WriteConcern.Unacknowledged);
+        }
+
+        /// <summary>
+        /// Deletes the relations of the task with these devices.
+        /// </summary>
+        public static void DeleteRelationByDevAndTask(List<string> devIds, string taskId, WriteConcern writeConcern)
+        {
+            if (devIds != null && devIds.Count > 0 && !string.IsNullOrEmpty(taskId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.And(Query.In("DeviceID", new BsonArray(devIds)), Query.EQ("TaskID", taskId)), writeConcern ?? WriteConcern.Acknowledged);
+            }
         }
     }
 }

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.CoreServerMongoDB;
-using RennoNor.MitaLix.CoreServerClient;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 

@@ -115,5 +115,15 @@ namespace RennoNor.MitaLix.CoreServerData
             }
             return null;
         }
+
+        /// <summary>
+        /// The snapshot of the device reported under the probe serial; null when there is none.
+        /// </summary>
+        public static DeviceMonitor GetDeviceMonitor(string devId, string pbsn)
+        {
+            IQueryable<DeviceMonitor> query = dataCollection.AsQueryable().Where(d => d.DevId == devId && d.PBSN == pbsn);
+            List<DeviceMonitor> monitors = MongoDBOP.DBToList(query);
+            return monitors != null ? monitors.FirstOrDefault() : null;
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace RennoNor.MitaLix.CoreServerData
     public class DeviceTrafficMergeAccess
     {
         /// <summary>
-        /// Real reads the half-hour table, so the finest summary returned is half-hourly. Results
+        /// Half reads the half-hour table, so the finest summary returned is half-hourly. Results
         /// are oldest first.
         /// </summary>
         public static List<DeviceTrafficMerge> SearchMerge(string devId, MergeType mergeMode)
@@ -96,11 +96,11 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         /// <summary>
-        /// Real leads to the raw-to-half-hour step. TwoH and Day roll up the level below.
+        /// Half leads to the raw-to-half-hour step. TwoH and Day roll up the level below.
         /// </summary>
         public static void Merge(DateTime t, MergeType mergeMode)
         {
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
             {
                 MergeReal(t);
                 return; 
@@ -178,14 +178,14 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         /// <summary>
-        /// The mode chooses which summary table is read. Real maps to half-hour because raw samples
+        /// The mode chooses which summary table is read. Half maps to half-hour because raw samples
         /// are not summaries. Any other mode gives an empty table name.
         /// </summary>
         private static MongoCollection<DeviceTrafficMerge> GetDataCollection(MergeType mergeMode)
         {
             string target = "";
 
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
             {
                 target = "Snr_DeviceTraffic_HalfHour";
             }

@@ -1,11 +1,7 @@
-using RennoNor.MitaLix.WCF.Interface;
-using RennoNor.MitaLix.WCF.Service;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.FaultLocation.Summary;
-using RennoNor.MitaLix.CollectorShare;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>

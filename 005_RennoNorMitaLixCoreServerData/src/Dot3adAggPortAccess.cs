@@ -1,8 +1,10 @@
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using RennoNor.MitaLix.Common.Tools;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -50,5 +52,17 @@ namespace RennoNor.MitaLix.CoreServerData
             }
         }
 
+
+        /// <summary>
+        /// The actor oper state of the port; null when it is not stored.
+        /// </summary>
+        public static string GetPortActorOperState(string devId, int portIndex)
+        {
+            var query = from t in dataCollection.AsQueryable<Dot3adAggPort>()
+                        where t.DevId == devId && t.PortIndex == portIndex
+                        select t.PortActorOperState;
+            List<string> states = MongoDBOP.DBToList(query);
+            return states != null ? states.FirstOrDefault() : null;
+        }
     }
 }

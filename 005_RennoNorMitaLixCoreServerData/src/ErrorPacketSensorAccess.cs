@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
+using MongoDB.Bson;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -34,6 +35,38 @@ namespace RennoNor.MitaLix.CoreServerData
         public static void Save(ErrorPacketSensor entity)
         {
             MongoDBOP.DBSave<ErrorPacketSensor>(dataCollection, entity); 
+        }
+
+        /// <summary>
+        /// Deletes the samples of the device from the real-time and merged tables.
+        /// </summary>
+        public static void DeleteSensorData(string devId, SensorType sensorType, string sensorId, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.EQ("DevId", devId), writeConcern);
+        }
+
+        /// <summary>
+        /// Deletes the samples of these devices from the real-time and merged tables.
+        /// </summary>
+        public static void DeleteSensorData(List<string> devIds, SensorType sensorType, string sensorId, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.In("DevId", new BsonArray(devIds)), writeConcern);
+        }
+
+        private static void RemoveFromTables(IMongoQuery query, WriteConcern writeConcern)
+        {
+            foreach (string tblName in tblNames)
+            {
+                MongoCollection<ErrorPacketSensor> collection = DataBaseConfig.DataBase.GetCollection<ErrorPacketSensor>(tblName);
+                if (writeConcern == null)
+                {
+                    MongoDBOP.DBRemove(collection, query);
+                }
+                else
+                {
+                    MongoDBOP.DBRemove(collection, query, writeConcern);
+                }
+            }
         }
     }
 }

@@ -1,6 +1,3 @@
-using RennoNor.VeldeTia.Common.EnumDefine;
-using RennoNor.VeldeTia.Common.UtilityTool;
-using RennoNor.MitaLix.CoreServerData.Aggregate;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Driver;
@@ -84,7 +81,7 @@ namespace RennoNor.MitaLix.CoreServerData
             DateTime startTime = DateTime.MinValue;
             DateTime endTime = DateTime.MinValue;
 
-            DataResolverHelper.SettingDataMergetDateTime(t, mergeMode, out startTime, out endTime);
+            DataResolverHelper.SettingDataMergetDateTime(t, mergeMode, ref startTime, ref endTime);
 
             if (mergeMode == MergeType.TwoH)
             {
@@ -159,7 +156,7 @@ namespace RennoNor.MitaLix.CoreServerData
             DateTime startTime = DateTime.MinValue;
             DateTime endTime = DateTime.MinValue;
 
-            DataResolverHelper.SettingDataMergetDateTime(t, MergeType.Half, out startTime, out endTime);
+            DataResolverHelper.SettingDataMergetDateTime(t, MergeType.Half, ref startTime, ref endTime);
 
             MongoCollection<ErrorPacketSensor> dataCollection = DataBaseConfig.DataBase.GetCollection<ErrorPacketSensor>("Snr_ErrorPacket_Real");
             List<ErrorPacketSensor> items = null;
@@ -453,6 +450,19 @@ namespace RennoNor.MitaLix.CoreServerData
             return DataBaseConfig.DataBase.GetCollection<ErrorPacketSensorMerge>(tablename);
         }
         #endregion
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<ErrorPacketSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<ErrorPacketSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<ErrorPacketSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
+        }
     }
 }
 #pragma warning restore 1591

@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using MongoDB.Driver.Linq;
-using RennoNor.DViewV6;
+using MongoDB.Bson;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -324,6 +324,28 @@ namespace RennoNor.MitaLix.CoreServerData
            // Loads every event document in full just to take its id, so cost grows with the whole
            // collection.
            return MongoDBOP.DBFindAll(dataCollection).Select(t => t._id).ToList();
+        }
+
+        /// <summary>
+        /// Deletes the events of the sensor.
+        /// </summary>
+        public static void DeleteBySensorID(string sensorId, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(sensorId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("SensorId", sensorId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
+
+        /// <summary>
+        /// Sets the level of the event, as when a reading crosses a higher (or lower) threshold.
+        /// </summary>
+        public static void UpgradeEvent(string eventId, EventLevelType level)
+        {
+            if (!string.IsNullOrEmpty(eventId))
+            {
+                MongoDBOP.DBUpdate(dataCollection, Query.EQ("_id", eventId), Update.Set("EventLevel", (int)level));
+            }
         }
     }
 }

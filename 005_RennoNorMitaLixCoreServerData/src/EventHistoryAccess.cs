@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using RennoNor.MitaLix.CoreServerData;
+using System.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -79,6 +82,44 @@ namespace RennoNor.MitaLix.CoreServerData
                     MongoDBOP.DBSave<EventHistory>(dataCollection, history);
                 }
             }
+        }
+
+        /// <summary>
+        /// Deletes the history records of these events.
+        /// </summary>
+        public static void Delete(List<string> eventIds, WriteConcern writeConcern)
+        {
+            if (eventIds != null && eventIds.Any())
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("EventID", new BsonArray(eventIds)), writeConcern);
+            }
+        }
+
+        /// <summary>
+        /// The history record of the event that started last; null when there is none.
+        /// </summary>
+        public static EventHistory GetLateEventHistory(string eventId)
+        {
+            var query = from h in dataCollection.AsQueryable<EventHistory>()
+                        where h.EventID == eventId
+                        orderby h.EventStartTime descending
+                        select h;
+            List<EventHistory> histories = MongoDBOP.DBToList(query);
+            return histories != null ? histories.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// Of the history records of these events for the sensor type and field, the one that
+        /// started last; null when there is none.
+        /// </summary>
+        public static EventHistory GetLateEventHistory(List<string> eventIds, SensorType type, string sensorField)
+        {
+            var query = from h in dataCollection.AsQueryable<EventHistory>()
+                        where eventIds.Contains(h.EventID) && h.SensorType == type && h.SensorField == sensorField
+                        orderby h.EventStartTime descending
+                        select h;
+            List<EventHistory> histories = MongoDBOP.DBToList(query);
+            return histories != null ? histories.FirstOrDefault() : null;
         }
     }
 }

@@ -189,5 +189,14 @@ namespace RennoNor.MitaLix.CoreServerData
             return MongoDBOP.DBToList<EventProfile>(MongoDBOP.DBFindAll<EventProfile>(dataCollection));
         }
   
+
+        /// <summary>
+        /// Null for an unknown id.
+        /// </summary>
+        public static EventProfile GetProfileById(string profileId)
+        {
+            List<EventProfile> profiles = MongoDBOP.DBToList(dataCollection.AsQueryable<EventProfile>().Where(p => p._id == profileId));
+            return profiles != null ? profiles.FirstOrDefault() : null;
+        }
     }
 }

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
 using RennoNor.MitaLix.Common.Tools;
+using MongoDB.Driver.Builders;
+using MongoDB.Driver.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -177,6 +179,41 @@ namespace RennoNor.MitaLix.CoreServerData
                 return settings.FirstOrDefault(s => s.EventLevel == level && s.SensorField == sensorField);
             }
             return null;
+        }
+
+        /// <summary>
+        /// Deletes the setting with this id.
+        /// </summary>
+        public static void Delete(string settingId, WriteConcern writeConcern = null)
+        {
+            if (!string.IsNullOrEmpty(settingId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", settingId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
+
+        /// <summary>
+        /// The settings with these ids; null for a null list.
+        /// </summary>
+        public static List<EventSetting> GetEventSettings(List<string> settingIds)
+        {
+            if (settingIds == null)
+            {
+                return null;
+            }
+            IQueryable<EventSetting> query = from s in dataCollection.AsQueryable<EventSetting>()
+                                   where settingIds.Contains(s._id)
+                                   select s;
+            return MongoDBOP.DBToList(query);
+        }
+
+        /// <summary>
+        /// Null for an unknown id.
+        /// </summary>
+        public static EventSetting GetEventSettingById(string settingId)
+        {
+            List<EventSetting> settings = MongoDBOP.DBToList(dataCollection.AsQueryable<EventSetting>().Where(s => s._id == settingId));
+            return settings != null ? settings.FirstOrDefault() : null;
         }
     }
 }

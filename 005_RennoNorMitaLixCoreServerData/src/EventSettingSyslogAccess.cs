@@ -3,6 +3,8 @@ using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerData;
+using MongoDB.Driver.Builders;
+using System.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -99,6 +101,32 @@ namespace RennoNor.MitaLix.CoreServerData
             // Resolves the setting ids through the profile relation table, then loads them with
             // the id-list overload.
             return GetEventSettings(ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId(profileId));
+        }
+
+        /// <summary>
+        /// Deletes the setting with this id.
+        /// </summary>
+        public static void Delete(string settingId, WriteConcern writeConcern = null)
+        {
+            if (!string.IsNullOrEmpty(settingId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", settingId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
+
+        /// <summary>
+        /// The settings with these ids; null for a null list.
+        /// </summary>
+        public static List<EventSettingSyslog> GetEventSettings(List<string> settingIds)
+        {
+            if (settingIds == null)
+            {
+                return null;
+            }
+            IQueryable<EventSettingSyslog> query = from s in dataCollection.AsQueryable<EventSettingSyslog>()
+                                   where settingIds.Contains(s._id)
+                                   select s;
+            return MongoDBOP.DBToList(query);
         }
     }
 }

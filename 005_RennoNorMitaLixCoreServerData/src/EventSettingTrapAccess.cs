@@ -3,6 +3,8 @@ using RennoNor.MitaLix.CoreServerData;
 using RennoNor.MitaLix.Common;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
+using System.Linq;
+using MongoDB.Driver.Linq;
 
 
 namespace RennoNor.MitaLix.CoreServerData
@@ -75,6 +77,32 @@ namespace RennoNor.MitaLix.CoreServerData
                 return null;
             }
             return GetEventSettings(ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId(profileId));
+        }
+
+        /// <summary>
+        /// Deletes the setting with this id.
+        /// </summary>
+        public static void Delete(string settingId, WriteConcern writeConcern = null)
+        {
+            if (!string.IsNullOrEmpty(settingId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", settingId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
+
+        /// <summary>
+        /// The settings with these ids; null for a null list.
+        /// </summary>
+        public static List<EventSettingTrap> GetEventSettings(List<string> settingIds)
+        {
+            if (settingIds == null)
+            {
+                return null;
+            }
+            IQueryable<EventSettingTrap> query = from s in dataCollection.AsQueryable<EventSettingTrap>()
+                                   where settingIds.Contains(s._id)
+                                   select s;
+            return MongoDBOP.DBToList(query);
         }
     }
 }

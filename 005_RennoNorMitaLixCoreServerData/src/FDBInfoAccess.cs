@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -88,6 +91,29 @@ namespace RennoNor.MitaLix.CoreServerData
 
             return list;
            
+        }
+
+        /// <summary>
+        /// The forwarding entry of the device's port; null when there is none.
+        /// </summary>
+        public static FDBInfo GetPortFDBInfo(string devId, int port)
+        {
+            var query = from t in dataCollection.AsQueryable<FDBInfo>()
+                        where t.DevId == devId && t.Port == port
+                        select t;
+            List<FDBInfo> infos = MongoDBOP.DBToList(query);
+            return infos != null ? infos.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// Deletes the forwarding entries of these devices.
+        /// </summary>
+        public static void DeleteByDevIds(List<string> devIds)
+        {
+            if (devIds != null && devIds.Any())
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("DevId", new BsonArray(devIds)));
+            }
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using RennoNor.MitaLix.Common.Tools;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using MongoDB.Bson.Serialization.Attributes;
 
@@ -27,5 +28,10 @@ namespace RennoNor.MitaLix.CoreServerData
         public bool PortState { get; set; }
         [DataMember]        
         public int FloodingPort { get; set; }
+        /// <summary>
+        /// The member port indexes parsed from PortList.
+        /// </summary>
+        [DataMember]
+        public List<int> MemberPorts { get; set; }
     }
 }

@@ -130,5 +130,17 @@ namespace RennoNor.MitaLix.CoreServerData
                 throw;
             }
         }  
+
+        /// <summary>
+        /// The aggregation of the device whose master port is this port; null when there is none.
+        /// </summary>
+        public static LACPLinkAggregationInfoEntity GetLacpLinkInfoByMainPort(string devId, int port)
+        {
+            var query = from t in dataCollection.AsQueryable<LACPLinkAggregationInfoEntity>()
+                        where t.DevId == devId && t.MasterPort == port
+                        select t;
+            List<LACPLinkAggregationInfoEntity> infos = MongoDBOP.DBToList(query);
+            return infos != null ? infos.FirstOrDefault() : null;
+        }
     }
 }

@@ -1,9 +1,7 @@
 using System.Linq.Expressions;
 using MongoDB.Driver.Linq;
 using MongoDB.Driver;
-using RennoNor.MitaLix.CoreServerData.SNMP;
 using MongoDB.Driver.Builders;
-using RennoNor.MitaLix.CoreLibrary;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>

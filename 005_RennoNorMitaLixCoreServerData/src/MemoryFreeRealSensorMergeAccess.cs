@@ -1,6 +1,5 @@
 namespace RennoNor.MitaLix.CoreServerData
 {
-    using RennoNor.MitaLix.Commons.Logging;
     using MongoDB.Bson;
     using MongoDB.Driver;
     using MongoDB.Driver.Linq;
@@ -338,6 +337,19 @@ namespace RennoNor.MitaLix.CoreServerData
             // exclude their start and include their end.
             IQueryable<MemoryFreeRealSensorMerge> queryable = from sensor in collection.AsQueryable<MemoryFreeRealSensorMerge>() where devIds.Contains(sensor.DevId) && (sensor.ExecTime >= fromTime) && (sensor.ExecTime < toTime) select sensor;
             return MongoDBOP.DBToList<MemoryFreeRealSensorMerge>(queryable);
+        }
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<MemoryFreeRealSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<MemoryFreeRealSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<MemoryFreeRealSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace RennoNor.MitaLix.CoreServerData
 
         public static void Merge(DateTime t,MergeType mergeMode)
         {
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
             {
                 MergeReal(t);
                 return;
@@ -206,7 +206,7 @@ namespace RennoNor.MitaLix.CoreServerData
         public static void CacheDescendingData(List<SearchCondition> conds, int count, List<String> devIds, MergeType mergeMode)
         {
             // Overwrites any cached list under the same key. The key is the count followed by the
-            // mode name, e.g. count 10 and Real give "10Real". Conditions and device ids are not
+            // mode name, e.g. count 10 and Half give "10Half". Conditions and device ids are not
             // part of the key, so callers sharing a count and mode share one entry.
             cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
         }
@@ -224,7 +224,7 @@ namespace RennoNor.MitaLix.CoreServerData
                 }
                 else
                 {
-                    if (mergeMode == MergeType.Real)
+                    if (mergeMode == MergeType.Half)
                     {
                         string key = string.Format("{0}{1}", count, mergeMode);
                         // The entry is filled only on first use and is never refreshed here, so
@@ -250,9 +250,9 @@ namespace RennoNor.MitaLix.CoreServerData
         private static MongoCollection<ModemTemperatureSensorMerge> GetDataCollection(MergeType mergeMode)
         {
             string dbName = "";
-            // Real maps to the half-hour collection, since raw readings are first rolled up there.
+            // Half maps to the half-hour collection, since raw readings are first rolled up there.
             // Any other mode leaves the name empty.
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
                 dbName = "Snr_ModemTemperature_HalfHour";
             else if (mergeMode == MergeType.TwoH)
                 dbName = "Snr_ModemTemperature_TwoHour";
@@ -270,9 +270,9 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void SaveSensorStatForSingleDev(string sensorId, DateTime fromTime, DateTime toTime, string outId, StatStep step)
         {
-            // Hour statistics read the half-hour collection, because Real maps to it in the
+            // Hour statistics read the half-hour collection, because Half maps to it in the
             // lookup. Every other step reads the two-hour collection.
-            MergeType sourceType =  step == StatStep.Hour ? MergeType.Real : MergeType.TwoH;
+            MergeType sourceType =  step == StatStep.Hour ? MergeType.Half : MergeType.TwoH;
             List<ModemTemperatureSensorMerge> source = SearchMergeByDate(fromTime, toTime, sensorId, sourceType);
             if (step == StatStep.Day)
             {
@@ -373,7 +373,7 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             if (devIds == null) return null;
             string dbName = "";
-            if (mergeMode == MergeType.Real)
+            if (mergeMode == MergeType.Half)
                 dbName = "Snr_ModemTemperature_HalfHour";
             else if (mergeMode == MergeType.TwoH)
                 dbName = "Snr_ModemTemperature_TwoHour";
@@ -389,5 +389,18 @@ namespace RennoNor.MitaLix.CoreServerData
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<ModemTemperatureSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<ModemTemperatureSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<ModemTemperatureSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
+        }
     }
 }

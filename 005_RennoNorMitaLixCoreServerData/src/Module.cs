@@ -4,12 +4,6 @@ using System.Runtime.Serialization;
 
 using System.Xml.Serialization;
 
-using RennoNor.MitaLix.CommonServicesInterface;
-using RennoNor.MitaLix.CommonServices.MongoDBSerialization;
-using CommonSensors.CommonSensors;
-using ConfigurationServices.ConfigServices;
-using Alerts.CommonAlert;
-using CommonLogs.StandardizedLogs;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

@@ -51,5 +51,14 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             return MongoDBOP.DBToList<Module>(dataCollection.AsQueryable<Module>());
         }
+
+        /// <summary>
+        /// The module stored under the OID (its id); null when there is none.
+        /// </summary>
+        public static Module GetModuleByOid(string oid)
+        {
+            List<Module> modules = MongoDBOP.DBToList<Module>(dataCollection.AsQueryable<Module>().Where(m => m._id == oid));
+            return modules != null ? modules.FirstOrDefault() : null;
+        }
     }
 }

@@ -8,7 +8,6 @@ using System.Net;
 using MongoDB.Bson;
 using System.Xml.Linq;
 using MongoDB.Bson.Serialization;
-using RennoNor.MitaLix.Common.Log;
 using System.ServiceProcess;
 
 namespace RennoNor.MitaLix.CoreServerData

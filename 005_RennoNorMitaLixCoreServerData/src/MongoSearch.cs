@@ -3,7 +3,7 @@ using System.Linq;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using System.Linq.Expressions;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.DataContract.InfoEntity;
-using RennoNor.MitaLix.DataContract;
 using RennoNor.MitaLix.Common;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
@@ -332,5 +330,47 @@ namespace RennoNor.MitaLix.CoreServerData
             }
         }
         #endregion
+
+        /// <summary>
+        /// The link between the two devices, stored in either direction; null when there is none.
+        /// </summary>
+        public static NetLinkInfo GetLinkInfoByDevId(string devId1, string devId2)
+        {
+            List<NetLinkInfo> links = MongoDBOP.DBToList(dataCollection.AsQueryable().Where(link =>
+                   (link.Source == devId1 && link.Object == devId2) ||
+                   (link.Source == devId2 && link.Object == devId1)));
+            return links != null ? links.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// The link that ends at the device's port, on either end; null when there is none.
+        /// </summary>
+        public static NetLinkInfo GetLinkInfoByDevPort(string devId, int port)
+        {
+            List<NetLinkInfo> links = GetLinkInfosByDevPort(devId, port);
+            return links != null ? links.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// Every link with the device on either end.
+        /// </summary>
+        public static List<NetLinkInfo> GetLinkInfoByOneDev(string devId)
+        {
+            return MongoDBOP.DBToList(dataCollection.AsQueryable().Where(link => link.Source == devId || link.Object == devId));
+        }
+
+        public static NetLinkInfo GetNetLinkInfoById(string linkId)
+        {
+            List<NetLinkInfo> links = MongoDBOP.DBToList(dataCollection.AsQueryable().Where(link => link._id == linkId));
+            return links != null ? links.FirstOrDefault() : null;
+        }
+
+        public static void DeleteNetLinkInfoByLinkId(string linkId)
+        {
+            if (!string.IsNullOrEmpty(linkId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", linkId));
+            }
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RennoNor.MitaLix.RedisHelper;
 using System.Security.Cryptography;
 using System.Runtime.Serialization;
 using MongoDB.Bson.Serialization.Attributes;

@@ -61,5 +61,16 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             DeleteByAccountId(accountIds, WriteConcern.Unacknowledged);
         }
+
+        /// <summary>
+        /// Deletes the OpenID links of these accounts.
+        /// </summary>
+        public static void DeleteByAccountId(List<string> accountIds, WriteConcern writeConcern)
+        {
+            if (accountIds != null && accountIds.Count > 0)
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("AccountId", new BsonArray(accountIds)), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
     }
 }

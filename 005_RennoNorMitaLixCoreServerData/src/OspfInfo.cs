@@ -4,6 +4,8 @@ using System.Linq;
 using MongoDB.Driver;
 using RennoNor.MitaLix.Common;
 using MongoDB.Bson.Serialization.Attributes;
+using MongoDB.Driver.Linq;
+using MongoDB.Driver.Builders;
 namespace RennoNor.MitaLix.CoreServerData
 {
     public class OspfInfoAccess
@@ -56,6 +58,14 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             return search.SearchList<OspfNbrSensor>(dataCollection, fields);
         }
+
+        /// <summary>
+        /// The neighbour records of the probe's batch.
+        /// </summary>
+        public static List<OspfNbrSensor> GetOspfByPbsn(string pbsn)
+        {
+            return MongoDBOP.DBToList(dataCollection.AsQueryable<OspfNbrSensor>().Where(s => s.Pbsn == pbsn));
+        }
     }
 
     public class OspfIfNameAccess
@@ -95,7 +105,27 @@ namespace RennoNor.MitaLix.CoreServerData
             }
         }
 
+
+        /// <summary>
+        /// The interface name recorded for the neighbour address on the device in the probe's
+        /// batch; null when there is none.
+        /// </summary>
+        public static OspfIfName FindOspfIfNameByNbrIp(string pbsn, string nbrIp, string devId)
+        {
+            List<OspfIfName> names = MongoDBOP.DBToList(dataCollection.AsQueryable<OspfIfName>().Where(n => n.pbsn == pbsn && n.ipAddr == nbrIp && n.devId == devId));
+            return names != null ? names.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// Deletes the interface names of the probe's batch; with isAsync the delete is not
+        /// acknowledged.
+        /// </summary>
+        public static void DeleteByPbsn(string pbsn, bool isAsync)
+        {
+            MongoDBOP.DBRemove(dataCollection, Query.EQ("pbsn", pbsn), isAsync ? WriteConcern.Unacknowledged : WriteConcern.Acknowledged);
+        }
     }
+#if OSPF_OLD_COPIES // older copies of OspfNbrSensor and OspfIfName; the ones built are in OspfNbrSensor.cs and OspfIfName.cs
     /// <summary>
     /// OSPF邻居状态
     /// </summary>
@@ -128,4 +158,5 @@ namespace RennoNor.MitaLix.CoreServerData
         public string Name { get; set; }
 
     }
+#endif
 }

@@ -1,5 +1,4 @@
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.DataContract.InfoEntity;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver.Builders;
 using RennoNor.MitaLix.CoreServerData;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using RennoNor.MitaLix.CoreServerData;
 using MongoDB.Driver.Builders;
 using RennoNor.MitaLix.Common.Tools;
@@ -475,6 +476,65 @@ namespace RennoNor.MitaLix.CoreServerData
                 return MongoDBOP.DBToList(query);
             }
             return null;
+        }
+
+        /// <summary>
+        /// Null for an empty id or an unknown device.
+        /// </summary>
+        public static PermDevice GetDeviceById(string devId)
+        {
+            if (!string.IsNullOrEmpty(devId))
+            {
+                IQueryable<PermDevice> query = from dev in dataCollection.AsQueryable<PermDevice>()
+                                               where dev._id == devId
+                                               select dev;
+                List<PermDevice> devs = MongoDBOP.DBToList(query);
+                if (devs != null)
+                {
+                    return devs.FirstOrDefault();
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The serial of the probe that reports the device; null for an unknown device.
+        /// </summary>
+        public static string GetPbsnByDevId(string devId)
+        {
+            PermDevice dev = GetDeviceById(devId);
+            return dev != null ? dev.PBSN : null;
+        }
+
+        /// <summary>
+        /// The device reported by the probe under this IP; null when there is none.
+        /// </summary>
+        public static PermDevice GetDeviceByIP(string pbsn, string ip)
+        {
+            IQueryable<PermDevice> query = from dev in dataCollection.AsQueryable<PermDevice>()
+                                           where dev.PBSN == pbsn && dev.IP == ip
+                                           select dev;
+            List<PermDevice> devs = MongoDBOP.DBToList(query);
+            return devs != null ? devs.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// Ids of the devices that are offline and were last updated before the time.
+        /// </summary>
+        public static List<string> GetBeforTimeOfflineDevices(DateTime beforTime)
+        {
+            IQueryable<string> query = from dev in dataCollection.AsQueryable<PermDevice>()
+                                       where dev.RunStatus == DeviceRunStatus.Offline && dev.UpdateTime < beforTime
+                                       select dev._id;
+            return MongoDBOP.DBToList(query);
+        }
+
+        public static List<string> GetUnmanagedDeviceIds()
+        {
+            IQueryable<string> query = from dev in dataCollection.AsQueryable<PermDevice>()
+                                       where dev.Managed == false
+                                       select dev._id;
+            return MongoDBOP.DBToList(query);
         }
 
         #endregion

@@ -488,5 +488,18 @@ namespace RennoNor.MitaLix.CoreServerData
 
         #endregion
 
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<PingSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<PingSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<PingSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
+        }
     }
 }

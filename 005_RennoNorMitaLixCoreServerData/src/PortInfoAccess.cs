@@ -190,6 +190,15 @@ namespace RennoNor.MitaLix.CoreServerData
             return result;
         }
 
+
+        /// <summary>
+        /// The port of the device with this index; null when there is none.
+        /// </summary>
+        public static PortInfo GetPortInfo(string devId, int ifIndex)
+        {
+            List<PortInfo> infos = MongoDBOP.DBToList(dataCollection.AsQueryable().Where(p => p.DeviceID == devId && p.ifIndex == ifIndex));
+            return infos != null ? infos.FirstOrDefault() : null;
+        }
     }
 
 

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using MongoDB.Driver.Linq;
 using MongoDB.Driver;
-using RennoNor.MitaLix.CoreServerData.SNMP;
 using MongoDB.Driver.Builders;
-using RennoNor.MitaLix.CoreLibrary;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>

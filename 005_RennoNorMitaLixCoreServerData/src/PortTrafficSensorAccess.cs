@@ -4,6 +4,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -69,6 +71,38 @@ namespace RennoNor.MitaLix.CoreServerData
                 }
             }
             return ret;
+        }
+
+        /// <summary>
+        /// Deletes the samples of the device from the real-time and merged tables.
+        /// </summary>
+        public static void DeleteSensorData(string devId, SensorType sensorType, string sensorId, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.EQ("DevId", devId), writeConcern);
+        }
+
+        /// <summary>
+        /// Deletes the samples of these devices from the real-time and merged tables.
+        /// </summary>
+        public static void DeleteSensorData(List<string> devIds, SensorType sensorType, string sensorId, WriteConcern writeConcern)
+        {
+            RemoveFromTables(Query.In("DevId", new BsonArray(devIds)), writeConcern);
+        }
+
+        private static void RemoveFromTables(IMongoQuery query, WriteConcern writeConcern)
+        {
+            foreach (string tblName in tblNames)
+            {
+                MongoCollection<PortTrafficSensor> collection = DataBaseConfig.DataBase.GetCollection<PortTrafficSensor>(tblName);
+                if (writeConcern == null)
+                {
+                    MongoDBOP.DBRemove(collection, query);
+                }
+                else
+                {
+                    MongoDBOP.DBRemove(collection, query, writeConcern);
+                }
+            }
         }
     }
 

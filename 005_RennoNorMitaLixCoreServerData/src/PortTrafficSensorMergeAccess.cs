@@ -5,7 +5,6 @@ using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using MongoDB.Driver.Linq;
 using MongoDB.Bson;
-using RennoNor.MitaLix.CoreServerData.Common;
 
 
 namespace RennoNor.MitaLix.CoreServerData
@@ -670,6 +669,19 @@ namespace RennoNor.MitaLix.CoreServerData
                          where devIds.Contains(sensor.DevId) && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
                          select sensor;
             return MongoDBOP.DBToList(result);
+        }
+
+        /// <summary>
+        /// The merged records of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public static List<PortTrafficSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            IQueryable<PortTrafficSensorMerge> query = from sensor in GetDataCollection(mergeMode).AsQueryable<PortTrafficSensorMerge>()
+                                   where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                   orderby sensor.ExecTime
+                                   select sensor;
+            return MongoDBOP.DBToList(query);
         }
     }
 

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
 using System;
+using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -77,5 +79,16 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         #endregion
+
+        /// <summary>
+        /// Deletes the ports of these devices.
+        /// </summary>
+        public static void ClearPortByDevId(List<string> devIds, WriteConcern writeConcern)
+        {
+            if (devIds != null && devIds.Count > 0)
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("DevId", new BsonArray(devIds)), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
     }
 }

@@ -8,7 +8,6 @@ using MongoDB.Driver.Linq;
 
 using MongoDB.Bson.Serialization.Attributes;
 using System.Runtime.Serialization;
-using System.Data.Entity;
 
 using System.Xml.Serialization;
 using System.Xml.Schema;

@@ -175,5 +175,32 @@ namespace RennoNor.MitaLix.CoreServerData
             // Empty dictionary when nothing matches, but null for null or empty input.
             return dict;
         }
+
+        /// <summary>
+        /// The probe with this serial that is not overdue; null when there is none.
+        /// </summary>
+        public static ProbeBase GetNotOverdueProbeBySN(string sn)
+        {
+            IQueryable<ProbeBase> query = from server in dataCollection.AsQueryable<ProbeBase>()
+                                          where server.SN == sn && server.Overdue == false
+                                          select server;
+            List<ProbeBase> probes = MongoDBOP.DBToList<ProbeBase>(query);
+            return probes != null ? probes.FirstOrDefault() : null;
+        }
+
+        /// <summary>
+        /// The probes with these serials, overdue or not; empty for a null list.
+        /// </summary>
+        public static List<ProbeBase> GetProbesBySNS(List<string> sns)
+        {
+            if (sns == null)
+            {
+                return new List<ProbeBase>();
+            }
+            IQueryable<ProbeBase> query = from server in dataCollection.AsQueryable<ProbeBase>()
+                                          where sns.Contains(server.SN)
+                                          select server;
+            return MongoDBOP.DBToList<ProbeBase>(query);
+        }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
-using RennoNor.MitaLix.DataContract.InfoEntity;
-using RennoNor.MitaLix.DataContract;
 using RennoNor.MitaLix.Common;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Bson.Serialization;

@@ -1,5 +1,7 @@
 using MongoDB.Driver;
 using System.Collections.Generic;
+using System.Linq;
+using MongoDB.Driver.Linq;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -54,6 +56,15 @@ namespace RennoNor.MitaLix.CoreServerData
         public static List<ProbeSession> GetAllProbeSessions()
         {
             return MongoDBOP.DBToList(MongoDBOP.DBFindAll(dataCollection));
+        }
+
+        /// <summary>
+        /// The session of the probe with this serial; null when there is none.
+        /// </summary>
+        public static ProbeSession GetProbeSessionByPBSN(string pbsn)
+        {
+            List<ProbeSession> sessions = MongoDBOP.DBToList(dataCollection.AsQueryable<ProbeSession>().Where(s => s.ProbeSN == pbsn));
+            return sessions != null ? sessions.FirstOrDefault() : null;
         }
     }
 }

@@ -3,7 +3,6 @@ using RennoNor.MitaLix.Common;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 using System.Runtime.Serialization;
-using RennoNor.MitaLix.DataContract.InfoEntity;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

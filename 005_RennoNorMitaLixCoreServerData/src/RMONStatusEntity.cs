@@ -2,7 +2,6 @@ using RennoNor.MitaLix.CoreServerData;
 using RennoNor.MitaLix.Common;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
-using RennoNor.MitaLix.DataContract.InfoEntity;
 using System.Timers;
 
 namespace RennoNor.MitaLix.CoreServerData

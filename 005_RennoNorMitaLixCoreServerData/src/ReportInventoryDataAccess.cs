@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using RennoNor.MitaLix.WCF.Interface;
-using RennoNor.MitaLix.WCF.Service;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.FaultLocation.Summary;
-using RennoNor.MitaLix.CollectorShare;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

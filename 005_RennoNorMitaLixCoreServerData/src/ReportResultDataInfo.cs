@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Linq;
-using RennoNor.MitaLix.WCF.Interface;
-using RennoNor.MitaLix.WCF.Service;
 using MongoDB.Bson.Serialization.Attributes;
 using MongoDB.Bson;
 using RennoNor.MitaLix.Common;

@@ -1,6 +1,8 @@
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using System;
-using Utils = RennoNor.MitaLix.CoreServerData.Utils;
+using System.Collections.Generic;
+using System.Linq;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>
@@ -36,6 +38,20 @@ namespace RennoNor.MitaLix.CoreServerData
                 return center;
             }
         }
+        /// <summary>
+        /// The merged samples of the device with fromTime &lt;= ExecTime &lt; toTime at the given
+        /// level, oldest first.
+        /// </summary>
+        public List<TSensorMerge> SearchMergeByDate(DateTime fromTime, DateTime toTime, string devId, MergeType mergeMode)
+        {
+            string tableName = mergeMode == MergeType.Half ? tableName_HalfHour : mergeMode == MergeType.TwoH ? tableName_TwoHour : tableName_Day;
+            IQueryable<TSensorMerge> query = from sensor in DataBaseConfig.DataBase.GetCollection<TSensorMerge>(tableName).AsQueryable<TSensorMerge>()
+                                             where sensor.DevId == devId && sensor.ExecTime >= fromTime && sensor.ExecTime < toTime
+                                             orderby sensor.ExecTime
+                                             select sensor;
+            return MongoDBOP.DBToList(query);
+        }
+
         /// <summary>
         /// 初始化时根据实现类型来获取对应的集合名称
         /// </summary>

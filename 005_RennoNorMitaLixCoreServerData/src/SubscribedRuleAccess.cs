@@ -3,7 +3,6 @@ using MongoDB.Driver;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Dynamic;
-using Utils = RennoNor.MitaLix.CoreServerData.Utils;
 
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization.Attributes;

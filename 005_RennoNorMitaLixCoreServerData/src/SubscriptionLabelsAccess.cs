@@ -2,7 +2,9 @@ using System.Linq;
 using System.Collections.Generic;
 
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -56,6 +58,17 @@ namespace RennoNor.MitaLix.CoreServerData
                 relate._id = Helper.GetMongoId();
             }
             MongoDBOP.DBSave<SubscribeLabels>(dataCollection, relate);
+        }
+
+        /// <summary>
+        /// Deletes the labels of these rules.
+        /// </summary>
+        public static void DeleteRelationByRuleIds(List<string> ruleIds, WriteConcern writeConcern)
+        {
+            if (ruleIds != null && ruleIds.Count > 0)
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("RuleId", new BsonArray(ruleIds)), writeConcern ?? WriteConcern.Acknowledged);
+            }
         }
     }
 }

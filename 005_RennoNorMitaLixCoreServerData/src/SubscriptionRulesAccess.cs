@@ -2,7 +2,9 @@ using System.Linq;
 using System.Collections.Generic;
 
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -118,5 +120,27 @@ namespace RennoNor.MitaLix.CoreServerData
             DeleteSubscriptionRulesByAccountIds(accountId, WriteConcern.Unacknowledged);
         }
           
+
+        /// <summary>
+        /// Deletes the rules of the workspace.
+        /// </summary>
+        public static void DeleteSubscriptionRulesByWorkspaceId(string workspaceId, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(workspaceId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("WorkspaceId", workspaceId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the rules of these accounts.
+        /// </summary>
+        public static void DeleteSubscriptionRulesByAccountIds(List<string> accountIds, WriteConcern writeConcern)
+        {
+            if (accountIds != null && accountIds.Count > 0)
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.In("AccountId", new BsonArray(accountIds)), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
     }
 }

@@ -3,6 +3,8 @@ using RennoNor.MitaLix.Common;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 using System.Linq;
+using MongoDB.Bson;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -115,6 +117,34 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // page is passed by ref so the search can update its paging fields for the caller.
             return mongoSearch.Search<SyslogSensor>(dataCollection, ref page);
+        }
+
+        /// <summary>
+        /// Deletes every log of the device.
+        /// </summary>
+        public static void DeleteByDevId(string devId, WriteConcern writeConcern)
+        {
+            Remove(Query.EQ("DevId", devId), writeConcern);
+        }
+
+        /// <summary>
+        /// Deletes every log of these devices.
+        /// </summary>
+        public static void DeleteByDevId(List<string> devIds, WriteConcern writeConcern)
+        {
+            Remove(Query.In("DevId", new BsonArray(devIds)), writeConcern);
+        }
+
+        private static void Remove(IMongoQuery query, WriteConcern writeConcern)
+        {
+            if (writeConcern == null)
+            {
+                MongoDBOP.DBRemove(dataCollection, query);
+            }
+            else
+            {
+                MongoDBOP.DBRemove(dataCollection, query, writeConcern);
+            }
         }
     }
 }

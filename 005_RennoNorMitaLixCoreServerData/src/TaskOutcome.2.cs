@@ -1,5 +1,4 @@
 using System;
-using RennoNor.MitaLix.RedisHelper;
 using MongoDB.Bson.Serialization.Attributes;
 using System.Runtime.Serialization;
 

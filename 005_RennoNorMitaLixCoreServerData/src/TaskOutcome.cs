@@ -1,10 +1,8 @@
-using RennoNor.MitaLix.Common.Extension;
 using MongoDB.Driver.Builders;
 using RennoNor.MitaLix.CoreServerData;
 using RennoNor.MitaLix.Common;
 using RennoNor.MitaLix.Common.Tools;
 using MongoDB.Driver;
-using RennoNor.MitaLix.Common.MibConfig;
 using System.Runtime.Serialization;
 
 namespace RennoNor.MitaLix.CoreServerData

@@ -7,7 +7,6 @@ using MongoDB.Driver.Builders;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver.Linq;
-using RennoNor.MitaLix.Common.Interface;
 using System.Linq.Expressions;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerData;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RennoNor.MitaLix.CoreServerData;
 using MongoDB.Driver;
+using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -57,6 +58,17 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // Returns every TempLK document, with no filtering.
             return MongoDBOP.DBToList(MongoDBOP.DBFindAll(dataCollection));
+        }
+
+        /// <summary>
+        /// Deletes the record with this id.
+        /// </summary>
+        public static void DeleteTempLK(string id)
+        {
+            if (id != null)
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("_id", id));
+            }
         }
     }
 }

@@ -3,7 +3,10 @@ using MongoDB.Driver;
 using RennoNor.MitaLix.Common;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
+using System.Collections.Generic;
+using System.Linq;
+using MongoDB.Driver.Linq;
 
 
 namespace RennoNor.MitaLix.CoreServerData
@@ -108,6 +111,18 @@ namespace RennoNor.MitaLix.CoreServerData
                 Singleton.WriteMsg(string.Format("TaskId:{0},DevId:{1} 没有找到相关任务，丢弃结果:{2}", taskId, devId, result), DiagnoseGrade.WARN, true);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The temporary task of the device with this task id; null when there is none.
+        /// </summary>
+        public static TempTask GetTempTaskByTaskId(string taskId, string devId)
+        {
+            IQueryable<TempTask> query = from t in dataCollection.AsQueryable<TempTask>()
+                                         where t.TaskId == taskId && t.DevId == devId
+                                         select t;
+            List<TempTask> tasks = MongoDBOP.DBToList(query);
+            return tasks != null ? tasks.FirstOrDefault() : null;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MongoDB.Driver;
+using MongoDB.Driver.Linq;
 using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
@@ -131,6 +132,18 @@ namespace RennoNor.MitaLix.CoreServerData
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Null for an unknown id.
+        /// </summary>
+        public static TopoCanvas GetTopoById(string topoId)
+        {
+            var query = from t in dataCollection.AsQueryable<TopoCanvas>()
+                        where t._id == topoId
+                        select t;
+            List<TopoCanvas> topos = MongoDBOP.DBToList(query);
+            return topos != null ? topos.FirstOrDefault() : null;
         }
     }
 }

@@ -1,5 +1,3 @@
-using RennoNor.MitaLix.CoreServerClient;
-using RennoNor.MitaLix.CoreServerMongoDB;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
 

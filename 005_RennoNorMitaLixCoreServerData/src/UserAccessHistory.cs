@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using System.Data.Entity;
 using MongoDB.Bson.Serialization.Attributes;
 
 using System.Xml.Serialization;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using System.Data.Entity;
 using MongoDB.Bson.Serialization.Attributes;
 
 using System.Xml.Serialization;

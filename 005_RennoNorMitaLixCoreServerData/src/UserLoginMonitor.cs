@@ -1,4 +1,3 @@
-using RennoNor.MitaLix.CoreServerMongoDB;
 using System.Runtime.Serialization;
 
 namespace RennoNor.MitaLix.CoreServerData

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RennoNor.MitaLix.Common;
 using System.Runtime.Serialization;
-using RennoNor.MitaLix.DataContract.InfoEntity;
 
 namespace RennoNor.MitaLix.CoreServerData
 {

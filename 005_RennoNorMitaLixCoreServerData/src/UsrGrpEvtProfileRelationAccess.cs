@@ -58,5 +58,16 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             DeleteByEPFId(epfId, WriteConcern.Unacknowledged);
         }
+
+        /// <summary>
+        /// Deletes the user group relations of the event profile.
+        /// </summary>
+        public static void DeleteByEPFId(string epfId, WriteConcern writeConcern)
+        {
+            if (!string.IsNullOrEmpty(epfId))
+            {
+                MongoDBOP.DBRemove(dataCollection, Query.EQ("EPFId", epfId), writeConcern ?? WriteConcern.Acknowledged);
+            }
+        }
     }
 }

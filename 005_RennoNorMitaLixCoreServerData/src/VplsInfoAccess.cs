@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using MongoDB.Driver;
 
 namespace RennoNor.MitaLix.CoreServerData

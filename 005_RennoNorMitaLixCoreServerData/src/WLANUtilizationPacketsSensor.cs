@@ -1,5 +1,4 @@
 using System;
-using System.Data.Entity;
 using System.Runtime.Serialization;
 
 namespace RennoNor.MitaLix.CoreServerData

@@ -1,5 +1,4 @@
 using System;
-using RennoNor.MitaLix.RedisHelper;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
 using MongoDB.Bson.Serialization.Attributes;

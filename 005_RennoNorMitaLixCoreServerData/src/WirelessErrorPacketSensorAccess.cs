@@ -2,9 +2,7 @@ using System.Linq.Expressions;
 using RennoNor.MitaLix.CoreServerData;
 using MongoDB.Driver.Linq;
 using MongoDB.Driver;
-using RennoNor.MitaLix.CoreServerData.SNMP;
 using MongoDB.Driver.Builders;
-using RennoNor.MitaLix.CoreLibrary;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>

@@ -78,14 +78,13 @@ namespace RennoNor.VeldeTia.LicenseAgent
 
         /// <summary>
         /// With nosplit set, each local address has ':' and '-' removed before comparing, so
-        /// "AA-BB-CC" matches "AABBCC". Comparison is exact and case-sensitive, because ToUpper's
-        /// result is discarded. Throws if MACs is still null.
+        /// "AA-BB-CC" matches "AABBCC". The given address is upper-cased first. Throws if MACs is still null.
         /// </summary>
         public bool MacInLocal(string mac, bool nosplit)
         {
             if (!string.IsNullOrEmpty(mac))
             {
-                mac.ToUpper();
+                mac = mac.ToUpper();
                 foreach (string m in this.MACs)
                 {
                     if (nosplit)
