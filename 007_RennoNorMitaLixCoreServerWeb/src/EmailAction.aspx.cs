@@ -6,9 +6,6 @@ using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.BaseService;
-using RennoNor.MitaLix.CoreServerWeb.Common.Log;
-using RennoNor.MitaLix.CoreServerWeb.Common.Monitor.Data;
-using RennoNor.MitaLix.CoreServerWeb.Common.Entity;
 
 namespace RennoNor.MitaLix.CoreServerWeb
 {

@@ -1,4 +1,3 @@
-using RennoNor.MitaLix.CoreServerWeb.Utility;
 
 namespace RennoNor.MitaLix.CoreServerWeb.API
 {

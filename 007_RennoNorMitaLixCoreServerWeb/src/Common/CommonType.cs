@@ -195,7 +195,22 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         /// </summary>
         All,
 
-        Selected
+        Selected,
+
+        /// <summary>
+        /// Nothing chosen and no choice offered.
+        /// </summary>
+        NONE,
+
+        /// <summary>
+        /// One device only.
+        /// </summary>
+        SingleSelect,
+
+        /// <summary>
+        /// The devices chosen one by one (the report wizard's selection).
+        /// </summary>
+        DeviceSelect
     }
 
     public enum SummaryType
@@ -205,7 +220,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         AuthMode,
         APSmy,
         EvtSmy,
-        Storage
+        Storage,
+        Systems
     }
 
     public enum TimeIntervalType
@@ -273,6 +289,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         /// Wireless AP 封包異常
         /// </summary>
         WirelessErrorPacket,
+    }
+
+    /// <summary>
+    /// Which events the event view lists.
+    /// </summary>
+    public enum ReadEventStatusFilter
+    {
+        UnreadOnly,
+        ReadedOnly
     }
 
     /// <summary>

@@ -66,6 +66,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Day = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OneMin = 3,
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name = "OperatorType", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServerData")]

@@ -3,13 +3,11 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using RennoNor.MitaLix.CoreServerWeb.Common.WebControl;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using System.Web.Script.Serialization;
 using RennoNor.MitaLix.Common.Tools;
 using ServerControlLib;
-using RennoNor.MitaLix.CoreServerWeb.DeviceHandoverService;
 using System.ServiceModel;
 
 namespace RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Template

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.CoreServerWeb.Common.WebControl;
 using System.IO;
 using RennoNor.MitaLix.Common.Tools;
 using System.Text;

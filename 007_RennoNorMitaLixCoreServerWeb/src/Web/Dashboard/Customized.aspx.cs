@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Web.CommonTools;
+using CommonTools;
 using RennoNor.MitaLix.CoreServerWeb.Web.Select;
 using Resources;
 using System.Data;

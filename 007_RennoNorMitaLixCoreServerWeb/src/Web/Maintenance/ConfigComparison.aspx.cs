@@ -10,7 +10,6 @@ using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 
 using CommonTools;
 using YYControls;
-using RennoNor.MitaLix.CoreServerWeb.Web.UserWebService;
 
 using RennoNor.MitaLix.CoreServerWeb.Web.Select;
 
@@ -397,9 +396,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
 
         #region Properties
 
-        public Master.DviewCoreWeb Master
+        public global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb Master
         {
-            get { return ((Master.DviewCoreWeb)base.Master); }
+            get { return ((global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb)base.Master); }
         }
 
         #endregion

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using CommonTools;
-using RennoNor.MitaLix.CoreServerWeb.Web.Process;
 using RennoNor.MitaLix.CoreServerWeb.Web.Select;
 using YYControls;
 

@@ -20,9 +20,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
         private const string quick = "quick";
 
         DeviceManagerClient client = DataPool.DevClient;
-        public Master.DviewCoreWeb Master
+        public global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb Master
         {
-            get { return (Master.DviewCoreWeb)base.Master; }
+            get { return (global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb)base.Master; }
         }
 
         protected override void OnLoad(EventArgs e)

@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Common.Extensions;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Master
 {

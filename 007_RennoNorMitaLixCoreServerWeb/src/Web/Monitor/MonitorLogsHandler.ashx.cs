@@ -1,11 +1,9 @@
 using System;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.Resources;
+using Resources;
 using System.Text;
-using RennoNor.MitaLix.CoreServerWeb.Common.Extensions;
 using System.Collections.Generic;
-using RennoNor.MitaLix.CoreServerWeb.CommonService;
 using System.Linq;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor

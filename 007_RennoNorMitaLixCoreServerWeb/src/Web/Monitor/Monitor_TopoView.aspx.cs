@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using CommonTools;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Log;
 using RennoNor.MitaLix.CoreServerWeb.Web.Select;
 using YYControls;
 

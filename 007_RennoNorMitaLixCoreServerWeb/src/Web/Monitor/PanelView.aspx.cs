@@ -357,7 +357,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 bool menuVisible = dev == null;
                 // The !menuVisible test comes first so dev is never read when the slot is empty.
                 // Magnify is offered only for devices that are Up or Unknown.
-                imgView.Visible = !menuVisible && (dev.RunStatus == DeviceRunStatus.Up || dev.RunStatus == DeviceRunStatus.Unknown);
+                imgView.Visible = !menuVisible && (dev.RunStatus == DeviceRunStatus.Online || dev.RunStatus == DeviceRunStatus.Unknown);
                 if (imgView.Visible)
                 {
                     imgView.Attributes["onclick"] = "DoMagnify($(this).parent().attr('id'));";

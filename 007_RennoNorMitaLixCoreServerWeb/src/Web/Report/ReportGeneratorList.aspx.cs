@@ -18,7 +18,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Report
     /// </summary>
     public partial class ReportGeneratorList : BasePage
     {
-        public new Master.DviewCoreWeb Master { get { return (Master.DviewCoreWeb)base.Master; } }
+        public new global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb Master { get { return (global::RennoNor.MitaLix.CoreServerWeb.Master.DviewCoreWeb)base.Master; } }
 
         /// <summary>
         /// private variable that record what kind of report user selects (wireTraffic/syslog/topn/inventory)

@@ -20,7 +20,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             // The host page must be Monitor.DeviceDetail. On any other page the cast gives null
             // and this line throws.
-            Device = (this.Parent.Page as Monitor.DeviceDetail).Device;
+            Device = (this.Parent.Page as global::RennoNor.MitaLix.CoreServerWeb.Monitor.DeviceDetail).Device;
 
             // This runs on every load, postbacks included, so the search is rebuilt each request
             // with non-exact matching over these fields.

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using RennoNor.MitaLix.CoreServerWeb.WirelessManagerServer;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using YYControls;
 using CommonTools;

@@ -270,7 +270,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     chartDataList.Add(acd);
                 }
                 DashBarCtrl1.SubmitData(chartDataList, details, radioUnit, sbClickEvent.ToString(), sbTopTooltipEvent.ToString(),
-                                        autoOffset: 10.16, chartType: ChartType.StackedBar);
+                                        xaxisMax: 10.16, chartType: ChartType.StackedBar);
             }
             #endregion
         }

@@ -10,7 +10,6 @@ using RennoNor.MitaLix.CoreServerWeb.Common;
 using CommonTools;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using System.Collections.Generic;
-using RennoNor.MitaLix.CoreServerWeb.SystemManager;
 using YYControls;
 using System.Linq;
 

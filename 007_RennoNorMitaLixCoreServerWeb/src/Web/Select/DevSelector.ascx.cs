@@ -135,6 +135,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
               return  CommonSelector1.HiddenValue;
             }
+            set { CommonSelector1.HiddenValue = value; }
         }
 
         public void BindData()

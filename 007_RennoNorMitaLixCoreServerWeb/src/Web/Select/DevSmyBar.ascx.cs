@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Web.Device;
 using CommonTools;
 using System.Web.UI.HtmlControls;
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select

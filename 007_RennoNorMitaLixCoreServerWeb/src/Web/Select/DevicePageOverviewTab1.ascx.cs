@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.CoreServerWeb.Common.Web;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;

@@ -138,7 +138,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         protected global::System.Web.UI.WebControls.LinkButton lbtnGetTrafficData;
         protected global::System.Web.UI.WebControls.Panel pnlLACP;
         protected global::System.Web.UI.WebControls.Label lblTitle;
-        protected LACPWorkingStatusControl LACPWorkingStatusControl1;
+        protected global::RennoNor.MitaLix.CoreServerWeb.Web.DeviceMonitor.LACPWorkingStatusControl LACPWorkingStatusControl1;
         protected global::System.Web.UI.WebControls.Panel pnlTaskList;
         protected global::System.Web.UI.WebControls.Label Label8;
         protected global::System.Web.UI.WebControls.HyperLink hlGoToTasksList;

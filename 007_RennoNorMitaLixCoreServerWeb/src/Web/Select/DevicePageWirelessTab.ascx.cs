@@ -63,7 +63,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 // The AP id must be set before InitView, which reads it.
                 ManagedAPRadioInfoControl1.APDeviceId = Device._id;
-                ManagedAPRadioInfoControl1.InitView();
+                ManagedAPRadioInfoControl1.InitView(null);
             }
         }
 

@@ -421,7 +421,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 ret.Expression = sensorProfileInfo.EventSettingInfo[0].Expression;
             }
 
-            ret.Version = rblVersion.SelectedValue == "1" ? SNMPVersion.V1 : SNMPVersion.V2c;
+            ret.Version = rblVersion.SelectedValue == "1" ? SNMPVersion.V1 : SNMPVersion.V2;
             ret.ValueType = EventValueType.String;
             ret.RuleList = new List<TrapRule>();
             TrapRule rule;

@@ -9,7 +9,6 @@ using YYControls;
 using CommonTools;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.CoreServerWeb.Web.Controls;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Resources;
+using Resources;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {

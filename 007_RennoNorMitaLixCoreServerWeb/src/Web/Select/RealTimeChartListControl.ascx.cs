@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Common.Entity;
 using System.Web.Script.Serialization;
 using System.Web;
 using RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Sensor;
@@ -105,7 +104,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     realTimecontrol.ChartOptions.XaxisMin = 0;
                 }
             }
-            else if (sensor != SensorType.Sensor_PortErrorPkts)
+            else if (sensor != SensorType.Sensor_ErrorPackets)
             {
                 realTimecontrol.ChartOptions.ChartType = ChartType.Line.ToString();
                 // 1 * 60 * 60 * 1000 = 3,600,000 ms, a one-hour window. Ticks every 30 minutes

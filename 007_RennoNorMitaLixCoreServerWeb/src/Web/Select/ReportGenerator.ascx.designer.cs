@@ -1,4 +1,3 @@
-using CommonTools.BaseClass;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 

@@ -2,10 +2,7 @@ using System;
 using System.Web;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Models;
 using System.Text;
-using RennoNor.MitaLix.CoreServerWeb.Models.Alarm;
-using RennoNor.MitaLix.CoreServerWeb.Utility;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {

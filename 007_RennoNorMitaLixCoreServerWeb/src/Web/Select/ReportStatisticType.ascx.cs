@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using RennoNor.MitaLix.CoreServerWeb.CommonService;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Common.Extensions;
 using System.Data;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select

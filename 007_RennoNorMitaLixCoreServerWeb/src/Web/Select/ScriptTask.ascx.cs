@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Web.Maintenance;
-using RennoNor.MitaLix.CoreServerWeb.Web.Device;
 using CommonTools;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select

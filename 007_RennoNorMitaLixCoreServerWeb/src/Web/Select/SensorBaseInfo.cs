@@ -36,6 +36,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         /// </summary>
         public bool IsOpen { get; set; }
 
+        public SensorBaseInfo()
+        {
+        }
+
         public SensorBaseInfo(SensorType sensorType)
         {
             SensorType = sensorType;

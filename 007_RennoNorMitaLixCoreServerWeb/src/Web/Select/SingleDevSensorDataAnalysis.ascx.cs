@@ -5,8 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using RennoNor.MitaLix.CoreServerWeb.Core;
-using RennoNor.MitaLix.CoreServerWeb.Data;
 using System.Drawing.Imaging;
 
 

@@ -36,7 +36,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                         // postbacks until ClearAdvanceSearch resets it.
                         ViewState["probeEvtFilter"] = true;
                     }
-                    (Parent.Page as Monitor.EventView).EventChange(false);
+                    (Parent.Page as global::RennoNor.MitaLix.CoreServerWeb.Monitor.EventView).EventChange(false);
                 }                
 
             }

@@ -198,7 +198,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                         this.ModuleProfileTemplateControl1.Visible = false;
                         this.pnlScript.Visible = false;
                         this.QuickTaskControl1.Visible = false;
-                        this.FirmwareFile1.SettingFileName(taskContent);
+                        this.FirmwareFile1.SettingFileName(taskContent, null);
                     }
                     break;
                 case TaskKind.ProfileConfig:

@@ -3,7 +3,6 @@ using System.Web.UI.WebControls;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Resources;
 using Resources;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select

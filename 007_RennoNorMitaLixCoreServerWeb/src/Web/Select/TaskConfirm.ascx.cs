@@ -60,7 +60,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         private object GetSelectedDevices(int pageSize, int pageIndex, out int pageCount)
         {
-            return client.GetDevicesByIds(out pageCount, pageIndex, pageSize, DevTaskCtrl.GetSelectedIDs(), CommonMethods.UserGroupID, DevTaskCtrl.Search, true) ?? new List<SelectedDevice>();
+            return client.GetDevicesByIds(out pageCount, pageIndex, pageSize, DevTaskCtrl.GetSelectedIDs(), CommonMethods.UserGroupID, DevTaskCtrl.Search, SelectDeviceNoFilterRO) ?? new List<SelectedDevice>();
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 using CommonTools;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Web.Resources;
+using Resources;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {

@@ -4,13 +4,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
     {
         protected global::RennoNor.MitaLix.CoreServerWeb.Web.Select.SearchControl SearchControl1;
         protected global::YYControls.SmartGridView gvList;
-        protected global::RennoNor.MitaLix.CoreServerWeb.Web.CommonTools.CommonPager CommonPager1;
+        protected global::CommonTools.CommonPager CommonPager1;
         protected global::System.Web.UI.WebControls.TextBox txtName;
         protected global::System.Web.UI.WebControls.HiddenField hfId;
         protected global::System.Web.UI.WebControls.Label Label1;
         protected global::System.Web.UI.WebControls.TextBox txtDescription;
         protected global::System.Web.UI.WebControls.Button btnSelectDeviceCancel;
         protected global::System.Web.UI.WebControls.Button btnOK;
-        protected global::RennoNor.MitaLix.CoreServerWeb.Web.CommonTools.GridViewSortExtender GridViewSortExtender1;
+        protected global::CommonTools.GridViewSortExtender GridViewSortExtender1;
     }
 }

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.CoreServerWeb.Common.Extensions;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using RennoNor.MitaLix.CoreServerWeb.Resources;
+using Resources;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using YYControls.AuthorityControl;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {

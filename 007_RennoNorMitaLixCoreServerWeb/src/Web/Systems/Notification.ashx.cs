@@ -6,7 +6,7 @@ using System.Web.SessionState;
 using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using System.Text;
-using RennoNor.MitaLix.CoreServerWeb.Resources;
+using Resources;
 using RennoNor.MitaLix.Common.Tools;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems

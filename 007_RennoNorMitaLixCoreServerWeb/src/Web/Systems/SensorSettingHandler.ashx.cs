@@ -51,8 +51,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             var currName = CommonMethods.UnescapeMsg(context.Request["currName"]);
             var sensorType = context.Request["sensorType"];
             var currProfile = context.Request["currProfile"];
-            // A missing sensorType is checked as Sensor_Unknown.
-            var sensor = sensorType == null ? SensorType.Sensor_Unknown : (SensorType)Enum.Parse(typeof(SensorType), sensorType);
+            // A missing sensorType is checked as Null.
+            var sensor = sensorType == null ? SensorType.Null : (SensorType)Enum.Parse(typeof(SensorType), sensorType);
 
             try
             {

@@ -9,7 +9,6 @@ using RennoNor.MitaLix.CoreServerWeb.Common;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using RennoNor.MitaLix.CoreServerWeb.Web.Select;
 using System.Drawing;
-using RennoNor.MitaLix.CoreServerWeb.DeviceManager.Extensions;
 using Resources;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
