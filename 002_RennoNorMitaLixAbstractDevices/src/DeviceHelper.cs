@@ -64,5 +64,21 @@ namespace RennoNor.MitaLix.AbstractDevices
         public Hashtable WLanSwitchStatus { get; set; }
         public Hashtable HWType { get; set; }
         public Hashtable PoECurrentState { get; set; }
+        public Hashtable PowerDescr { get; set; }
+        public Hashtable PowerStatus { get; set; }
+        public Hashtable FanDescr { get; set; }
+        public Hashtable FanStatus { get; set; }
+        public Hashtable OspfState { get; set; }
+        public Hashtable VplsOperStatus { get; set; }
+        public Hashtable VplsServiceType { get; set; }
+        public Hashtable VplsEgressVlanMode { get; set; }
+        public Hashtable VplsPwType { get; set; }
+        public Hashtable VplsPwOperStatus { get; set; }
+        public Hashtable VplsAcOperStatus { get; set; }
+        public Hashtable ErrorDisabled { get; set; }
+        public Hashtable ErrDisReason { get; set; }
+        public Hashtable swUnitStackMode { get; set; }
+        public Hashtable swDlmsStackLicenseAcStatus { get; set; }
+        public Hashtable swDlmsLicenseAcStatus { get; set; }
     }
 }

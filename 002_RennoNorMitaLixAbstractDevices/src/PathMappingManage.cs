@@ -39,7 +39,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static void InitPathMappingManage()
         {
-            string strContent = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.OutlierTemplate, "PathMapping");
+            string strContent = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.Other, "PathMapping");
             XmlDocument xml = new XmlDocument();
             xml.LoadXml(strContent);
 

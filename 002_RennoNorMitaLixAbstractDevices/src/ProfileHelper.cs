@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using RennoNor.MitaLix.Common.Config;
 using RennoNor.MitaLix.Common.Tools;
-using RennoNor.MitaLix.Common.Tools.Database;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using RennoNor.MitaLix.CoreServerData;
 
 namespace RennoNor.MitaLix.AbstractDevices
@@ -33,7 +30,7 @@ namespace RennoNor.MitaLix.AbstractDevices
             // The default culture uses the bare label; any other culture appends ".culture", for
             // example "ProfileModuleManaged.fr-fr".
             string strLabel = string.Format("ProfileModuleManaged{0}", (culture == "en-us" ? "" : string.Format(".{0}", culture)));
-            string strBaseContent = TemplateAccess.GetTemplateContentByLabel(RennoNor.MitaLix.CoreServerData.TemplateCategory.OtherXml, strLabel);
+            string strBaseContent = TemplateAccess.GetTemplateContentByLabel(RennoNor.MitaLix.CoreServerData.TemplateCategory.Other, strLabel);
             XmlDocument xmlDoc = new XmlDocument();
             try
             {

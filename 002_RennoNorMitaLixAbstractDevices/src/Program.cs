@@ -1,5 +1,4 @@
 using System.Xml.XPath;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerData;
 namespace RennoNor.MitaLix.AbstractDevices

@@ -5,7 +5,7 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Reflection;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using RennoNor.MitaLix.CoreServerData;
 
 namespace RennoNor.MitaLix.AbstractDevices
@@ -39,7 +39,7 @@ namespace RennoNor.MitaLix.AbstractDevices
             // The table comes from the common template labelled "StatusRelationTable"; calling
             // this again re-reads it and overwrites entries with the same objectID, but entries no
             // longer in the template stay in the dictionary.
-            string strTemplateContent = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.Common, "StatusRelationTable");
+            string strTemplateContent = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.Other, "StatusRelationTable");
             Init(strTemplateContent);
         }
 
@@ -1284,6 +1284,390 @@ namespace RennoNor.MitaLix.AbstractDevices
             }
         }
 
+
+        /// <summary>
+        /// 功能：电源描述
+        /// </summary>
+        public static string GetPowerDescr(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "PowerDescr", dic[strOID].PowerDescr);
+                Hashtable ht = dic[strOID].PowerDescr;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：电源状态
+        /// </summary>
+        public static string GetPowerStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "PowerStatus", dic[strOID].PowerStatus);
+                Hashtable ht = dic[strOID].PowerStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：风扇描述
+        /// </summary>
+        public static string GetFanDescr(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "FanDescr", dic[strOID].FanDescr);
+                Hashtable ht = dic[strOID].FanDescr;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：风扇状态
+        /// </summary>
+        public static string GetFanStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "FanStatus", dic[strOID].FanStatus);
+                Hashtable ht = dic[strOID].FanStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：OSPF邻居状态
+        /// </summary>
+        public static string GetOspfState(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "OspfState", dic[strOID].OspfState);
+                Hashtable ht = dic[strOID].OspfState;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS运行状态
+        /// </summary>
+        public static string GetVplsOperStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsOperStatus", dic[strOID].VplsOperStatus);
+                Hashtable ht = dic[strOID].VplsOperStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS服务类型
+        /// </summary>
+        public static string GetVplsServiceType(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsServiceType", dic[strOID].VplsServiceType);
+                Hashtable ht = dic[strOID].VplsServiceType;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS出口VLAN模式
+        /// </summary>
+        public static string GetVplsEgressVlanMode(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsEgressVlanMode", dic[strOID].VplsEgressVlanMode);
+                Hashtable ht = dic[strOID].VplsEgressVlanMode;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS PW类型
+        /// </summary>
+        public static string GetVplsPwType(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsPwType", dic[strOID].VplsPwType);
+                Hashtable ht = dic[strOID].VplsPwType;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS PW运行状态
+        /// </summary>
+        public static string GetVplsPwOperStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsPwOperStatus", dic[strOID].VplsPwOperStatus);
+                Hashtable ht = dic[strOID].VplsPwOperStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：VPLS AC运行状态
+        /// </summary>
+        public static string GetVplsAcOperStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "VplsAcOperStatus", dic[strOID].VplsAcOperStatus);
+                Hashtable ht = dic[strOID].VplsAcOperStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：端口错误禁用原因
+        /// </summary>
+        public static string GetErrorDisabled(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "ErrorDisabled", dic[strOID].ErrorDisabled);
+                Hashtable ht = dic[strOID].ErrorDisabled;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：端口错误禁用原因(G2)
+        /// </summary>
+        public static string GetErrDisReason(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "ErrDisReason", dic[strOID].ErrDisReason);
+                Hashtable ht = dic[strOID].ErrDisReason;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：堆叠模式
+        /// </summary>
+        public static string GetswUnitStackMode(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "swUnitStackMode", dic[strOID].swUnitStackMode);
+                Hashtable ht = dic[strOID].swUnitStackMode;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：堆叠DLMS许可激活状态
+        /// </summary>
+        public static string GetswDlmsStackLicenseAcStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "swDlmsStackLicenseAcStatus", dic[strOID].swDlmsStackLicenseAcStatus);
+                Hashtable ht = dic[strOID].swDlmsStackLicenseAcStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
+
+        /// <summary>
+        /// 功能：DLMS许可激活状态
+        /// </summary>
+        public static string GetswDlmsLicenseAcStatus(string strOID, string strKey)
+        {
+            if (dic.ContainsKey(strOID))
+            {
+                printMsg(strOID, "swDlmsLicenseAcStatus", dic[strOID].swDlmsLicenseAcStatus);
+                Hashtable ht = dic[strOID].swDlmsLicenseAcStatus;
+                if (ht != null && ht.ContainsKey(strKey))
+                {
+                    return ht[strKey].ToString();
+                }
+                else
+                {
+                    return strKey;
+                }
+            }
+            else
+            {
+                return strKey;
+            }
+        }
 
         /// <summary>
         /// The body is empty, so the per-lookup calls have no effect.

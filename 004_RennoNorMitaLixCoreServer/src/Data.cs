@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using System.Collections.Generic;
-using RennoNor.MitaLix.CoreServerService;
-using RennoNor.MitaLix.AbstractDevices.Entities;
-using RennoNor.MitaLix.PermissionServer;
 using System.ServiceModel.Channels;
 using RennoNor.MitaLix.CoreServerData;
 

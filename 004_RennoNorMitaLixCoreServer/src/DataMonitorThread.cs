@@ -1,11 +1,12 @@
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using RennoNor.MitaLix.CoreServerData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace RennoNor.MitaLix.CoreServer
 {

@@ -1,6 +1,5 @@
 using System;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.AbstractDevices.Entities;
 using System.Xml;
 using System.IO;
 namespace RennoNor.MitaLix.CoreServer

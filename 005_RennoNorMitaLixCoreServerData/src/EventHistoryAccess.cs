@@ -85,6 +85,26 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         /// <summary>
+        /// Refreshes the latest history of an event with a new reading that raised no new history:
+        /// its sensor time and value, and for a port reading the triggering port in the detail text.
+        /// </summary>
+        public static void UpdateHistory(EventHistory history, DateTime sensorTime, object value, int portNum)
+        {
+            if (history == null || string.IsNullOrEmpty(history._id))
+            {
+                return;
+            }
+            history.SensorTime = sensorTime;
+            history.SensorValue = value;
+            int portAt = history.DetailInfo == null ? -1 : history.DetailInfo.LastIndexOf("Triggered Port:");
+            if (portNum > 0 && portAt >= 0)
+            {
+                history.DetailInfo = history.DetailInfo.Substring(0, portAt) + "Triggered Port:" + portNum;
+            }
+            MongoDBOP.DBSave<EventHistory>(dataCollection, history);
+        }
+
+        /// <summary>
         /// Deletes the history records of these events.
         /// </summary>
         public static void Delete(List<string> eventIds, WriteConcern writeConcern)

@@ -192,6 +192,14 @@ namespace RennoNor.MitaLix.CoreServerData
 
 
         /// <summary>
+        /// All ports of the device; null when the query fails.
+        /// </summary>
+        public static List<PortInfo> GetPortInfo(string devId)
+        {
+            return MongoDBOP.DBToList(dataCollection.AsQueryable().Where(p => p.DeviceID == devId));
+        }
+
+        /// <summary>
         /// The port of the device with this index; null when there is none.
         /// </summary>
         public static PortInfo GetPortInfo(string devId, int ifIndex)

@@ -38,7 +38,22 @@ namespace RennoNor.MitaLix.CoreServerData
         [EnumMember]
         Sensor_HTTP,
         [EnumMember]
-        Sensor_SNMP
+        Sensor_SNMP,
+        // Environment-monitoring types that EventHandle (AbstractDevices) still evaluates.
+        [EnumMember]
+        TemperatureState,
+        [EnumMember]
+        ConnectionState,
+        [EnumMember]
+        Humidity,
+        [EnumMember]
+        TemperatureValue,
+        [EnumMember]
+        Voltage,
+        [EnumMember]
+        SmokingValue,
+        [EnumMember]
+        DoorState
     }
 
 }

@@ -76,6 +76,8 @@ namespace RennoNor.MitaLix.Common.Tests
             Assert.Null(XmlUtils.GetXElementByPath(xml, "./Profile/C"));
             Assert.False(XmlUtils.IsEffective(null));
             Assert.Equal("1", XmlUtils.StringToXmlDocument(xml).SelectSingleNode("Device/Profile/A").InnerText);
+            Assert.Null(XmlUtils.StringToXmlDocument("<Device>"));
+            Assert.Null(XmlUtils.StringToXmlDocument(null));
         }
 
         [Fact]

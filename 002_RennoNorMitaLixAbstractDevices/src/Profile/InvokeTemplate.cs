@@ -82,7 +82,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
                             // NameValueCollection.Add appends to an existing key, so repeated keys
                             // gather into one comma-joined string, e.g. "a" then "b" reads back as
                             // "a,b".
-                            dbNameAndValueCollection.Add(tempKey, Microsoft.JScript.GlobalObject.unescape(item.Value.ToString()).Trim());
+                            dbNameAndValueCollection.Add(tempKey, Unescape(item.Value.ToString()).Trim());
                         }
                         i++;
                     }
@@ -108,6 +108,14 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
             }
 
             return pfXml.ProfileXml.InnerXml;
+        }
+
+        /// <summary>
+        /// JavaScript's unescape: %uXXXX and %XX become the character of that code; anything else stays.
+        /// </summary>
+        private static string Unescape(string strValue)
+        {
+            return Regex.Replace(strValue, "%u([0-9A-Fa-f]{4})|%([0-9A-Fa-f]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value, 16)).ToString());
         }
 
         /// <summary>
@@ -152,7 +160,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
         /// <returns></returns>
         public static string GetProfileModuleManaged(string strOid, string strModuleName)
         {
-            string templateXml = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.ProfileXMLParamMap, "ProfileModuleManaged");
+            string templateXml = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.Other, "ProfileModuleManaged");
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(templateXml);
             // The module name is placed inside the XPath literal as it is, so a name containing an
@@ -186,7 +194,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
         }
         private static string GetProfileModuleManaged(string strModuleName)
         {
-            string templateXml = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.ProfileXMLParamMap, "ProfileModuleManaged");
+            string templateXml = TemplateAccess.GetTemplateContentByLabel(TemplateCategory.Other, "ProfileModuleManaged");
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(templateXml);
             XmlNode node = xmlDoc.SelectSingleNode(string.Format("/Profiles/Profile[@ProfileNameValue='{0}']", strModuleName));
@@ -471,7 +479,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
         public static string GetSaveProfileXml(string strOid)
         {
             string strModuleProfileContent = GetProfileModuleManaged("SaveProfile");
-            string strTemplateContent = GetTemplateContent(strOid, TemplateCategory.Bundle, "Save");
+            string strTemplateContent = GetTemplateContent(strOid, TemplateCategory.Profile, "Save");
 
             if (string.IsNullOrEmpty(strTemplateContent)) { return null; }
 

@@ -68,7 +68,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             sensor.CPULoadPercent = CommonUtils.ObjectToDouble(GetValueByExpression((ExpressionType)Enum.Parse(typeof(ExpressionType), cpuLoadPercentXmlNode.Attributes["expressionType"].Value),
                                                                                                      strResultXml,
                                                                                                      cpuLoadPercentXmlNode.Attributes["expression"].Value,
-                                                                                                     SensorType.CPULoadPercent, "CPULoadPercent", matchIndex));
+                                                                                                     SensorType.Sensor_CPULoadPercent, "CPULoadPercent", matchIndex));
                         }
                         else
                         {

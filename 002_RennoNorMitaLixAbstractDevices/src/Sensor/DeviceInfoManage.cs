@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Xml.Linq;
 using RennoNor.MitaLix.Common.Tools;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using RennoNor.MitaLix.CoreServerData;
 
 namespace RennoNor.MitaLix.AbstractDevices.Sensor

@@ -97,7 +97,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 oMinValue = txMinSensor.ReceivedSpeed;
             }
 
-            EventSetting es = GetEventSetting(strDeviceID, SensorType.PortTraffic, strPara, ref oValue, oMaxValue, oMinValue, evtSets);
+            EventSetting es = GetEventSetting(strDeviceID, SensorType.Sensor_PortTraffic, strPara, ref oValue, oMaxValue, oMinValue, evtSets);
             int iPortNum = 0;
             if (es != null)
             {
@@ -112,7 +112,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     dtEventTime = txMinSensor.ExecTime;
                     iPortNum = txMinSensor.ifIndex;
                 }
-                CreateEventBySensorParameter(strDeviceID, SensorType.PortTraffic, es, oValue, dtEventTime, strUserGroupId, strSensorId, iPortNum);
+                CreateEventBySensorParameter(strDeviceID, SensorType.Sensor_PortTraffic, es, oValue, dtEventTime, strUserGroupId, strSensorId, iPortNum);
             }
         }
         #endregion Port Traffic
@@ -181,7 +181,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 oMinValue = txMinSensor.Received;
             }
 
-            EventSetting es = GetEventSetting(strDeviceID, SensorType.PortError, strPara, ref oValue, oMaxValue, oMinValue, evtSets);
+            EventSetting es = GetEventSetting(strDeviceID, SensorType.Sensor_ErrorPackets, strPara, ref oValue, oMaxValue, oMinValue, evtSets);
             if (es != null)
             {
                 //更新时间值
@@ -193,7 +193,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 {
                     dtEventTime = txMinSensor.ExecTime;
                 }
-                CreateEventBySensorParameter(strDeviceID, SensorType.PortError, es, oValue, dtEventTime, strUserGroupId, strSensorId);
+                CreateEventBySensorParameter(strDeviceID, SensorType.Sensor_ErrorPackets, es, oValue, dtEventTime, strUserGroupId, strSensorId);
             }
         }
         #endregion Port ErrorPacket
@@ -323,7 +323,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             DevSorPolRelationAccess.UpdateLastMonitorTime(pIds, strDeviceID, time);   //更新profile最新监控时间
 
             Dictionary<string, string> groupsensordt = new Dictionary<string, string>();
-            if (sensorType == SensorType.SNMPTrapCondition || sensorType == SensorType.SNMPLogCondition)
+            if (sensorType == SensorType.Sensor_Trap || sensorType == SensorType.Sensor_Syslog)
             {
                 // Traps and syslog messages arrive as events rather than polled values, so every
                 // related profile is evaluated at once with no cycle check, using the first
@@ -342,10 +342,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
             switch (sensorType)
             {
-                case SensorType.SNMPTrapCondition:
+                case SensorType.Sensor_Trap:
                     CreateTrapEvent<T>(strDeviceID, sensor, groupsensordt, evtTrapSets, evtSetRels);
                     break;
-                case SensorType.SNMPLogCondition:
+                case SensorType.Sensor_Syslog:
                     CreateSyslogEvent<T>(strDeviceID, sensor, groupsensordt, evtSyslogSets, evtSetRels);
                     break;
                 default:
@@ -372,7 +372,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             bIsEffective = CommonUtils.ObjectToBool(typeof(T).GetProperty("IsEffective").GetValue(sensor, null));
             if (!bIsEffective)
             {
-                if (sensorType == SensorType.Device)
+                if (sensorType == SensorType.Sensor_Ping)
                 {
                     oValue = "Unknown";
                 }
@@ -385,7 +385,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             PropertyInfo[] propertyInfos = typeof(T).GetProperties();
             foreach (PropertyInfo item in propertyInfos)
             {
-                if (sensorType == SensorType.Device)
+                if (sensorType == SensorType.Sensor_Ping)
                 {
                     // For device status every property of the sensor is read as a number: negative
                     // means Offline, otherwise Online, and the Unknown state is never overwritten.
@@ -457,7 +457,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     foreach (TrapRule item1 in results[0].RuleList)
                     {
                         bIsCreateEvent = false;
-                        if (tSensor.Version == SNMPVersion.v1)
+                        if (tSensor.Version == SNMPVersion.V1)
                         {
                             if (tSensor.GenericType == item1.GenericType)
                             {
@@ -533,13 +533,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                     // v1 trap events are keyed by the rule's generic type, later versions by the
                     // rule's trap OID.
-                    eventDt = EventAccess.GetEvent(strDeviceID, SensorType.SNMPTrapCondition,
-                        tSensor.Version == SNMPVersion.v1 ? matchedTrapRule.GenericType.ToString() : matchedTrapRule.MatchTrapOID,
+                    eventDt = EventAccess.GetEvent(strDeviceID, SensorType.Sensor_Trap,
+                        tSensor.Version == SNMPVersion.V1 ? matchedTrapRule.GenericType.ToString() : matchedTrapRule.MatchTrapOID,
                         item.Value, item.Key, out lateEventHistory);
 
                     if (eventDt != null)
                     {
-                        bIsFireEvent = HandleExistEvent(eventDt, matchedTrapRule.EventLevel, null, SensorType.SNMPTrapCondition, lateEventHistory);
+                        bIsFireEvent = HandleExistEvent(eventDt, matchedTrapRule.EventLevel, null, SensorType.Sensor_Trap, lateEventHistory);
                     }
                     else
                     {
@@ -549,7 +549,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                     if (bIsFireEvent)  //Add EventHistory
                     {
-                        HandleEventHistory(eventDt, sb.ToString(), (sensor as CoreServerData.Sensor).ExecTime, SensorType.SNMPTrapCondition, results[0], matchedTrapRule, null, false, null, item.Key);  //触发true,不升级,写历史表
+                        HandleEventHistory(eventDt, sb.ToString(), (sensor as CoreServerData.Sensor).ExecTime, SensorType.Sensor_Trap, results[0], matchedTrapRule, null, false, null, item.Key);  //触发true,不升级,写历史表
                     }
                     else
                     {
@@ -643,12 +643,12 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         // Syslog events are keyed by the message's severity, so each severity has
                         // its own event per device and profile.
-                        eventDt = EventAccess.GetEvent(strDeviceID, SensorType.SNMPLogCondition, ssensor.SyslogSeverity.ToString(), item.Value, item.Key, out lateEventHistory);
+                        eventDt = EventAccess.GetEvent(strDeviceID, SensorType.Sensor_Syslog, ssensor.SyslogSeverity.ToString(), item.Value, item.Key, out lateEventHistory);
                         if (eventDt != null)
                         {
                             if (matchedItem != null && matchedItem.Count >= 1)
                             {
-                                bIsFireEvent = HandleExistEvent(eventDt, ((SyslogRule)matchedItem[1]).EventLevel, null, SensorType.SNMPLogCondition, lateEventHistory);
+                                bIsFireEvent = HandleExistEvent(eventDt, ((SyslogRule)matchedItem[1]).EventLevel, null, SensorType.Sensor_Syslog, lateEventHistory);
                             }
                         }
                         else
@@ -662,7 +662,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                         if (bIsFireEvent)  //Add EventHistory
                         {
-                            HandleEventHistory(eventDt, ssensor.Log, ssensor.ExecTime, SensorType.SNMPLogCondition, null, null, matchedItem, false, null, item.Key);
+                            HandleEventHistory(eventDt, ssensor.Log, ssensor.ExecTime, SensorType.Sensor_Syslog, null, null, matchedItem, false, null, item.Key);
                         }
                         else
                         {
@@ -707,7 +707,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             {
                 foreach (EventSetting item in setsList)
                 {
-                    if (sensorType == SensorType.PortTraffic)
+                    if (sensorType == SensorType.Sensor_PortTraffic)
                     {
                         // The stored settings use interface counter names, while the reading is
                         // checked under the speed property names passed as strParameter, so the
@@ -725,20 +725,20 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     // list is the one used.
                     switch (item.EventLevel)
                     {
-                        case EventLevelType.Maximum:
+                        case EventLevelType.Critical:
                             emap = item;
                             break;
-                        case EventLevelType.Medium:
+                        case EventLevelType.Warning:
                             wmap = item;
                             break;
-                        case EventLevelType.Minimum:
+                        case EventLevelType.Info:
                             maxcmap = item;
                             break;
                     }
                 }
             }
 
-            // Levels are tried from Maximum down to Minimum and the first that matches wins, so a
+            // Levels are tried from Critical down to Info and the first that matches wins, so a
             // reading that exceeds several thresholds reports only the most severe enabled one.
             if (emap != null && emap.EventLevelStatus)
             {
@@ -799,7 +799,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 case EventValueType.Number:
                     switch (eventSettingEventLevel.Expression)
                     {
-                        case CompareExpressionType.GreaterThan:
+                        case CompareExpressionType.GE:
                             oValue = (oMaxValue != null ? oMaxValue : oValue);
                             // Greater-than tests use the highest reading of the group and include
                             // equality, so a threshold of 100 fires at exactly 100; the chosen
@@ -807,7 +807,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             // port produced it.
                             bIsSet = CommonUtils.ObjectToDouble(oValue) >= ChangeUnit(eventSettingEventLevel.SettingValue);
                             break;
-                        case CompareExpressionType.LessThan:
+                        case CompareExpressionType.LE:
                             oValue = (oMinValue != null ? oMinValue : oValue);
                             // Less-than tests use the lowest reading of the group, also inclusive
                             // of the threshold.
@@ -915,7 +915,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         private static bool HandleExistEvent(Event eventObejct, EventLevelType type, EventSetting es, SensorType sensorType, EventHistory lateEventHistory)
         {
             bool bShouldFire = false;
-            if (sensorType == SensorType.SNMPTrapCondition || sensorType == SensorType.SNMPLogCondition)
+            if (sensorType == SensorType.Sensor_Trap || sensorType == SensorType.Sensor_Syslog)
             {
                 // Traps and syslog messages compare levels by name and upgrade whenever they
                 // differ, in either direction, with no repeat counting or escalation check.
@@ -937,7 +937,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     //仅是Esc更新的则不需要再次更新。单次事件相当于max--min，所以对于单次事件必须更新Max
                     if (!es.EscStatus || ((EventLevelType)Enum.Parse(typeof(EventLevelType), (type.GetHashCode() + 1).ToString())) != eventObejct.EventLevel)  //相差的严重等级是Esc时的
                     {
-                        if (sensorType != SensorType.SNMPTrapCondition && sensorType != SensorType.SNMPLogCondition)//对Log and Trap 不控制
+                        if (sensorType != SensorType.Sensor_Trap && sensorType != SensorType.Sensor_Syslog)//对Log and Trap 不控制
                         {
                             EventHistory lastEventHistory = lateEventHistory; //查询最近执行的cahce为isEsc=true的历史记录
                             // A cached history that was written by escalation for the same level
@@ -948,10 +948,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 string strCompareExpression = string.Empty;
                                 switch (es.Expression)
                                 {
-                                    case CompareExpressionType.GreaterThan:
+                                    case CompareExpressionType.GE:
                                         strCompareExpression = ">=";
                                         break;
-                                    case CompareExpressionType.LessThan:
+                                    case CompareExpressionType.LE:
                                         strCompareExpression = "<=";
                                         break;
                                     case CompareExpressionType.Equal:
@@ -961,7 +961,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 // This must build exactly the operator, threshold and unit text
                                 // that AddEventHistory writes into DetailInfo, with the comma unit
                                 // separator removed, or the Contains test below never matches.
-                                string strExistDetailInfo = string.Format("{0} {1}{2}", strCompareExpression, es.SettingValue.ToString().Contains(",") ? es.SettingValue.ToString().Replace(",", "") : es.SettingValue.ToString(), sensorType == SensorType.Device ? string.Empty : ResAccess.GetSensorUnit(sensorType));
+                                string strExistDetailInfo = string.Format("{0} {1}{2}", strCompareExpression, es.SettingValue.ToString().Contains(",") ? es.SettingValue.ToString().Replace(",", "") : es.SettingValue.ToString(), sensorType == SensorType.Sensor_Ping ? string.Empty : ResAccess.GetSensorUnit(sensorType));
 
                                 if (lastEventHistory.DetailInfo.Contains(strExistDetailInfo))
                                 {
@@ -999,11 +999,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 //判断time2减time1,得到看这次事件的值是否重复超过了指定的次数
                 //如果距离指定开始事件的时间超超过指定的次数了，就要看这次监控到的事件严重等级是否比以前检测到的严重等级严重，
                 //如果比以前严重就需要重新保存事件和存储历史责任为true(1，即触发)
-                if (eventSetting.EventLevel != EventLevelType.Maximum && eventSetting.EscStatus)
+                if (eventSetting.EventLevel != EventLevelType.Critical && eventSetting.EscStatus)
                 {
                     // The next level is found by adding one to the enum value, so EventLevelType
                     // values must be consecutive integers ordered from least to most severe;
-                    // Maximum is excluded above because nothing lies above it.
+                    // Critical is excluded above because nothing lies above it.
                     if (((EventLevelType)Enum.Parse(typeof(EventLevelType), (eventSetting.EventLevel.GetHashCode() + 1).ToString())) != eventObejct.EventLevel && iRealTime >= eventSetting.EscRepeatTimes) //是否达到指定次数
                     {
                         return true;
@@ -1041,7 +1041,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 return;
             }
 
-            if (sensorType == SensorType.PortTraffic)
+            if (sensorType == SensorType.Sensor_PortTraffic)
             {
                 // Settings carry the speed property names while matching, but events and history
                 // are stored under the interface counter names, so the name is mapped back here
@@ -1069,7 +1069,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 // level of each field on each device and profile is counted separately; changing
                 // the format orphans the old counts in htTimes.
                 string strKey = string.Format("{0}_{1}_{2}_{3}_{4}", strDeviceID, strSensorId, sensorType.ToString(), es.SensorField, es.EventLevel.ToString());
-                if (CoreConfig.Singleton.NeedEvtLog && sensorType == SensorType.PortTraffic)
+                if (CoreConfig.Singleton.NeedEvtLog && sensorType == SensorType.Sensor_PortTraffic)
                 {
                     Diagnose.Singleton.WriteMsg(string.Format("【str key:{0},evt setting:{1},current history:{2}】", strKey, CommonUtils.DataContractJsonSerialize<EventSetting>(es), lateEventHistory != null ? CommonUtils.DataContractJsonSerialize<EventHistory>(lateEventHistory) : string.Empty), DiagnoseGrade.Debug, true);
                 }
@@ -1161,7 +1161,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             string strCompareExpression = string.Empty;
             switch (sensorType)
             {
-                case SensorType.SNMPTrapCondition:
+                case SensorType.Sensor_Trap:
                     // A trap rule with neither an OID nor a binding variable condition is
                     // described by its generic type alone.
                     if (string.IsNullOrEmpty(trapRule.MatchTrapOID) || trapRule.MatchTrapOID == "-")
@@ -1189,7 +1189,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         }
                         else
                         {
-                            eventHistoryDt.DetailInfo = string.Format("{1}OID={0} AND {{ {2} }}", trapRule.MatchTrapOID, (eventSetting as EventSettingTrap).Version == SNMPVersion.v1 ? trapRule.GenericType + " AND " : "", bindvar);
+                            eventHistoryDt.DetailInfo = string.Format("{1}OID={0} AND {{ {2} }}", trapRule.MatchTrapOID, (eventSetting as EventSettingTrap).Version == SNMPVersion.V1 ? trapRule.GenericType + " AND " : "", bindvar);
                         }
                     }
                     else if (!string.IsNullOrEmpty(trapRule.MatchTrapOID))
@@ -1201,7 +1201,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     }
 
                     eventHistoryDt.EventLevel = trapRule.EventLevel;
-                    if ((eventSetting as EventSettingTrap).Version == SNMPVersion.v1)
+                    if ((eventSetting as EventSettingTrap).Version == SNMPVersion.V1)
                     {
                         eventHistoryDt.SensorField = trapRule.GenericType.ToString();
                     }
@@ -1210,7 +1210,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         eventHistoryDt.SensorField = trapRule.MatchTrapOID;
                     }
                     break;
-                case SensorType.SNMPLogCondition:
+                case SensorType.Sensor_Syslog:
                     // The syslog match list holds the message severity at index 0 and the matched
                     // rule at index 1, as built in CreateSyslogEvent.
                     SyslogRule sr = (sysloght[1] as SyslogRule);
@@ -1276,10 +1276,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                         switch (tmpEs.Expression)
                         {
-                            case CompareExpressionType.GreaterThan:
+                            case CompareExpressionType.GE:
                                 strCompareExpression = ">=";
                                 break;
-                            case CompareExpressionType.LessThan:
+                            case CompareExpressionType.LE:
                                 strCompareExpression = "<=";
                                 break;
                             case CompareExpressionType.Equal:
@@ -1301,7 +1301,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         }
                         else
                         {
-                            unit = sensorType == SensorType.Device ? string.Empty : ResAccess.GetSensorUnit(sensorType);
+                            unit = sensorType == SensorType.Sensor_Ping ? string.Empty : ResAccess.GetSensorUnit(sensorType);
                         }
 
                         if (tmpEs.ValueType == EventValueType.String)
@@ -1318,7 +1318,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             }
                         }
 
-                        if (sensorType == SensorType.PortTraffic)
+                        if (sensorType == SensorType.Sensor_PortTraffic)
                         {
                             eventHistoryDt.DetailInfo = string.Format(Constant.EVENT_DETAIL_INFO_PORT, strChannel, strCompareExpression, (tmpEs.SettingValue.ToString().Contains(",") ? tmpEs.SettingValue.ToString().Replace(",", "") : tmpEs.SettingValue.ToString()), unit, repeat, portNum);
                         }
@@ -1560,11 +1560,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 var BtType = sType;
                 switch (BtType)
                 {
-                    case SensorType.CPUUsage:
-                    case SensorType.MemoryUsage:
-                    case SensorType.Device:
-                    case SensorType.PortError:
-                    case SensorType.PortTraffic:
+                    case SensorType.Sensor_CPULoadPercent:
+                    case SensorType.Sensor_MemoryFreeReal:
+                    case SensorType.Sensor_Ping:
+                    case SensorType.Sensor_ErrorPackets:
+                    case SensorType.Sensor_PortTraffic:
                     case SensorType.Humidity:
                     case SensorType.TemperatureValue:
                     case SensorType.Voltage:
@@ -1599,7 +1599,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                     evSetting = new EventSetting();
                                     evSetting.SensorField = SensorChild.Attributes["Name"].Value;
 
-                                    if (sType == SensorType.Device)
+                                    if (sType == SensorType.Sensor_Ping)
                                     {
                                         // Device status compares Online, Offline or Unknown text,
                                         // so its settings are strings while all other common types
@@ -1640,7 +1640,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         EventProfileAccess.CreateEventProfileInfo(ed);
                         break;
                         #endregion
-                    case SensorType.SNMPTrapCondition:
+                    case SensorType.Sensor_Trap:
                         #region SNMP Trap
                         foreach (XmlNode SensorChild in xn.ChildNodes)
                         {
@@ -1685,7 +1685,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         }
                         break;
                         #endregion
-                    case SensorType.SNMPLogCondition:
+                    case SensorType.Sensor_Syslog:
                         #region SNMP Log
                         foreach (XmlNode SensorChild in xn.ChildNodes)
                         {
@@ -1759,7 +1759,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 }
                                 // Device status may be polled from 5 seconds; other types only
                                 // from 60 seconds up.
-                                var cycles = mapItem.Sensor == SensorType.Device ? new List<string>() { "5", "10", "15", "30", "60", "300", "600", "900", "1800" } : new List<string>() { "60", "300", "600", "900", "1800" };
+                                var cycles = mapItem.Sensor == SensorType.Sensor_Ping ? new List<string>() { "5", "10", "15", "30", "60", "300", "600", "900", "1800" } : new List<string>() { "60", "300", "600", "900", "1800" };
                                 var tcycles = cycles;
                                 if (node.Attributes["TimeRange"] != null) //当xml中存在需要的属性时才设置列表
                                 {

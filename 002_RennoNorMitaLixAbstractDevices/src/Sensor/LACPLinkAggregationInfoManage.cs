@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.AbstractDevices.Baseline;
 using System.Xml;
 using RennoNor.MitaLix.Common.Tools;
 using System.Xml.Linq;

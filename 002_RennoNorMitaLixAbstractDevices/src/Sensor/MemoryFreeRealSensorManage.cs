@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using RennoNor.MitaLix.Common.Tools;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using RennoNor.MitaLix.CoreServerData;
 
 namespace RennoNor.MitaLix.AbstractDevices.Sensor
@@ -35,7 +34,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 {
                     // Defaults to the first match when no matchIndex is given.
                     var matchIndex = node.Attributes["matchIndex"] != null ? CommonUtils.ObjectToInt32(node.Attributes["matchIndex"].Value) : 0;
-                    var obj = SensorManage.GetValueByExpression((ExpressionType)Enum.Parse(typeof(ExpressionType), node.Attributes["expressionType"].Value), strResultXml, node.Attributes["expression"].Value, SensorType.ScalarOfInt, "MemoryFreeReal", matchIndex);
+                    var obj = SensorManage.GetValueByExpression((ExpressionType)Enum.Parse(typeof(ExpressionType), node.Attributes["expressionType"].Value), strResultXml, node.Attributes["expression"].Value, SensorType.Sensor_MemoryFreeReal, "MemoryFreeReal", matchIndex);
                     if (obj == null)
                     {
                         sensor.MemoryFreeReal = 0;

@@ -3,7 +3,6 @@ using System.Collections;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.Common;
 using System.Xml;
-using RennoNor.MitaLix.Common.BaseObject;
 using RennoNor.MitaLix.CoreServerData;
 using System.Xml.Linq;
 

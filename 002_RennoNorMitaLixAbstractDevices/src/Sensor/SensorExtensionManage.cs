@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using RennoNor.MitaLix.Common.Tools;
-using RennoNor.MitaLix.Common.Diagnose;
+using static RennoNor.MitaLix.Common.Diagnose;
 using RennoNor.MitaLix.CoreServerData;
 using System.Xml.XPath;
 

@@ -13,13 +13,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         /// </summary>
         public static SensorType GetSensorType(string strResultXml)
         {
-            // Any failure returns NotProvided instead of throwing: unparsable XML, a missing
+            // Any failure returns Null instead of throwing: unparsable XML, a missing
             // Profile node, a Profile with no child, or a name that is not an enum member.
             try
             {
                 string strProfileName = string.Empty;
                 XmlDocument xmlDoc = XmlUtils.StringToXmlDocument(strResultXml);
-                if (xmlDoc == null) return SensorType.NotProvided;
+                if (xmlDoc == null) return SensorType.Null;
                 strProfileName = xmlDoc.SelectNodes("Device/Profile")[0].FirstChild.Name;
 
                 // Enum.Parse also accepts numeric text, so an element name that parses as a number
@@ -28,7 +28,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             }
             catch
             {
-                return SensorType.NotProvided;
+                return SensorType.Null;
             }
         }
 
@@ -48,7 +48,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         }
 
         /// <summary>
-        /// Returns null for any sensor type without a case here, including NotProvided, so callers
+        /// Returns null for any sensor type without a case here, including Null, so callers
         /// must handle a null handler.
         /// </summary>
         public static SensorManage CreateSensorManage(SensorType sensorType)
@@ -56,74 +56,74 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             SensorManage sensorManage = null;
             switch (sensorType)
             {
-                case SensorType.Ping:
+                case SensorType.Sensor_Ping:
                     {
                         sensorManage = new PingSensorManage();
                         break;
                     }
-                case SensorType.PortTraffic:
+                case SensorType.Sensor_PortTraffic:
                     {
                         sensorManage = new PortTrafficSensorManage();
                         break;
                     }
-                case SensorType.CPULoad:
+                case SensorType.Sensor_CPULoadPercent:
                     {
                         sensorManage = new CPULoadPercentSensorManage();
                         break;
                     }
-                case SensorType.MemoryUsage:
+                case SensorType.Sensor_MemoryFreeReal:
                     {
                         sensorManage = new MemoryFreeRealSensorManage();
                         break;
                     }
-                case SensorType.WirelessAccessPointsInfo:
+                case SensorType.Sensor_WirelessAccessPointsInfo:
                     {
                         sensorManage = new WirelessAccessPointsInfoSensorManage();
                         break;
                     }
-                case SensorType.WirelessClientsInfo:
+                case SensorType.Sensor_WirelessClientsInfo:
                     {
                         sensorManage = new WirelessClientsInfoSensorManage();
                         break;
                     }
-                case SensorType.WirelessPortBytes:
+                case SensorType.Sensor_WLANUtilizationBytes:
                     {
                         sensorManage = new WLANUtilizationBytesSensorManage();
                         break;
                     }
-                case SensorType.WirelessPortPackets:
+                case SensorType.Sensor_WLANUtilizationPackets:
                     {
                         sensorManage = new WLANUtilizationPacketsSensorManage();
                         break;
                     }
-                case SensorType.Trap:
+                case SensorType.Sensor_Trap:
                     {
                         sensorManage = new TrapSensorManage();
                         break;
                     }
-                case SensorType.Syslog:
+                case SensorType.Sensor_Syslog:
                     {
                         sensorManage = new SyslogSensorManage();
                         break;
                     }
-                case SensorType.PortErrors:
+                case SensorType.Sensor_ErrorPackets:
                     {
                         sensorManage = new ErrorPacketSensorManage();
                         break;
                     }
-                case SensorType.WirelessPortErrors:
+                case SensorType.Sensor_WirelessErrorPackets:
                     {
                         sensorManage = new WirelessErrorPacketSensorManage();
                         break;
                     }
-                // CustomOID and CustomIndexedOID share one handler class, but each call gets a new
+                // Sensor_SNMP and Sensor_HTTP share one handler class, but each call gets a new
                 // instance.
-                case SensorType.CustomOID:
+                case SensorType.Sensor_SNMP:
                     {
                         sensorManage = new CustomSensorManage();
                         break;
                     }
-                case SensorType.CustomIndexedOID:
+                case SensorType.Sensor_HTTP:
                     {
                         sensorManage = new CustomSensorManage();
                         break;

@@ -29,6 +29,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             return null;
         }
 
+        public virtual List<CoreServerData.SIMTrafficSensor> SIMTrafficSensorAnalyze(string strResultXml)
+        {
+            return null;
+        }
+
         public virtual CoreServerData.Sensor WirelessClientsInfoSensorAnalyze(List<CoreServerData.WirelessClientsInfoEntity> list)
         {
             return null;

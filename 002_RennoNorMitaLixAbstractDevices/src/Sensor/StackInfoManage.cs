@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using RennoNor.MitaLix.AbstractDevices.Baseline;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerData;
 

@@ -1,6 +1,5 @@
 using System;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using System.Xml;
 using System.Xml.Linq;
 using RennoNor.MitaLix.Common.Tools;

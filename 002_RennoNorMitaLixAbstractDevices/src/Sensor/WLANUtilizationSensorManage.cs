@@ -1,5 +1,4 @@
 using System;
-using RennoNor.MitaLix.AbstractDevices.Baseline;
 using System.Xml;
 using System.Collections;
 using RennoNor.MitaLix.Common.Tools;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using RennoNor.MitaLix.CoreServerData;
-using RennoNor.MitaLix.Common.Tools.Logger;
 using System.Xml;
 using System.Xml.Linq;
 using RennoNor.MitaLix.Common.Tools;

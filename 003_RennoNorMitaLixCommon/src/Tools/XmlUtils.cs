@@ -11,10 +11,24 @@ namespace RennoNor.MitaLix.Common.Tools
         /// </summary>
         private const string CauseSuccess = "Success";
 
+        /// <summary>
+        /// The document of the text, or null when there is none or it is not XML: callers test for null.
+        /// </summary>
         public static XmlDocument StringToXmlDocument(string xml)
         {
+            if (string.IsNullOrEmpty(xml))
+            {
+                return null;
+            }
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml);
+            try
+            {
+                doc.LoadXml(xml);
+            }
+            catch (XmlException)
+            {
+                return null;
+            }
             return doc;
         }
 

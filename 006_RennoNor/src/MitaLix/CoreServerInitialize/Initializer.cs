@@ -92,19 +92,8 @@ namespace RennoNor.MitaLix.CoreServerInitialize
         
         private static System.Collections.Generic.List<string> GetMACInfo()
         {
-            System.Collections.Generic.List<string> macInfos = new System.Collections.Generic.List<string>();
-            System.Management.ManagementClass mc = new System.Management.ManagementClass("Win32_NetworkAdapterConfiguration");
-            System.Management.ManagementObjectCollection moc = mc.GetInstances();
-            foreach (System.Management.ManagementObject mo in moc)
-            {
-                // Only adapters with IP enabled are listed; MAC addresses are upper-cased.
-                if (mo.Properties["IPEnabled"].Value.ToString() == "True")
-                {
-                    macInfos.Add(mo.Properties["MacAddress"].Value.ToString().ToUpper());
-                }
-            }
-
-            return macInfos;
+            // Cards that are up, loopback left out (WMI, which listed the IP-enabled ones, is not on Mono).
+            return Common.MachineInfoHelper.GetMACInfo();
         }
 
         public static void UpdateProbeRootVersion()
@@ -549,16 +538,16 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                         exePath = root.GetValue("D-View 7 Path") as string;
                     }
                 }
-                // The registry entry gives the install folder; without it a fixed default folder
-                // is used.
+                // The registry entry gives the install folder; without it the configured install
+                // root is used.
                 if (string.IsNullOrEmpty(exePath))
                 {
-                    exePath = "C:\\Program Files (x86)\\D-Link\\D-View 7";
+                    exePath = Common.Tools.CommonUtils.GetDViewRootPath();
                 }
                 exePath = Path.Combine(exePath, "Core");
 
-                SaveConfigFileInfos(FileType.Firmware, exePath, "Firmware");
-                SaveConfigFileInfos(FileType.Configbackup, exePath, "Configbackup");
+                SaveConfigFileInfos(FileType.FW, exePath, "Firmware");
+                SaveConfigFileInfos(FileType.CFG, exePath, "Configbackup");
             }
         }
 
@@ -674,16 +663,16 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                         LogSource source = new LogSource();
                         switch (tb)
                         {
-                            case "Log_DashBoard": source = LogSource.DashBoard; break;
+                            case "Log_DashBoard": source = LogSource.Dashboard; break;
                             case "Log_Device": source = LogSource.Device; break;
-                            case "Log_DeviceGroup": source = LogSource.DeviceGroup; break;
-                            case "Log_EventProfile": source = LogSource.Profile; break;
+                            case "Log_DeviceGroup": source = LogSource.Label; break;
+                            case "Log_EventProfile": source = LogSource.Sensor; break;
                             case "Log_PanelView": source = LogSource.PanelView; break;
                             case "Log_System": source = LogSource.System; break;
                             case "Log_Task": source = LogSource.Task; break;
-                            case "Log_Topo": source = LogSource.TOPO; break;
+                            case "Log_Topo": source = LogSource.Topology; break;
                             case "Log_User": source = LogSource.User; break;
-                            case "Log_UserGroup": source = LogSource.UserGroup; break;
+                            case "Log_UserGroup": source = LogSource.Workspace; break;
                         }
                         // Only device logs can name a probe by serial number in Subject, so probes
                         // are looked up just for that table.
@@ -834,14 +823,14 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                         model.isSwitch = model.DeviceType.ToLower().Contains("switch");
                         model.Sensors = new List<SensorType>
                             {
-                                SensorType.Ping
+                                SensorType.Sensor_Ping
                             };
 
                         if (model.isSwitch)
                         {
                             model.PortStartIndex = 1;
                             model.PortCount = 64;
-                            model.Sensors.Add(SensorType.SystemResources);
+                            model.Sensors.AddRange(new[] { SensorType.Sensor_CPULoadPercent, SensorType.Sensor_MemoryFreeReal });
                         }
                         CustomDeviceIndentifyAccess.UpdateCustomDevInfo(model);
 
