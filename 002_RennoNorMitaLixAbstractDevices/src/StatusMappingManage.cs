@@ -1290,23 +1290,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetPowerDescr(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "PowerDescr", dic[strOID].PowerDescr);
-                Hashtable ht = dic[strOID].PowerDescr;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.PowerDescr);
         }
 
         /// <summary>
@@ -1314,23 +1298,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetPowerStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "PowerStatus", dic[strOID].PowerStatus);
-                Hashtable ht = dic[strOID].PowerStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.PowerStatus);
         }
 
         /// <summary>
@@ -1338,23 +1306,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetFanDescr(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "FanDescr", dic[strOID].FanDescr);
-                Hashtable ht = dic[strOID].FanDescr;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.FanDescr);
         }
 
         /// <summary>
@@ -1362,23 +1314,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetFanStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "FanStatus", dic[strOID].FanStatus);
-                Hashtable ht = dic[strOID].FanStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.FanStatus);
         }
 
         /// <summary>
@@ -1386,23 +1322,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetOspfState(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "OspfState", dic[strOID].OspfState);
-                Hashtable ht = dic[strOID].OspfState;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.OspfState);
         }
 
         /// <summary>
@@ -1410,23 +1330,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsOperStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsOperStatus", dic[strOID].VplsOperStatus);
-                Hashtable ht = dic[strOID].VplsOperStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsOperStatus);
         }
 
         /// <summary>
@@ -1434,23 +1338,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsServiceType(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsServiceType", dic[strOID].VplsServiceType);
-                Hashtable ht = dic[strOID].VplsServiceType;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsServiceType);
         }
 
         /// <summary>
@@ -1458,23 +1346,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsEgressVlanMode(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsEgressVlanMode", dic[strOID].VplsEgressVlanMode);
-                Hashtable ht = dic[strOID].VplsEgressVlanMode;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsEgressVlanMode);
         }
 
         /// <summary>
@@ -1482,23 +1354,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsPwType(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsPwType", dic[strOID].VplsPwType);
-                Hashtable ht = dic[strOID].VplsPwType;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsPwType);
         }
 
         /// <summary>
@@ -1506,23 +1362,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsPwOperStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsPwOperStatus", dic[strOID].VplsPwOperStatus);
-                Hashtable ht = dic[strOID].VplsPwOperStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsPwOperStatus);
         }
 
         /// <summary>
@@ -1530,23 +1370,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetVplsAcOperStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "VplsAcOperStatus", dic[strOID].VplsAcOperStatus);
-                Hashtable ht = dic[strOID].VplsAcOperStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.VplsAcOperStatus);
         }
 
         /// <summary>
@@ -1554,23 +1378,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetErrorDisabled(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "ErrorDisabled", dic[strOID].ErrorDisabled);
-                Hashtable ht = dic[strOID].ErrorDisabled;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.ErrorDisabled);
         }
 
         /// <summary>
@@ -1578,23 +1386,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetErrDisReason(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "ErrDisReason", dic[strOID].ErrDisReason);
-                Hashtable ht = dic[strOID].ErrDisReason;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.ErrDisReason);
         }
 
         /// <summary>
@@ -1602,23 +1394,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetswUnitStackMode(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "swUnitStackMode", dic[strOID].swUnitStackMode);
-                Hashtable ht = dic[strOID].swUnitStackMode;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.swUnitStackMode);
         }
 
         /// <summary>
@@ -1626,23 +1402,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetswDlmsStackLicenseAcStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "swDlmsStackLicenseAcStatus", dic[strOID].swDlmsStackLicenseAcStatus);
-                Hashtable ht = dic[strOID].swDlmsStackLicenseAcStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.swDlmsStackLicenseAcStatus);
         }
 
         /// <summary>
@@ -1650,23 +1410,7 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         public static string GetswDlmsLicenseAcStatus(string strOID, string strKey)
         {
-            if (dic.ContainsKey(strOID))
-            {
-                printMsg(strOID, "swDlmsLicenseAcStatus", dic[strOID].swDlmsLicenseAcStatus);
-                Hashtable ht = dic[strOID].swDlmsLicenseAcStatus;
-                if (ht != null && ht.ContainsKey(strKey))
-                {
-                    return ht[strKey].ToString();
-                }
-                else
-                {
-                    return strKey;
-                }
-            }
-            else
-            {
-                return strKey;
-            }
+            return Lookup(strOID, strKey, d => d.swDlmsLicenseAcStatus);
         }
 
         /// <summary>
@@ -1674,6 +1418,16 @@ namespace RennoNor.MitaLix.AbstractDevices
         /// </summary>
         private static void printMsg(string oid, string word, Hashtable ht)
         {
+        }
+
+        /// <summary>
+        /// The mapped text of a code in one of the device's tables, or the code itself when the
+        /// device or the code is unknown (the rule of GetTelnetStatus and the lookups beside it).
+        /// </summary>
+        private static string Lookup(string strOID, string strKey, Func<DeviceHelper, Hashtable> table)
+        {
+            Hashtable ht = dic.ContainsKey(strOID) ? table(dic[strOID]) : null;
+            return ht != null && ht.ContainsKey(strKey) ? ht[strKey].ToString() : strKey;
         }
     }
 }
