@@ -10,5 +10,21 @@ namespace RennoNor.MitaLix.CoreServerData
     {
         [DataMember]
         public string _id { get; set; }
+
+        /// <summary>
+        /// The account the mail was sent to.
+        /// </summary>
+        [DataMember]
+        public string AccountId { get; set; }
+
+        /// <summary>
+        /// What the link does, as the site numbers it (1 activation, 2 verification, ...).
+        /// </summary>
+        [DataMember]
+        public int CodeKind { get; set; }
+
+        [DataMember]
+        [MongoDB.Bson.Serialization.Attributes.BsonDateTimeOptions(Kind = System.DateTimeKind.Local)]
+        public System.DateTime CreateTime { get; set; }
     }
 }

@@ -359,10 +359,10 @@ namespace RennoNor.MitaLix.CoreServerData
                     ErrorPacketSensorMerge sensor = new ErrorPacketSensorMerge();
                     //获取分组结果
                     sensor.DevId = document["_id"]["DevId"].AsString;
-                    // $group keeps Index in whatever numeric type the stored field has, and
-                    // AsDouble throws if it is not a double. The same applies to the two sums
-                    // below, so the stored fields must be doubles.
-                    sensor.Index = (int)(document["_id"]["Index"].AsDouble);
+                    // $group keeps Index in whatever numeric type the stored field has, so it
+                    // is read as any numeric type. AsDouble throws if a value is not a double,
+                    // so the two sums below must be stored as doubles.
+                    sensor.Index = document["_id"]["Index"].ToInt32();
                     sensor.ReceivedSum = document["ReceivedSum"].AsDouble;
                     sensor.TransmittedSum = document["TransmittedSum"].AsDouble;
 

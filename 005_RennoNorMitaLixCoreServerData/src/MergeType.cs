@@ -24,7 +24,12 @@ namespace RennoNor.MitaLix.CoreServerData
         /// 天
         /// </summary>
         [EnumMember]
-        Day
+        Day,
+        /// <summary>
+        /// 1分钟 (the site's one-minute port traffic reports)
+        /// </summary>
+        [EnumMember]
+        OneMin
 
     }
 

@@ -418,9 +418,9 @@ namespace RennoNor.MitaLix.CoreServerData
                 {
                     var item = new PortTrafficSensorMerge();
                     item.DevId = one["_id"]["DevId"].AsString;
-                    // The grouped _id keeps the stored BSON type of ifIndex. AsDouble throws
-                    // unless it was stored as a double, and the cast to int drops any fraction.
-                    item.ifIndex = (int)one["_id"]["ifIndex"].AsDouble;
+                    // The grouped _id keeps the stored BSON type of ifIndex, so it is read as
+                    // any numeric type.
+                    item.ifIndex = one["_id"]["ifIndex"].ToInt32();
                     // Matches bDirection, so the field read here is the one the $group stage
                     // produced.
                     if (direction == "RX")
