@@ -10,6 +10,7 @@ using System.Net;
 using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms;
 
 namespace RennoNor.Veldetia.ServiceManagementTool
@@ -64,7 +65,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                             return;
                         //Pause
                         resetEvent.WaitOne();
-                        Service_Process();
+                        ControlInvoker.Invoke(this, Service_Process);
                         Thread.Sleep(1000);
                     }
                 }, token);

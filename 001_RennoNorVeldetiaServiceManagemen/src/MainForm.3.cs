@@ -12,20 +12,16 @@ using System.Threading;
 using System.Windows.Forms;
 using MongoDB.Bson;
 using MongoDB.Driver;
-using RennoNor.MitaLix.Win7.POCO;
-using RennoNor.Veldetia.Common;
 using Newtonsoft.Json;
 using Microsoft.Win32.TaskScheduler;
 using RennoNor.Veldetia.ServiceManagementTool.Properties;
 using RennoNor.MitaLix.Common;
 using System.Net;
-using System.Data.SQLite;
 using System.Threading.Tasks;
 using System.Net.Sockets;
 using System.Timers;
 using System.Reflection;
 using System.Media;
-using RennoNor.MitaLix.Common.EntityPOCO;
 
 namespace RennoNor.Veldetia.ServiceManagementTool
 {
@@ -211,7 +207,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             }
             return true;
         }
-        private void ControlService(ServiceController sc, MonitorType process, Label lbl, bool isStartService = true)
+        private void ControlService(ServiceController sc, MonitorType process, Label lbl, bool isStartService = false)
         {
             // The label shows the pending action at once. Updating it to the final state is left
             // to the service dialog's outcome.
@@ -336,11 +332,11 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             {
                 // database is only needed for the out parameter. The result is just whether the
                 // connection succeeded.
-                return Common.Common.CheckMongoDBConnectByIP(this.tbCoreMongoIP.Text.Trim(), out database);
+                return Common.CheckMongoDBConnectByIP(this.tbCoreMongoIP.Text.Trim(), out database);
             }
             else if (t == MonitorType.LicenseAgent)
             {
-                return Common.Common.CheckMongoDBConnectByIP(this.tbLicenseMongoIP.Text.Trim(), out database);
+                return Common.CheckMongoDBConnectByIP(this.tbLicenseMongoIP.Text.Trim(), out database);
             }
             // Only Core and License Agent have a MongoDB address to test. Every other type reports
             // false.
@@ -660,7 +656,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             // tried first, then the tool's own setting.
             if (string.IsNullOrEmpty(mongoLogPath))
             {
-                string path = Common.Common.GetConfigValue(DBManage.Singleton.CoreConfigFile, "MongoLogFile");
+                string path = Common.GetConfigValue(DBManage.Singleton.CoreConfigFile, "MongoLogFile");
                 if (string.IsNullOrEmpty(path))
                 {
                     path = smtConfig.Singleton.MongoLogFile_path;
@@ -701,7 +697,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             {
                 ckLogList.SetItemChecked(i, false);
             }
-            lblLogUpdateTime.Text = string.Format("{0} files {1} size, Update time: {2}", fileCount, Common.Common.FormatBytes(fz), DateTime.Now.ToString("HH:mm:ss"));
+            lblLogUpdateTime.Text = string.Format("{0} files {1} size, Update time: {2}", fileCount, Common.FormatBytes(fz), DateTime.Now.ToString("HH:mm:ss"));
 
         }
         private List<FileInfo> LoadFiles(string foldPath)

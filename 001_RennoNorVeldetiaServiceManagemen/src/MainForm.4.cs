@@ -474,10 +474,12 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 {
                     if (line.Length > 0)
                     {
+                        ControlInvoker.Invoke(this, () => {
                         this.richTextBox1.AppendText(line + "\n");
                         this.richTextBox1.Focus();
                         this.richTextBox1.Select(this.richTextBox1.TextLength, 0); //將游標設置到文字最後
                         this.richTextBox1.ScrollToCaret(); //捲動到游標處
+                        });
                     }
                     line = reader.ReadLine();
                 }
@@ -668,6 +670,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             reader.Dispose();
             reader2.Close();
             reader2.Dispose();
+            ControlInvoker.Invoke(this, () => {
             if (!string.IsNullOrEmpty(line))
             {
                 this.richTextBox2.Text += line;
@@ -679,6 +682,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             this.richTextBox2.Focus();
             this.richTextBox2.Select(this.richTextBox2.TextLength, 0); //將游標設置到文字最後
             this.richTextBox2.ScrollToCaret(); //捲動到游標處
+            });
             pro.Close();
         }
 

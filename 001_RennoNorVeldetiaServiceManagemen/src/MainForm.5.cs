@@ -2,7 +2,7 @@ using RennoNor.VeldeTia.Common;
 using RennoNor.Veldetia.ServiceManagementTool;
 using RennoNor.Veldetia.ServiceManagementTool.Properties;
 using RennoNor.MitaLix.Common;
-using RennoNor.MitaLix.CoreServerData;
+using DataBaseConfig = RennoNor.MitaLix.CoreServerData.DataBaseConfig;
 using Microsoft.Win32.TaskScheduler;
 using MongoDB.Bson;
 using MongoDB.Driver;

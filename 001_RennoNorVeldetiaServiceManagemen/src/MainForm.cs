@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using RennoNor.VeldeTia.Common;
-using RennoNor.VeldeTia.CoreServerData;
 using ComboBox=System.Windows.Forms.ComboBox;
 #endregion
 

@@ -3,7 +3,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
     /// <summary>
     /// None is what GetMonitorTypeByServiceController returns when no service name matches.
     /// </summary>
-    public enum MonitorType { None,IIS,MongoDB,Core,Probe,ProbeFile,LicenseAgent }
+    public enum MonitorType { None,IIS,MongoDB,Core,Probe,ProbeFile,LicenseAgent,All }
     public class MProcess
     {
         public string port { get; set; }

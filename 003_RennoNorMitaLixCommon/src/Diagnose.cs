@@ -62,14 +62,14 @@ namespace RennoNor.MitaLix.Common
         public DiagnoseGrade DiagnoseStatus { get; set; }
 
         /// <summary>
-        /// The folder of the log files: the "DiagnoseLogPath" setting, else Log beside the program.
+        /// The folder of the log files: the "DiagnoseLogPath" setting, else log beside the program (where the service tool looks).
         /// </summary>
         public string LogFolder
         {
             get
             {
                 string folder = ConfigurationManager.AppSettings["DiagnoseLogPath"];
-                return string.IsNullOrEmpty(folder) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log") : folder;
+                return string.IsNullOrEmpty(folder) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log") : folder;
             }
         }
 

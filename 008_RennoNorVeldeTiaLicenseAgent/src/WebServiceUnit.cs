@@ -36,7 +36,8 @@ namespace RennoNor.VeldeTia.LicenseAgent
             {
                 string address = ConfigurationManager.AppSettings["LicenseManagerAddress"];
                 host = new ServiceHost(typeof(LicenseManager), new Uri(string.IsNullOrEmpty(address) ? DefaultAddress : address));
-                host.AddServiceEndpoint(typeof(ILicenseManager), new BasicHttpBinding(), string.Empty);
+                // Exact host matching keeps the listener on the address given (127.0.0.1) rather than on every interface.
+                host.AddServiceEndpoint(typeof(ILicenseManager), new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact }, string.Empty);
                 host.Open();
                 UnitStatus = Status.Ready;
             }

@@ -142,14 +142,20 @@ namespace CoreServer
             return DtPage(DtSearch(panels, search), num, num2, out pageCount);
         }
 
-        public List<PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId)
+        public Dictionary<int, PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId)
         {
-            // The rack's devices of the group, in their places in the rack.
-            List<string> ids = DtRows<Data.RankDevRelation>(DtRankDevTable, r => r.RankId == rankId).OrderBy(r => r.Position).Select(r => r.DevId).Distinct().ToList();
+            // The rack's places with the group's device in each; a place whose device the group does not see is empty (null).
+            List<Data.RankDevRelation> places = DtRows<Data.RankDevRelation>(DtRankDevTable, r => r.RankId == rankId).OrderBy(r => r.Position).ToList();
+            List<string> ids = places.Select(r => r.DevId).Distinct().ToList();
             List<Data.PermDevice> devices = DtGroupDevices(userGroupId, true).Where(d => ids.Contains(d._id)).ToList();
             Dictionary<string, List<int>> events = DtDeviceEvents(ids, userGroupId);
-            return ids.Select(id => devices.FirstOrDefault(d => d._id == id)).Where(d => d != null)
-                .Select(d => new PanelDevice { _id = d._id, OID = d.OID, RunStatus = (DeviceRunStatus)(int)d.RunStatus, Events = events.ContainsKey(d._id) ? events[d._id] : new List<int>() }).ToList();
+            var slots = new Dictionary<int, PanelDevice>();
+            foreach (Data.RankDevRelation place in places)
+            {
+                Data.PermDevice d = devices.FirstOrDefault(x => x._id == place.DevId);
+                slots[place.Position] = d == null ? null : new PanelDevice { _id = d._id, OID = d.OID, RunStatus = (DeviceRunStatus)(int)d.RunStatus, Events = events.ContainsKey(d._id) ? events[d._id] : new List<int>() };
+            }
+            return slots;
         }
 
         public StatisticalInfo GetPanelStatisticalInfo(string panelId)

@@ -66,7 +66,7 @@ namespace CoreServer
         {
             string address = ConfigurationManager.AppSettings[setting];
             var host = new ServiceHost(service, new Uri(string.IsNullOrEmpty(address) ? defaultAddress : address));
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue, HostNameComparisonMode = HostNameComparisonMode.Exact };
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             host.AddServiceEndpoint(contract, binding, string.Empty);

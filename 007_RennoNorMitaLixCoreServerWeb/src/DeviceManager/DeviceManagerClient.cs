@@ -954,7 +954,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
             return base.Channel.GetPanelCanvasOfUser(out pageCount, num, num2, userGroupId, search);
         }
         
-        public List<PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId) {
+        public Dictionary<int, PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId) {
             return base.Channel.GetPanelDevicesOfRank(rankId, userGroupId);
         }
         

@@ -711,7 +711,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
         List<PanelCanvasView> GetPanelCanvasOfUser(out int pageCount, int num, int num2, string userGroupId, SearchHelper search);
         
         [System.ServiceModel.OperationContractAttribute()]
-        List<PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId);
+        Dictionary<int, PanelDevice> GetPanelDevicesOfRank(string rankId, string userGroupId);
         
         [System.ServiceModel.OperationContractAttribute()]
         StatisticalInfo GetPanelStatisticalInfo(string panelId);
