@@ -12,7 +12,7 @@ namespace RennoNor.MitaLix.CoreServerWeb
     /// <summary>
     /// 异常处理页面
     /// </summary>
-    public partial class Error : BasePage
+    public partial class Error : Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -632,6 +632,14 @@ namespace CommonTools
             this.LoadData(flag);
         }
 
+        /// <summary>
+        /// 显示数据: the pages that call DataBind() without a flag load it as DataBind(true) does.
+        /// </summary>
+        public override void DataBind()
+        {
+            this.LoadData(true);
+        }
+
         protected void LB_Click(Object sender, EventArgs e)
         {
             // PageChange fires before the new index is set and the data is reloaded.

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="Captcha.ashx.cs" Class="RennoNor.MitaLix.CoreServerWeb.Captcha" %>

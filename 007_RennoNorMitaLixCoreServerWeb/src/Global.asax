@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Global" Language="C#" %>
