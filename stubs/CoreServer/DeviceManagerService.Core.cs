@@ -82,9 +82,17 @@ namespace CoreServer
             return CoreShared.Performance(span, coreId);
         }
 
-        public List<ClusterCoreInfo> GetClusterCoreInfo()
+        /// <summary>
+        /// The cluster's cores for the dashboard's lists: the core's MAC (what GetClusterCoreData takes) to its address.
+        /// </summary>
+        public Dictionary<string, string> GetClusterCoreInfo()
         {
-            return Contract.ToList<ClusterCoreInfo>(Data.MongoDBOP.DBToList(UsersShared.Store<Data.ClusterCoreInfo>("Cor_ClusterInfo").AsQueryable()));
+            var cores = new Dictionary<string, string>();
+            foreach (Data.ClusterCoreInfo core in Data.MongoDBOP.DBToList(UsersShared.Store<Data.ClusterCoreInfo>("Cor_ClusterInfo").AsQueryable()))
+            {
+                cores[core.CoreMAC] = core.CoreIP;
+            }
+            return cores;
         }
 
         /// <summary>
@@ -321,11 +329,11 @@ namespace CoreServer
         /// <summary>
         /// The probe's latest events (what it found and did) in the workspace.
         /// </summary>
-        public List<EventDetail> GetProbeLatelyEvent(string pbsn, string userGroupId, int count)
+        public List<DeviceEventView> GetProbeLatelyEvent(string pbsn, string userGroupId, int count)
         {
             return Data.MongoDBOP.DBToList(UsersShared.Store<Data.DeviceEvent>("Evt_DeviceEvent").AsQueryable().Where(e => e.Source == pbsn && e.UsrGrpId == userGroupId))
                 .OrderByDescending(e => e.ExecTime).Take(count)
-                .Select(e => new EventDetail { _id = e._id, EventLevel = EventLevelType.Info, SensorTime = e.ExecTime, DetailInfo = string.Format("{0} {1}", e.Action, string.Join(", ", e.Target ?? new List<string>())) })
+                .Select(e => new DeviceEventView { _id = e._id, ExecTime = e.ExecTime, Source = e.Source, Action = (DeviceEventAction)(int)e.Action, Target = e.Target, Message = string.Format("{0} {1}", e.Action, string.Join(", ", e.Target ?? new List<string>())) })
                 .ToList();
         }
 

@@ -194,7 +194,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
             return base.Channel.GetClusterCoreData(span, coreId);
         }
         
-        public List<ClusterCoreInfo> GetClusterCoreInfo() {
+        public Dictionary<string, string> GetClusterCoreInfo() {
             return base.Channel.GetClusterCoreInfo();
         }
         
@@ -286,7 +286,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
             return base.Channel.GetProbeInfoById(local);
         }
         
-        public List<EventDetail> GetProbeLatelyEvent(string pbsn, string userGroupId, int count) {
+        public List<DeviceEventView> GetProbeLatelyEvent(string pbsn, string userGroupId, int count) {
             return base.Channel.GetProbeLatelyEvent(pbsn, userGroupId, count);
         }
         

@@ -141,7 +141,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
         List<CorePerformance> GetClusterCoreData(DataTimeSpan span, string coreId);
         
         [System.ServiceModel.OperationContractAttribute()]
-        List<ClusterCoreInfo> GetClusterCoreInfo();
+        Dictionary<string, string> GetClusterCoreInfo();
         
         [System.ServiceModel.OperationContractAttribute()]
         DateTime GetCoreLKExipreTime(CoreLicenseStatus status);
@@ -210,7 +210,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
         ProbeInfo GetProbeInfoById(string local);
         
         [System.ServiceModel.OperationContractAttribute()]
-        List<EventDetail> GetProbeLatelyEvent(string pbsn, string userGroupId, int count);
+        List<DeviceEventView> GetProbeLatelyEvent(string pbsn, string userGroupId, int count);
         
         [System.ServiceModel.OperationContractAttribute()]
         void SettingDiscoverConfig(List<DiscoverPara> paras, string pBSN);
