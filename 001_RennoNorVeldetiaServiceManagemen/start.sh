@@ -49,10 +49,11 @@ fi
 # file names (the tool edits the stand-in's config through the link); License Agent/ is the
 # licence agent's own folder.
 if [ -f "$core/CoreServer.exe" ] && [ ! -e "$DVIEW_ROOT/Core" ]; then
-    mkdir -p "$DVIEW_ROOT/Core" "$core/Log"
+    mkdir -p "$DVIEW_ROOT/Core" "$core/log"
     ln -s "$core/CoreServer.exe.config" "$DVIEW_ROOT/Core/RennoNor.Veldetia.CoreServer.exe.config"
     ln -s "$core/CoreServer.exe" "$DVIEW_ROOT/Core/RennoNor.Veldetia.CoreServer.exe"
-    ln -s "$core/Log" "$DVIEW_ROOT/Core/log"
+    ln -s "$core/log" "$DVIEW_ROOT/Core/log"
+    ln -s "$core/../Core/EventIntervalSetting.xml" "$DVIEW_ROOT/Core/EventIntervalSetting.xml"
 fi
 if [ -d "$agent" ] && [ ! -e "$DVIEW_ROOT/License Agent" ]; then
     ln -s "$agent" "$DVIEW_ROOT/License Agent"
