@@ -258,6 +258,27 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Sensor_SNMP = 14,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TemperatureState = 15,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ConnectionState = 16,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Humidity = 17,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TemperatureValue = 18,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Voltage = 19,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SmokingValue = 20,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DoorState = 21,
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name = "SyslogSeverityType", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServerData")]
