@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>
-    /// Only these three comparisons exist; OperatorType offers the full set.
+    /// The comparisons of event settings; OperatorType offers the full set.
     /// </summary>
     [DataContract]
     public enum CompareExpressionType
@@ -22,6 +22,11 @@ namespace RennoNor.MitaLix.CoreServerData
         /// 等于 key == value
         /// </summary>
         [EnumMember]
-        Equal
+        Equal,
+        /// <summary>
+        /// 包含 key contains value (the trap and syslog settings' partial match)
+        /// </summary>
+        [EnumMember]
+        Like
     }
 }
