@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MongoDB.Driver;
 using MongoDB.Driver.Builders;
-using MongoDB.Bson;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -42,7 +41,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void DeleteSensorData(string devId, SensorType sensorType, string sensorId, WriteConcern writeConcern)
         {
-            RemoveFromTables(Query.EQ("DevId", devId), writeConcern);
+            SensorAccess<ErrorPacketSensor>.Singleton.DeleteSensor(devId, sensorType, writeConcern);
         }
 
         /// <summary>
@@ -50,23 +49,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void DeleteSensorData(List<string> devIds, SensorType sensorType, string sensorId, WriteConcern writeConcern)
         {
-            RemoveFromTables(Query.In("DevId", new BsonArray(devIds)), writeConcern);
-        }
-
-        private static void RemoveFromTables(IMongoQuery query, WriteConcern writeConcern)
-        {
-            foreach (string tblName in tblNames)
-            {
-                MongoCollection<ErrorPacketSensor> collection = DataBaseConfig.DataBase.GetCollection<ErrorPacketSensor>(tblName);
-                if (writeConcern == null)
-                {
-                    MongoDBOP.DBRemove(collection, query);
-                }
-                else
-                {
-                    MongoDBOP.DBRemove(collection, query, writeConcern);
-                }
-            }
+            SensorAccess<ErrorPacketSensor>.Singleton.DeleteSensor(devIds, writeConcern);
         }
     }
 }

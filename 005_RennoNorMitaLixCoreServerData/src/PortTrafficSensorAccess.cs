@@ -4,8 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using MongoDB.Driver;
 using MongoDB.Driver.Linq;
-using MongoDB.Bson;
-using MongoDB.Driver.Builders;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
@@ -78,7 +76,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void DeleteSensorData(string devId, SensorType sensorType, string sensorId, WriteConcern writeConcern)
         {
-            RemoveFromTables(Query.EQ("DevId", devId), writeConcern);
+            SensorAccess<PortTrafficSensor>.Singleton.DeleteSensor(devId, sensorType, writeConcern);
         }
 
         /// <summary>
@@ -86,23 +84,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         public static void DeleteSensorData(List<string> devIds, SensorType sensorType, string sensorId, WriteConcern writeConcern)
         {
-            RemoveFromTables(Query.In("DevId", new BsonArray(devIds)), writeConcern);
-        }
-
-        private static void RemoveFromTables(IMongoQuery query, WriteConcern writeConcern)
-        {
-            foreach (string tblName in tblNames)
-            {
-                MongoCollection<PortTrafficSensor> collection = DataBaseConfig.DataBase.GetCollection<PortTrafficSensor>(tblName);
-                if (writeConcern == null)
-                {
-                    MongoDBOP.DBRemove(collection, query);
-                }
-                else
-                {
-                    MongoDBOP.DBRemove(collection, query, writeConcern);
-                }
-            }
+            SensorAccess<PortTrafficSensor>.Singleton.DeleteSensor(devIds, writeConcern);
         }
     }
 
