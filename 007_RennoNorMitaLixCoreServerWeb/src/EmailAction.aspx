@@ -5,6 +5,7 @@
     <meta charset="utf-8" />
     <title></title>
     <link href="css/site.css" rel="stylesheet" type="text/css" />
+    <script src="lib/jquery/jquery.min.js" type="text/javascript"></script>
     <script src="js/site.js" type="text/javascript"></script>
 </head>
 <body class="plainPage">

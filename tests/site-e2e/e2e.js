@@ -1,10 +1,13 @@
 // End-to-end test of the web site through headless Chromium (playwright-core): the admin logs in, is sent on,
-// opens System Log from the master page's menu and finds the entry of that log-in, logs out; a wrong password,
-// a wrong captcha and an empty field each get the login page's own message.
-// Usage: node e2e.js BASE_URL (e.g. http://127.0.0.1:8090). Prints a line per check and "N passed, N failed".
+// opens System Log from the master page's menu and finds the entry of that log-in; the master's header (alarm
+// counters, workspaces, notice page); each area's checks; log-out; a wrong password, a wrong captcha and an empty
+// field each get the login page's own message.
+// Usage: node e2e.js BASE_URL (e.g. http://127.0.0.1:8090), with MONGO_STORE_PATH set to the site's store.
+// Prints a line per check and "N passed, N failed".
 'use strict';
 const fs = require('fs');
 const path = require('path');
+const { execFileSync } = require('child_process');
 const { chromium } = require('playwright-core');
 
 const base = (process.argv[2] || 'http://127.0.0.1:8090').replace(/\/$/, '');
@@ -31,6 +34,15 @@ function check(name, ok, detail) {
     }
 }
 
+// Puts a check's data into the store through CoreServerData (seed/Seed.exe): each call is
+// ['Class.Method', arg, ...]; returns, per call, [result, args after the call].
+const seedExe = path.join(__dirname, 'seed/bin/Debug/net48/Seed.exe');
+function seed(...calls) {
+    const input = calls.map(call => call[0] + ' ' + JSON.stringify(call.slice(1))).join('\n') + '\n';
+    const output = execFileSync('mono', [seedExe], { input: input, cwd: path.dirname(seedExe) }).toString();
+    return output.split('\n').filter(line => line.startsWith('[')).map(line => JSON.parse(line));
+}
+
 async function logIn(page, user, password) {
     await page.goto(base + '/UserLogin.aspx');
     await page.fill('#TxtUserName', user);
@@ -43,6 +55,44 @@ async function logIn(page, user, password) {
 
 async function message(page) {
     return (await page.textContent('#LabMsg').catch(() => null)) || '';
+}
+
+// The master page on every page: the alarm counters, the workspace switch, the handler's answer to a wrong
+// call, the notice page.
+async function shell(page) {
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    seed(['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: 'e2e-dev', EventLevel: 3, IsRead: false }]);
+    const critical = await page.waitForFunction(() => {
+        const label = document.querySelector('.alarmBar [id$=LabEC]');
+        return label !== null && label.textContent === '1';
+    }, null, { timeout: 30000 }).then(() => true, () => false);
+    check('a critical event put into the store shows in the header without a reload', critical,
+        await page.textContent('.alarmBar [id$=LabEC]'));
+
+    seed(['UserGroupAccess.Save', { Name: 'e2e-workspace' }]);
+    await page.click('.groupSwitch');
+    const offered = page.locator('#workspaceList .groupItem', { hasText: 'e2e-workspace' });
+    await offered.waitFor().catch(() => {});
+    check('a second workspace is offered in the header', await offered.count() === 1);
+    await Promise.all([page.waitForURL(/Dashboard\/General\.aspx|Error\.aspx/i), offered.first().click()]).catch(() => {});
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    check('choosing it shows its name in the header', (await page.textContent('[id$=LabGroupName]')).trim() === 'e2e-workspace',
+        await page.textContent('[id$=LabGroupName]'));
+    await page.click('.groupSwitch');
+    const admin = page.locator('#workspaceList .groupItem', { hasText: 'admin' });
+    await Promise.all([page.waitForURL(/Dashboard\/General\.aspx|Error\.aspx/i), admin.first().click()]).catch(() => {});
+
+    const answers = [];
+    for (const query of ['', '?method=noSuchMethod']) {
+        const response = await page.request.get(base + '/Master/MasterHandler.ashx' + query, { maxRedirects: 0 });
+        answers.push(response.status() + ' ' + await response.text());
+    }
+    check('MasterHandler.ashx without a method or with an unknown one answers empty', answers.every(a => a === '200 '), JSON.stringify(answers));
+
+    await page.goto(base + '/Web/Systems/GlobalAlertHandler.aspx?msgType=otherLogin');
+    check('GlobalAlertHandler.aspx?msgType=otherLogin shows its notice',
+        (await page.textContent('#LabMsg')) === text('DviewCoreWeb_AnotherUserLogin').replace(/\r?\n/g, ' '), await page.textContent('#LabMsg'));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
 (async () => {
@@ -69,12 +119,15 @@ async function message(page) {
         const hasMenu = await menuLink.count() > 0;
         check('the master page\'s menu leads to System Log', hasMenu);
         if (hasMenu) {
-            await Promise.all([page.waitForLoadState('load'), menuLink.first().click()]);
+            await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_SystemLog_title') }) }).hover();
+            await Promise.all([page.waitForNavigation(), menuLink.first().click()]);
         }
         const rows = await page.$$eval('[id$=GridSlog] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
         const own = rows.find(cells => cells[2] === 'admin' && cells[3] === 'Login' && new Date(cells[0].replace(' ', 'T')) >= started);
         check('System Log shows the entry of this log-in', /SystemLog\.aspx/i.test(page.url()) && own !== undefined,
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
+
+        await shell(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

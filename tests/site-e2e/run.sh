@@ -8,9 +8,10 @@ here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
 node_dir=${SITE_E2E_NODE_DIR:-/tmp/rennonor-site-e2e-node}
 
-if [ ! -f "$root/stubs/CoreServer/bin/Debug/net48/CoreServer.exe" ] || [ ! -f "$root/006_RennoNor/bin/Debug/net48/RennoNor.MitaLix.CoreServerInitialize.exe" ]; then
+if [ ! -f "$root/stubs/CoreServer/bin/Debug/net48/CoreServer.exe" ] || [ ! -f "$root/006_RennoNor/bin/Debug/net48/RennoNor.MitaLix.CoreServerInitialize.exe" ] || [ ! -f "$here/seed/bin/Debug/net48/Seed.exe" ]; then
     dotnet build "$root/stubs/CoreServer/CoreServer.csproj" > /dev/null
     dotnet build "$root/006_RennoNor/RennoNor.MitaLix.CoreServerInitialize.csproj" > /dev/null
+    dotnet build "$here/seed/Seed.csproj" > /dev/null
 fi
 if [ ! -d "$node_dir/node_modules/playwright-core" ]; then
     mkdir -p "$node_dir"

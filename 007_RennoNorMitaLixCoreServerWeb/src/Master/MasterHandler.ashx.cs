@@ -25,9 +25,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Master
             context.Response.Expires = -1;
             context.Response.CacheControl = "no-cache";
             context.Response.ContentType = "text/plain";
-            // The method parameter must be present: a missing value throws on the first Equals
-            // before any branch runs. An unmatched name writes an empty body.
-            string method = context.Request["method"];
+            // A missing or unmatched method name writes an empty body.
+            string method = context.Request["method"] ?? string.Empty;
             string result = string.Empty;
             if (method.Equals("setAlarm"))
             {

@@ -1,23 +1,8 @@
 // Client scripts of the master page and of the pages marked up so far (login, System Log, error and
-// e-mail pages). The code-behind registers calls to these functions as startup scripts.
+// e-mail pages), on jQuery. The code-behind registers calls to these functions as startup scripts.
 
-// A small $ for the few jQuery calls the code-behind registers: $('#id').show() / .hide() / .val(value).
-// A page that loads jQuery itself keeps jQuery.
-if (typeof window.$ === 'undefined') {
-    window.$ = function (selector) {
-        var element = document.getElementById(String(selector).replace(/^#/, ''));
-        var wrapper = {
-            show: function () { if (element) { element.style.display = ''; element.classList.remove('Hidden'); } return wrapper; },
-            hide: function () { if (element) { element.style.display = 'none'; } return wrapper; },
-            val: function (value) {
-                if (value === undefined) { return element ? element.value : undefined; }
-                if (element) { element.value = value; }
-                return wrapper;
-            }
-        };
-        return wrapper;
-    };
-}
+// The site's root, from this script's own address (~/js/site.js).
+var siteRoot = document.currentScript.src.replace(/js\/site\.js.*$/, '');
 
 // Client checks of the page's inputs; the master registers it on every page but the dashboards.
 function registerValidate() {
@@ -73,3 +58,94 @@ function setSearchVisibleStatus(advancedDivId, searchDivId, visible) {
         panel.classList.toggle('Hidden', !visible);
     }
 }
+
+// A message of the page's code (showPageErrorMsg('...') startup scripts): in the master's notice box, else in the
+// page's own LabMsg.
+function showPageErrorMsg(msg) {
+    var box = $('#noticeBox');
+    if (box.length) {
+        box.find('[id$=Image1], [id$=Label4]').hide();
+        box.find('[id$=Label9]').text(msg);
+        box.removeClass('Hidden').one('click', function () { box.addClass('Hidden'); });
+    } else {
+        $('[id$=LabMsg]').text(msg);
+    }
+}
+
+// The master page's calls to Master/MasterHandler.ashx.
+function masterHandler(method, data, done) {
+    $.ajax({ url: siteRoot + 'Master/MasterHandler.ashx', data: $.extend({ method: method }, data), cache: false, dataType: 'text' })
+        .done(function (text) { done(text); });
+}
+
+// The header's counters: [info, warning, critical, device events, unmanaged devices].
+function setAlarm() {
+    masterHandler('setAlarm', {}, function (text) {
+        var counts = JSON.parse(text || '[]');
+        if (counts.length === 5) {
+            $.each(['LabEI', 'LabEW', 'LabEC', 'Label3', 'LabNewDevs'], function (i, id) {
+                $('.alarmBar [id$=' + id + ']').text(counts[i]);
+            });
+        }
+    });
+}
+
+// The header's workspace list: the workspaces the user may switch to.
+function toggleWorkspaces() {
+    var list = $('#workspaceList');
+    if (!list.hasClass('Hidden')) {
+        list.addClass('Hidden');
+        return;
+    }
+    masterHandler('getUserWorkspaces', {}, function (text) {
+        list.find('.groupItem').remove();
+        $.each(JSON.parse(text || '[]'), function (i, group) {
+            var item = group.id ? $('<a href="#" class="groupItem"></a>').on('click', function () { switchGroup(group.id); return false; })
+                : $('<span class="groupItem"></span>');
+            list.append(item.text(group.name));
+        });
+        list.removeClass('Hidden');
+    });
+}
+
+// Makes another workspace the current one and opens the page the handler names.
+function switchGroup(id) {
+    masterHandler('switchUGroup', { ugid: id }, function (url) {
+        if (url) {
+            location.href = url;
+        }
+    });
+}
+
+// The licence notice; hasClose offers its close button.
+function getCoreLKStatus() {
+    masterHandler('getCoreLKStatus', {}, function (text) {
+        var status = {};
+        try {
+            status = JSON.parse(text);
+        } catch (e) {
+        }
+        $('#lkStatus .lkStatusText').text(status.result || '');
+        $('#lkStatus .lkStatusClose').toggleClass('Hidden', status.hasClose !== 'true');
+        $('#lkStatus').toggleClass('Hidden', !status.result);
+    });
+}
+
+function closeLKStatus() {
+    masterHandler('closeLKStatus', {}, function () {
+        $('#lkStatus').addClass('Hidden');
+    });
+}
+
+// On the master's pages: the counters and the licence notice now and then while the page is open, and the
+// heartbeat that keeps the user online.
+$(function () {
+    if ($('#lkStatus').length) {
+        setAlarm();
+        getCoreLKStatus();
+        masterHandler('markStatus', {}, function () { });
+        setInterval(setAlarm, 10000);
+        setInterval(getCoreLKStatus, 60000);
+        setInterval(function () { masterHandler('markStatus', {}, function () { }); }, 60000);
+    }
+});

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="MasterHandler.ashx.cs" Class="RennoNor.MitaLix.CoreServerWeb.Master.MasterHandler" %>
