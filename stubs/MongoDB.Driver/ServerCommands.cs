@@ -1,6 +1,6 @@
 // Stands in for the MongoDB legacy 1.x C# driver and server, storing in SQLite.
 // The server commands the project runs, answered from the store and this process:
-// serverStatus, buildInfo, dbStats, collStats, and the user and role commands
+// serverStatus, buildInfo, dbStats, collStats, listCollections, listIndexes, and the user and role commands
 // (createUser, updateUser, dropUser, createRole, dropRole). Anything else, eval included, is
 // refused as an unknown command (code 59), as by a server without JavaScript.
 using System;
@@ -37,6 +37,10 @@ namespace MongoDB.Driver
                     return DbStats(db);
                 case "collstats":
                     return CollStats(db, argument.AsString);
+                case "listcollections":
+                    return ListCollections(db);
+                case "listindexes":
+                    return ListIndexes(db, argument.AsString);
                 case "createuser":
                 case "updateuser":
                 case "dropuser":
@@ -131,6 +135,49 @@ namespace MongoDB.Driver
                 }
                 return result;
             }, Errors.Reply(26, "Collection [" + db.Name + "." + collection + "] not found."));
+        }
+
+        /// <summary>
+        /// Every collection with its options (the capped ones' { capped, size, max }), in one batch.
+        /// </summary>
+        private static BsonDocument ListCollections(MongoDatabase db)
+        {
+            var batch = db.Store.Read(conn => new BsonArray(DbStore.CollectionNames(conn).Select(collection => new BsonDocument
+            {
+                { "name", collection }, { "type", "collection" }, { "options", DbStore.GetOptions(conn, collection) ?? new BsonDocument() }
+            })), new BsonArray());
+            return Batch(db.Name + ".$cmd.listCollections", batch);
+        }
+
+        /// <summary>
+        /// The collection's indexes, _id_ first, as { v, key, name, ns[, unique] }.
+        /// </summary>
+        private static BsonDocument ListIndexes(MongoDatabase db, string collection)
+        {
+            var ns = db.Name + "." + collection;
+            return db.Store.Read(conn =>
+            {
+                if (!DbStore.CollectionExists(conn, collection))
+                {
+                    return Errors.Reply(26, "ns does not exist: " + ns);
+                }
+                var batch = new BsonArray { new BsonDocument { { "v", 2 }, { "key", new BsonDocument("_id", 1) }, { "name", "_id_" }, { "ns", ns } } };
+                foreach (var spec in DbStore.GetIndexes(conn, collection))
+                {
+                    var index = new BsonDocument { { "v", 2 }, { "key", spec["key"] }, { "name", spec["name"] }, { "ns", ns } };
+                    if (spec.GetValue("unique", false).ToBoolean())
+                    {
+                        index.Add("unique", true);
+                    }
+                    batch.Add(index);
+                }
+                return Batch(db.Name + ".$cmd.listIndexes." + collection, batch);
+            }, Errors.Reply(26, "ns does not exist: " + ns));
+        }
+
+        private static BsonDocument Batch(string ns, BsonArray documents)
+        {
+            return new BsonDocument { { "cursor", new BsonDocument { { "id", 0L }, { "ns", ns }, { "firstBatch", documents } } }, { "ok", 1 } };
         }
 
         /// <summary>

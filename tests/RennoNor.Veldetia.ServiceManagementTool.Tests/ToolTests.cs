@@ -207,6 +207,47 @@ namespace RennoNor.Veldetia.ServiceManagementTool.Tests
         }
 
         [Fact]
+        public void BackupThenRestoreAfterInitKeepsCollectionsIndexesCappedOptionsAndDocuments()
+        {
+            var init = new ProcessStartInfo("mono", "RennoNor.MitaLix.CoreServerInitialize.exe -a INIT") { WorkingDirectory = Here, UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(init))
+            {
+                Assert.Equal("1", process.StandardOutput.ReadToEnd().Trim());
+                process.WaitForExit();
+            }
+            Db.CreateCollection("Log_SystemLog", new MongoDB.Driver.Builders.CollectionOptionsBuilder().SetCapped(true).SetMaxSize(1 << 20).SetMaxDocuments(100));
+            Db.GetCollection<BsonDocument>("Log_SystemLog").Insert(new BsonDocument("msg", "started"));
+            Func<BsonValue> cappedOptions = () => Db.RunCommand("listCollections").Response["cursor"]["firstBatch"].AsBsonArray.Single(c => c["name"] == "Log_SystemLog")["options"];
+            DatabaseStatsResult before = DBManage.Singleton.GetDBState();
+            BsonValue options = cappedOptions();
+            string folder = env.Folder("roundtrip");
+            using (var form = new MainForm())
+            {
+                Private.Set(form, "backup_collections", Db.GetCollectionNames().ToList());
+                Private.Call(form, "bgw_backup_DoWork", Control<BackgroundWorker>(form, "bgw_backup"), new DoWorkEventArgs(folder));
+            }
+            MongoCollection<BsonDocument> common = Db.GetCollection<BsonDocument>("Bas_CommonData");
+            long commonCount = common.Count();
+            common.RemoveAll();
+
+            using (var form = new MainForm())
+            using (new Answer("OK"))
+            {
+                Private.Call(form, "Restore_Init");
+                Control<TextBox>(form, "tbRestorePath").Text = folder;
+                Private.Call(form, "btnRestoreExecute_Click", null, EventArgs.Empty);
+                WaitFor(() => Control<Label>(form, "lblRestore").Text.StartsWith("Execution time") && Control<Button>(form, "btnRestoreExecute").Enabled, 60);
+            }
+            DatabaseStatsResult after = DBManage.Singleton.GetDBState();
+            Assert.Equal(before.CollectionCount, after.CollectionCount);
+            Assert.Equal(before.IndexCount, after.IndexCount);
+            Assert.True(options["capped"].ToBoolean());
+            Assert.Equal(options, cappedOptions());
+            Assert.True(commonCount > 0);
+            Assert.Equal(commonCount, common.Count());
+        }
+
+        [Fact]
         public void SettingsPathsAreKeptAndShown()
         {
             smtConfig.Singleton.Backup_Path = "/srv/backup";

@@ -2,8 +2,9 @@
 // mongorestore [--host h] [--port n] --db db [--username u --password p] [--objcheck] [--drop] folder
 // reads the <collection>.bson files that mongodump wrote (in the folder, or in its <db>
 // subfolder) back into the database: --drop empties each collection first, --objcheck refuses
-// a document that is not valid BSON. A document whose _id is already there is reported and
-// skipped. Progress goes to standard error.
+// a document that is not valid BSON. A <collection>.metadata.json beside the .bson creates the
+// collection with its options (when it is not there) and rebuilds its indexes after the documents.
+// A document whose _id is already there is reported and skipped. Progress goes to standard error.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,6 +13,7 @@ using MongoDB.Bson;
 using MongoDB.Bson.IO;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
+using MongoDB.Driver.Builders;
 
 namespace MongoTools
 {
@@ -38,6 +40,18 @@ namespace MongoTools
                             db.DropCollection(collection);
                         }
                     }
+                    string metadataFile = Path.Combine(Path.GetDirectoryName(file), collection + ".metadata.json");
+                    BsonDocument metadata = null;
+                    if (File.Exists(metadataFile))
+                    {
+                        ToolArgs.Log("reading metadata for {0}.{1} from {2}", db.Name, collection, metadataFile);
+                        metadata = BsonDocument.Parse(File.ReadAllText(metadataFile));
+                        if (!db.CollectionExists(collection))
+                        {
+                            ToolArgs.Log("creating collection {0}.{1} using options from metadata", db.Name, collection);
+                            db.CreateCollection(collection, CollectionOptions(metadata.GetValue("options", new BsonDocument()).AsBsonDocument));
+                        }
+                    }
                     ToolArgs.Log("restoring {0}.{1} from {2}", db.Name, collection, file);
                     MongoCollection<BsonDocument> documents = db.GetCollection<BsonDocument>(collection);
                     long count = 0;
@@ -55,6 +69,26 @@ namespace MongoTools
                         }
                     }
                     ToolArgs.Log("finished restoring {0}.{1} ({2} documents)", db.Name, collection, count);
+                    if (metadata != null)
+                    {
+                        ToolArgs.Log("restoring indexes for collection {0}.{1} from metadata", db.Name, collection);
+                        foreach (BsonDocument index in metadata.GetValue("indexes", new BsonArray()).AsBsonArray.Where(i => i["name"] != "_id_"))
+                        {
+                            var keys = new IndexKeysBuilder();
+                            foreach (BsonElement key in index["key"].AsBsonDocument)
+                            {
+                                if (key.Value.ToDouble() < 0)
+                                {
+                                    keys.Descending(key.Name);
+                                }
+                                else
+                                {
+                                    keys.Ascending(key.Name);
+                                }
+                            }
+                            documents.CreateIndex(keys, new IndexOptionsBuilder().SetName(index["name"].AsString).SetUnique(index.GetValue("unique", false).ToBoolean()));
+                        }
+                    }
                 }
                 ToolArgs.Log("done");
                 return failures == 0 ? 0 : 1;
@@ -64,6 +98,33 @@ namespace MongoTools
                 ToolArgs.Log("Failed: {0}", e.Message);
                 return 1;
             }
+        }
+
+        /// <summary>
+        /// The collection options of the metadata (capped with its size and document limits).
+        /// </summary>
+        private static CollectionOptionsBuilder CollectionOptions(BsonDocument options)
+        {
+            var builder = new CollectionOptionsBuilder();
+            foreach (BsonElement option in options)
+            {
+                switch (option.Name)
+                {
+                    case "autoIndexId":
+                        builder.SetAutoIndexId(option.Value.ToBoolean());
+                        break;
+                    case "capped":
+                        builder.SetCapped(option.Value.ToBoolean());
+                        break;
+                    case "size":
+                        builder.SetMaxSize(option.Value.ToInt64());
+                        break;
+                    case "max":
+                        builder.SetMaxDocuments(option.Value.ToInt64());
+                        break;
+                }
+            }
+            return builder;
         }
 
         /// <summary>
