@@ -10,6 +10,7 @@
 #              logs under the Core Server's file names) and License Agent/ (the licence agent)
 #   log/       mongod.log
 #   backup/    the database backups
+#   smtConfig.json  the tool's settings (linked from beside the program)
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 repo=$(dirname "$here")
@@ -83,8 +84,9 @@ if [ ! -f "$SERVICE_TABLE_PATH/services.xml" ]; then
 fi
 
 # The tool's settings: where mongodump and mongorestore are (on Windows the tool reads this from
-# the MongoDB service's registry entry), the mongod log and the backup folder.
-settings="$(dirname "$exe")/smtConfig.json"
+# the MongoDB service's registry entry), the mongod log and the backup folder. They are kept in the
+# state folder; the file the tool reads beside the program is linked to this state's copy on every start.
+settings="$state/smtConfig.json"
 if [ ! -f "$settings" ]; then
     cat > "$settings" <<EOF
 {
@@ -96,6 +98,7 @@ if [ ! -f "$settings" ]; then
 EOF
     echo "wrote $settings"
 fi
+ln -sfn "$settings" "$(dirname "$exe")/smtConfig.json"
 
 if [ -n "$DISPLAY" ]; then
     exec mono "$exe"
