@@ -56,12 +56,18 @@ namespace LicensePortal
             }
         }
 
+        /// <summary>
+        /// Runs until Enter is pressed; with no console input, until the process is ended.
+        /// </summary>
         public static void Main(string[] args)
         {
             var portal = new Portal(args.Length > 0 ? args[0] : "http://127.0.0.1:8734/");
             portal.Start();
             Console.WriteLine("Licence portal stand-in refusing every request. Press Enter to stop.");
-            Console.ReadLine();
+            if (Console.In.ReadLine() == null)
+            {
+                Thread.Sleep(Timeout.Infinite);
+            }
             portal.Stop();
         }
     }

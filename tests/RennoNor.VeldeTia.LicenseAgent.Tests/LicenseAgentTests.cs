@@ -105,4 +105,46 @@ namespace RennoNor.VeldeTia.LicenseAgent.Tests
             Assert.False(client.DeActivateOffline());
         }
     }
+
+    /// <summary>
+    /// The portal stand-in started in the background as README starts it, with no console input,
+    /// on a free loopback port.
+    /// </summary>
+    public class PortalProcessTests
+    {
+        [Fact]
+        public void PortalWithoutConsoleInputAnswersUntilItIsEnded()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/";
+            listener.Stop();
+            var start = new ProcessStartInfo("mono", "LicensePortal.exe " + url)
+            {
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                UseShellExecute = false,
+                RedirectStandardInput = true
+            };
+            using (var portal = Process.Start(start))
+            {
+                portal.StandardInput.Close();
+                string answer = null;
+                for (int i = 0; i < 100 && answer == null && !portal.HasExited; i++)
+                {
+                    try
+                    {
+                        answer = new System.Net.WebClient().UploadString(url, "<request/>");
+                    }
+                    catch (System.Net.WebException)
+                    {
+                        Thread.Sleep(100);
+                    }
+                }
+
+                Assert.Contains("<ESMethod_ReturnStringResult>0</ESMethod_ReturnStringResult>", answer);
+                Process.Start("kill", portal.Id.ToString()).WaitForExit();
+                Assert.True(portal.WaitForExit(10000));
+            }
+        }
+    }
 }
