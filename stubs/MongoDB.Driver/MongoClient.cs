@@ -1,7 +1,9 @@
 // Stands in for the MongoDB legacy 1.x C# driver and server, storing in SQLite.
 // Connection strings, client settings, the client and the server handle. Hosts and ports are
 // parsed and shown but never dialled: every database lives in the local store. Credentials in
-// the URL are checked against the users kept in the store.
+// the URL are checked against the users kept in the store. With MONGO_STORE_AUTH set (any value
+// but empty or "0") the store demands a login, as mongod --auth: a client without credentials is
+// refused (code 13) except to create the first user on admin, and a login must match a stored user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -189,17 +191,23 @@ namespace MongoDB.Driver
         /// <summary>
         /// Checks the URL's credentials once: they must name a user of the authentication
         /// database (or admin) with this password. A store without users accepts any login, and a
-        /// connection without credentials is always accepted.
+        /// connection without credentials is always accepted. When the store demands a login
+        /// (MONGO_STORE_AUTH), a connection without credentials is refused as not authorised
+        /// (code 13) and only a stored user's login is accepted.
         /// </summary>
-        internal void Authenticate()
+        internal void Authenticate(string databaseName)
         {
-            if (authenticated || clientSettings.Username == null)
+            if (authenticated || clientSettings.Username == null && !DbStore.AuthRequired)
             {
                 return;
             }
-            var users = new DbStore("admin").Read(conn => DbStore.Load(conn, "system.users").Select(d => d.Doc).ToList(), new List<BsonDocument>());
+            if (clientSettings.Username == null)
+            {
+                throw Errors.Command(13, "not authorized on " + databaseName + " to execute command");
+            }
+            var users = StoredUsers();
             string hash = MongoUser.HashPassword(clientSettings.Username, clientSettings.Password ?? "");
-            bool ok = users.Count == 0 || users.Any(u => u["user"].AsString == clientSettings.Username
+            bool ok = users.Count == 0 && !DbStore.AuthRequired || users.Any(u => u["user"].AsString == clientSettings.Username
                 && (u["db"].AsString == clientSettings.AuthenticationDatabase || u["db"].AsString == "admin")
                 && u["credentials"]["MONGODB-CR"].AsString == hash);
             if (!ok)
@@ -207,6 +215,36 @@ namespace MongoDB.Driver
                 throw new MongoAuthenticationException("Unable to authenticate username '" + clientSettings.Username + "' on database '" + clientSettings.AuthenticationDatabase + "'.");
             }
             authenticated = true;
+        }
+
+        /// <summary>
+        /// Runs createUser. On a store that demands a login, a connection without credentials may
+        /// create only the first user, on admin (mongod's localhost exception).
+        /// </summary>
+        internal BsonDocument CreateUser(string databaseName, Func<BsonDocument> create)
+        {
+            if (authenticated || clientSettings.Username != null || !DbStore.AuthRequired)
+            {
+                return create();
+            }
+            if (databaseName != "admin" || StoredUsers().Count > 0)
+            {
+                return Errors.Reply(13, "not authorized on " + databaseName + " to execute command");
+            }
+            authenticated = true;
+            try
+            {
+                return create();
+            }
+            finally
+            {
+                authenticated = false;
+            }
+        }
+
+        private static List<BsonDocument> StoredUsers()
+        {
+            return new DbStore("admin").Read(conn => DbStore.Load(conn, "system.users").Select(d => d.Doc).ToList(), new List<BsonDocument>());
         }
     }
 }

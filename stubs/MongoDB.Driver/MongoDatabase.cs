@@ -35,7 +35,7 @@ namespace MongoDB.Driver
         {
             get
             {
-                Server.Authenticate();
+                Server.Authenticate(Name);
                 return store;
             }
         }

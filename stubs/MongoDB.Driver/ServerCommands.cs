@@ -38,6 +38,7 @@ namespace MongoDB.Driver
                 case "collstats":
                     return CollStats(db, argument.AsString);
                 case "createuser":
+                    return db.Server.CreateUser(db.Name, () => UserCommand(db, "createuser", argument.AsString, command));
                 case "updateuser":
                 case "dropuser":
                     return UserCommand(db, name.ToLowerInvariant(), argument.AsString, command);

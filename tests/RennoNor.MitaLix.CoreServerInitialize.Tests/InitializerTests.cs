@@ -19,6 +19,11 @@ namespace RennoNor.MitaLix.CoreServerInitialize.Tests
     {
         private readonly string store = Path.Combine(Path.GetTempPath(), "init-tests-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// Set by a test to run the initialiser on a store that demands a login (MONGO_STORE_AUTH).
+        /// </summary>
+        private bool demandLogin;
+
         public InitializerTests()
         {
             Environment.SetEnvironmentVariable("MONGO_STORE_PATH", store);
@@ -41,6 +46,10 @@ namespace RennoNor.MitaLix.CoreServerInitialize.Tests
                 RedirectStandardOutput = true
             };
             start.EnvironmentVariables["MONGO_STORE_PATH"] = store;
+            if (demandLogin)
+            {
+                start.EnvironmentVariables["MONGO_STORE_AUTH"] = "1";
+            }
             using (var process = Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd();
@@ -122,6 +131,30 @@ namespace RennoNor.MitaLix.CoreServerInitialize.Tests
             Assert.Equal("-1", Run("-a CHECK -auth root wrong"));
             Assert.Equal("1", Run("-a INIT -s 127.0.0.1 -auth root secret"));
             Assert.Equal("dviewRole", Db("admin").GetCollection("system.users").FindOne(Query.EQ("db", "VeldeTia"))["roles"][0]["role"].AsString);
+        }
+
+        [Fact]
+        public void OnAStoreDemandingALoginInitCreatesTheAdministratorThatCheckThenNeeds()
+        {
+            demandLogin = true;
+
+            Assert.Equal("1", Run("-a INIT -auth admin admin"));
+            Assert.Equal("1", Run("-a CHECK -auth admin admin"));
+            Assert.Equal("-1", Run("-a CHECK -auth admin wrongpwd"));
+            Assert.Equal("5", Run("-a CHECK"));
+        }
+
+        [Fact]
+        public void OnAStoreDemandingALoginUpdateWithTheAdministratorKeepsTheData()
+        {
+            demandLogin = true;
+            Run("-a INIT -auth admin admin");
+            Db("VeldeTia").GetCollection("Bas_CommonData").Insert(new BsonDocument { { "_id", "kept" }, { "Key", "Kept" }, { "Value", "yes" } });
+
+            Assert.Equal("1", Run("-a UPDATE -auth admin admin"));
+
+            Assert.Equal("yes", Pair("Kept")["Value"].AsString);
+            Assert.Equal(3, Db("VeldeTia").GetCollection("Bas_DeviceIdentify").Count());
         }
 
         [Fact]

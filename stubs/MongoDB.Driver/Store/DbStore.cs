@@ -1,6 +1,7 @@
 // Stands in for the MongoDB legacy 1.x C# driver and server, storing in SQLite.
 // One SQLite file per database under the folder named by MONGO_STORE_PATH; one table per
 // collection holding (_id key as text, BSON blob); metadata tables for capped options and indexes.
+// MONGO_STORE_AUTH (any value but empty or "0") makes the store demand a login, as mongod --auth.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +33,12 @@ namespace MongoDB.Driver
         /// </summary>
         public const string StorePathVariable = "MONGO_STORE_PATH";
 
+        /// <summary>
+        /// The environment variable that makes the store demand a login, as mongod --auth: any
+        /// value but empty or "0".
+        /// </summary>
+        public const string AuthVariable = "MONGO_STORE_AUTH";
+
         private const string TablePrefix = "c.";
 
         public DbStore(string databaseName)
@@ -51,6 +58,15 @@ namespace MongoDB.Driver
             {
                 string path = Environment.GetEnvironmentVariable(StorePathVariable);
                 return string.IsNullOrEmpty(path) ? Path.Combine(Path.GetTempPath(), "mongo-store") : path;
+            }
+        }
+
+        public static bool AuthRequired
+        {
+            get
+            {
+                string value = Environment.GetEnvironmentVariable(AuthVariable);
+                return !string.IsNullOrEmpty(value) && value != "0";
             }
         }
 
