@@ -42,6 +42,7 @@ namespace MongoDB.Driver
                 case "listindexes":
                     return ListIndexes(db, argument.AsString);
                 case "createuser":
+                    return db.Server.CreateUser(db.Name, () => UserCommand(db, "createuser", argument.AsString, command));
                 case "updateuser":
                 case "dropuser":
                     return UserCommand(db, name.ToLowerInvariant(), argument.AsString, command);
