@@ -518,6 +518,7 @@ namespace CoreServer
                 : span == DataTimeSpan.D7 ? DateTime.Now.AddDays(-7) : DateTime.Now.AddMonths(span == DataTimeSpan.M1 ? -1 : span == DataTimeSpan.M3 ? -3 : span == DataTimeSpan.M6 ? -6 : -12);
             if (span == DataTimeSpan.RT)
             {
+                CoreMachine.Sample();
                 return Contract.ToList<CorePerformance>(Data.MongoDBOP.DBToList(UsersShared.Store<Data.CorePerformance>("Cor_Performance_Real").AsQueryable()
                     .Where(p => p.ExecTime >= from && (string.IsNullOrEmpty(coreMac) || p.CoreMAC == coreMac))).OrderBy(p => p.ExecTime));
             }

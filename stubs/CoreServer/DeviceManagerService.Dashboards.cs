@@ -574,3 +574,64 @@ namespace CoreServer
         }
     }
 }
+
+namespace CoreServer
+{
+    /// <summary>
+    /// The core machine's performance as the collector records it in Cor_Performance_Real: this machine's CPU, memory,
+    /// network traffic and disk, read from /proc and the drive of the store, at most once per SampleSeconds.
+    /// </summary>
+    internal static class CoreMachine
+    {
+        private const int SampleSeconds = 5;
+        private static readonly object Gate = new object();
+        private static DateTime last = DateTime.MinValue;
+        private static long[] lastCpu;
+        private static double[] lastNet;
+
+        public static void Sample()
+        {
+            lock (Gate)
+            {
+                DateTime now = DateTime.Now;
+                if ((now - last).TotalSeconds < SampleSeconds)
+                {
+                    return;
+                }
+                try
+                {
+                    long[] cpu = System.IO.File.ReadAllLines("/proc/stat")[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).Select(long.Parse).ToArray();
+                    Dictionary<string, double> mem = System.IO.File.ReadAllLines("/proc/meminfo").Select(l => l.Split(new[] { ':', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                        .Where(f => f.Length >= 2).GroupBy(f => f[0]).ToDictionary(g => g.Key, g => double.Parse(g.First()[1]));
+                    double[] net = System.IO.File.ReadAllLines("/proc/net/dev").Skip(2).Select(l => l.Split(new[] { ':', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                        .Where(f => f.Length > 9 && f[0] != "lo").Aggregate(new double[2], (sum, f) => new[] { sum[0] + double.Parse(f[1]), sum[1] + double.Parse(f[9]) });
+                    long[] cpuDiff = lastCpu == null ? cpu : cpu.Zip(lastCpu, (a, b) => a - b).ToArray();
+                    double busy = cpuDiff.Sum() - cpuDiff[3] - (cpuDiff.Length > 4 ? cpuDiff[4] : 0);
+                    double seconds = lastNet == null ? 1 : Math.Max(1, (now - last).TotalSeconds);
+                    double rx = lastNet == null ? 0 : (net[0] - lastNet[0]) / seconds;
+                    double tx = lastNet == null ? 0 : (net[1] - lastNet[1]) / seconds;
+                    var drive = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(System.IO.Path.GetTempPath()));
+                    Data.CorePerformanceAccess.Save(new Data.CorePerformance
+                    {
+                        CoreMAC = CoreShared.Mac(),
+                        ExecTime = now,
+                        CPU = cpuDiff.Sum() == 0 ? 0 : Math.Round(busy * 100 / cpuDiff.Sum(), 2),
+                        Memory = Math.Round(100 - mem["MemAvailable"] * 100 / mem["MemTotal"], 2),
+                        TrafficRX = rx,
+                        TrafficTX = tx,
+                        TrafficTotal = rx + tx,
+                        FreeMegabytes = drive.AvailableFreeSpace / 1048576d,
+                        FreePercent = drive.AvailableFreeSpace * 100d / drive.TotalSize
+                    });
+                    lastCpu = cpu;
+                    lastNet = net;
+                    last = now;
+                }
+                catch (Exception e)
+                {
+                    RennoNor.MitaLix.Common.Diagnose.Singleton.WriteMsg("core machine sample: " + e.Message, RennoNor.MitaLix.Common.DiagnoseGrade.Warning, true);
+                }
+            }
+        }
+    }
+}

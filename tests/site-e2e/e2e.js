@@ -95,6 +95,49 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// The dashboards (issue 15): the overview's device-status counts, top-ten CPU list, event summary and real-time
+// core chart on data put into the store; the portlets' order kept after a reload; RealDash.ashx's refusal of an
+// unknown board kind.
+async function dashboards(page) {
+    await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
+    await logIn(page, 'admin', 'admin');
+    check('after log-in the user lands on the overview', /Web\/Dashboard\/General\.aspx/i.test(page.url()), page.url());
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const [[, sw], [, ap]] = seed(
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-switch', IP: '127.0.0.1', DevL1Class: 'Switch', RunStatus: 0 }],
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-ap', IP: '127.0.0.1', DevL1Class: 'AP', RunStatus: 1 }]);
+    const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
+    seed(['SensorEntityAccess.SaveSensor', [sw, ap].map((d, i) => ({ _t: 'CPULoadPercentSensor', DevId: d._id, ExecTime: ago(5), CPULoadPercent: 60 + i, IsEffective: true })), 1],
+        ['SensorEntityAccess.SaveSensor', [sw, ap].map(d => ({ _t: 'MemoryFreeRealSensor', DevId: d._id, ExecTime: ago(5), MemoryFreeReal: 40, IsEffective: true })), 2],
+        // A half-hour merge at t covers the half hour before t's own: the one holding the samples.
+        ['CPULoadPercentSensorMergeAccess.Merge', ago(-25), 0], ['MemoryFreeRealSensorMergeAccess.Merge', ago(-25), 0],
+        ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }],
+        ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 3, IsRead: false }],
+        ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 2, IsRead: false }]);
+
+    await page.goto(base + '/Web/Dashboard/General.aspx');
+    const status = await page.$$eval('[id$=GridDevStatus] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+    check('the overview counts the devices by kind and status', status.some(r => r[0] === text('Global_DevL1Class_Switch') && Number(r[1]) >= 1)
+        && status.some(r => r[0] === text('Global_DevL1Class_StandaloneAP') && Number(r[2]) >= 1), JSON.stringify(status));
+    const cpu = await page.$$eval('[id$=DashTopTenCPU_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
+    check('the top-ten CPU list shows the devices\' samples', cpu.some(r => r.includes('e2e-dash-ap') && r.includes('61%'))
+        && cpu.some(r => r.includes('e2e-dash-switch') && r.includes('60%')), JSON.stringify(cpu.slice(0, 3)));
+    const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
+    check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
+    const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
+        .then(() => true, () => false);
+    check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
+
+    await page.evaluate(() => { $('#left').prepend($('#p_probe')); dashDrapUpdate(); });
+    await page.waitForTimeout(1000);
+    await page.reload();
+    const first = await page.waitForFunction(() => $('#left .portlet').first().attr('id') === 'p_probe', null, { timeout: 15000 }).then(() => true, () => false);
+    check('the portlets\' order is kept after a reload', first);
+    const refused = await page.request.get(base + '/Web/Dashboard/RealDash.ashx?method=saveDashSort&dashType=NoSuchBoard&para=left:p_probe');
+    check('RealDash.ashx refuses to save the order of an unknown board kind', (await refused.text()) === '', await refused.text());
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +171,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await dashboards(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

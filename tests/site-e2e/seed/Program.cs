@@ -20,6 +20,11 @@ namespace Seed
         {
             DataBaseConfig.SetDataBase(MongoDBOP.RunDB("127.0.0.1"));
             Assembly data = typeof(DataBaseConfig).Assembly;
+            // Sensor readings are read by their discriminator ("_t": "CPULoadPercentSensor") as the store keeps them.
+            foreach (Type sensor in data.GetTypes().Where(t => typeof(Sensor).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition))
+            {
+                BsonClassMap.LookupClassMap(sensor);
+            }
             string line;
             while ((line = Console.ReadLine()) != null)
             {

@@ -21,6 +21,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // The real-time pie, the default view, is drawn on the first request.
+            if (!IsPostBack)
+            {
+                ComDashEvt.SubmitData(IsWireless);
+            }
         }
 
         public bool IsWireless { get; set; }

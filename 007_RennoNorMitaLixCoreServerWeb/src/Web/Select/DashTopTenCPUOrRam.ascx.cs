@@ -42,6 +42,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 // so it only opens the type menu.
                 LbtnCurrShowType.OnClientClick = string.Format("ShowCkAuto('{0}',this,'clickAction','','','noArrow');return false;",
                                                                 CPUOrRamTypeDiv.ClientID);
+                // The list's default view (markup) is bound on the first request.
+                ChangeCtrlData();
             }
         }
 

@@ -15,6 +15,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // The list's default view (markup) is bound on the first request.
+            if (!IsPostBack)
+            {
+                ChangeCtrlData();
+            }
         }
 
         DeviceManagerClient client = DataPool.DevClient;

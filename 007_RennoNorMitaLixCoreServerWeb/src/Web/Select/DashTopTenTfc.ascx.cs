@@ -45,6 +45,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             if (!IsPostBack)
             {
                 LbtnCurrShowType.OnClientClick = String.Format("ShowCkAuto('{0}',this,'clickAction','','','noArrow');return false;", TfcShowTypeDiv.ClientID);
+                // The list's default view (markup) is bound on the first request.
+                ChangeCtrlData();
             }
 
             //Added to set the width of nodata tr
