@@ -1,1 +1,0 @@
-<%@ WebHandler Language="C#" CodeBehind="CustomizedDash.ashx.cs" Class="RennoNor.MitaLix.CoreServerWeb.Web.Dashboard.CustomizedDash" %>
