@@ -314,7 +314,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             backupTask.SetBackupTaskDefault();
             backupTask.DataLoad();
             ScriptManager.RegisterStartupScript(UpdatePanel3, UpdatePanel3.GetType(), CommonMethods.GetUniqueScriptName(),
-                string.Format("resetTimeSchedule('timeSchedule');subWindowShow('createBackup','{0}')", Resources.Messages.Global_CreateNewTask), true);
+                string.Format("resetTimeSchedule('timeSchedule');subWindowShow('createBackup','{0}');", Resources.Messages.Global_CreateNewTask), true);
         }
 
         protected void btnRestore_Click(object sender, EventArgs e)

@@ -251,7 +251,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
         {
             ddFileTypeList.SelectedIndex = 0;
             TxtFileNote.Text = "";
-            ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(), "clearUploadData();" + string.Format("subWindowShow('uploadFileDiv','{0}')", Resources.Messages.FileManagement_UploadFile), true);
+            ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(), "clearUploadData();" + string.Format("subWindowShow('uploadFileDiv','{0}');", Resources.Messages.FileManagement_UploadFile), true);
         }
 
         protected void lbtnDelete_Click(object sender, EventArgs e)
@@ -281,7 +281,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             {
                 HiddenEditFileId.Value = fileinfo.FileId;
                 TxtEditNote.Text = fileinfo.Note;
-                ScriptManager.RegisterStartupScript(this, GetType(), CommonMethods.GetUniqueScriptName(), string.Format("subWindowShow('editFileDiv','{0}')", HttpUtility.JavaScriptStringEncode(fileinfo.FileName)), true);
+                ScriptManager.RegisterStartupScript(this, GetType(), CommonMethods.GetUniqueScriptName(), string.Format("subWindowShow('editFileDiv','{0}');", HttpUtility.JavaScriptStringEncode(fileinfo.FileName)), true);
             }
         }
 

@@ -280,7 +280,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             // window after the postback.
             firmwareUpgrade.SetBackupTaskDefault();
             firmwareUpgrade.DataLoad();
-            ScriptManager.RegisterStartupScript(LbtnFWUpgrade, LbtnFWUpgrade.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("openFirmwareUpgradeWindow('{0}')",Resources.Messages.Global_CreateNewTask), true);
+            ScriptManager.RegisterStartupScript(LbtnFWUpgrade, LbtnFWUpgrade.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("openFirmwareUpgradeWindow('{0}');",Resources.Messages.Global_CreateNewTask), true);
         }
         #region CommonPager
         /// <summary>

@@ -89,7 +89,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
         public void Search_Click(object sender, EventArgs e)
         {
-            var panelID = (sender as LinkButton).ClientID;
             CommonPager.DataBind(false);
         }
         protected void lbtnReloadList_Click(object sender, EventArgs e)

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="FileHandler.ashx.cs" Class="RennoNor.MitaLix.CoreServerWeb.Web.Maintenance.FileHandler" %>

@@ -1,0 +1,178 @@
+// Scripts of the Maintenance area, on jQuery. The code-behind registers calls to these functions as startup
+// scripts, OnClientClick and row attributes. Every postback of these pages is a full one (the master's
+// ScriptManager renders no partial updates), so an open dialog and its wizard step are kept in sessionStorage
+// and opened again when the page comes back.
+
+/* ConfigManagement, FileManagement, FirmwareManagement, ConfigComparison (UCConfigBackup, UCConfigRestore,
+   UCFirmware, DevSelector2, CommonSelector, TimeSchedule, TaskConfirm, FileManager, SingleDevSelect) */
+
+// Helpers the code calls on many pages; defined here only where no other script of the page has them.
+window.stopPP = window.stopPP || function (e) {
+    if (e && e.stopPropagation) {
+        e.stopPropagation();
+    }
+};
+
+// Posts back the control whose client id is given, with an argument (the handler reads __EVENTARGUMENT).
+window.DoPostBack = window.DoPostBack || function (clientId, arg) {
+    var el = document.getElementById(clientId);
+    var href = el ? el.getAttribute('href') || '' : '';
+    var match = href.match(/__doPostBack\('([^']*)'/);
+    __doPostBack(match ? match[1] : (el && el.name) || clientId.replace(/_/g, '$'), arg || '');
+};
+
+// A message of the page: 'notice' and 'warn' show it; 'specificSure' asks and runs the script given on OK.
+window.ShowMsg = window.ShowMsg || function (msg, el, kind, script) {
+    var box = $('<div class="msgBox"></div>').attr('data-kind', kind || '').text(msg);
+    var buttons = {};
+    buttons[$('.txtOK').first().text() || 'OK'] = function () {
+        box.dialog('close');
+        if (kind === 'specificSure' && script) {
+            eval(script);
+        }
+    };
+    if (kind === 'specificSure') {
+        buttons[$('.txtCancel').first().text() || 'Cancel'] = function () { box.dialog('close'); };
+    }
+    box.dialog({ modal: true, buttons: buttons, close: function () { box.remove(); } });
+    return false;
+};
+
+// The dialogs: a div.subWindow of the page, shown in place (so its fields stay in the form).
+window.subWindowShow = window.subWindowShow || function (id, title) {
+    $('.subWindow').addClass('Hidden');
+    var win = $('#' + id).removeClass('Hidden');
+    win.children('.subWindowTitle').remove();
+    win.prepend($('<div class="subWindowTitle"></div>').text(title || ''));
+    sessionStorage.setItem('subWindow', location.pathname + '|' + id + '|' + (title || ''));
+};
+
+window.subWindowHide = window.subWindowHide || function () {
+    $('.subWindow').addClass('Hidden');
+    sessionStorage.removeItem('subWindow');
+    sessionStorage.removeItem('wizardStep');
+};
+
+function openSubWindow() {
+    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
+    return saved[0] === location.pathname ? $('#' + saved[1]) : $();
+}
+
+// Shows step n (from 1) of the wizard whose step divs are named; the window that was open opens again.
+function changeWizard() {
+    var ids = Array.prototype.slice.call(arguments, 0, arguments.length - 1);
+    var step = arguments[arguments.length - 1];
+    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
+    if (saved[0] === location.pathname && $('#' + saved[1]).hasClass('Hidden')) {
+        subWindowShow(saved[1], saved[2]);
+    }
+    var win = openSubWindow();
+    $.each(ids, function (i, id) {
+        win.find('#' + id).toggleClass('Hidden', i !== step - 1);
+    });
+    sessionStorage.setItem('wizardStep', JSON.stringify(ids.concat([step])));
+}
+
+$(function () {
+    var win = openSubWindow();
+    if (win.length && win.hasClass('Hidden')) {
+        var saved = sessionStorage.getItem('subWindow').split('|');
+        var step = JSON.parse(sessionStorage.getItem('wizardStep') || 'null');
+        subWindowShow(saved[1], saved[2]);
+        if (step) {
+            changeWizard.apply(null, step);
+        }
+    }
+});
+
+function ShowAdvSearch() {
+    showPostBackAdvSearch();
+    setSingleIPStatus();
+}
+
+// The advanced search's IP list: one address, or a range (the second IPControl).
+function setSingleIPStatus() {
+    var list = $('#advanceSearch select[id$=DDlistIP]');
+    $('#advanceSearch .ipRangeEnd').toggleClass('Hidden', list.val() === 'IP');
+}
+
+// Device selection (CommonSelector): the chosen ids, joined by ',', in the selector's hidden field.
+function selectedIds(hiddenId) {
+    var value = $('#' + hiddenId).val();
+    return value ? value.split(',') : [];
+}
+
+function checkId(hiddenId, id, checked) {
+    var ids = selectedIds(hiddenId).filter(function (x) { return x !== id; });
+    if (checked) {
+        ids.push(id);
+    }
+    $('#' + hiddenId).val(ids.join(','));
+}
+
+function checkBoxInput(el) {
+    return el.tagName === 'INPUT' ? el : el.querySelector('input');
+}
+
+window.dvc = window.dvc || {};
+dvc.itemCheck = dvc.itemCheck || function (el, hiddenId, gridId, highLight, clickAction) {
+    var input = checkBoxInput(el);
+    checkId(hiddenId, input.value, input.checked);
+    if (typeof clickAction === 'function') {
+        clickAction();
+    }
+};
+dvc.allCheck = dvc.allCheck || function (gridId, hiddenId, highLight, clickAction) {
+    var all = checkBoxInput(document.querySelector('#' + gridId + ' th input[type=checkbox]'));
+    $('#' + gridId + ' td input[type=checkbox]').each(function () {
+        this.checked = all.checked;
+        checkId(hiddenId, this.value, all.checked);
+    });
+    if (typeof clickAction === 'function') {
+        clickAction();
+    }
+};
+
+function itemCheck(el, id, hiddenId) {
+    checkId(hiddenId, id, checkBoxInput(el).checked);
+}
+
+function allCheck(gridId) {
+    var all = document.querySelector('#' + gridId + ' th input[type=checkbox]');
+    $('#' + gridId + ' td input[type=checkbox]').prop('checked', all.checked).trigger('click').prop('checked', all.checked);
+}
+
+window.setNodataColspan = window.setNodataColspan || function () { };
+window.setAllCheckedStatus = window.setAllCheckedStatus || function (gridId) {
+    var boxes = $('#' + gridId + ' td input[type=checkbox]');
+    $('#' + gridId + ' th input[type=checkbox]').prop('checked', boxes.length > 0 && boxes.filter(':checked').length === boxes.length);
+};
+
+// TimeSchedule: once or repeat; the repeat kind's own fields.
+function showTimeSchedule(el, once) {
+    var box = $(el).closest('.timeSchedule');
+    box.find('.onceSetting').toggleClass('Hidden', !once);
+    box.find('.repeatSetting').toggleClass('Hidden', once);
+}
+
+function resetTimeSchedule() {
+    $('.timeSchedule').each(function () {
+        var once = $(this).find('input[id$=RbtnOnce]').prop('checked');
+        showTimeSchedule(this, once !== false);
+    });
+}
+
+function showRepeatKind(list) {
+    var box = $(list).closest('.repeatSetting');
+    box.find('.repeatKind').addClass('Hidden');
+    box.find('.repeat_' + $(list).val()).removeClass('Hidden');
+}
+
+window.hideOtherMonth = window.hideOtherMonth || function () { };
+window.addDoneBtn = window.addDoneBtn || function () { };
+
+// ConfigManagement
+function openRestoreWindow(title) {
+    subWindowShow('createRestore', title);
+    changeWizard('selDevs', 'restoreFiles', 'restoreTaskInfo', 'taskConfirm', 1);
+}
