@@ -176,3 +176,78 @@ function openRestoreWindow(title) {
     subWindowShow('createRestore', title);
     changeWizard('selDevs', 'restoreFiles', 'restoreTaskInfo', 'taskConfirm', 1);
 }
+
+// The answer of FileUploadHandler.ashx: {fileId:"…",fileName:"…",error:"…"}.
+function readUploadAnswer(text) {
+    var answer = {};
+    String(text).replace(/(\w+):"((?:[^"\\]|\\.)*)"/g, function (all, key, value) {
+        answer[key] = JSON.parse('"' + value + '"');
+    });
+    return answer;
+}
+
+// Sends the chosen file (or an edited text as a file) to FileUploadHandler.ashx; done gets its answer.
+function uploadToHandler(file, fileName, data, done) {
+    var form = new FormData();
+    if (file) {
+        form.append('file', file, fileName || file.name);
+    }
+    $.each(data || {}, function (key, value) { form.append(key, value); });
+    $.ajax({ url: siteRoot + 'Web/Maintenance/FileUploadHandler.ashx', type: 'POST', data: form, processData: false, contentType: false, dataType: 'text' })
+        .done(function (text) { done(readUploadAnswer(text)); })
+        .fail(function () { done({ error: 'Error' }); });
+}
+
+// FileManagement
+function init() {
+}
+
+function clearUploadData() {
+    $('#uploadFile').val('');
+    $('[id$=lblUploadError]').text('');
+}
+
+// Uploads the chosen file; the handler answers no file id when no file came, and the page says to choose one.
+function uploadManagedFile() {
+    var input = document.getElementById('uploadFile');
+    var file = input.files.length ? input.files[0] : null;
+    uploadToHandler(file, null, { fileType: $('[id$=ddFileTypeList]').val() }, function (answer) {
+        if (answer.error) {
+            $('[id$=lblUploadError]').text($('.txtUploadFailed').first().text());
+        } else if (!answer.fileId) {
+            $('[id$=lblUploadError]').text($('.txtChooseFile').first().text());
+        } else {
+            subWindowHide();
+            DoPostBack($('[id$=lbtnReloadList]').attr('id'));
+        }
+    });
+}
+
+function downFile(fileId, fileName) {
+    $('[id$=HFDownFileID]').val(fileId);
+    $('[id$=HFDownFileName]').val(fileName);
+    DoPostBack($('[id$=_btnExport]').attr('id'));
+}
+
+function delAndCheckFile(fileId) {
+    var hidden = $('[id$=HidSelIDs]');
+    if (hidden.length) {
+        checkId(hidden.attr('id'), fileId, false);
+    }
+}
+
+function checkBoxClickAction() {
+}
+
+function ckClickCheckFileCompare() {
+}
+
+// The devices that use a file.
+function showDevs(ids) {
+    $('[id$=hfSelectTaskId]').val(ids);
+    DoPostBack($('[id$=btnShowApplyDevicesList]').attr('id'));
+}
+
+function showAppliyDeviceDiv(title) {
+    subWindowShow('applyDeviceDiv', title);
+}
