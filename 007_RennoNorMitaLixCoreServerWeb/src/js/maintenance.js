@@ -251,3 +251,43 @@ function showDevs(ids) {
 function showAppliyDeviceDiv(title) {
     subWindowShow('applyDeviceDiv', title);
 }
+
+// FirmwareManagement (UCFirmware): the firmware file goes up first; its id and name go with the task.
+function openFirmwareUpgradeWindow(title) {
+    subWindowShow('firmwareUpgrade', title);
+    changeWizard('selDevs', 'firmwareTaskInfo', 'taskConfirm', 1);
+}
+
+function uploadFirmwareFile() {
+    var input = document.getElementById('firmwareFile');
+    var win = $('#firmwareUpgrade');
+    uploadToHandler(input.files.length ? input.files[0] : null, null, { fileType: 'FW' }, function (answer) {
+        if (answer.error) {
+            win.find('[id$=lblUploadError]').text(win.find('.txtUploadFailed').text());
+        } else if (!answer.fileId) {
+            win.find('[id$=lblUploadError]').text(win.find('.txtChooseFile').text());
+        } else {
+            win.find('[id$=lblUploadError]').text('');
+            win.find('[id$=HidFileId]').val(answer.fileId);
+            win.find('[id$=HidFileName]').val(answer.fileName);
+            win.find('.firmwareFileName').text(answer.fileName);
+        }
+    });
+}
+
+function clearFirmwareFile() {
+    var win = $('#firmwareUpgrade');
+    win.find('[id$=HidFileId], [id$=HidFileName]').val('');
+    win.find('.firmwareFileName').text('');
+    $('#firmwareFile').val('');
+}
+
+// The next step wants an uploaded file.
+function firmwareNext() {
+    var win = $('#firmwareUpgrade');
+    if (!win.find('[id$=HidFileId]').val()) {
+        win.find('[id$=lblUploadError]').text(win.find('.txtChooseFile').text());
+        return;
+    }
+    changeWizard('selDevs', 'firmwareTaskInfo', 'taskConfirm', 2);
+}
