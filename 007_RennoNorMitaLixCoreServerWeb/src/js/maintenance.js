@@ -291,3 +291,173 @@ function firmwareNext() {
     }
     changeWizard('selDevs', 'firmwareTaskInfo', 'taskConfirm', 2);
 }
+
+// ConfigComparison: two stored configuration files side by side, the lines that differ marked; either side can be
+// edited, saved as a new file of the device, or restored to the device.
+var compareTexts = { left: null, right: null };
+
+function setChooseFileStatus(isLeft, fileId, fileName) {
+    var side = isLeft ? 'L' : 'R';
+    compareTexts[isLeft ? 'left' : 'right'] = '';
+    $('[id$=Hidden' + side + 'FileId]').val(fileId);
+    $('[id$=Hidden' + side + 'FileName]').val(fileName);
+    $('[id$=' + side + 'ChooseFileName]').text(fileName);
+    $.ajax({ url: siteRoot + 'Web/Maintenance/FileHandler.ashx', data: { method: 'GetFileContent', fileId: fileId }, cache: false, dataType: 'json' })
+        .done(function (answer) {
+            if (answer.error) {
+                ShowMsg(answer.error, '', 'warn');
+            }
+            compareTexts[isLeft ? 'left' : 'right'] = answer.content || '';
+            showCompareLines(isLeft ? '#leftContent' : '#rightContent', answer.content || '');
+            keepCompareSide(isLeft);
+            compareFiles();
+        });
+}
+
+function showCompareLines(pane, text) {
+    var box = $(pane).empty();
+    $.each(text.replace(/\r\n/g, '\n').replace(/\n$/, '').split('\n'), function (i, line) {
+        box.append($('<div class="compareLine"></div>').text(line));
+    });
+}
+
+// A postback redraws the page: each side's text (edits included) is kept for its file and shown again.
+function keepCompareSide(isLeft) {
+    var side = isLeft ? 'L' : 'R';
+    sessionStorage.setItem('compare' + side, JSON.stringify({ id: $('[id$=Hidden' + side + 'FileId]').val(),
+        lines: paneLines(isLeft ? '#leftContent' : '#rightContent') }));
+}
+
+$(function () {
+    if (!$('#leftContent').length) {
+        return;
+    }
+    // The device the page was opened for (devId) is the chosen one, as a choice in the device list makes it.
+    $('[id$=HiddenChooseDevId]').val(compareDevId());
+    $.each([true, false], function (i, isLeft) {
+        var side = isLeft ? 'L' : 'R';
+        var pane = isLeft ? '#leftContent' : '#rightContent';
+        var kept = JSON.parse(sessionStorage.getItem('compare' + side) || 'null');
+        var id = $('[id$=Hidden' + side + 'FileId]').val();
+        if (compareTexts[isLeft ? 'left' : 'right'] === null && id && kept && kept.id === id) {
+            showCompareLines(pane, kept.lines.join('\n'));
+            compareTexts[isLeft ? 'left' : 'right'] = '';
+            $('[id$=' + side + 'ChooseFileName]').text($('[id$=Hidden' + side + 'FileName]').val());
+        }
+        $(pane).on('input', function () { keepCompareSide(isLeft); });
+    });
+    compareFiles();
+});
+
+function paneLines(pane) {
+    return $(pane).children().map(function () { return $(this).text(); }).get();
+}
+
+// Marks the lines outside the longest common subsequence of the two sides.
+function compareFiles() {
+    var left = paneLines('#leftContent');
+    var right = paneLines('#rightContent');
+    var table = [];
+    for (var i = left.length; i >= 0; i--) {
+        table[i] = [];
+        for (var j = right.length; j >= 0; j--) {
+            table[i][j] = i === left.length || j === right.length ? 0
+                : left[i] === right[j] ? table[i + 1][j + 1] + 1 : Math.max(table[i + 1][j], table[i][j + 1]);
+        }
+    }
+    var leftSame = {}, rightSame = {};
+    for (i = 0, j = 0; i < left.length && j < right.length;) {
+        if (left[i] === right[j]) {
+            leftSame[i++] = true;
+            rightSame[j++] = true;
+        } else if (table[i + 1][j] >= table[i][j + 1]) {
+            i++;
+        } else {
+            j++;
+        }
+    }
+    var bothLoaded = compareTexts.left !== null && compareTexts.right !== null;
+    $('#leftContent .compareLine').each(function (k) { $(this).toggleClass('diffLine', bothLoaded && !leftSame[k]); });
+    $('#rightContent .compareLine').each(function (k) { $(this).toggleClass('diffLine', bothLoaded && !rightSame[k]); });
+}
+
+function compareDevId() {
+    return $('[id$=HiddenChooseDevId]').val() || $('[id$=HFSelectedDevId]').val();
+}
+
+// The chooser of a side's file lists the chosen device's files.
+var chooseLeft = true;
+function chooseCompareFile(isLeft) {
+    chooseLeft = isLeft;
+    sessionStorage.setItem('compareSide', isLeft ? 'L' : 'R');
+    $('[id$=HiddenChooseDevId]').val(compareDevId());
+    DoPostBack($('[id$=lbtnShowFiles]').attr('id'));
+}
+
+function showChooseFileDialog2() {
+    subWindowShow('chooseFileDiv', $('[id$=Label1]').first().text());
+}
+
+function showChooseDevDialog2() {
+    subWindowShow('chooseDevDiv', $('[id$=Label6]').first().text());
+}
+
+function chooseSingleDev(radio) {
+    $('[id$=HFSelectedDevId]').val(radio.value);
+    $('[id$=HiddenChooseDevId]').val(radio.value);
+}
+
+function addHighLight(row) {
+    $(row).addClass('selectedRow').siblings().removeClass('selectedRow');
+}
+
+function overRow(row) {
+    $(row).addClass('overRow');
+}
+
+function outRow(row) {
+    $(row).removeClass('overRow');
+}
+
+function pickCompareFile() {
+    var file = $('#chooseFileDiv tr.selectedRow .fileName');
+    if (file.length) {
+        setChooseFileStatus(sessionStorage.getItem('compareSide') !== 'R', file.attr('data-file-id'), file.text());
+    }
+    subWindowHide();
+}
+
+function downloadFile(fileId, fileName) {
+    $('[id$=HFDownloadFileId]').val(fileId);
+    $('[id$=HFDownloadFileName]').val(fileName);
+    DoPostBack($('[id$=lbtnDownload]').attr('id'));
+}
+
+function checkChooseDevice() {
+}
+
+function showQuickTaskDialog(title) {
+    subWindowShow('quickTaskDiv', title);
+}
+
+var saveLeft = true;
+function showQuickSaveDialog(isLeft, title) {
+    sessionStorage.setItem('compareSide', isLeft ? 'L' : 'R');
+    subWindowShow('saveFileDiv', title);
+}
+
+// Saves the edited side as a new configuration file of the device (FileUploadHandler.ashx).
+function saveComparedFile() {
+    var isLeft = sessionStorage.getItem('compareSide') !== 'R';
+    var text = paneLines(isLeft ? '#leftContent' : '#rightContent').join('\n') + '\n';
+    var name = $('[id$=TbNewFilename]').val();
+    uploadToHandler(name ? new Blob([text], { type: 'text/plain' }) : null, name, { devId: compareDevId() }, function (answer) {
+        if (answer.fileId) {
+            $('[id$=HiddenNewFileId]').val(answer.fileId);
+            subWindowHide();
+            ShowMsg($('.txtSaved').first().text() || answer.fileName, '', 'notice');
+        } else {
+            ShowMsg($('.txtChooseFile').first().text() || 'Error', '', 'warn');
+        }
+    });
+}
