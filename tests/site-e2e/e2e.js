@@ -95,6 +95,123 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Maintenance: a switch that supports backups and upgrades, with two stored configuration files that
+// differ in two lines; backup, file management, comparison, restore and firmware upgrade through the pages.
+async function maintenance(page) {
+    // The model is one of the initialiser's device library that supports both (the stand-in caches the library).
+    const [[, device]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-switch', IP: '127.0.0.1', OID: '1.3.6.1.4.1.32473.1.1',
+        MAC: '00:11:22:33:44:22', ProductName: 'E2E Switch', Managed: true, Firmware: '1.0.0' }]);
+    const devId = device._id;
+    const upload = async (name, text) => {
+        const response = await page.request.post(base + '/Web/Maintenance/FileUploadHandler.ashx',
+            { multipart: { devId: devId, file: { name: name, mimeType: 'text/plain', buffer: Buffer.from(text) } } });
+        return ((await response.text()).match(/fileId:"([^"]*)"/) || [])[1];
+    };
+    const lid = await upload('e2e-a.cfg', 'hostname sw\ninterface 1\n speed auto\ninterface 2\n vlan 10\nend\n');
+    const rid = await upload('e2e-b.cfg', 'hostname sw\ninterface 1\n speed 100\ninterface 2\n vlan 20\nend\n');
+    const rows = async grid => page.$$eval(grid + ' tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()).filter(t => t));
+    const closeMessage = async () => {
+        const shown = await page.waitForSelector('.msgBox', { timeout: 10000 }).then(b => b.textContent(), () => '');
+        await page.click('.ui-dialog button').catch(() => {});
+        return shown;
+    };
+    const wizardDevice = win => page.locator(win + ' [id$=DevSelector1_GridDevs] tr', { hasText: 'e2e-switch' }).locator('input[type=checkbox]');
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+
+    // A backup task for the switch, listed in the history with the stand-in's answer (no device answered: failed).
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    await post('[id$=HCfgBkItem]');
+    await wizardDevice('#createBackup').check();
+    await page.click('#createBackup [id$=LbtnSelDevNext]');
+    await page.fill('#createBackup [id$=TxtTaskName]', 'e2e-backup');
+    await post('#createBackup [id$=btnShowConfrim]');
+    await post('#createBackup [id$=LbtnSubmit]');
+    const created = await closeMessage();
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    const backups = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-switch') && r.includes(text('Global_BackupRestore_Backup')));
+    check('ConfigManagement creates a backup task and lists it with the stand-in\'s answer',
+        created === text('Global_CreateMsg') && backups.length === 1 && backups[0].endsWith(text('BackupResult_Failed')), created + ' ' + JSON.stringify(backups));
+
+    // File management: upload, size and MD5, note, download byte for byte, delete; no file chosen gets the page's message.
+    const fileText = 'hostname e2e\ninterface 1\n';
+    const fileName = 'e2e-upload.cfg';
+    const tmpFile = path.join(require('os').tmpdir(), fileName);
+    fs.writeFileSync(tmpFile, fileText);
+    await page.goto(base + '/Web/Maintenance/FileManagement.aspx');
+    await post('[id$=lbtnAdd]');
+    await page.click('[id$=LbtnACreateSubmit]');
+    await page.waitForFunction(() => document.querySelector('[id$=lblUploadError]').textContent !== '', null, { timeout: 10000 }).catch(() => {});
+    check('FileManagement: uploading with no file chosen gets the page\'s message',
+        await page.textContent('[id$=lblUploadError]') === text('FirmwareUpgrade__chooseOneFile'), await page.textContent('[id$=lblUploadError]'));
+    await page.setInputFiles('#uploadFile', tmpFile);
+    await post('[id$=LbtnACreateSubmit]');
+    const fileRow = () => page.locator('[id$=gvList] tr', { hasText: fileName }).first();
+    const md5 = require('crypto').createHash('md5').update(fileText).digest('hex');
+    const shown = await fileRow().count() ? [await fileRow().locator('.fileSize').textContent(), await fileRow().locator('.fileMD5').textContent()] : [];
+    check('FileManagement lists an uploaded file with its size and MD5', shown[0] === fileText.length + ' B' && shown[1] === md5, JSON.stringify(shown));
+    await Promise.all([page.waitForNavigation(), fileRow().locator('.editFile').click()]);
+    await page.fill('#editFileDiv .editNote', 'e2e note');
+    await post('[id$=lbtnEditSubmit]');
+    await closeMessage();
+    check('FileManagement gives a file a note', (await fileRow().locator('.fileNote').textContent()) === 'e2e note');
+    const [download] = await Promise.all([page.waitForEvent('download'), fileRow().locator('.downloadFile').click()]);
+    const downloaded = fs.readFileSync(await download.path(), 'utf8');
+    check('FileManagement downloads the file byte for byte', download.suggestedFilename() === fileName && downloaded === fileText, JSON.stringify(downloaded));
+    await fileRow().locator('.deleteFile').click();
+    await Promise.all([page.waitForNavigation(), page.click('.ui-dialog button:first-child')]);
+    await closeMessage();
+    check('FileManagement deletes the file', await fileRow().count() === 0);
+
+    // Comparison: the two stored files, exactly the two differing lines marked; the edited side saved as a third file.
+    await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
+    await page.waitForFunction(() => document.querySelectorAll('#leftContent .compareLine').length > 0
+        && document.querySelectorAll('#rightContent .compareLine').length > 0, null, { timeout: 10000 }).catch(() => {});
+    const marked = [await page.$$eval('#leftContent .diffLine', d => d.map(x => x.textContent)),
+        await page.$$eval('#rightContent .diffLine', d => d.map(x => x.textContent))];
+    check('ConfigComparison marks exactly the two differing lines', JSON.stringify(marked) === JSON.stringify([[' speed auto', ' vlan 10'], [' speed 100', ' vlan 20']]),
+        JSON.stringify(marked));
+    await page.locator('#rightContent .compareLine').first().evaluate(line => { line.textContent = 'hostname sw-edited'; });
+    await page.locator('#rightContent').dispatchEvent('input');
+    await post('.rightSide .saveFile');
+    await page.fill('[id$=TbNewFilename]', 'e2e-c.cfg');
+    await page.click('[id$=LbtnSaveSubmit]');
+    await closeMessage();
+    await page.click('.leftSide a.button');
+    await page.waitForSelector('#chooseFileDiv:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const files = await page.$$eval('#chooseFileDiv .fileName', f => f.map(x => x.textContent));
+    check('ConfigComparison saves the edited side as a third file of the device', files.length === 3 && files.includes('e2e-c.cfg'), JSON.stringify(files));
+
+    // A restore task from one stored file, listed in the history.
+    await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
+    await post('.leftSide .restoreFile');
+    await post('#quickTaskDiv [id$=LbtnSubmit]');
+    const restored = await closeMessage();
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    const restores = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-switch') && r.includes(text('Global_BackupRestore_Restore')));
+    check('a restore task from a stored file is created and listed', restored === text('Global_CreateMsg') && restores.length === 1, restored + ' ' + JSON.stringify(restores));
+
+    // Firmware: a file uploaded in the wizard, an upgrade task for the switch, listed in the firmware history.
+    const firmware = path.join(require('os').tmpdir(), 'e2e-fw-2.0.bin');
+    fs.writeFileSync(firmware, 'FIRMWARE 2.0');
+    await page.goto(base + '/Web/Maintenance/FirmwareManagement.aspx');
+    await post('[id$=LbtnFWUpgrade]');
+    await page.setInputFiles('#firmwareFile', firmware);
+    await page.click('#firmwareUpgrade .formRow a.button');
+    await page.waitForFunction(() => document.querySelector('#firmwareUpgrade .firmwareFileName').textContent !== '', null, { timeout: 10000 }).catch(() => {});
+    await wizardDevice('#firmwareUpgrade').check();
+    await page.click('#firmwareUpgrade [id$=LbtnSelDevNext]');
+    await page.fill('#firmwareUpgrade [id$=TxtTaskName]', 'e2e-upgrade');
+    await post('#firmwareUpgrade [id$=btnShowConfrim]');
+    await post('#firmwareUpgrade [id$=LbtnSubmit]');
+    const upgraded = await closeMessage();
+    await page.goto(base + '/Web/Maintenance/FirmwareManagement.aspx');
+    const upgrades = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-switch') && r.includes('e2e-fw-2.0.bin'));
+    check('FirmwareManagement creates an upgrade task and lists it in the history', upgraded === text('Global_CreateMsg') && upgrades.length === 1,
+        upgraded + ' ' + JSON.stringify(upgrades));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +245,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await maintenance(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');
