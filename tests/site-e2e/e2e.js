@@ -95,6 +95,60 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- System settings (issue 24): SensorSettings.aspx, TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
+async function systemSettings(page) {
+    // Trap tools (TrapTools.aspx, TrapMapControl, TrapMapHandler.ashx): a trap OID map with a binding-variable rule is
+    // added, found by search, edited and deleted; an OID that a map has already gets checkOID's refusal.
+    async function trapTools(page) {
+        const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
+        const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
+        await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_TrapMap_title') }) }).hover();
+        await Promise.all([page.waitForNavigation(), menu.first().click()]);
+        await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnAddCustom]')]);
+        const dialog = page.locator('#divTrapMap');
+        await dialog.locator('.trapOID').fill(oid);
+        await dialog.locator('[id$=TxtDesc]').fill('e2e trap map');
+        await dialog.locator('select[id$=DDListType]').selectOption('BindingVariableOID');
+        await dialog.locator('[id$=TxtBindingVaribaleValue]').fill('7');
+        await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
+        await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
+        const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        await Promise.all([page.waitForNavigation(), page.click('#divTrapMap [id$=LbtnSaveTrapMap]')]);
+        await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        await page.fill('.searchText', oid);
+        await Promise.all([page.waitForNavigation(), page.click('.searchBar [id$=LbtnSearch]')]);
+        let rows = await grid();
+        check('a trap OID map with a binding-variable rule is added and found by search', ruleShown && rows.length === 2 && rows[1][0] === oid
+            && rows[1][1] === 'e2e trap map' && rows[1][2] === text('TrapMap_BindingVariableOID'), JSON.stringify(rows));
+
+        await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTrapMaps] tr', { hasText: oid }).locator('.trapMapView').click()]);
+        const kept = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        await page.fill('#divTrapMap [id$=TxtDesc]', 'e2e trap map edited');
+        await Promise.all([page.waitForNavigation(), page.click('#divTrapMap [id$=LbtnSaveTrapMap]')]);
+        await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        rows = await grid();
+        check('the trap OID map is edited', kept && rows.some(r => r[0] === oid && r[1] === 'e2e trap map edited'), JSON.stringify(rows));
+
+        await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnAddCustom]')]);
+        await page.locator('#divTrapMap select[id$=DDListType]').selectOption('BindingVariableOID');
+        await page.locator('#divTrapMap .trapOID').fill(oid);
+        await page.locator('#divTrapMap .trapOID').dispatchEvent('change');
+        const refused = await page.locator('#divTrapMap .trapOIDMsg').waitFor({ state: 'visible', timeout: 15000 }).then(() => true, () => false);
+        check('an OID that exists already gets checkOID\'s refusal', refused
+            && (await page.textContent('#divTrapMap .trapOIDMsg')).trim() === text('Global_ExistNameMsg'));
+        await page.click('#divTrapMap [id$=LinkButton2]');
+
+        await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTrapMaps] tr', { hasText: oid }).locator('.trapMapDel').click()]);
+        rows = await grid();
+        check('the trap OID map is deleted', !rows.some(r => r[0] === oid), JSON.stringify(rows));
+        await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    }
+
+    await trapTools(page);
+}
+// ---- end of system settings ----
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +182,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await systemSettings(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -18,7 +18,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
     public partial class TrapTools : RennoNor.MitaLix.CoreServerWeb.Common.BasePage
     {
         private DeviceManagerClient client = DataPool.DevClient;
-        private bool isAdminUserGrp = CommonMethods.IsAdminUserGroup;
+        private bool isAdminUserGrp { get { return CommonMethods.IsAdminUserGroup; } }
         private SearchHelper search;
         public DviewCoreWeb Master
         {
