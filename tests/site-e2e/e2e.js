@@ -145,7 +145,55 @@ async function systemSettings(page) {
         await page.goto(base + '/Web/Systems/SystemLog.aspx');
     }
 
+    // Discovery and probe settings (DiscoverAndProbeSetting.aspx, ProbeHandler.ashx, DiscoverFileUploadHandler.ashx): on
+    // the Local Probe a range with a v2c community is saved and shown after a reload, a file of ranges is imported,
+    // discover now shows the stand-in's answer; a range whose end is below its start gets the page's message.
+    async function discovery(page) {
+        const local = () => page.locator('.probeCard[data-pbsn=local]');
+        const dialog = page.locator('#DiscoverSetting');
+        const setRange = async (from, to) => {
+            const parts = dialog.locator('.ipRange input.ipPart');
+            for (const [i, v] of [...from.split('.'), ...to.split('.')].entries()) {
+                await parts.nth(i).fill(v);
+            }
+        };
+        // The initialiser makes the Local Probe only on a machine with a network card: the check makes it where none is.
+        if (seed(['ProbeBaseAccess.GetProbesBySNS', ['local']])[0][0].length === 0) {
+            seed(['Helper.CreateLocalProbe', '02:00:00:00:00:24']);
+        }
+        const menu = page.locator('.menu a', { hasText: text('Site_DiscoverAndProbeSetting_title') });
+        await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_DiscoverAndProbeSetting_title') }) }).hover();
+        await Promise.all([page.waitForNavigation(), menu.first().click()]);
+        await Promise.all([page.waitForNavigation(), local().locator('.probeEdit').click()]);
+        await dialog.waitFor({ state: 'visible' });
+        await setRange('10.9.0.20', '10.9.0.1');
+        await dialog.locator('.addPara').click();
+        check('a range whose end is below its start gets the page\'s message', await dialog.locator('.ipRangeMsg').isVisible()
+            && (await dialog.locator('.ipRangeMsg').textContent()).trim() === text('IPControl_StartIPRangeInvalid'));
+
+        await setRange('10.9.0.1', '10.9.0.20');
+        await dialog.locator('[id$=TxtROnly]').fill('e2e-public');
+        await dialog.locator('[id$=TxtParaName]').fill('e2e range');
+        await Promise.all([page.waitForNavigation(), dialog.locator('.addPara').click()]);
+        await dialog.locator('#discFile').setInputFiles({ name: 'ranges.txt', mimeType: 'text/plain', buffer: Buffer.from('10.9.1.1-10.9.1.9,v2,e2e-file,private\n') });
+        await Promise.all([page.waitForNavigation(), dialog.locator('.discImport a.button').click()]);
+        const imported = await dialog.locator('.discParas tr', { hasText: '10.9.1.1-10.9.1.9' }).count() === 1;
+        await Promise.all([page.waitForNavigation(), dialog.locator('.saveDiscSetting').click()]);
+        await page.goto(base + '/Web/Systems/DiscoverAndProbeSetting.aspx');
+        const rules = await local().locator('.probeRules tr').evaluateAll(trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        check('on the Local Probe a range with a v2c community is saved and shown after a reload',
+            rules.some(r => r[0] === 'v2c' && r[1] === 'e2e-public' && r[3] === '10.9.0.1-10.9.0.20' && r[4] === 'e2e range'), JSON.stringify(rules));
+        check('a file of ranges is imported', imported && rules.some(r => r[1] === 'e2e-file/private' && r[3] === '10.9.1.1-10.9.1.9'), JSON.stringify(rules));
+
+        await local().locator('.probeDiscover').click();
+        await page.locator('.probeCard.discAsked').waitFor();
+        const answer = (await local().locator('.latelyDiscTime').textContent()).trim();
+        check('discover now shows the stand-in\'s answer', answer === text('Global_NullText') || /^\d{4}-\d\d-\d\d \d\d:\d\d$/.test(answer), answer);
+        await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    }
+
     await trapTools(page);
+    await discovery(page);
 }
 // ---- end of system settings ----
 

@@ -97,3 +97,180 @@ function checkTrapOID(input) {
 function trapOIDChecked() {
     return $('.trapMap .trapOID').data('invalid') !== true;
 }
+
+// Posts back as the link (found by selector) would, with the given event argument.
+function postBackWith(selector, argument) {
+    var match = /__doPostBack\('([^']+)'/.exec($(selector).attr('href') || '');
+    if (match) {
+        __doPostBack(match[1], argument);
+    }
+}
+
+// DiscoverAndProbeSetting.aspx: the probe cards, their discovery settings dialog, ProbeHandler.ashx and
+// DiscoverFileUploadHandler.ashx.
+function probeCards() {
+    var left = $('[id$=DListLeft] .probeCard'), right = $('[id$=DListRight] .probeCard'), cards = [];
+    for (var i = 0; i < Math.max(left.length, right.length); i++) {
+        if (i < left.length) { cards.push(left[i]); }
+        if (i < right.length) { cards.push(right[i]); }
+    }
+    return $(cards);
+}
+
+function probeHandler(method, data, done) {
+    $.ajax({ url: siteRoot + 'Web/Systems/ProbeHandler.ashx', data: $.extend({ method: method }, data), cache: false, dataType: 'json' })
+        .done(done);
+}
+
+function refreshCycle() {
+    var cards = probeCards();
+    if (!cards.length) {
+        return;
+    }
+    probeHandler('refreshCycle', { para: cards.map(function () { return $(this).data('pbid'); }).get().join(',') }, function (list) {
+        $.each(list, function (i, probe) {
+            var card = cards.eq(i);
+            card.find('.cycle').text(probe.cycle + ' ' + $('.txtMins').first().text());
+            card.find('.latelyDiscTime').text(probe.discovering === 'true' ? $('.txtDiscovering').first().text() : probe.latelyDiscTime);
+            card.find('.nextDiscTime').text(probe.nextDiscTime);
+            card.find('.mgrCount').text(probe.mgrCount);
+            card.find('.ruleCount').text(probe.ruleCount);
+        });
+    });
+}
+
+function fixAllProbegrid() {
+    whenLoaded(refreshCycle);
+}
+
+// Discover now: the probe is asked through ProbeHandler.ashx; the card shows the answer (its last discovery).
+function instantDisc(link) {
+    var card = $(link).closest('.probeCard');
+    probeHandler('instantDisc', { pbsn: card.data('pbsn') }, function (answer) {
+        card.find('.latelyDiscTime').text(answer.length ? answer[0] : '');
+        card.addClass('discAsked');
+    });
+}
+
+function editSetting(pbid) {
+    sessionStorage.setItem('discProbe', pbid);
+    postBackWith('[id$=LbtnShowSetting]', pbid);
+}
+
+function saveDiscSetting() {
+    postBackWith('[id$=LbtnSaveDiscSetting]', sessionStorage.getItem('discProbe') || '');
+}
+
+function bindCopyProbe() {
+    postBackWith('[id$=LbtnBindCopyProbe]', sessionStorage.getItem('discProbe') || '');
+}
+
+function setCopyStatus(show) {
+    whenLoaded(function () { $('#copyProbe').toggleClass('Hidden', !show); });
+}
+
+function setParaSettingStatus(show) {
+    whenLoaded(function () { $('#setRule').toggleClass('Hidden', !show); });
+}
+
+function changeAddStatus(show) {
+    setParaSettingStatus(show);
+}
+
+// The community boxes for v1/v2c, the v3 boxes for v3, a range or a subnet as chosen.
+function changeParaSettingStatus() {
+    whenLoaded(function () {
+        var rule = $('#setRule');
+        rule.find('.panelV1V2').toggleClass('Hidden', !rule.find('[id$=CkV1]').prop('checked') && !rule.find('[id$=CkV2]').prop('checked'));
+        rule.find('.panelV3').toggleClass('Hidden', !rule.find('[id$=CkV3]').prop('checked'));
+        var range = rule.find('select[id$=DDlistIP]').val() === 'Range';
+        rule.find('.ipRange').toggleClass('Hidden', !range);
+        rule.find('.ipSubnet').toggleClass('Hidden', range);
+    });
+}
+
+whenLoaded(function () {
+    if ($('#setRule').length) {
+        changeParaSettingStatus();
+    }
+});
+
+function registerOffClick() {
+}
+
+function fixDiscParaGrid() {
+}
+
+function setShowMark(show) {
+}
+
+function UpdateAllValidate() {
+}
+
+function ipValue(control) {
+    var parts = $(control).find('input.ipPart').map(function () { return this.value; }).get();
+    if (parts.some(function (p) { return p === '' || isNaN(p); })) {
+        return null;
+    }
+    return parts.reduce(function (sum, p) { return sum * 256 + Number(p); }, 0);
+}
+
+// A range whose end is below its start is refused with the page's message.
+function calculateIPRange(isDiscover) {
+    var rule = $('#setRule'), ok = true;
+    if (rule.find('select[id$=DDlistIP]').val() === 'Range') {
+        var controls = rule.find('.ipRange .ipInput-border'), start = ipValue(controls[0]), end = ipValue(controls[1]);
+        ok = start === null || end === null || end >= start;
+    }
+    rule.find('.ipRangeMsg').toggleClass('Hidden', ok);
+    return ok;
+}
+
+// The rules of another probe, on hovering its rule count.
+function showRules(link) {
+    probeHandler('showRules', { pbsn: $(link).data('pbsn') }, function (rules) {
+        link.title = $.map(rules, function (r) { return r.snmp + ' ' + r.para + ' ' + r.alias; }).join('\n');
+    });
+}
+
+function showV3Para(text, label) {
+    label.title = text;
+}
+
+// After a save: the probe's card shows its new name, location and rules.
+function updateProbeInfo(probe) {
+    whenLoaded(function () {
+        var card = $('.probeCard').filter(function () { return String($(this).data('pbid')) === probe.probeId; });
+        card.find('.probeName').text(probe.name);
+        card.find('.probeLocation').text(probe.location);
+        var grid = card.find('.probeRules');
+        grid.find('tr').slice(1).remove();
+        $.each(probe.table, function (i, rule) {
+            var row = $('<tr></tr>');
+            $.each([rule.snmp, rule.community, rule.username, rule.para, rule.alias], function (j, value) {
+                row.append($('<td></td>').text(value));
+            });
+            grid.append(row);
+        });
+    });
+}
+
+// A file of ranges (one "range or subnet,version,community,community" a line) goes to DiscoverFileUploadHandler.ashx;
+// what it accepts joins the rules, else the line it stopped at is shown.
+function importDiscFile() {
+    var file = document.getElementById('discFile').files[0];
+    if (!file) {
+        return;
+    }
+    var data = new FormData();
+    data.append('file', file);
+    $.ajax({ url: siteRoot + 'Web/Systems/DiscoverFileUploadHandler.ashx', type: 'POST', data: data, processData: false, contentType: false, dataType: 'text' })
+        .done(function (text) {
+            var answer = /error:"(.*)",number:"(.*)",line:"(.*)"/.exec(text) || [];
+            var problem = answer[1] || answer[2] || (answer[3] ? 'line ' + answer[3] : '');
+            $('.discImportMsg').text(problem);
+            if (!problem && answer.length) {
+                postBackWith('[id$=LbtnImport]', '');
+            }
+        });
+}

@@ -621,6 +621,23 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                      "changeAddStatus(true);registerOffClick();changeParaSettingStatus();fixGridHeader('discParas');", true);
         }
 
+        /// <summary>
+        /// The ranges of a file that DiscoverFileUploadHandler accepted join the rules, as LbtnAdd_Click's do.
+        /// </summary>
+        protected void LbtnImport_Click(object sender, EventArgs e)
+        {
+            List<DiscoverPara> originparas = ViewState["paras"] as List<DiscoverPara> ?? new List<DiscoverPara>();
+            foreach (DiscoverListPara item in CommonMethods.GetSession("SESSION_DISCOVERPARAS") as List<DiscoverListPara> ?? new List<DiscoverListPara>())
+            {
+                originparas.Add(new DiscoverPara() { _id = Guid.NewGuid().ToString(), SnmpVersion = item.SnmpVersion, SNMPConfig = item.SNMPConfig,
+                    IPVersion = item.IPVersion, CoverageType = item.CoverageType, IPPara = item.IPPara });
+            }
+            CommonMethods.RemoveSession("SESSION_DISCOVERPARAS");
+            ViewState["paras"] = originparas;
+            GridDiscParas.DataSource = originparas;
+            GridDiscParas.DataBind();
+        }
+
         protected void LbtnInstantDisc_Click(object sender, EventArgs e)
         {
             // Restarts discovery for the single probe id taken from the event argument.

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="IPControl.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.IPControl" %>
+<span id="ipValidateBorder" runat="server" class="ipInput-border"><input type="text" id="TxtIP1" runat="server" class="ipPart" maxlength="3" />.<input type="text" id="TxtIP2" runat="server" class="ipPart" maxlength="3" />.<input type="text" id="TxtIP3" runat="server" class="ipPart" maxlength="3" />.<input type="text" id="TxtIP4" runat="server" class="ipPart" maxlength="3" /></span>
