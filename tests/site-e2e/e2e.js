@@ -95,11 +95,19 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- System settings (issue 24): SensorSettings.aspx, TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
+// ---- System settings (issue 24): TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
 async function systemSettings(page) {
     // Trap tools (TrapTools.aspx, TrapMapControl, TrapMapHandler.ashx): a trap OID map with a binding-variable rule is
     // added, found by search, edited and deleted; an OID that a map has already gets checkOID's refusal.
     async function trapTools(page) {
+        // The save closes the dialog and posts back the grid's reload link; the page is opened anew after that.
+        const saveTrapMap = async () => {
+            const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('LbtnReloadGrid'));
+            await page.click('#divTrapMap [id$=LbtnSaveTrapMap]');
+            await reloaded;
+            await page.waitForLoadState('load');
+            await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        };
         const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
         const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
         const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
@@ -114,8 +122,7 @@ async function systemSettings(page) {
         await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
         await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
         const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
-        await Promise.all([page.waitForNavigation(), page.click('#divTrapMap [id$=LbtnSaveTrapMap]')]);
-        await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        await saveTrapMap();
         await page.fill('.searchText', oid);
         await Promise.all([page.waitForNavigation(), page.click('.searchBar [id$=LbtnSearch]')]);
         let rows = await grid();
@@ -125,10 +132,9 @@ async function systemSettings(page) {
         await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTrapMaps] tr', { hasText: oid }).locator('.trapMapView').click()]);
         const kept = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
         await page.fill('#divTrapMap [id$=TxtDesc]', 'e2e trap map edited');
-        await Promise.all([page.waitForNavigation(), page.click('#divTrapMap [id$=LbtnSaveTrapMap]')]);
-        await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        await saveTrapMap();
         rows = await grid();
-        check('the trap OID map is edited', kept && rows.some(r => r[0] === oid && r[1] === 'e2e trap map edited'), JSON.stringify(rows));
+        check('the trap OID map is edited', kept && rows.some(r => r[0] === oid && r[1] === 'e2e trap map edited'), kept + ' ' + JSON.stringify(rows));
 
         await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnAddCustom]')]);
         await page.locator('#divTrapMap select[id$=DDListType]').selectOption('BindingVariableOID');

@@ -1,6 +1,6 @@
 // Page scripts of the System area (one block per group of pages).
 
-/* TrapTools.aspx (TrapMapControl), SensorSettings.aspx (its controls), DiscoverAndProbeSetting.aspx */
+/* TrapTools.aspx (TrapMapControl), DiscoverAndProbeSetting.aspx */
 
 // Loaded in the page's head, before jQuery: what runs at once waits for the document.
 function whenLoaded(fn) {
