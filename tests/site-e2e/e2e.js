@@ -255,6 +255,113 @@ async function maintenance(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- System settings (issue 24): TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
+async function systemSettings(page) {
+    // Trap tools (TrapTools.aspx, TrapMapControl, TrapMapHandler.ashx): a trap OID map with a binding-variable rule is
+    // added, found by search, edited and deleted; an OID that a map has already gets checkOID's refusal.
+    async function trapTools(page) {
+        // The save closes the dialog and posts back the grid's reload link; the page is opened anew after that.
+        const saveTrapMap = async () => {
+            const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('LbtnReloadGrid'));
+            await page.click('#divTrapMap [id$=LbtnSaveTrapMap]');
+            await reloaded;
+            await page.waitForLoadState('load');
+            await page.goto(base + '/Web/Systems/TrapTools.aspx');
+        };
+        const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
+        const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
+        await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_TrapMap_title') }) }).hover();
+        await Promise.all([page.waitForNavigation(), menu.first().click()]);
+        await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnAddCustom]')]);
+        const dialog = page.locator('#divTrapMap');
+        await dialog.locator('.trapOID').fill(oid);
+        await dialog.locator('[id$=TxtDesc]').fill('e2e trap map');
+        await dialog.locator('select[id$=DDListType]').selectOption('BindingVariableOID');
+        await dialog.locator('[id$=TxtBindingVaribaleValue]').fill('7');
+        await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
+        await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
+        const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        await saveTrapMap();
+        await page.fill('.searchText', oid);
+        await Promise.all([page.waitForNavigation(), page.click('.searchBar [id$=LbtnSearch]')]);
+        let rows = await grid();
+        check('a trap OID map with a binding-variable rule is added and found by search', ruleShown && rows.length === 2 && rows[1][0] === oid
+            && rows[1][1] === 'e2e trap map' && rows[1][2] === text('TrapMap_BindingVariableOID'), JSON.stringify(rows));
+
+        await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTrapMaps] tr', { hasText: oid }).locator('.trapMapView').click()]);
+        const kept = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        await page.fill('#divTrapMap [id$=TxtDesc]', 'e2e trap map edited');
+        await saveTrapMap();
+        rows = await grid();
+        check('the trap OID map is edited', kept && rows.some(r => r[0] === oid && r[1] === 'e2e trap map edited'), kept + ' ' + JSON.stringify(rows));
+
+        await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnAddCustom]')]);
+        await page.locator('#divTrapMap select[id$=DDListType]').selectOption('BindingVariableOID');
+        await page.locator('#divTrapMap .trapOID').fill(oid);
+        await page.locator('#divTrapMap .trapOID').dispatchEvent('change');
+        const refused = await page.locator('#divTrapMap .trapOIDMsg').waitFor({ state: 'visible', timeout: 15000 }).then(() => true, () => false);
+        check('an OID that exists already gets checkOID\'s refusal', refused
+            && (await page.textContent('#divTrapMap .trapOIDMsg')).trim() === text('Global_ExistNameMsg'));
+        await page.click('#divTrapMap [id$=LinkButton2]');
+
+        await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTrapMaps] tr', { hasText: oid }).locator('.trapMapDel').click()]);
+        rows = await grid();
+        check('the trap OID map is deleted', !rows.some(r => r[0] === oid), JSON.stringify(rows));
+        await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    }
+
+    // Discovery and probe settings (DiscoverAndProbeSetting.aspx, ProbeHandler.ashx, DiscoverFileUploadHandler.ashx): on
+    // the Local Probe a range with a v2c community is saved and shown after a reload, a file of ranges is imported,
+    // discover now shows the stand-in's answer; a range whose end is below its start gets the page's message.
+    async function discovery(page) {
+        const local = () => page.locator('.probeCard[data-pbsn=local]');
+        const dialog = page.locator('#DiscoverSetting');
+        const setRange = async (from, to) => {
+            const parts = dialog.locator('.ipRange input.ipPart');
+            for (const [i, v] of [...from.split('.'), ...to.split('.')].entries()) {
+                await parts.nth(i).fill(v);
+            }
+        };
+        // The initialiser makes the Local Probe only on a machine with a network card: the check makes it where none is.
+        if (seed(['ProbeBaseAccess.GetProbesBySNS', ['local']])[0][0].length === 0) {
+            seed(['Helper.CreateLocalProbe', '02:00:00:00:00:24']);
+        }
+        const menu = page.locator('.menu a', { hasText: text('Site_DiscoverAndProbeSetting_title') });
+        await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_DiscoverAndProbeSetting_title') }) }).hover();
+        await Promise.all([page.waitForNavigation(), menu.first().click()]);
+        await Promise.all([page.waitForNavigation(), local().locator('.probeEdit').click()]);
+        await dialog.waitFor({ state: 'visible' });
+        await setRange('10.9.0.20', '10.9.0.1');
+        await dialog.locator('.addPara').click();
+        check('a range whose end is below its start gets the page\'s message', await dialog.locator('.ipRangeMsg').isVisible()
+            && (await dialog.locator('.ipRangeMsg').textContent()).trim() === text('IPControl_StartIPRangeInvalid'));
+
+        await setRange('10.9.0.1', '10.9.0.20');
+        await dialog.locator('[id$=TxtROnly]').fill('e2e-public');
+        await dialog.locator('[id$=TxtParaName]').fill('e2e range');
+        await Promise.all([page.waitForNavigation(), dialog.locator('.addPara').click()]);
+        await dialog.locator('#discFile').setInputFiles({ name: 'ranges.txt', mimeType: 'text/plain', buffer: Buffer.from('10.9.1.1-10.9.1.9,v2,e2e-file,private\n') });
+        await Promise.all([page.waitForNavigation(), dialog.locator('.discImport a.button').click()]);
+        const imported = await dialog.locator('.discParas tr', { hasText: '10.9.1.1-10.9.1.9' }).count() === 1;
+        await Promise.all([page.waitForNavigation(), dialog.locator('.saveDiscSetting').click()]);
+        await page.goto(base + '/Web/Systems/DiscoverAndProbeSetting.aspx');
+        const rules = await local().locator('.probeRules tr').evaluateAll(trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        check('on the Local Probe a range with a v2c community is saved and shown after a reload',
+            rules.some(r => r[0] === 'v2c' && r[1] === 'e2e-public' && r[3] === '10.9.0.1-10.9.0.20' && r[4] === 'e2e range'), JSON.stringify(rules));
+        check('a file of ranges is imported', imported && rules.some(r => r[1] === 'e2e-file/private' && r[3] === '10.9.1.1-10.9.1.9'), JSON.stringify(rules));
+
+        await local().locator('.probeDiscover').click();
+        await page.locator('.probeCard.discAsked').waitFor();
+        const answer = (await local().locator('.latelyDiscTime').textContent()).trim();
+        check('discover now shows the stand-in\'s answer', answer === text('Global_NullText') || /^\d{4}-\d\d-\d\d \d\d:\d\d$/.test(answer), answer);
+        await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    }
+
+    await trapTools(page);
+    await discovery(page);
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -290,6 +397,7 @@ async function maintenance(page) {
         await shell(page);
         await dashboards(page);
         await maintenance(page);
+        await systemSettings(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');
