@@ -97,7 +97,7 @@ async function shell(page) {
 
 // The dashboards (issue 15): the overview's device-status counts, top-ten CPU list, event summary and real-time
 // core chart on data put into the store; the portlets' order kept after a reload; RealDash.ashx's refusal of an
-// unknown board kind.
+// unknown board kind; Wireless with its widgets.
 async function dashboards(page) {
     await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
     await logIn(page, 'admin', 'admin');
@@ -105,7 +105,7 @@ async function dashboards(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const [[, sw], [, ap]] = seed(
         ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-switch', IP: '127.0.0.1', DevL1Class: 'Switch', RunStatus: 0 }],
-        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-ap', IP: '127.0.0.1', DevL1Class: 'AP', RunStatus: 1 }]);
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-ap', IP: '127.0.0.1', DevL1Class: 'AP', Wireless: true, RunStatus: 1 }]);
     const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
     seed(['SensorEntityAccess.SaveSensor', [sw, ap].map((d, i) => ({ _t: 'CPULoadPercentSensor', DevId: d._id, ExecTime: ago(5), CPULoadPercent: 60 + i, IsEffective: true })), 1],
         ['SensorEntityAccess.SaveSensor', [sw, ap].map(d => ({ _t: 'MemoryFreeRealSensor', DevId: d._id, ExecTime: ago(5), MemoryFreeReal: 40, IsEffective: true })), 2],
@@ -135,6 +135,70 @@ async function dashboards(page) {
     check('the portlets\' order is kept after a reload', first);
     const refused = await page.request.get(base + '/Web/Dashboard/RealDash.ashx?method=saveDashSort&dashType=NoSuchBoard&para=left:p_probe');
     check('RealDash.ashx refuses to save the order of an unknown board kind', (await refused.text()) === '', await refused.text());
+
+    await page.goto(base + '/Web/Dashboard/Wireless.aspx');
+    const portlets = await page.$$eval('.dashboard .portlet .portletHead', heads => heads.map(h => h.textContent.trim()));
+    const wcpu = await page.$$eval('[id$=DashTopTenCPU_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
+    check('Wireless opens with its widgets', portlets.includes(text('Wireless_APSummary')) && portlets.includes(text('Wireless_relations'))
+        && wcpu.some(r => r.includes('e2e-dash-ap')), JSON.stringify(portlets) + JSON.stringify(wcpu.slice(0, 2)));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
+// The customised boards (issue 15, Customized.aspx through CustomizedDash.ashx): a board is created, a ping widget
+// for one device is added, renamed and deleted; the board is renamed; a second board with its name is refused; the
+// board is deleted.
+async function customDashboards(page) {
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const [[pingProfiles]] = seed(['EventProfileAccess.GetDefaultProfileIdsBySensorType', 3]);
+    const [[, dev]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-cus-dev', IP: '127.0.0.1', DevL1Class: 'Switch', Managed: true, RunStatus: 1 }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: dev._id, UsrGrpId: adminGroup }],
+        ['DevSorPolRelationAccess.SaveRelation', { DeviceID: dev._id, UsrGrpId: adminGroup, ProfileID: pingProfiles[0] }]);
+
+    await page.goto(base + '/Web/Dashboard/Customized.aspx');
+    await page.click('#noBoard [id$=LinkButton3]');
+    await page.fill('[id$=TxtBoardName]', 'e2e-board');
+    await page.click('#createDash .saveBtn');
+    const created = await page.waitForFunction(() => $('#boardName').text() === 'e2e-board', null, { timeout: 15000 }).then(() => true, () => false);
+    check('a customised board is created', created, await page.textContent('#boardName'));
+
+    await Promise.all([page.waitForLoadState('load'), page.click('#noWidget [id$=LBtnNewWidget]')]);
+    await page.fill('[id$=txtWdgName]', 'e2e-ping');
+    await page.click('#createWidget a.chooseDev');
+    await Promise.all([page.waitForNavigation(), page.locator('#chooseDeviceDialog tr', { hasText: 'e2e-cus-dev' }).locator('input.singleDevRadio').first().click()]);
+    await page.waitForSelector('#createWidget [id$=DownListSensorType]');
+    await page.click('#createWidget .saveBtn');
+    const widget = page.locator('.cusDashboard .widget', { hasText: 'e2e-ping' });
+    const added = await widget.locator('.wdgDev', { hasText: 'e2e-cus-dev' }).waitFor({ timeout: 15000 }).then(() => true, () => false);
+    check('a ping widget for one device is added to the board', added,
+        await page.textContent('.cusDashboard').catch(() => ''));
+
+    await widget.locator('.wdgRename').click();
+    await widget.locator('.wdgNameText').fill('e2e-ping-2');
+    await widget.locator('.wdgSave').click();
+    const renamed = await page.waitForFunction(() => $('.cusDashboard .widget .wdgName:visible').text() === 'e2e-ping-2', null, { timeout: 15000 }).then(() => true, () => false);
+    await page.reload();
+    check('the widget is renamed', renamed && await page.locator('.cusDashboard .widget .wdgName', { hasText: 'e2e-ping-2' }).waitFor({ timeout: 15000 }).then(() => true, () => false));
+    await page.locator('.cusDashboard .widget .wdgDelete').click();
+    const deleted = await page.waitForFunction(() => $('.cusDashboard .widget').length === 0 && !$('#noWidget').hasClass('Hidden'), null, { timeout: 15000 }).then(() => true, () => false);
+    check('the widget is deleted', deleted);
+
+    await page.click('[id$=LinkBtnRenameGroup]');
+    await page.fill('[id$=TxtUpdName]', 'e2e-board-2');
+    await page.click('#renameDash .saveBtn');
+    const boardRenamed = await page.waitForFunction(() => $('#boardName').text() === 'e2e-board-2', null, { timeout: 15000 }).then(() => true, () => false);
+    check('the board is renamed', boardRenamed, await page.textContent('#boardName'));
+
+    await page.click('[id$=DashboardAction_LinkButton1]');
+    await page.click('#dashActionLayer [id$=LBtnNewBoard]');
+    await page.fill('[id$=TxtBoardName]', 'e2e-board-2');
+    await page.click('#createDash .saveBtn');
+    const refusal = await page.waitForFunction(t => $('#createDash .dialogMsg').text() === t, text('Global_ExistNameMsg'), { timeout: 15000 }).then(() => true, () => false);
+    check('a second board with an existing name gets the page\'s refusal', refusal, await page.textContent('#createDash .dialogMsg'));
+    await page.click('#createDash [id$=LinkButton2]');
+
+    await page.click('[id$=LinkBtnDelGroup]');
+    const boardDeleted = await page.waitForFunction(() => !$('#noBoard').hasClass('Hidden') && $('#dashList li').length === 0, null, { timeout: 15000 }).then(() => true, () => false);
+    check('the board is deleted', boardDeleted);
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -172,6 +236,7 @@ async function dashboards(page) {
 
         await shell(page);
         await dashboards(page);
+        await customDashboards(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -214,7 +214,7 @@ function stopPP(e) {
 
 // A dialog of the page (a div.dialog) with its title, kept inside the form so its buttons post back.
 function subWindowShow(id, title) {
-    $('#' + id).removeClass('Hidden').dialog({ title: title, modal: false, width: 'auto', appendTo: '#formID', close: function () { $(this).addClass('Hidden'); } });
+    $('#' + id).removeClass('Hidden').dialog({ title: title, modal: false, width: 'auto', appendTo: $('form').first(), close: function () { $(this).addClass('Hidden'); } });
 }
 
 // The portlets' order: sortable columns (not for a read-only user), laid out as saved for the workspace.
@@ -262,4 +262,407 @@ $(function () {
             setEvtTimeout();
         }
     }
+});
+
+// ---- Customized.aspx: the user's boards and widgets through CustomizedDash.ashx ----
+
+var cusHandler = dashHandler + 'CustomizedDash.ashx';
+var orgWidgetName = '';
+var cusBoards = [];
+// A widget's data by its kind: the handler's method and the sensor its cycle is read from.
+var cusKinds = {
+    Ping: ['GetPingData', 'Sensor_Ping'], CPU: ['GetCpuData', 'Sensor_CPULoadPercent'], Memory: ['GetMemoryData', 'Sensor_MemoryFreeReal'],
+    PortTraffic: ['GetPortTraffic', 'Sensor_PortTraffic'], PortErrorPacket: ['GetPortErrorPacket', 'Sensor_ErrorPackets'],
+    WirelessTrafficByte: ['GetWirelessTrafficByte', 'Sensor_WLANUtilizationBytes'], WirelessTrafficPacket: ['GetWirelessTrafficPacket', 'Sensor_WLANUtilizationPackets'],
+    WirelessErrorPacket: ['GetWirelessErrorPacket', 'Sensor_WirelessErrorPackets'], APStatus: ['GetAPStatus', 'Sensor_WirelessAccessPointsInfo'],
+    SSIDClient: ['GetSSIDClient', 'Sensor_WirelessClientsInfo'], ClientCount: ['GetClientCount', 'Sensor_WirelessClientsInfo'],
+    ProtocolClient: ['GetProtocolClient', 'Sensor_WirelessClientsInfo'], AuthenticaClient: ['GetAuthenticaClient', 'Sensor_WirelessClientsInfo'],
+    CustomSNMP: ['GetCusSensorData', 'Sensor_SNMP'], CustomHTTP: ['GetCusSensorData', 'Sensor_HTTP']
+};
+var cusSensorKinds = {
+    Sensor_Ping: 'Ping', Sensor_CPULoadPercent: 'CPU', Sensor_MemoryFreeReal: 'Memory', Sensor_PortTraffic: 'PortTraffic', Sensor_ErrorPackets: 'PortErrorPacket',
+    Sensor_WLANUtilizationBytes: 'WirelessTrafficByte', Sensor_WLANUtilizationPackets: 'WirelessTrafficPacket', Sensor_WirelessErrorPackets: 'WirelessErrorPacket',
+    Sensor_WirelessAccessPointsInfo: 'APStatus', Sensor_SNMP: 'CustomSNMP', Sensor_HTTP: 'CustomHTTP'
+};
+
+function cusText(id) {
+    return $('#' + id).text();
+}
+
+// The handler answers JavaScript object literals (keys without quotes) as well as JSON.
+function cusParse(text) {
+    try {
+        return new Function('return (' + (text || 'null') + ');')();
+    } catch (e) {
+        return null;
+    }
+}
+
+function cusCall(method, data, done) {
+    $.ajax({ url: cusHandler, type: 'POST', data: $.extend({ method: method }, data), dataType: 'text', cache: false }).done(done);
+}
+
+function toggleLayer(id) {
+    $('.cusLayer').filter(function () { return this.id !== id; }).addClass('Hidden');
+    if (id) {
+        $('#' + id).toggleClass('Hidden');
+    }
+}
+
+function closeCusDialog(id) {
+    var d = $('#' + id);
+    if (d.hasClass('ui-dialog-content')) {
+        d.dialog('close');
+    }
+    d.addClass('Hidden');
+}
+
+function cusDialogMsg(id, msg) {
+    $('#' + id + ' .dialogMsg').text(msg || '');
+}
+
+// A dialog open across a postback of its own controls opens again after it.
+function keepCusDialog(id) {
+    sessionStorage.setItem('cusDialog', id);
+}
+
+function currentDashId() {
+    return sessionStorage.getItem('cusDashId') || '';
+}
+
+function loadDashboards(selectId) {
+    cusCall('GetDashboards', {}, function (text) {
+        var list = cusParse(text);
+        cusBoards = $.isArray(list) ? list : [];
+        var id = selectId || currentDashId();
+        if (!$.grep(cusBoards, function (b) { return b.dashId === id; }).length) {
+            id = cusBoards.length ? cusBoards[0].dashId : '';
+        }
+        showDashList();
+        showDash(id);
+    });
+}
+
+function showDashList() {
+    var filter = ($('[id$=hidSearchVal]').val() || '').toUpperCase();
+    var ul = $('#dashList').empty();
+    $.each(cusBoards, function (i, b) {
+        if (filter && b.dashName.toUpperCase().indexOf(filter) < 0) {
+            return;
+        }
+        $('<li class="dashItem"></li>').attr('id', b.dashId).append($('<a href="#"></a>').text(b.dashName).on('click', function () {
+            toggleLayer('');
+            showDash(b.dashId);
+            return false;
+        })).appendTo(ul);
+    });
+}
+
+// The board list's order (drag) is saved through saveDashSort.
+function sortDashList() {
+    $('#dashList').sortable({
+        update: function () {
+            cusCall('saveDashSort', { para: $('#dashList li').map(function () { return this.id; }).get().join(',') }, function () { });
+        }
+    });
+}
+
+function searchDash(clear) {
+    if (clear) {
+        $('[id$=TxtSearch]').val('');
+    }
+    $('[id$=hidSearchVal]').val($('[id$=TxtSearch]').val());
+    showDashList();
+}
+
+function showDash(id) {
+    var board = $.grep(cusBoards, function (b) { return b.dashId === id; })[0];
+    sessionStorage.setItem('cusDashId', board ? id : '');
+    $('#noBoard').toggleClass('Hidden', !!board);
+    $('#boardInfo').toggleClass('Hidden', !board);
+    $('.needBoard').toggle(!!board);
+    $('.cusDashboard .dashColumn').empty();
+    $('#noWidget').addClass('Hidden');
+    if (!board) {
+        return;
+    }
+    $('#boardName').text(board.dashName);
+    $('[id$=LabelShowPVDesc]').text(board.dashDesc);
+    cusCall('GetWidgets', { dashId: id }, function (text) {
+        var widgets = cusParse(text);
+        widgets = $.isArray(widgets) ? widgets : [];
+        $('#noWidget').toggleClass('Hidden', widgets.length > 0);
+        $.each(widgets, function (i, w) {
+            addWidgetPortlet(w, w.Position === 'right' ? 'right' : 'left');
+        });
+    });
+}
+
+function openCreateDash() {
+    toggleLayer('');
+    $('[id$=TxtBoardName], [id$=TxtBoardDesc]').val('');
+    cusDialogMsg('createDash');
+    subWindowShow('createDash', cusText('titleCreateDash'));
+}
+
+function openRenameDash() {
+    var board = $.grep(cusBoards, function (b) { return b.dashId === currentDashId(); })[0];
+    if (!board) {
+        return;
+    }
+    $('[id$=TxtUpdName]').val(board.dashName);
+    $('[id$=TextBox1]').val(board.dashDesc);
+    cusDialogMsg('renameDash');
+    subWindowShow('renameDash', cusText('titleEditDash'));
+}
+
+// The name is checked by CheckDash (a board's name is unique in the workspace) before it is saved.
+function checkDashName(dialog, name, orgName, next) {
+    cusCall('CheckDash', { fieldId: dialog, fieldValue: encodeURIComponent(name), orgBoardName: encodeURIComponent(orgName) }, function (text) {
+        var answer = cusParse(text) || {};
+        if (answer.jsonValidateReturn && answer.jsonValidateReturn[2] === 'true') {
+            next();
+        } else {
+            cusDialogMsg(dialog, cusText('msgExistName'));
+        }
+    });
+}
+
+function createDash() {
+    var name = $.trim($('[id$=TxtBoardName]').val()), desc = $('[id$=TxtBoardDesc]').val();
+    checkDashName('createDash', name, '', function () {
+        cusCall('CreateDash', { dashName: name, dashDesc: desc }, function (text) {
+            var id = (text || '').split(',')[0];
+            closeCusDialog('createDash');
+            loadDashboards(id);
+        });
+    });
+}
+
+function updateDash() {
+    var board = $.grep(cusBoards, function (b) { return b.dashId === currentDashId(); })[0];
+    var name = $.trim($('[id$=TxtUpdName]').val()), desc = $('[id$=TextBox1]').val();
+    checkDashName('renameDash', name, board.dashName, function () {
+        cusCall('UpdateDash', { dashId: board.dashId, dashName: name, dashDesc: desc }, function () {
+            closeCusDialog('renameDash');
+            loadDashboards(board.dashId);
+        });
+    });
+}
+
+function delDash() {
+    toggleLayer('');
+    cusCall('DelDash', { dashId: currentDashId() }, function () {
+        loadDashboards('');
+    });
+}
+
+// Add widget: the page binds the device list and opens the widget dialog (LbtnCreateWdg).
+function addWidgetClick() {
+    toggleLayer('');
+    $('[id$=LbtnCreateWdg]')[0].click();
+    return false;
+}
+
+function floatlayerPositionAuto(layerId, divId) {
+    subWindowShow(layerId, cusText('titleCreateWidget'));
+}
+
+function singleDevPick(radio) {
+    var box = $(radio).closest('.singleDevSelect');
+    box.find('input[type=hidden][id$=HFSelectedDevId]').val(radio.value);
+    box.find('.radioEvt')[0].click();
+}
+
+// A device is chosen: its sensors are listed (LbtnBindDDlist) and the widget dialog stays open.
+function bindDevSensors() {
+    closeCusDialog('chooseDeviceDialog');
+    keepCusDialog('createWidget');
+    $('[id$=LbtnBindDDlist]')[0].click();
+}
+
+function clearSensorInstance() {
+    $('[id$=HiddenFieldSensorId]').val('');
+    $('[id$=Label4]').text('');
+}
+
+function pickCusSensor(link) {
+    var item = $(link).parent();
+    $('[id$=HiddenFieldSensorId]').val(item.find('input[type=hidden]').val());
+    $('[id$=Label4]').text($(link).text());
+}
+
+function createWidget() {
+    var name = $.trim($('[id$=txtWdgName]').val());
+    var devId = $('[id$=HiddenFieldDeviceId]').val();
+    var sensor = $('[id$=DownListSensorType]').val();
+    if (!devId || !sensor) {
+        cusDialogMsg('createWidget', cusText('msgChooseDev'));
+        return;
+    }
+    var kind = sensor === 'Sensor_WirelessClientsInfo' ? $('[id$=DDlistSSID]').val() : cusSensorKinds[sensor];
+    var para = [devId, kind, 0, 0];
+    if (kind === 'CustomSNMP' || kind === 'CustomHTTP') {
+        var sensorId = $('[id$=HiddenFieldSensorId]').val();
+        if (!sensorId) {
+            cusDialogMsg('createWidget', cusText('msgChooseSensor'));
+            return;
+        }
+        para.push(sensorId, $('[id$=Label4]').text());
+    }
+    var dashId = currentDashId();
+    cusCall('CheckWidget', { fieldId: 'createWidget', fieldValue: encodeURIComponent(name), orgWidgetName: encodeURIComponent(orgWidgetName), DashId: dashId }, function (text) {
+        var answer = cusParse(text) || {};
+        if (!answer.jsonValidateReturn || answer.jsonValidateReturn[2] !== 'true') {
+            cusDialogMsg('createWidget', cusText('msgExistName'));
+            return;
+        }
+        cusCall('CreateWidget', { dashId: dashId, wdgName: name, para: para.join(',') }, function () {
+            closeCusDialog('createWidget');
+            $('[id$=txtWdgName]').val('');
+            showDash(dashId);
+        });
+    });
+}
+
+// A widget: its name with rename and delete, its span (D1 ... Y1), chart or table, and its device.
+function addWidgetPortlet(w, column) {
+    var portlet = $('<div class="portlet widget"></div>').attr('id', w.WdgId).data('widget', w);
+    var head = $('<div class="portletHead"></div>').appendTo(portlet);
+    $('<span class="wdgName"></span>').text(w.WdgName).appendTo(head);
+    $('<a href="#" class="wdgRename cusAction"></a>').text(cusText('textRename')).on('click', function () { renameWidget(portlet); return false; }).appendTo(head);
+    $('<a href="#" class="wdgDelete cusAction"></a>').text(cusText('textDelete')).on('click', function () {
+        cusCall('DelWidget', { wdgId: w.WdgId }, function () { showDash(currentDashId()); });
+        return false;
+    }).appendTo(head);
+    var bar = $('<div class="portletBar"></div>').appendTo(portlet);
+    var span = $('<select class="wdgSpan"></select>').appendTo(bar);
+    $.each(['D1', 'D7', 'M1', 'M3', 'M6', 'Y1'], function (i, v) { $('<option></option>').val(v).text(v).appendTo(span); });
+    var style = $('<select class="wdgStyle"></select>').appendTo(bar);
+    $('<option value="Chart"></option>').text(cusText('textChart')).appendTo(style);
+    $('<option value="Table"></option>').text(cusText('textTable')).appendTo(style);
+    var port = $('<select class="wdgPort Hidden"></select>').appendTo(bar);
+    $('<span class="wdgDev"></span>').appendTo(bar);
+    $('<div class="wdgBody"></div>').appendTo(portlet);
+    bar.find('select').on('change', function () { loadWidgetData(portlet); });
+    $('.cusDashboard #' + column).append(portlet);
+    var kind = cusKinds[w.DataKind] || [];
+    cusCall('GetWdgInfo', { devId: w.DevId, sensorType: kind[1] }, function (text) {
+        var info = (text || '').split(',');
+        if (info.length >= 3) {
+            portlet.find('.wdgDev').text(info[0] + ' (' + info[1] + ')');
+        }
+    });
+    if (w.SensorId) {
+        cusCall('GetSensorMonitor', { devId: w.DevId, sensorType: kind[1], cusSensorId: w.SensorId }, function () { });
+    }
+    if (w.DataKind === 'PortTraffic' || w.DataKind === 'PortErrorPacket' || w.DataKind === 'SSIDClient') {
+        var ssid = w.DataKind === 'SSIDClient';
+        cusCall(ssid ? 'GetOneDeviceSSID' : 'GetOneDevicePort', { devId: w.DevId, sensorType: kind[1] }, function (text) {
+            var items = cusParse(text);
+            port.removeClass('Hidden');
+            $.each($.isArray(items) ? items : [], function (i, p) {
+                $('<option></option>').val(ssid ? p.SSIDName : p.PortNum).text(ssid ? p.SSIDName : p.PortName).appendTo(port);
+            });
+            loadWidgetData(portlet);
+        });
+    } else {
+        loadWidgetData(portlet);
+    }
+}
+
+function loadWidgetData(portlet) {
+    var w = portlet.data('widget'), kind = cusKinds[w.DataKind] || [];
+    var style = portlet.find('.wdgStyle').val(), body = portlet.find('.wdgBody');
+    var data = { devId: w.DevId, circleTime: portlet.find('.wdgSpan').val(), showStyle: style, cusSensorId: w.SensorId || '' };
+    data[w.DataKind === 'SSIDClient' ? 'ssidName' : 'portIndex'] = portlet.find('.wdgPort').val() || '';
+    cusCall(kind[0], data, function (text) {
+        var answer = cusParse(text);
+        body.empty();
+        if (style === 'Chart' && answer && answer.ChartData) {
+            var plot = $('<div class="chartPlaceholder"></div>').appendTo(body);
+            dashPlot(plot, JSON.parse(answer.ChartData.replace(/'/g, '"')), { ChartType: 'Line' });
+        } else if ($.isArray(answer) && answer.length) {
+            var table = $('<table class="grid"></table>').appendTo($('<div class="dashGrid"></div>').appendTo(body));
+            var keys = Object.keys(answer[0]);
+            var tr = $('<tr></tr>').appendTo(table);
+            $.each(keys, function (i, k) { $('<th></th>').text(k).appendTo(tr); });
+            $.each(answer, function (i, row) {
+                var r = $('<tr></tr>').appendTo(table);
+                $.each(keys, function (j, k) { $('<td></td>').text(row[k]).appendTo(r); });
+            });
+        } else {
+            $('<span class="noData"></span>').text(cusText('textNoData')).appendTo(body);
+        }
+    });
+}
+
+// Rename in place: the name is checked by CheckWidget (unique on its board), then saved (UpdWidget).
+function renameWidget(portlet) {
+    var w = portlet.data('widget'), head = portlet.find('.portletHead');
+    if (head.find('.wdgNameText').length) {
+        return;
+    }
+    var input = $('<input type="text" class="wdgNameText" maxlength="64" />').val(w.WdgName);
+    var msg = $('<span class="wdgMsg"></span>');
+    var save = $('<a href="#" class="wdgSave cusAction"></a>').text($('[id$=LbtnApplyWdg]').first().text()).on('click', function () {
+        var name = $.trim(input.val());
+        cusCall('CheckWidget', { fieldId: w.WdgId, fieldValue: encodeURIComponent(name), orgWidgetName: encodeURIComponent(w.WdgName), DashId: currentDashId() }, function (text) {
+            var answer = cusParse(text) || {};
+            if (!answer.jsonValidateReturn || answer.jsonValidateReturn[2] !== 'true') {
+                msg.text(cusText('msgExistName'));
+                return;
+            }
+            cusCall('UpdWidget', { wdgId: w.WdgId, wdgName: name }, function () {
+                w.WdgName = name;
+                head.find('.wdgName').text(name).show();
+                input.remove(); save.remove(); msg.remove();
+            });
+        });
+        return false;
+    });
+    head.find('.wdgName').hide();
+    head.prepend(input, save, msg);
+}
+
+// The widgets' order (drag between the columns) is saved through saveWdgSort: "left:id,idωright:id".
+function sortWidgets() {
+    $('.cusDashboard .dashColumn').sortable({
+        connectWith: '.cusDashboard .dashColumn', handle: '.portletHead',
+        update: function () {
+            var para = $('.cusDashboard .dashColumn').map(function () {
+                return this.id + ':' + $(this).children('.portlet').map(function () { return this.id; }).get().join(',');
+            }).get().join('ω');
+            cusCall('saveWdgSort', { dashId: currentDashId(), para: para }, function () { });
+        }
+    });
+}
+
+// A read-only user sees the boards without their actions.
+function disableAction() {
+    $('.customized').addClass('readOnly');
+    $('.cusDashboard .dashColumn').sortable('disable');
+    $('#dashList').sortable('disable');
+}
+
+$(function () {
+    if (!$('.customized').length) {
+        return;
+    }
+    sortDashList();
+    sortWidgets();
+    loadDashboards(currentDashId());
+    if ($('[id$=HiddenFieldDeviceId]').val()) {
+        $('#sensorCon').show();
+    }
+    var keep = sessionStorage.getItem('cusDialog');
+    sessionStorage.removeItem('cusDialog');
+    if (keep && !$('#' + keep).hasClass('ui-dialog-content')) {
+        subWindowShow(keep, cusText('titleCreateWidget'));
+    }
+    $(window).on('beforeunload', function () {
+        if ($('#createWidget').hasClass('ui-dialog-content') && $('#createWidget').dialog('isOpen') && !sessionStorage.getItem('cusDialog')) {
+            keepCusDialog('createWidget');
+        }
+    });
 });
