@@ -402,11 +402,6 @@ function showChooseDevDialog2() {
     subWindowShow('chooseDevDiv', $('[id$=Label6]').first().text());
 }
 
-function chooseSingleDev(radio) {
-    $('[id$=HFSelectedDevId]').val(radio.value);
-    $('[id$=HiddenChooseDevId]').val(radio.value);
-}
-
 function addHighLight(row) {
     $(row).addClass('selectedRow').siblings().removeClass('selectedRow');
 }

@@ -72,6 +72,16 @@ function showPageErrorMsg(msg) {
     }
 }
 
+// SingleDevSelect: the chosen device's id goes to its HFSelectedDevId, then the host's RadioClickEvt script runs.
+function chooseSingleDev(radio) {
+    var box = $(radio).closest('.singleDevSelect');
+    box.find('input[type=hidden][id$=HFSelectedDevId]').val(radio.value);
+    var evt = box.find('.radioEvt');
+    if (evt.attr('onclick')) {
+        evt[0].click();
+    }
+}
+
 // The master page's calls to Master/MasterHandler.ashx.
 function masterHandler(method, data, done) {
     $.ajax({ url: siteRoot + 'Master/MasterHandler.ashx', data: $.extend({ method: method }, data), cache: false, dataType: 'text' })

@@ -52,7 +52,7 @@
     <asp:UpdatePanel ID="UpdatePanel11" runat="server">
         <ContentTemplate>
             <div id="chooseDevDiv" class="subWindow Hidden">
-                <uc:SingleDevSelect ID="CentralSwitchSelect" runat="server" />
+                <uc:SingleDevSelect ID="CentralSwitchSelect" runat="server" RadioClickEvt="$('[id$=HiddenChooseDevId]').val($('[id$=HFSelectedDevId]').val())" />
                 <div class="dialogButtons">
                     <a href="#" class="button" onclick="subWindowHide();DoPostBack($('[id$=LbBtnCheckAndSetVal]').attr('id'));return false;"><%= Resources.Messages.Global_OK %></a>
                     <a href="#" class="button" onclick="subWindowHide();return false;"><%= Resources.Messages.Global_Cancel %></a>
