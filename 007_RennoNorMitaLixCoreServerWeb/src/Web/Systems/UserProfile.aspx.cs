@@ -380,6 +380,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         
         private void InitGridList()
         {
+            DListNotificationPanel.DataSource = currUsergroups ?? new List<UserGroup>();
+            DListNotificationPanel.DataBind();
         }
 
         private object GetSensorProfileBySensorType(int pagesize, int pageIndex, out int deviceCount)
