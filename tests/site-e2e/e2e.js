@@ -95,6 +95,105 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- users: UserPage, UserProfile, License (issue 25) ----
+// Admin makes a workspace with a device and a read-only user (an account put into the store: the site has no
+// operation that creates one); the wrong inputs get the profile's messages; the user logs in to that workspace
+// only, changes name, password, photo and a notification subscription; the licence page refuses a made-up code.
+async function users(page) {
+    const [[, device], [, account]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-user-dev', IP: '127.0.0.9' }],
+        ['UserAccountAccess.Save', { AccountName: 'e2e-user', Pwd: 'pass-1', Activate: false }]);
+    const msg = async p => ((await p.textContent('#pageMsg').catch(() => null)) || '').trim();
+
+    await page.goto(base + '/Web/Systems/UserPage.aspx');
+    await page.click('#newWorkspace');
+    await page.fill('#wkName', 'e2e-ws');
+    await page.fill('#wkDevs', device._id);
+    await page.check('#wkAccounts tr[data-id="' + account._id + '"] .wkUser');
+    await page.click('#wkSave');
+    const listed = await page.locator('#workspaceItems .wkName', { hasText: 'e2e-ws' }).waitFor().then(() => true, () => false);
+    const inDevice = await (await page.request.get(base + '/Web/Systems/UserHandler.ashx?method=getDevWorkspaces&did=' + device._id)).text();
+    check('admin creates a workspace holding a device and the user', listed && inDevice === '["e2e-ws"]', inDevice);
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=GridAccount] a:text-is("e2e-user")')]);
+    const right = page.locator('[id$=GridUGroup] tr', { hasText: 'e2e-ws' });
+    check('the user has read-only rights in the workspace', await right.locator('input[type=checkbox]').isChecked()
+        && await right.locator('[id$=DDListDPriv]').inputValue() === 'RO' && await right.locator('[id$=DDListMPriv]').inputValue() === 'RO');
+    await page.fill('[id$=TxtUName]', 'admin');
+    await page.click('[id$=personalSave]');
+    await page.waitForSelector('#uNameMsg:not(.Hidden)').catch(() => {});
+    check('a duplicate user name gets the profile\'s message', await page.isVisible('#uNameMsg') && (await page.textContent('#uNameMsg')) === text('Global_ExistNameMsg'));
+    await Promise.all([page.waitForNavigation(), page.click('[id$=AccountActivation]')]);
+    check('an activation mail to an empty e-mail gets the profile\'s message', await msg(page) === text('UserProfile_EmptyEmail'), await msg(page));
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LBtnActive]')]);
+
+    const browser = page.context().browser();
+    let context = await browser.newContext();
+    let user = await context.newPage();
+    user.setDefaultTimeout(60000);
+    await logIn(user, 'e2e-user', 'pass-1');
+    await user.click('.groupSwitch');
+    await user.locator('#workspaceList .groupItem').first().waitFor().catch(() => {});
+    const offered = await user.$$eval('#workspaceList .groupItem', items => items.map(i => i.textContent));
+    check('the user logs in to that workspace only', (await user.textContent('[id$=LabGroupName]')).trim() === 'e2e-ws' && JSON.stringify(offered) === JSON.stringify([text('UserManagement_NoWK')]),
+        user.url() + ' ' + JSON.stringify(offered));
+    await Promise.all([user.waitForNavigation(), user.click('[id$=LbtnUser]')]);
+    check('the read-only user cannot change his rights', /aspNetDisabled/.test(await user.getAttribute('[id$=accountSave]', 'class'))
+        && await user.locator('[id$=DDListDPriv]').first().isDisabled());
+
+    await user.fill('[id$=TxtUName]', 'e2e-user2');
+    await Promise.all([user.waitForNavigation(), user.click('[id$=personalSave]')]);
+    check('the user changes his name', (await user.textContent('[id$=labelAccountName]')) === 'e2e-user2', await msg(user));
+
+    const png = Buffer.from('iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==', 'base64');
+    await user.setInputFiles('#photoFile', { name: 'me.png', mimeType: 'image/png', buffer: png });
+    await user.waitForFunction(() => /OutputImage\.ashx\?t=/.test(document.querySelector('[id$=Image2]').src));
+    await Promise.all([user.waitForNavigation(), user.click('[id$=photoSave]')]);
+    const photoUrl = await user.getAttribute('[id$=Image2]', 'src');
+    const photo = await (await user.request.get(new URL(photoUrl, user.url()).toString())).body();
+    check('an uploaded photo is returned by OutputImage.ashx', /aid=/.test(photoUrl) && photo.equals(png), photoUrl + ' ' + photo.length);
+
+    await Promise.all([user.waitForNavigation(), user.click('[id$=btnCreateRule]')]);
+    await user.waitForSelector('#NewRuleLayer:not(.Hidden)');
+    await user.check('[id$=chCritical]');
+    await Promise.all([user.waitForNavigation(), user.click('[id$=MultiSensor_SelItems]')]);
+    await user.locator('[id$=CkListContent] input').first().check();
+    const sensor = await user.locator('[id$=CkListContent] label').first().textContent();
+    await Promise.all([user.waitForNavigation(), user.click('[id$=LbtnAddContent]')]);
+    await Promise.all([user.waitForNavigation(), user.click('[id$=LbtnRule]')]);
+    const rule = user.locator('[id$=gvList] tr', { hasText: sensor });
+    check('a notification subscription is added and listed', await msg(user) === text('Subscription_AddMsg') && await rule.count() === 1, await msg(user));
+    await Promise.all([user.waitForNavigation(), rule.locator('.ruleOff').click()]);
+    check('the subscription is switched off', await msg(user) === text('Subscription_DisableMsg')
+        && /offSel\.png/.test(await user.locator('[id$=gvList] tr', { hasText: sensor }).locator('.ruleOff img').getAttribute('src')), await msg(user));
+
+    await user.fill('[id$=TxtOldPwd]', 'pass-1');
+    await user.fill('[id$=TxtPwd]', 'pass-2');
+    await user.fill('[id$=TxtRepeatPwd]', 'pass-2');
+    await Promise.all([user.waitForNavigation(), user.click('[id$=passSave]')]);
+    const saved = await msg(user);
+    await Promise.all([user.waitForURL(/UserLogin\.aspx/i), user.click('[id$=LbtnLogout]')]).catch(() => {});
+    await logIn(user, 'e2e-user2', 'pass-1');
+    const oldRefused = /UserLogin\.aspx/i.test(user.url()) && await message(user) === text('UserLogin_UPError');
+    await context.close();
+    context = await browser.newContext();
+    user = await context.newPage();
+    await logIn(user, 'e2e-user2', 'pass-2');
+    check('a changed password logs in and the old one does not', saved === text('Global_SaveMsg') && oldRefused && !/UserLogin\.aspx/i.test(user.url()), saved + ' ' + user.url());
+    await context.close();
+
+    await page.goto(base + '/Web/Systems/License.aspx');
+    check('License shows the core\'s edition and capacity', (await page.textContent('[id$=LabCoreVersion]')) === text('License_Free')
+        && (await page.textContent('.nodeCapacity')) === '0/0' && await page.isVisible('[id$=GridLicense]'), await page.textContent('.licenseSummary'));
+    await page.click('[id$=LbtnAddLcse]');
+    await page.setInputFiles('#atvFile', { name: 'activation.txt', mimeType: 'text/plain', buffer: Buffer.from('MADE-UP-CODE-0001') });
+    await page.click('#atvOffline');
+    await page.waitForSelector('#pageMsg').catch(() => {});
+    check('an offline activation with a made-up code is refused', (await msg(page)).startsWith(text('CoreServer_AtvFailed'))
+        && (await page.textContent('[id$=LabCoreVersion]')) === text('License_Free'), await msg(page));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+// ---- end of users ----
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +227,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await users(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -321,7 +321,7 @@ function uploadPhoto(input) {
 function ValidateRule() {
     var level = validateLevel();
     var sensor = $('[id$=DListContent] .chosenItem').length > 0;
-    validateSensor(!sensor);
+    $('#NewRuleLayer .sensorMsg').toggleClass('Hidden', sensor);
     return level && sensor;
 }
 
@@ -331,12 +331,13 @@ function validateLevel() {
     return any;
 }
 
+// The multi-selects post back inside the rule dialog, which stays open.
 function validateLabel(empty) {
-    $('#NewRuleLayer .labelMsg').addClass('Hidden');
+    $('#NewRuleLayer').removeClass('Hidden').find('.labelMsg').addClass('Hidden');
 }
 
 function validateSensor(empty) {
-    $('#NewRuleLayer .sensorMsg').toggleClass('Hidden', !empty);
+    $('#NewRuleLayer').removeClass('Hidden').find('.sensorMsg').toggleClass('Hidden', !empty);
 }
 
 function registerItemChecked() {

@@ -1,10 +1,11 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LabelsMultiSelect.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.LabelsMultiSelect" %>
+<%@ Register TagPrefix="sel" TagName="SearchControl" Src="~/Web/Select/SearchControl.ascx" %>
 <div class="multiSelect">
     <asp:UpdatePanel ID="UpdatePanel2" runat="server">
         <ContentTemplate>
             <asp:LinkButton ID="BtnReloadLabels" runat="server" CssClass="Hidden" OnClick="BtnReload_Click" />
             <div id="LabelContentSel" class="multiSelPop Hidden">
-                <uc:SearchControl ID="SearchContent1" runat="server" OnSearch="SearchContent_Search" />
+                <sel:SearchControl ID="SearchContent1" runat="server" OnSearch="SearchContent_Search" />
                 <asp:CheckBox ID="cbAllLabel" runat="server" Text="<%$ Resources:Messages, Global_Status_All %>" onclick="checkAllIn(this,'LabelContentSel');" />
                 <asp:CheckBoxList ID="CkListLabel" runat="server" RepeatLayout="Flow" CssClass="multiSelList" />
                 <asp:LinkButton ID="LbtnAddLabel" runat="server" CssClass="button" Text="<%$ Resources:Messages, Global_OK %>" OnClick="LbtnAddContent_Click" />
