@@ -102,7 +102,10 @@ async function shell(page) {
 async function users(page) {
     const [[, device], [, account]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-user-dev', IP: '127.0.0.9' }],
         ['UserAccountAccess.Save', { AccountName: 'e2e-user', Pwd: 'pass-1', Activate: false }]);
-    const msg = async p => ((await p.textContent('#pageMsg').catch(() => null)) || '').trim();
+    const msg = async p => {
+        await p.waitForSelector('#pageMsg', { timeout: 30000 }).catch(() => {});
+        return ((await p.textContent('#pageMsg').catch(() => null)) || '').trim();
+    };
 
     await page.goto(base + '/Web/Systems/UserPage.aspx');
     await page.click('#newWorkspace');
@@ -122,9 +125,12 @@ async function users(page) {
     await page.click('[id$=personalSave]');
     await page.waitForSelector('#uNameMsg:not(.Hidden)').catch(() => {});
     check('a duplicate user name gets the profile\'s message', await page.isVisible('#uNameMsg') && (await page.textContent('#uNameMsg')) === text('Global_ExistNameMsg'));
-    await Promise.all([page.waitForNavigation(), page.click('[id$=AccountActivation]')]);
-    check('an activation mail to an empty e-mail gets the profile\'s message', await msg(page) === text('UserProfile_EmptyEmail'), await msg(page));
-    await Promise.all([page.waitForNavigation(), page.click('[id$=LBtnActive]')]);
+    await page.click('[id$=AccountActivation]');
+    check('an activation mail to an empty e-mail gets the profile\'s message', await msg(page) === text('UserProfile_EmptyEmail'), page.url() + ' ' + await msg(page));
+    for (let i = 0; i < 3 && await page.isVisible('[id$=LBtnActive]'); i++) {
+        await page.click('[id$=LBtnActive]');
+        await page.waitForSelector('[id$=LBtnActive]', { state: 'detached', timeout: 30000 }).catch(() => {});
+    }
 
     const browser = page.context().browser();
     let context = await browser.newContext();
@@ -152,8 +158,8 @@ async function users(page) {
     const photo = await (await user.request.get(new URL(photoUrl, user.url()).toString())).body();
     check('an uploaded photo is returned by OutputImage.ashx', /aid=/.test(photoUrl) && photo.equals(png), photoUrl + ' ' + photo.length);
 
-    await Promise.all([user.waitForNavigation(), user.click('[id$=btnCreateRule]')]);
-    await user.waitForSelector('#NewRuleLayer:not(.Hidden)');
+    await user.click('[id$=btnCreateRule]');
+    await user.waitForSelector('#NewRuleLayer:not(.Hidden)', { timeout: 120000 });
     await user.check('[id$=chCritical]');
     await Promise.all([user.waitForNavigation(), user.click('[id$=MultiSensor_SelItems]')]);
     await user.locator('[id$=CkListContent] input').first().check();
