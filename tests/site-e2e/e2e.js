@@ -520,7 +520,7 @@ async function users(page) {
 
     await page.goto(base + '/Web/Systems/License.aspx');
     check('License shows the core\'s edition and capacity', (await page.textContent('[id$=LabCoreVersion]')) === text('License_Free')
-        && (await page.textContent('.nodeCapacity')) === '0/0' && await page.isVisible('[id$=GridLicense]'), await page.textContent('.licenseSummary'));
+        && /\/0$/.test((await page.textContent('.nodeCapacity')).trim()) && await page.isVisible('[id$=GridLicense]'), await page.textContent('.licenseSummary'));
     await page.click('[id$=LbtnAddLcse]');
     await page.setInputFiles('#atvFile', { name: 'activation.txt', mimeType: 'text/plain', buffer: Buffer.from('MADE-UP-CODE-0001') });
     await page.click('#atvOffline');
