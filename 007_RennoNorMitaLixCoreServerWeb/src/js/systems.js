@@ -34,15 +34,23 @@ whenLoaded(function () {
 });
 
 // Posts back as the link or button of that client id does.
-function DoPostBack(id) {
+function DoPostBack(id, argument) {
     var target = document.getElementById(id);
-    if (target) {
+    if (target && argument !== undefined) {
+        postBackWith(target, argument);
+    } else if (target) {
         target.click();
     }
 }
 
-// A notice of the page's code, in the master's notice box.
-function ShowMsg(msg, title, type) {
+// A notice of the page's code, in the master's notice box; 'specificSure' asks first and runs the script on OK.
+function ShowMsg(msg, title, type, script) {
+    if (type === 'specificSure') {
+        if (window.confirm(msg)) {
+            eval(script);
+        }
+        return false;
+    }
     var box = $('#noticeBox');
     box.find('[id$=Image2], [id$=Label9]').hide();
     box.find('[id$=Image1], [id$=Label4]').show();
@@ -271,6 +279,177 @@ function importDiscFile() {
             $('.discImportMsg').text(problem);
             if (!problem && answer.length) {
                 postBackWith('[id$=LbtnImport]', '');
+            }
+        });
+}
+
+/* SensorSettings.aspx (SensorProfileListControl, SensorSettingEditControl and its steps, DevSelector,
+   CustomDropDownListCheckBox, SensorSettingHandler.ashx) */
+
+var currentSensorType = '', currNameArr = [], currProfileId = '';
+
+// jQuery UI 1.14 has buttonset only as the controlgroup it became; called by the page once jQuery UI is loaded.
+function uiButtonset() {
+    $.fn.buttonset = $.fn.buttonset || function () { return this.controlgroup(); };
+}
+
+function stopPP(e) {
+    if (e && e.stopPropagation) {
+        e.stopPropagation();
+    }
+}
+
+function SetSensorType(type) {
+    currentSensorType = type;
+}
+
+function leftBarControl(leftId, rightId, button, state) {
+}
+
+function listItmeDrag() {
+}
+
+function pageAccessChecked() {
+    whenLoaded(function () { $('.sensorSettings [id$=btnCreateProfile], .profileDel').addClass('Hidden'); });
+}
+
+// A profile's description, on hovering its name.
+function ShowDescription(title, name, description, label) {
+    label.title = description;
+}
+
+// The devices a profile is applied to: the page lists them for the profile (hfSelectProfileId "id,element").
+function bindAppliyDeviceData(profileId, elementId) {
+    $('[id$=hfSelectProfileId]').val(profileId + ',' + elementId);
+    DoPostBack($('[id$=btnShowApplyDevicesList]').attr('id'));
+}
+
+function showAppliyDeviceDiv(element, count) {
+    subWindowShow('applyDeviceDiv', $.trim($('.sensorTypeName').first().text()) + ' (' + count + ')');
+}
+
+// On a device page: one profile chosen at a time; its id goes into the hidden field.
+function selectSingleRadio(radio, portsSelector, hiddenSelector) {
+    $(radio).closest('table').find('input[type=radio]').not(radio).prop('checked', false);
+    $(hiddenSelector).val($(radio).attr('value') || $(radio).find('input').attr('value'));
+}
+
+function selectPort(panelSelector) {
+}
+
+function selectAllInPort(all, panelId) {
+    $('#' + panelId).find('input[type=checkbox]').prop('checked', $(all).find('input').addBack('input').prop('checked'));
+}
+
+// Step one of the wizard: SensorSettingHandler.ashx (checkSensorName) refuses a name that a profile of the type has.
+function GetSensorName(name, profileId) {
+    currNameArr = [name];
+    currProfileId = profileId;
+}
+
+function validateExistSensorName(link) {
+    var input = $('.sensorName'), ok = false;
+    $.ajax({
+        url: siteRoot + 'Web/Systems/SensorSettingHandler.ashx', cache: false, async: false, dataType: 'json',
+        data: {
+            method: 'checkSensorName', fieldId: input.attr('id'), fieldValue: encodeURIComponent(input.val()),
+            currName: encodeURIComponent(currNameArr.join(',')), sensorType: currentSensorType, currProfile: currProfileId
+        }
+    }).done(function (answer) {
+        ok = !!answer.jsonValidateReturn && answer.jsonValidateReturn[2] === 'true';
+    });
+    $('.sensorNameMsg').toggleClass('Hidden', ok);
+    return ok;
+}
+
+function Submit() {
+    return true;
+}
+
+function RemoveValidatorClassTrap() {
+}
+
+// A threshold level's inputs follow its on/off box.
+function switchEventLevel(box) {
+    var row = $(box).closest('tr'), on = row.find('.levelStatus input').prop('checked');
+    row.find('input, select').not('.levelStatus input, input[type=hidden]').prop('disabled', !on);
+}
+
+function checkPortIsSelected(value) {
+}
+
+function setAllCheckedStatus(gridId) {
+    var boxes = $('#' + gridId + ' td input[type=checkbox]');
+    $('#' + gridId + ' th input[type=checkbox]').prop('checked', boxes.length > 0 && boxes.filter(':checked').length === boxes.length);
+}
+
+// DevSelector (CommonSelector): the chosen device ids are kept in the selector's hidden field.
+window.dvc = {
+    itemCheck: function (el, hiddenId, gridId) {
+        var input = el.tagName === 'INPUT' ? el : el.querySelector('input');
+        var ids = ($('#' + hiddenId).val() || '').split(',').filter(function (x) { return x && x !== input.value; });
+        if (input.checked) {
+            ids.push(input.value);
+        }
+        $('#' + hiddenId).val(ids.join(','));
+    },
+    allCheck: function (gridId, hiddenId) {
+        var all = $('#' + gridId + ' th input[type=checkbox]').prop('checked');
+        $('#' + gridId + ' td input[type=checkbox]').each(function () {
+            this.checked = all;
+            dvc.itemCheck(this, hiddenId, gridId);
+        });
+    }
+};
+
+// CustomDropDownListCheckBox: the list opens under its button.
+function ShowDropDownList(listId, buttonId) {
+    whenLoaded(function () {
+        $('#' + buttonId).off('click.ddl').on('click.ddl', function () { $('#' + listId).toggleClass('Hidden'); return false; });
+    });
+}
+
+function selectChange(tag, controlId) {
+}
+
+// The rule steps of trap and syslog profiles.
+function eventListBg() {
+}
+
+function enableAddRule(addSelector, title, ruleSelector) {
+}
+
+function setDefaultValue() {
+}
+
+function addSyslogKeyword(operateId, radiosId, labelClass) {
+}
+
+function ChangeGenericType(select) {
+    whenLoaded(function () {
+        var value = $(select).val(), box = $(select).closest('#divTrapOperate');
+        box.find('[id$=pnlLink]').css('display', value === '2' || value === '3' || value === '5' ? 'block' : 'none');
+        box.find('[id$=pnlEnterpriseSpecific]').css('display', value === '6' ? 'block' : 'none');
+    });
+}
+
+function AddTrapKeyword(operateId, radiosId, genericSelector) {
+    return false;
+}
+
+// A custom sensor's test: SensorSettingHandler.ashx (getTaskResult) answers "completed|device&result;..." until all are done.
+function getTaskResult(taskIds, gridId) {
+    $.ajax({ url: siteRoot + 'Web/Systems/SensorSettingHandler.ashx', cache: false, dataType: 'text', data: { method: 'getTaskResult', taskIds: taskIds } })
+        .done(function (text) {
+            var parts = (text || '').split('|');
+            $.each((parts[1] || '').split(';'), function (i, item) {
+                var pair = item.split('&');
+                var row = $('#' + gridId + ' input[type=hidden]').filter(function () { return this.value === pair[0]; }).closest('tr');
+                row.find('.testResult').text(pair[1] || '');
+                row.find('[id$=lbtnGetResult]').removeClass('Hidden');
+            });
+            if (parts[0] !== 'True') {
+                setTimeout(function () { getTaskResult(taskIds, gridId); }, 3000);
             }
         });
 }
