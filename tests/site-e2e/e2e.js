@@ -362,6 +362,72 @@ async function systemSettings(page) {
     await discovery(page);
 }
 
+// ---- Sensor settings (issue 24): SensorSettings.aspx, SensorSettingHandler.ashx ----
+// A CPU event profile with a critical threshold is created and applied to a switch, edited (the new threshold shows
+// when reopened) and deleted; a second profile of the same name gets checkSensorName's refusal.
+async function sensorSettings(page) {
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    // A model of the initialiser's device library that has the CPU sensor.
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-cpu-switch', IP: '127.0.0.1', OID: '1.3.6.1.4.1.32473.1.1',
+        ProductName: 'E2E Switch', Managed: true, Identified: true }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: adminGroup }]);
+    const url = base + '/Web/Systems/SensorSettings.aspx?SensorType=Sensor_CPULoadPercent';
+    const name = 'e2e cpu ' + Date.now() % 100000;
+    const dialog = page.locator('#divSensorSettingEdit');
+    const post = async selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const critical = () => dialog.locator('tr.eventLevel').first();
+    // Finish saves, then the page posts back the list's reload link.
+    const finish = async () => {
+        const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
+        await page.click('#divSensorSettingEdit [id$=lbtnNext]');
+        await reloaded;
+        await page.waitForLoadState('load');
+        await page.goto(url);
+    };
+    const row = () => page.locator('[id$=gvList] tr', { hasText: name });
+    const rowCells = async () => (await row().count()) ? row().first().locator('td').allInnerTexts() : [];
+
+    await page.goto(url);
+    await post('[id$=btnCreateProfile]');
+    await dialog.locator('.sensorName').fill(name);
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await critical().locator('.levelStatus input').check();
+    await critical().locator('.levelValue').fill('85');
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + sw._id + '"]').check();
+    await finish();
+    let cells = await rowCells();
+    check('a CPU event profile with a critical threshold is created and applied to the switch', cells.map(c => c.trim()).includes('1'), JSON.stringify(cells));
+
+    const reopen = async () => {
+        await post('[id$=gvList] tr:has-text("' + name + '") .profileEdit');
+        await post('#divSensorSettingEdit [id$=lbtnNext]');
+        return critical().locator('.levelValue').inputValue();
+    };
+    const before = await reopen();
+    await critical().locator('.levelValue').fill('90');
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await finish();
+    const after = await reopen();
+    check('the profile is edited: its new threshold shows when reopened', before === '85' && after === '90', before + ' ' + after);
+    await page.goto(url);
+
+    await post('[id$=btnCreateProfile]');
+    await dialog.locator('.sensorName').fill(name);
+    await page.click('#divSensorSettingEdit [id$=lbtnNext]');
+    const refusal = dialog.locator('.sensorNameMsg');
+    await refusal.waitFor();
+    check('a profile with an existing name gets the page\'s refusal', (await refusal.innerText()).trim() === text('Global_ExistNameMsg')
+        && await dialog.locator('.sensorName').isVisible(), await refusal.innerText());
+    await page.evaluate(() => subWindowHide());
+
+    page.once('dialog', d => d.accept());
+    await post('[id$=gvList] tr:has-text("' + name + '") .profileDel');
+    await page.goto(url);
+    check('the profile is deleted', await row().count() === 0);
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -398,6 +464,7 @@ async function systemSettings(page) {
         await dashboards(page);
         await maintenance(page);
         await systemSettings(page);
+        await sensorSettings(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -148,7 +148,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
                     if (rbtnSelect.Checked)
                     {
-                        ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("$('#{0}').click()", rbtnSelect.ClientID), true);
+                        ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("$('#{0}').click();", rbtnSelect.ClientID), true);
                     }
 
                     Image imgc = e.Row.FindControl("imgCritical") as Image;

@@ -92,7 +92,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
             ScriptManager.RegisterStartupScript(this, this.GetType(),
                                                CommonMethods.GetUniqueScriptName(),
-                                               string.Format("GetSensorName('{0}','{1}')", HttpUtility.JavaScriptStringEncode(txtConfigurationName.Text), sensorProfileInfo._id), true);
+                                               string.Format("GetSensorName('{0}','{1}');", HttpUtility.JavaScriptStringEncode(txtConfigurationName.Text), sensorProfileInfo._id), true);
         }
 
         public EventProfileInfo GetPageControlValue(EventProfileInfo sensorProfileInfo)
