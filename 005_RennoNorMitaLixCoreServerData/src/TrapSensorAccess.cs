@@ -26,6 +26,21 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         /// <summary>
+        /// Stores a trap received from a device; the id is generated when empty.
+        /// </summary>
+        public static void SaveSensor(TrapSensor sensorInfo)
+        {
+            if (sensorInfo != null)
+            {
+                if (string.IsNullOrEmpty(sensorInfo._id))
+                {
+                    sensorInfo._id = Helper.GetMongoId();
+                }
+                MongoDBOP.DBInsert<TrapSensor>(dataCollection, sensorInfo);
+            }
+        }
+
+        /// <summary>
         /// Deletes every trap of the device.
         /// </summary>
         public static void DeleteByDevId(string devId, WriteConcern writeConcern)

@@ -91,6 +91,8 @@ namespace CoreServer
                 Paras = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", options.NumberOfPackets, options.PacketSize, options.TimeOut, options.TTL) };
             Data.Task t = TaskShared.SaveTask(task, ctx);
             TaskShared.Relate(t, new Dictionary<string, string> { { Data.PermDeviceAccess.GetDevIdByIP(pbsn, ip) ?? string.Empty, ip } }, null);
+            // No device answers: each packet's reply timed out.
+            t.PingResult = Enumerable.Range(0, options.NumberOfPackets).Select(n => new Data.PingSensor { ExecTime = DateTime.Now, ResponseTime = 0 }).ToList();
             TaskShared.Run(t);
             return t._id;
         }

@@ -95,6 +95,150 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- Monitor: EventView, MonitorLogs, InterfaceView (MAC locator), PingTools ----
+// Two devices with an event of each level, a few traps and syslog entries and ports with MACs, all put into the
+// store by the check; then each page's job as a user does it, and PingTools' message for a malformed IP.
+async function monitorPages(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const now = Date.now();
+    const at = minutes => ({ $date: new Date(now - minutes * 60000).toISOString() });
+    const devices = ['e2e-mon-a', 'e2e-mon-b'].map((name, i) => {
+        const [[, dev]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: name, IP: '127.0.0.' + (21 + i), PBSN: 'local', Managed: true, Identified: true }]);
+        seed(['DevUsrGrpRelationAccess.Save', { DevId: dev._id, UsrGrpId: group }]);
+        return dev;
+    });
+    const events = [];
+    devices.forEach((dev, d) => [1, 2, 3].forEach(level => {
+        const id = 'e2eevt' + d + level;
+        const detail = 'e2e-event ' + dev.DeviceName + ' level ' + level;
+        seed(['EventAccess.Save', { _id: id, UsrGrpId: group, DeviceId: dev._id, EventLevel: level, IsRead: false }],
+            ['EventHistoryAccess.Save', { EventID: id, EventStartTime: at(10 * level + d), SensorTime: at(10 * level + d), EventLevel: level, SensorType: 1, DetailInfo: detail }]);
+        events.push({ id: id, dev: dev.DeviceName, level: level, detail: detail });
+    }));
+    // An earlier record of the first critical event: its history opens in the detail dialog.
+    seed(['EventHistoryAccess.Save', { EventID: 'e2eevt03', EventStartTime: at(100), SensorTime: at(100), EventLevel: 2, SensorType: 1, DetailInfo: 'e2e-history earlier' }]);
+    devices.forEach((dev, d) => {
+        [1, 2].forEach(n => seed(['TrapSensorAccess.SaveSensor', { DevId: dev._id, ExecTime: at(n + d), Version: 1, GenericType: 6, TrapOID: '1.3.6.1.4.1.9.' + d + n }]));
+        [1, 2].forEach(n => seed(['SyslogSensorAccess.SaveSensor', { DevId: dev._id, ExecTime: at(n + d), SyslogSeverity: 3, Log: 'e2e-syslog ' + dev.DeviceName + ' #' + n }]));
+        seed(['InterfaceInfoAccess.Save', { devId: dev._id, sysName: dev.DeviceName, ip: dev.IP, pbsn: 'local', probeName: 'Local Probe', ifIndex: 1, ifName: 'port1',
+            ifMac: '00:11:22:33:44:0' + d, learnedMac: 'aa:bb:cc:00:00:0' + d, learnedMacList: ['aa:bb:cc:00:00:0' + d, 'aa:bb:cc:00:01:0' + d],
+            vlanInfo: [{ vlanId: '10' + d, vlanName: 'e2e-vlan-' + d, vlanType: 'Static', vlanPortStatus: 'Untagged', ifIndex: 1 }], updateTime: at(1) }]);
+    });
+    const rowsOf = async grid => page.$$eval(grid + ' tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim()))
+        .filter(cells => cells.some(c => c)));
+
+    // EventView: the list, a level filter, a device filter, marking read, the detail dialog, the CSV.
+    await page.goto(base + '/Web/Monitor/EventView.aspx');
+    await page.locator('[id$=GridDevEvt] tr', { hasText: events[0].detail }).waitFor().catch(() => {});
+    let rows = await rowsOf('[id$=GridDevEvt]');
+    const listed = events.every(e => rows.some(cells => cells.includes(e.detail)));
+    check('EventView lists the events of both devices', listed, JSON.stringify(rows.slice(0, 8)));
+
+    await page.click('.listBar a:has-text("' + text('Global_AdvancedSearch') + '")');
+    await page.selectOption('[id$=DDlistEvt]', 'Critical');
+    await Promise.all([page.waitForNavigation(), page.click('#advanceSearch [id$=DevEventCtrl_LbtnSearch]')]);
+    rows = await rowsOf('[id$=GridDevEvt]');
+    const levels = await page.$$eval('[id$=GridDevEvt] img[id$=ImgEvent]', imgs => imgs.map(i => i.title));
+    check('EventView filters the events by level', rows.length >= 2 && levels.length === rows.length && levels.every(l => l === text('Global_Event_Critical'))
+        && events.filter(e => e.level === 3).every(e => rows.some(cells => cells.includes(e.detail))), JSON.stringify(levels));
+
+    await page.goto(base + '/Web/Monitor/EventView.aspx?did=' + devices[1]._id);
+    await page.locator('[id$=GridDevEvt] tr', { hasText: events[3].detail }).waitFor().catch(() => {});
+    rows = await rowsOf('[id$=GridDevEvt]');
+    check('EventView?did= lists only that device\'s events', rows.length === 3 && rows.every(cells => cells.some(c => c.includes('e2e-mon-b'))),
+        JSON.stringify(rows));
+
+    await page.goto(base + '/Web/Monitor/EventView.aspx');
+    const infoA = events.find(e => e.dev === 'e2e-mon-a' && e.level === 1);
+    const infoRow = page.locator('[id$=GridDevEvt] tr', { hasText: infoA.detail });
+    await infoRow.waitFor();
+    await infoRow.locator('input[type=checkbox]').check();
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnMarkRead]')]);
+    await page.reload();
+    await page.locator('[id$=GridDevEvt] tr', { hasText: events[1].detail }).waitFor().catch(() => {});
+    rows = await rowsOf('[id$=GridDevEvt]');
+    const gone = !rows.some(cells => cells.includes(infoA.detail)) && rows.some(cells => cells.includes(events[1].detail));
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnRead]')]);
+    const readRows = await rowsOf('[id$=GridDevEvt]');
+    check('an event marked read leaves the active list after a reload and shows among the acknowledged',
+        gone && readRows.some(cells => cells.includes(infoA.detail)), JSON.stringify(readRows));
+
+    await page.goto(base + '/Web/Monitor/EventView.aspx');
+    await page.locator('[id$=GridDevEvt] tr', { hasText: events[1].detail }).waitFor();
+    rows = await rowsOf('[id$=GridDevEvt]');
+    const [download] = await Promise.all([page.waitForEvent('download'), page.click('[id$=DevEventCtrl_ExportToCsv1_LbtnExport]')]);
+    const csv = fs.readFileSync(await download.path(), 'utf8').split(/\r?\n/).filter(line => line.trim());
+    check('EventView\'s CSV holds a line per listed event', csv.length === rows.length + 1
+        && rows.every(cells => csv.some(line => line.includes(cells[6]) && line.includes(cells[2]))), csv.length + ' lines for ' + rows.length + ' rows');
+
+    const critA = events.find(e => e.id === 'e2eevt03');
+    const critRow = page.locator('[id$=GridDevEvt] tr', { hasText: critA.detail });
+    await critRow.waitFor();
+    await Promise.all([page.waitForNavigation(), critRow.locator('a[id$=LBtnEventStatus]').click()]);
+    await page.waitForSelector('#eventDetail:not(.Hidden)').catch(() => {});
+    const history = await rowsOf('[id$=GridLog]');
+    check('an event\'s detail dialog shows its history', await page.isVisible('#eventDetail')
+        && history.some(cells => cells.includes('e2e-history earlier')) && history.some(cells => cells.includes(critA.detail)), JSON.stringify(history));
+
+    // MonitorLogs: traps and syslog entries, each narrowed by a keyword.
+    await page.goto(base + '/Web/Monitor/MonitorLogs.aspx');
+    await page.waitForSelector('[id$=GridTrapLog] a:text("e2e-mon-a")').catch(() => {});
+    rows = await rowsOf('[id$=GridTrapLog]');
+    check('MonitorLogs lists the traps', rows.filter(cells => /e2e-mon-/.test(cells[1])).length === 4, JSON.stringify(rows.slice(0, 5)));
+    await page.fill('[id$=SearchCtrlTrapLog_TxtSearch]', '1.3.6.1.4.1.9.12');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrlTrapLog_LbtnSearch]')]);
+    rows = await rowsOf('[id$=GridTrapLog]');
+    check('a keyword narrows the traps', rows.length === 1 && rows[0][1] === 'e2e-mon-b', JSON.stringify(rows));
+    await page.click('[id$=LbtnSyslog]');
+    await page.waitForSelector('[id$=GridSyslog] td:text("e2e-syslog e2e-mon-a #1")').catch(() => {});
+    rows = await rowsOf('[id$=GridSyslog]');
+    check('MonitorLogs lists the syslog entries', rows.filter(cells => /^e2e-syslog/.test(cells[4])).length === 4, JSON.stringify(rows.slice(0, 5)));
+    await page.fill('[id$=SearchCtrlSyslog_TxtSearch]', '#2');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrlSyslog_LbtnSearch]')]);
+    rows = await rowsOf('[id$=GridSyslog]');
+    check('a keyword narrows the syslog entries', rows.length === 2 && rows.every(cells => /#2$/.test(cells[4])), JSON.stringify(rows));
+
+    // InterfaceView: a port found by a connected MAC, its VLAN and MAC pop-ups.
+    await page.goto(base + '/Web/Monitor/InterfaceView.aspx');
+    await page.selectOption('[id$=SearchCtrl_DDListField]', 'learnedMacList');
+    await page.fill('[id$=SearchCtrl_TxtSearch]', 'aa:bb:cc:00:01:01');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrl_LbtnSearch]')]);
+    rows = await rowsOf('[id$=gvList]');
+    check('the MAC locator finds the port of a MAC', rows.length === 1 && rows[0][0] === 'e2e-mon-b' && rows[0][5] === 'port1', JSON.stringify(rows));
+    await page.click('[id$=gvList] a[id$=HlinkVlanId]');
+    await page.waitForSelector('#vlanDialog:not(.Hidden)').catch(() => {});
+    const vlans = await rowsOf('#vlanDialog [id$=GridSingleDevs]');
+    check('its VLAN pop-up shows the port\'s VLAN', await page.isVisible('#vlanDialog') && vlans.length === 1 && vlans[0][1] === 'e2e-vlan-1', JSON.stringify(vlans));
+    await page.click('#vlanDialog .popupClose');
+    await page.click('[id$=gvList] a[id$=lblConnecteMac]');
+    await page.waitForSelector('#connectedMacDialog:not(.Hidden)').catch(() => {});
+    const macs = await rowsOf('#connectedMacDialog [id$=gvList]');
+    check('its MAC pop-up shows the connected MACs', await page.isVisible('#connectedMacDialog') && macs.length === 2, JSON.stringify(macs));
+
+    // PingTools: the stand-in's answer (no device answered: every reply timed out); a malformed IP.
+    // The local probe (the initialiser makes it only on a machine with a network adapter), online.
+    let [[probes]] = seed(['ProbeBaseAccess.GetProbesBySNS', ['local']]);
+    if (probes.length === 0) {
+        [[probes]] = seed(['Helper.CreateLocalProbe', '02:00:00:00:00:01'], ['ProbeBaseAccess.GetProbesBySNS', ['local']]).slice(1);
+    }
+    seed(['ProbeBaseAccess.UpdateProbe', Object.assign(probes[0], { Online: true })]);
+    await page.goto(base + '/Web/Monitor/PingTools.aspx');
+    const fillIP = async parts => { for (let i = 0; i < 4; i++) { await page.fill('.pingIP input.ipPart >> nth=' + i, parts[i]); } };
+    await fillIP(devices[0].IP.split('.'));
+    await page.selectOption('[id$=DDListNumberOfPackets]', '3');
+    await page.click('[id$=LbtnSend]');
+    await page.waitForSelector('[id$=GridPingInfo] td:text("timeout")').catch(() => {});
+    rows = await rowsOf('[id$=GridPingInfo]');
+    check('PingTools sends a ping and shows the stand-in\'s answer', rows.length === 3 && rows.every(cells => cells[1] === 'timeout'), JSON.stringify(rows));
+    await fillIP(['127', '0', '0', '300']);
+    await page.click('[id$=LbtnSend]');
+    await page.waitForSelector('#noticeBox:not(.Hidden)').catch(() => {});
+    check('a malformed IP gets the page\'s message', (await page.textContent('#noticeBox [id$=Label9]')).trim() === text('IPControl_InvalidIP'),
+        await page.textContent('#noticeBox'));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +272,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await monitorPages(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -111,7 +111,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
             int totalRecord = 0;
             if (ViewState["did"] != null)
             {
-                eventList = CommonMethods.GetDataSource(client.GetEventDetail2(out pageCount, out totalRecord, pageIndex, pageSize, eventType, ViewState["did"] as string, CommonMethods.UserGroupID, eventSearch, Preferences.LoadLanguageFromCookie()), Constant.Twenty);
+                eventList = client.GetEventDetail2(out pageCount, out totalRecord, pageIndex, pageSize, eventType, ViewState["did"] as string, CommonMethods.UserGroupID, eventSearch, Preferences.LoadLanguageFromCookie());
             }
             else
             {
@@ -124,7 +124,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
 
                 }
 
-                eventList = CommonMethods.GetDataSource(client.GetEventDetail(out pageCount, out totalRecord, pageIndex, pageSize, filterKind, filterId, eventType, CommonMethods.UserGroupID, eventSearch, Preferences.LoadLanguageFromCookie()), Constant.Twenty);
+                eventList = client.GetEventDetail(out pageCount, out totalRecord, pageIndex, pageSize, filterKind, filterId, eventType, CommonMethods.UserGroupID, eventSearch, Preferences.LoadLanguageFromCookie());
             }
 
             if (DevEventCtrl.IsEventPieFilter || ViewState["sid"] != null)

@@ -550,7 +550,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 // page.
                 row.EnableViewState = false;
                 SensorEventView se = row.DataItem as SensorEventView;
-               
+                // The rows that pad the page to its height stay empty.
+                if (string.IsNullOrEmpty(se.EventId))
+                {
+                    row.ClearCellContent();
+                    return;
+                }
                 Image ImgEvent = row.FindControl("ImgEvent") as Image;
                 Label LabDesc = row.FindControl("LabDesc") as Label;
                 Label LabSensor = row.FindControl("LabSensor") as Label;

@@ -23,6 +23,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // The file is sent as the answer of a full postback, also from inside an UpdatePanel.
+            ScriptManager.GetCurrent(Page).RegisterPostBackControl(LbtnExport);
         }
 
         /// <summary>

@@ -145,7 +145,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             ViewState["CurrSearchField"] = DDListField.SelectedValue;
             CurrSearchValue = SearchValue;
             SetSearchAndCloseVisibleStatus(!string.IsNullOrEmpty(CurrSearchValue), false);
-            OnSearch(e);
+            OnSearch(sender, e);
         }
 
         protected void LbtnClear_Click(object sender, EventArgs e)
@@ -153,14 +153,18 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             SearchValue = string.Empty;
             CurrSearchValue = string.Empty;
             SetSearchAndCloseVisibleStatus(false, false);
-            OnSearch(e);
+            OnSearch(sender, e);
         }
 
-        protected virtual void OnSearch(EventArgs e)
+        /// <summary>
+        /// Raises Search with the clicked button as sender: the hosts' handlers tell the buttons
+        /// apart by its ClientID.
+        /// </summary>
+        protected virtual void OnSearch(object sender, EventArgs e)
         {
             if (Search != null)
             {
-                Search(this, e);
+                Search(sender, e);
             }
         }
     }

@@ -88,17 +88,17 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 // lets them match ClientID, which holds only if no control ID contains '$'.
                 eventTarget = eventTarget.Replace("$", "_");
 
-                List<string> searchBtns = new List<string> { LbtnSearch.ClientID, LbtnClose.ClientID };
+                List<string> searchBtns = new List<string> { LbtnSearch.ClientID, LbtnClose.ClientID, SearchCtrlSyslog.SearchBtnID };
 
                 if (searchBtns.Contains(eventTarget))
                 {
                     isAdvSearch = eventTarget.Equals(LbtnSearch.ClientID);
                     bool isCleared = eventTarget.Equals(LbtnClose.ClientID);
 
-                    // The mode mark changes only when one of the two advanced-search buttons
+                    // The mode mark changes only when the keyword search or one of the two advanced-search buttons
                     // posted back. On paging or sorting postbacks, the mark saved in ViewState
                     // stays in force.
-                    ViewState["searchSys"] = CommonMethods.SetSearchMark(false, isAdvSearch, isCleared);
+                    ViewState["searchSys"] = CommonMethods.SetSearchMark(eventTarget.Equals(SearchCtrlSyslog.SearchBtnID), isAdvSearch, isCleared);
                 }   
             }
 
@@ -110,7 +110,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     ViewState["advSearch"] = null;
 
-                    List<string> cols = new List<string> { "TaskName", "CreateTime", "TaskEffect", "Kind", "Description" };
+                    List<string> cols = new List<string> { "DevName", "IP", "Message" };
                     CommonMethods.SetNoExactSearchConditional(ref searchSyslog, SearchCtrlSyslog, GridSyslog, cols);
                 }
                 else if (ViewState["searchSys"].Equals(Constant.Exact))

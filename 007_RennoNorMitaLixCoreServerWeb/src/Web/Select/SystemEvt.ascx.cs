@@ -443,6 +443,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             else if (row.RowType == DataControlRowType.DataRow)
             {
                 DeviceEventView evt = row.DataItem as DeviceEventView;
+                // The rows that pad the page to its height stay empty.
+                if (string.IsNullOrEmpty(evt._id))
+                {
+                    row.ClearCellContent();
+                    return;
+                }
                 CheckBox item = row.FindControl("item") as CheckBox;
                 Label LabMsg = row.FindControl("LabMsg") as Label;
                 Label LabTarget = row.FindControl("LabTarget") as Label;

@@ -125,12 +125,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             if (!string.IsNullOrEmpty(BtnCtrId))
             {
                 BtnCtrId = BtnCtrId.Replace("$", "_");
-                List<string> linkBntIdList = new List<string>() { LbtnSearch.ClientID, LbtnClose.ClientID };
+                List<string> linkBntIdList = new List<string>() { LbtnSearch.ClientID, LbtnClose.ClientID, SearchCtrlTrapLog.SearchBtnID };
                 if (linkBntIdList.Contains(BtnCtrId))
                 {
                     isSearch = BtnCtrId.Equals(LbtnSearch.ClientID);
                     bool isClose = BtnCtrId.Equals(LbtnClose.ClientID);
-                    ViewState["searchTrap"] = CommonMethods.SetSearchMark(false, isSearch, isClose);
+                    ViewState["searchTrap"] = CommonMethods.SetSearchMark(BtnCtrId.Equals(SearchCtrlTrapLog.SearchBtnID), isSearch, isClose);
                 }
             }
 
@@ -140,7 +140,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     ViewState["advSearch"] = null;
                     CommonMethods.SetNoExactSearchConditional(ref searchTrapLog, SearchCtrlTrapLog, GridTrapLog,
-                                                       new List<string> { "TaskName", "CreateTime", "TaskEffect", "Kind", "Description" });
+                                                       new List<string> { "DevName", "IP", "TrapOID", "Message" });
                     return;
                 }
 
@@ -250,6 +250,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 else
                 {
                     CommonMethods.ClearCellContent(gvRow);
+                    return;
                 }
 
                 StringBuilder sb = new StringBuilder();
