@@ -115,6 +115,7 @@ async function monitorPages(page) {
             ['EventHistoryAccess.Save', { EventID: id, EventStartTime: at(10 * level + d), SensorTime: at(10 * level + d), EventLevel: level, SensorType: 1, DetailInfo: detail }]);
         events.push({ id: id, dev: dev.DeviceName, level: level, detail: detail });
     }));
+    seed(['DeviceEventAccess.Save', { UsrGrpId: group, ExecTime: at(5), Source: 'e2e-probe', Action: 0, Target: [devices[0].IP], IsRead: false }]);
     // An earlier record of the first critical event: its history opens in the detail dialog.
     seed(['EventHistoryAccess.Save', { EventID: 'e2eevt03', EventStartTime: at(100), SensorTime: at(100), EventLevel: 2, SensorType: 1, DetailInfo: 'e2e-history earlier' }]);
     devices.forEach((dev, d) => {
@@ -133,6 +134,12 @@ async function monitorPages(page) {
     let rows = await rowsOf('[id$=GridDevEvt]');
     const listed = events.every(e => rows.some(cells => cells.includes(e.detail)));
     check('EventView lists the events of both devices', listed, JSON.stringify(rows.slice(0, 8)));
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnSysEvt]')]);
+    rows = await rowsOf('[id$=GridSystemEvt]');
+    check('EventView\'s system tab lists the system events', rows.length === 1 && rows[0][2] === 'e2e-probe' && rows[0][4] === devices[0].IP,
+        JSON.stringify(rows));
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnDevEvt]')]);
+    await page.locator('[id$=GridDevEvt] tr', { hasText: events[0].detail }).waitFor().catch(() => {});
 
     await page.click('.listBar a:has-text("' + text('Global_AdvancedSearch') + '")');
     await page.selectOption('[id$=DDlistEvt]', 'Critical');

@@ -32,7 +32,7 @@
                 <asp:TemplateField SortExpression="SortIP" HeaderText="<%$ Resources:Messages, Global_DHeader_IP %>">
                     <ItemTemplate><asp:HyperLink ID="LinkToDevWeb" runat="server" /></ItemTemplate>
                 </asp:TemplateField>
-                <asp:BoundField SortExpression="Severity" HeaderText="<%$ Resources:Messages, SysLog_Search_Severity %>" />
+                <asp:TemplateField SortExpression="Severity" HeaderText="<%$ Resources:Messages, SysLog_Search_Severity %>" />
                 <asp:BoundField DataField="Message" SortExpression="Message" HeaderText="<%$ Resources:Messages, TrapLog_Header_Message %>" />
             </Columns>
         </YYControls:SmartGridView>

@@ -39,8 +39,8 @@
                     <ItemTemplate><asp:HyperLink ID="LinkToDevWeb" runat="server" /></ItemTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="Version" SortExpression="Version" HeaderText="<%$ Resources:Messages, TrapLog_Search_SNMPVer %>" />
-                <asp:BoundField SortExpression="GenericType" HeaderText="<%$ Resources:Messages, TrapLog_Header_TrapTyp %>" />
-                <asp:BoundField HeaderText="<%$ Resources:Messages, TrapLog_Header_Message %>" HtmlEncode="false" />
+                <asp:TemplateField SortExpression="GenericType" HeaderText="<%$ Resources:Messages, TrapLog_Header_TrapTyp %>" />
+                <asp:TemplateField HeaderText="<%$ Resources:Messages, TrapLog_Header_Message %>" />
             </Columns>
         </YYControls:SmartGridView>
         <sel:LargeDataMsg ID="LargeDataMsg1" runat="server" Visible="false" />
