@@ -20,6 +20,8 @@ if [ ! -d "$node_dir/node_modules/playwright-core" ]; then
 fi
 
 work=$(mktemp -d)
+# nginx's workers (nobody) keep the bodies of large postbacks and answers in its temporary folders under it.
+chmod 755 "$work"
 export MONGO_STORE_PATH="$work/store"
 export SITE_RUN_DIR="$work/run"
 export SITE_PORT=${SITE_PORT:-8090}
