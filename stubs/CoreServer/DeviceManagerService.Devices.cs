@@ -588,6 +588,7 @@ namespace CoreServer
                 FW = d.Firmware,
                 HW = d.Hardware,
                 Location = d.Location,
+                Model = d.Module,
                 DeviceGroup = relations.Where(r => r.DeviceID == d._id).GroupBy(r => r.GroupID).ToDictionary(g => g.Key, g => groups[g.Key])
             }, d));
             return DtSearch(rows, search, p => p.Key, p => p.Value).Select(p => p.Key).ToList();

@@ -412,8 +412,15 @@ namespace CoreServer
         {
             List<Data.PermDevice> list = devices.ToList();
             var groups = DtSelectedDevices(list, userGroupId, null).ToDictionary(s => s._id, s => s.DeviceGroup);
+            var probes = Data.ProbeBaseAccess.GetProbeDicBySns(list.Select(d => d.PBSN ?? string.Empty).Distinct().ToList()) ?? new Dictionary<string, Data.ProbeBase>();
             var rows = list.Select(d => new KeyValuePair<TopoDevice, Data.PermDevice>(
-                new TopoDevice { _id = d._id, ProductName = d.ProductName, IsCustom = d.IsCustom, Managed = d.Managed, DeviceGroup = groups[d._id] }, d));
+                new TopoDevice
+                {
+                    _id = d._id, ProductName = d.ProductName, IsCustom = d.IsCustom, Managed = d.Managed, DeviceGroup = groups[d._id],
+                    Name = d.DeviceName, IP = d.IP, MAC = d.MAC, Model = d.Module, Identify = d.Identified, Location = d.Location,
+                    DevL1Class = d.DevL1Class, RunStatus = (DeviceRunStatus)(int)d.RunStatus,
+                    ProbeName = probes.ContainsKey(d.PBSN ?? string.Empty) ? probes[d.PBSN ?? string.Empty].Name : null
+                }, d));
             return DtSearch(rows, search, p => p.Key, p => p.Value).Select(p => p.Key).ToList();
         }
 

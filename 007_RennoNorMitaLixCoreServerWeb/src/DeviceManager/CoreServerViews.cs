@@ -408,6 +408,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         [DataMember] public string HW { get; set; }
         [DataMember] public string Location { get; set; }
         [DataMember] public Dictionary<string, string> DeviceGroup { get; set; }
+        [DataMember] public string Model { get; set; }
     }
 
     [DataContract(Name = "SensorEventView", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServer")]
@@ -554,6 +555,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         [DataMember] public bool IsCustom { get; set; }
         [DataMember] public bool Managed { get; set; }
         [DataMember] public Dictionary<string, string> DeviceGroup { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public string IP { get; set; }
+        [DataMember] public string MAC { get; set; }
+        [DataMember] public string Model { get; set; }
+        [DataMember] public bool Identify { get; set; }
+        [DataMember] public string ProbeName { get; set; }
+        [DataMember] public string Location { get; set; }
+        [DataMember] public string DevL1Class { get; set; }
+        [DataMember] public DeviceRunStatus RunStatus { get; set; }
     }
 
     [DataContract(Name = "TopoLineView", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServer")]
