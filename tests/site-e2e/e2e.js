@@ -255,6 +255,70 @@ async function maintenance(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Monitor: the topology view on a probe, two switches linked port to port and a third device: the system
+// topology drawn, a node's tip, the create wizard around a centre switch, an empty name, rename and reload.
+async function topology(page) {
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    seed(['ProbeBaseAccess.SaveProbe', { SN: 'e2e-topo-pb', Name: 'e2e-topo-probe', IP: '127.0.0.1', Active: true, Online: true }]);
+    const device = (name, kind) => ['PermDeviceAccess.SaveDevice', { DeviceName: name, IP: '127.0.0.1', DevL1Class: kind, PBSN: 'e2e-topo-pb',
+        Managed: true, Identified: true, RunStatus: 1 }];
+    const saved = seed(device('e2e-topo-sw1', 'Switch'), device('e2e-topo-sw2', 'Switch'), device('e2e-topo-host', 'Server')).map(r => r[1]);
+    const [sw1, sw2] = saved;
+    seed(...saved.map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: adminGroup }]));
+    seed(['PortInfoAccess.SaveInfo', { DeviceID: sw1._id, ifIndex: 1, ifName: 'e2e-ge1' }], ['PortInfoAccess.SaveInfo', { DeviceID: sw2._id, ifIndex: 2, ifName: 'e2e-ge2' }],
+        ['NetLinkInfoAccess.SaveOrUpdateNetLinkInfo', { Source: sw1._id, Object: sw2._id, SourcePort: 1, ObjectPort: 2 }],
+        ['EventAccess.Save', { _id: '5f00000000000000000e2e19', UsrGrpId: adminGroup, DeviceId: sw1._id, EventLevel: 3, IsRead: false }],
+        ['EventHistoryAccess.Save', { EventID: '5f00000000000000000e2e19', EventLevel: 3, SensorTime: { $date: new Date().toISOString() }, DetailInfo: 'e2e-topo-event' }]);
+    const closeMessage = async () => {
+        const shown = await page.waitForSelector('.msgBox', { timeout: 10000 }).then(b => b.textContent(), () => '');
+        await page.click('.ui-dialog button').catch(() => {});
+        return shown;
+    };
+    const nodeNames = async () => page.$$eval('#topoCanvas .topoNodeName', els => els.map(e => e.textContent));
+    const node = name => page.locator('#topoCanvas .topoNode', { has: page.locator('.topoNodeName', { hasText: new RegExp('^' + name + '$') }) });
+
+    await page.goto(base + '/Web/Monitor/Monitor_TopoView.aspx');
+    await node('e2e-topo-host').waitFor({ timeout: 20000 }).catch(() => {});
+    const names = await nodeNames();
+    const lines = await page.$$eval('#topoCanvas .topoLine text', els => els.map(e => e.textContent));
+    check('the system topology draws the probe, the three devices and the switches\' link',
+        ['e2e-topo-probe', 'e2e-topo-sw1', 'e2e-topo-sw2', 'e2e-topo-host'].every(n => names.includes(n))
+        && lines.some(l => l.includes('e2e-ge1') && l.includes('e2e-ge2')), JSON.stringify(names) + ' ' + JSON.stringify(lines));
+
+    await Promise.all([page.waitForNavigation(), node('e2e-topo-sw1').click()]);
+    await page.waitForSelector('#deviceTip:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const tip = (await page.textContent('#deviceTip')).replace(/\s+/g, ' ');
+    const more = await page.getAttribute('[id$=deviceMoreInfo]', 'onclick').catch(() => '');
+    check('a node\'s tip shows its name, IP and events linking EventView', tip.includes('e2e-topo-sw1') && tip.includes('127.0.0.1')
+        && await page.locator('[id$=GridEvent] tr').count() > 1 && /EventView\.aspx\?did=/.test(more || ''), tip + ' ' + more);
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnTopoCreate]')]);
+    await page.click('#chooseCentralSwitch');
+    await page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' }).locator('input[type=radio]').check();
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
+    const linked = await page.$$eval('[id$=GridLinkedDevices] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
+    check('the auto-analysis around one switch finds the other', linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(linked));
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LBtnNext]')]);
+    await page.click('[id$=LbtnSaveTopo]');
+    check('creating a topology with an empty name gets the page\'s message', (await closeMessage()) === text('Global_fieldRequired'));
+    await page.fill('[id$=TxtTopoName]', 'e2e-topo');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnSaveTopo]')]);
+    await closeMessage();
+    await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
+    const drawn = await nodeNames();
+    check('the wizard creates the topology of the two switches and draws it', drawn.length === 2 && drawn.includes('e2e-topo-sw1')
+        && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1, JSON.stringify(drawn));
+
+    await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).locator('.itemAction').click();
+    await page.click('[id$=LinkButton4]');
+    await page.fill('[id$=TxtName]', 'e2e-topo-renamed');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=renameSave]')]);
+    await page.reload();
+    check('the renamed topology is saved (it is listed after a reload)', await page.locator('.cusTopoItem .topoNameEc', { hasText: /^e2e-topo-renamed$/ }).count() === 1);
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -288,6 +352,7 @@ async function maintenance(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await topology(page);
         await dashboards(page);
         await maintenance(page);
 

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="sel" TagName="SearchControl" Src="~/Web/Select/SearchControl.ascx" %>
 <sel:SearchControl ID="SearchCtrlSingleDev" runat="server" OnSearch="SingleDev_Search" />
 <div id="selectDevDataWrap" runat="server" class="singleDevGrid">
-    <YYControls:SmartGridView ID="GridSingleDevs" runat="server" CssClass="grid" AutoGenerateColumns="false" DataKeyNames="_id" OnRowDataBound="GridSingleDevs_RowDataBound">
+    <YYControls:SmartGridView ID="GridSingleDevs" runat="server" CssClass="grid" ShowHeaderWhenEmpty="true" AutoGenerateColumns="false" DataKeyNames="_id" OnRowDataBound="GridSingleDevs_RowDataBound">
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><input type="radio" name="singleDev" value='<%# Eval("_id") %>' onclick="chooseSingleDev(this)" /></ItemTemplate>
