@@ -269,6 +269,7 @@ function floatlayerPositionAuto(hostId, anchorId) {
 }
 
 function fixLinkedDevsTable() { }
+window.fixGridHeader = window.fixGridHeader || function () { };
 function setDevIdCk() { }
 
 // A device chosen in a SingleDevSelect grid: that selector's hidden field; the centre switch's name is shown.
