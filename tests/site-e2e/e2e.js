@@ -267,8 +267,8 @@ async function topology(page) {
     seed(...saved.map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: adminGroup }]));
     seed(['PortInfoAccess.SaveInfo', { DeviceID: sw1._id, ifIndex: 1, ifName: 'e2e-ge1' }], ['PortInfoAccess.SaveInfo', { DeviceID: sw2._id, ifIndex: 2, ifName: 'e2e-ge2' }],
         ['NetLinkInfoAccess.SaveOrUpdateNetLinkInfo', { Source: sw1._id, Object: sw2._id, SourcePort: 1, ObjectPort: 2 }],
-        ['EventAccess.Save', { _id: '5f00000000000000000e2e19', UsrGrpId: adminGroup, DeviceId: sw1._id, EventLevel: 3, IsRead: false }],
-        ['EventHistoryAccess.Save', { EventID: '5f00000000000000000e2e19', EventLevel: 3, SensorTime: { $date: new Date().toISOString() }, DetailInfo: 'e2e-topo-event' }]);
+        ['EventAccess.Save', { _id: '5f00000000000000000e2e19', UsrGrpId: adminGroup, DeviceId: sw1._id, EventLevel: 1, IsRead: false }],
+        ['EventHistoryAccess.Save', { EventID: '5f00000000000000000e2e19', EventLevel: 1, SensorTime: { $date: new Date().toISOString() }, DetailInfo: 'e2e-topo-event' }]);
     const closeMessage = async () => {
         const shown = await page.waitForSelector('.msgBox', { timeout: 10000 }).then(b => b.textContent(), () => '');
         await page.click('.ui-dialog button').catch(() => {});
