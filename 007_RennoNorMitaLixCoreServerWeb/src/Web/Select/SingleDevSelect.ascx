@@ -4,7 +4,7 @@
 <div class="singleDevSelect">
     <sel:SearchControl ID="SearchCtrlSingleDev" runat="server" OnSearch="SingleDev_Search" />
     <div id="selectDevDataWrap" runat="server" class="dashGrid selectDevData">
-        <YYControls:SmartGridView ID="GridSingleDevs" runat="server" CssClass="grid" AutoGenerateColumns="false" OnRowDataBound="GridSingleDevs_RowDataBound">
+        <YYControls:SmartGridView ID="GridSingleDevs" runat="server" CssClass="grid" ShowHeaderWhenEmpty="true" AutoGenerateColumns="false" OnRowDataBound="GridSingleDevs_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><input type="radio" name="singleDev" class="singleDevRadio" value="<%# Eval("_id") %>" onclick="chooseSingleDev(this);" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DeviceName %>"><ItemTemplate><asp:HyperLink ID="LinkToDevWeb" runat="server" /></ItemTemplate></asp:TemplateField>
