@@ -128,8 +128,8 @@ async function dashboards(page) {
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
 
-    await page.evaluate(() => { $('#left').prepend($('#p_probe')); dashDrapUpdate(); });
-    await page.waitForTimeout(1000);
+    await Promise.all([page.waitForResponse(r => /RealDash\.ashx/.test(r.url()) && /saveDashSort/.test(r.request().postData() || '')),
+        page.evaluate(() => { $('#left').prepend($('#p_probe')); dashDrapUpdate(); })]);
     await page.reload();
     const first = await page.waitForFunction(() => $('#left .portlet').first().attr('id') === 'p_probe', null, { timeout: 15000 }).then(() => true, () => false);
     check('the portlets\' order is kept after a reload', first);
