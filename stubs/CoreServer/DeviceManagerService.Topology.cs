@@ -181,8 +181,15 @@ namespace CoreServer
 
         public List<Rank> GetRanksOfPanel(string panelId)
         {
+            // In Index order, unless the page saved the racks' order as the panel's region positions of kind Rack.
             var ranks = Data.RankAccess.GetRanksOfPanels(new List<string> { panelId });
-            return Contract.ToList<Rank>(ranks != null && panelId != null && ranks.ContainsKey(panelId) ? ranks[panelId] : null);
+            List<Data.Rank> list = ranks != null && panelId != null && ranks.ContainsKey(panelId) ? ranks[panelId] : null;
+            List<string> order = list == null ? null : DashPositions(Data.RegionKind.Rack, panelId).Select(p => p.Regions).FirstOrDefault(r => r != null);
+            if (order != null)
+            {
+                list = list.OrderBy(r => order.Contains(r._id) ? order.IndexOf(r._id) : order.Count + r.Index).ToList();
+            }
+            return Contract.ToList<Rank>(list);
         }
 
         public List<TopoDevice> GetSelectedTopoDevice(out int pageCount, string userGroupId, int pageIndex, int pageSize, List<string> ids, SearchHelper search)

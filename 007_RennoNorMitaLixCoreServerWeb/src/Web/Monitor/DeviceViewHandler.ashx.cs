@@ -27,6 +27,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 {
                     result = GetHistoryEventData(context);
                 }
+                if (method.Equals("saveRackSort"))
+                {
+                    result = SaveRackSort(context);
+                }
+                if (method.Equals("portLink"))
+                {
+                    result = GetPortLink(context);
+                }
                 context.Response.Write(result);
             }
         }
@@ -63,6 +71,48 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             return sb.ToString();
         }
 
+        /// <summary>
+        /// The racks of a panel view in the order shown (para: rack ids joined by ','), kept as the panel's
+        /// region positions of kind Rack.
+        /// </summary>
+        private string SaveRackSort(HttpContext context)
+        {
+            string pid = context.Request["pid"];
+            if (string.IsNullOrEmpty(pid))
+            {
+                return string.Empty;
+            }
+            var position = new DeviceManager.RegionPosition
+            {
+                Kind = DeviceManager.RegionKind.Rack,
+                AttachId = pid,
+                Regions = string.Format("{0}", context.Request["para"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList()
+            };
+            DataPool.DevClient.SettingDashPosition(new List<DeviceManager.RegionPosition> { position }, DeviceManager.RegionKind.Rack, pid);
+            return Constant.Success;
+        }
+
+        /// <summary>
+        /// The port tip's data: traffic of the device's port and the port at the other end of its link.
+        /// </summary>
+        private string GetPortLink(HttpContext context)
+        {
+            int ifIndex;
+            int.TryParse(context.Request["ifIndex"], out ifIndex);
+            int total;
+            var info = (DataPool.DevClient.SearchPortLinkInfo(out total, -1, -1, context.Request["did"], CommonMethods.UserGroupID, null)
+                ?? new List<DeviceManager.PortLinkInfo>()).FirstOrDefault(p => p.PortIndex == ifIndex);
+            if (info == null)
+            {
+                return Constant.EmptyJsonObj;
+            }
+            string link = !string.IsNullOrEmpty(info.RemoteDevIP) ?
+                string.Format("{0} {1}-{2}", Resources.Messages.PanelView_connectToPort, CommonMethods.GetFormatName(info.RemoteDevName, info.RemoteDevIP), info.RemotePortName) :
+                Resources.Messages.Global_Status_Unknown;
+            return string.Format("{{\"rx\":\"{0}\",\"tx\":\"{1}\",\"link\":\"{2}\"}}",
+                CommonMethods.GetDynamicTfcValueString(info.ifInOctets, true), CommonMethods.GetDynamicTfcValueString(info.ifOutOctets, true),
+                CommonMethods.FormatMsgForJson(link, false));
+        }
 
         public bool IsReusable
         {

@@ -15,7 +15,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
         protected global::RennoNor.MitaLix.CoreServerWeb.Web.Select.DevSmyBar DevSmyBar1;
         protected global::System.Web.UI.WebControls.LinkButton LbtnAddRack;
         protected global::System.Web.UI.WebControls.Image Image1;
-        protected global::System.Web.UI.UpdatePanel RackListUP;
+        protected global::RennoNor.MitaLix.CoreServerWeb.Common.AttributedUpdatePanel RackListUP;
         protected global::System.Web.UI.WebControls.LinkButton LbtnShowPanels;
         protected global::System.Web.UI.WebControls.DataList DlistRacks;
         protected global::System.Web.UI.WebControls.Label lblDisplayEvent;
