@@ -206,8 +206,10 @@ namespace CoreServer
                 .Concat(Data.SwitchSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>())
                 .Concat(Data.WLSwitchSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>())
                 .Concat(Data.APSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>()).ToList();
+            // The device library as stored now (not the cached copy), so that a model added after the start counts.
+            List<string> models = (Data.DeviceIdentifyAccess.GetAllIdentifyTool() ?? new List<Data.DeviceIdentify>()).Where(i => i.SupportPanel).Select(i => i.OID).ToList();
             var devices = DtGroupDevices(userGroupId, true).Where(d => !shown.Contains(d._id)
-                && (supported.Contains(d._id) || (Data.DeviceIdentifyAccess.GetDeviceIdentifyByOid(d.OID) ?? new Data.DeviceIdentify()).SupportPanel));
+                && (supported.Contains(d._id) || models.Contains(d.OID)));
             return DtPage(DtSelectedDevices(devices, userGroupId, search), pageIndex, pageSize, out pageCount);
         }
 

@@ -426,6 +426,80 @@ async function customDashboards(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Panel view (Monitor/PanelView.aspx): two switches of a model that supports the panel view, each with an up and a
+// down port, linked port 1 to port 1; a panel view with two racks, both switches in a rack, the rack order kept,
+// the port tip's link, the event-level setting, and an empty name refused by the page.
+async function panelViews(page) {
+    const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    // A model of the device library that supports the panel view.
+    const model = { OID: '1.3.6.1.4.1.32473.20.1', DevL1Class: 'Switch', Module: 'E2E Panel Switch', SupportPanel: true };
+    seed(['DeviceIdentifyAccess.Save', model]);
+    const [[, sw1], [, sw2]] = seed(
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-pv-sw1', IP: '127.0.0.1', OID: model.OID, DevL1Class: 'Switch', Managed: true, RunStatus: 0 }],
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-pv-sw2', IP: '127.0.0.1', OID: model.OID, DevL1Class: 'Switch', Managed: true, RunStatus: 0 }]);
+    for (const dev of [sw1, sw2]) {
+        seed(['DevUsrGrpRelationAccess.Save', { DevId: dev._id, UsrGrpId: adminGroup }],
+            ['PortInfoAccess.SaveInfo', { DeviceID: dev._id, ifIndex: 1, ifName: 'port1', ifAdminStatus: 1, ifOperStatus: 1 }],
+            ['PortInfoAccess.SaveInfo', { DeviceID: dev._id, ifIndex: 2, ifName: 'port2', ifAdminStatus: 1, ifOperStatus: 2 }]);
+    }
+    seed(['NetLinkInfoAccess.SaveOrUpdateNetLinkInfo', { Source: sw1._id, SourcePort: 1, Object: sw2._id, ObjectPort: 1 }]);
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+
+    // The page's notice after a command (ShowMsg) is closed.
+    const notice = () => page.click('.ui-dialog-buttonpane button', { timeout: 5000 }).catch(() => {});
+    await page.goto(base + '/Web/Monitor/PanelView.aspx');
+    const panels = await page.locator('.pvItem').count();
+    await page.click('[id$=LbtnShowPVCreate]');
+    await page.click('[id$=LbtnCreatePV]');
+    const refused = await page.$eval('[id$=TxtPVName]', input => input.validity.valueMissing && input.validationMessage !== '');
+    check('a panel view with an empty name gets the page\'s message and is not created', refused && await page.locator('.pvItem').count() === panels);
+    await page.fill('[id$=TxtPVName]', 'e2e-panel');
+    await post('[id$=LbtnCreatePV]');
+    await notice();
+    check('a new panel view is created and shown', (await page.textContent('#panelName')) === 'e2e-panel'
+        && await page.locator('.pvItem', { hasText: 'e2e-panel' }).count() === panels + 1, await page.textContent('#panelName'));
+
+    await post('[id$=LbtnAddRack]');
+    await notice();
+    await post('[id$=LbtnAddRack]');
+    await notice();
+    await post('#rackList .rack >> nth=0 >> .addDevLink');
+    for (const name of ['e2e-pv-sw1', 'e2e-pv-sw2']) {
+        await page.locator('#devList [id$=DevSelAdd_GridDevs] tr', { hasText: name }).locator('input[type=checkbox]').check();
+    }
+    await post('[id$=LbtnAddDevs]');
+    await notice();
+    const shown = await page.$$eval('#rackList .rack', racks => racks.map(r => Array.from(r.querySelectorAll('.panelDev'))
+        .map(d => d.querySelectorAll('.portUp').length + '/' + d.querySelectorAll('.portDown').length)));
+    check('a rack holds both switches, each with an up and a down port shown differently', JSON.stringify(shown) === '[["1/1","1/1"],[]]', JSON.stringify(shown));
+
+    const before = await page.$$eval('#rackList .rack', racks => racks.map(r => r.getAttribute('data-rid')));
+    await page.evaluate(() => {
+        const racks = $('#rackList .rack');
+        racks.eq(1).insertBefore(racks.eq(0));
+        saveRackSort();
+    });
+    await page.waitForTimeout(1000);
+    await page.goto(base + '/Web/Monitor/PanelView.aspx');
+    const after = await page.$$eval('#rackList .rack', racks => racks.map(r => r.getAttribute('data-rid')));
+    check('the racks\' new order is kept after a reload', after.length === 2 && after[0] === before[1] && after[1] === before[0], JSON.stringify(after));
+
+    await page.locator('#rackList .panelDev').first().locator('.portUp').hover();
+    const tip = page.locator('.portInfo .portLink');
+    const linked = await tip.filter({ hasText: 'e2e-pv-sw' }).waitFor({ timeout: 10000 }).then(() => true, () => false);
+    check('a port\'s tip shows its link to the other switch', linked && (await tip.textContent()).includes(text('PanelView_connectToPort')),
+        await tip.textContent().catch(() => ''));
+
+    await page.click('[id$=LbtnToShowEvent]');
+    // The levels are listed critical, warning, info.
+    await page.uncheck('[id$=CkboxEvtList] input >> nth=2');
+    await post('[id$=LbtnChangeEvt]');
+    await page.goto(base + '/Web/Monitor/PanelView.aspx');
+    const levels = await page.$$eval('[id$=CkboxEvtList] input', boxes => boxes.map(b => b.checked).join(','));
+    check('the event-colour setting is saved', levels === 'true,true,false', levels);
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -459,6 +533,7 @@ async function customDashboards(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await panelViews(page);
         await dashboards(page);
         await maintenance(page);
         await systemSettings(page);
