@@ -181,8 +181,15 @@ namespace CoreServer
 
         public List<Rank> GetRanksOfPanel(string panelId)
         {
+            // In Index order, unless the page saved the racks' order as the panel's region positions of kind Rack.
             var ranks = Data.RankAccess.GetRanksOfPanels(new List<string> { panelId });
-            return Contract.ToList<Rank>(ranks != null && panelId != null && ranks.ContainsKey(panelId) ? ranks[panelId] : null);
+            List<Data.Rank> list = ranks != null && panelId != null && ranks.ContainsKey(panelId) ? ranks[panelId] : null;
+            List<string> order = list == null ? null : DashPositions(Data.RegionKind.Rack, panelId).Select(p => p.Regions).FirstOrDefault(r => r != null);
+            if (order != null)
+            {
+                list = list.OrderBy(r => order.Contains(r._id) ? order.IndexOf(r._id) : order.Count + r.Index).ToList();
+            }
+            return Contract.ToList<Rank>(list);
         }
 
         public List<TopoDevice> GetSelectedTopoDevice(out int pageCount, string userGroupId, int pageIndex, int pageSize, List<string> ids, SearchHelper search)
@@ -199,8 +206,10 @@ namespace CoreServer
                 .Concat(Data.SwitchSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>())
                 .Concat(Data.WLSwitchSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>())
                 .Concat(Data.APSystemInfoAccess.GetSupportPanelDevIds() ?? new List<string>()).ToList();
+            // The device library as stored now (not the cached copy), so that a model added after the start counts.
+            List<string> models = (Data.DeviceIdentifyAccess.GetAllIdentifyTool() ?? new List<Data.DeviceIdentify>()).Where(i => i.SupportPanel).Select(i => i.OID).ToList();
             var devices = DtGroupDevices(userGroupId, true).Where(d => !shown.Contains(d._id)
-                && (supported.Contains(d._id) || (Data.DeviceIdentifyAccess.GetDeviceIdentifyByOid(d.OID) ?? new Data.DeviceIdentify()).SupportPanel));
+                && (supported.Contains(d._id) || models.Contains(d.OID)));
             return DtPage(DtSelectedDevices(devices, userGroupId, search), pageIndex, pageSize, out pageCount);
         }
 
