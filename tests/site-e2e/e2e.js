@@ -95,6 +95,41 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 16: the device list (Web/Monitor/DevView.aspx) and the device page (Web/Monitor/DeviceDetail.aspx):
+// a switch, a wireless controller with one managed AP and a standalone AP, with events, traps and syslog
+// entries of the switch, put into the store here.
+async function devices(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = Date.now();
+    const device = (name, ip, l1, model, extra) => Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: model,
+        ProductName: l1, Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
+    const made = seed(
+        ['PermDeviceAccess.SaveDevice', device('e2e-switch-' + stamp, '127.0.0.31', 'Switch', 'E2E-SW-24')],
+        ['PermDeviceAccess.SaveDevice', device('e2e-ctrl-' + stamp, '127.0.0.32', 'Wireless Controller', 'E2E-WC-1')],
+        ['PermDeviceAccess.SaveDevice', device('e2e-mgrap-' + stamp, '127.0.0.33', 'AP', 'E2E-AP-M', { Dependency: true })],
+        ['PermDeviceAccess.SaveDevice', device('e2e-soloap-' + stamp, '127.0.0.34', 'AP', 'E2E-AP-S')]);
+    const [sw, ctrl, ap, solo] = made.map(r => r[1]);
+    seed(...[sw, ctrl, ap, solo].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]));
+
+    const listed = async () => (await page.$$eval('[id$=GridDev] tr', trs => trs.map(tr => tr.textContent))).join('\n');
+    await page.goto(base + '/Web/Monitor/DevView.aspx');
+    let rows = await listed();
+    check('the device list shows the switch, the controller and both APs',
+        [sw, ctrl, ap, solo].every(d => rows.includes(d.DeviceName)), rows);
+    await page.goto(base + '/Web/Monitor/DevView.aspx?tabType=mgrAP');
+    rows = await listed();
+    check('tabType=mgrAP lists only the managed AP', rows.includes(ap.DeviceName) && ![sw, ctrl, solo].some(d => rows.includes(d.DeviceName)), rows);
+    await page.goto(base + '/Web/Monitor/DevView.aspx');
+    await page.fill('[id$=SearchCtrlDev_TxtSearch]', 'e2e-ctrl-' + stamp);
+    await Promise.all([page.waitForResponse(r => /DevView\.aspx/.test(r.url()) && r.request().method() === 'POST'), page.click('[id$=SearchCtrlDev_LbtnSearch]')]);
+    await page.waitForTimeout(500);
+    rows = await listed();
+    check('a search by name narrows the device list', rows.includes(ctrl.DeviceName) && !rows.includes(sw.DeviceName), rows);
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +163,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await devices(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

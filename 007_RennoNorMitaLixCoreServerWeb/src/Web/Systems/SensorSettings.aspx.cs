@@ -187,8 +187,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                 // E.g. "<inventory list url>?filterType=Sensor&filterPara=Sensor_Syslog".
                 hlSupportedDevices.NavigateUrl = string.Format("{0}?filterType={1}&filterPara={2}",
                                                                CommonMethods.GetNavigateUrl(
-                                                                   Constant.Inventory,
-                                                                   Constant.Inventory_InventoryList),
+                                                                   Constant.Monitor,
+                                                                   Constant.Monitor_DevView),
                                                                "Sensor", SensorType);
                 hlSupportedDevices.ToolTip = Resources.Messages.Global_Link_InventoryList;
                 hlSupportedDevices.Font.Underline = true;
