@@ -100,15 +100,15 @@ async function shell(page) {
 // entries of the switch, put into the store here.
 async function devices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
-    const stamp = Date.now();
+    const stamp = String(Date.now()).slice(-4);
     const device = (name, ip, l1, model, extra) => Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: model,
         ProductName: l1, Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true,
         IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
     const made = seed(
-        ['PermDeviceAccess.SaveDevice', device('e2e-switch-' + stamp, '127.0.0.31', 'Switch', 'E2E-SW-24')],
-        ['PermDeviceAccess.SaveDevice', device('e2e-ctrl-' + stamp, '127.0.0.32', 'Wireless Controller', 'E2E-WC-1')],
-        ['PermDeviceAccess.SaveDevice', device('e2e-mgrap-' + stamp, '127.0.0.33', 'AP', 'E2E-AP-M', { Dependency: true })],
-        ['PermDeviceAccess.SaveDevice', device('e2e-soloap-' + stamp, '127.0.0.34', 'AP', 'E2E-AP-S')]);
+        ['PermDeviceAccess.SaveDevice', device('e2e-sw-' + stamp, '127.0.0.31', 'Switch', 'E2E-SW-24')],
+        ['PermDeviceAccess.SaveDevice', device('e2e-wc-' + stamp, '127.0.0.32', 'Wireless Controller', 'E2E-WC-1')],
+        ['PermDeviceAccess.SaveDevice', device('e2e-ap-' + stamp, '127.0.0.33', 'AP', 'E2E-AP-M', { Dependency: true })],
+        ['PermDeviceAccess.SaveDevice', device('e2e-sa-' + stamp, '127.0.0.34', 'AP', 'E2E-AP-S')]);
     const [sw, ctrl, ap, solo] = made.map(r => r[1]);
     seed(...[sw, ctrl, ap, solo].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]));
 
@@ -121,11 +121,38 @@ async function devices(page) {
     rows = await listed();
     check('tabType=mgrAP lists only the managed AP', rows.includes(ap.DeviceName) && ![sw, ctrl, solo].some(d => rows.includes(d.DeviceName)), rows);
     await page.goto(base + '/Web/Monitor/DevView.aspx');
-    await page.fill('[id$=SearchCtrlDev_TxtSearch]', 'e2e-ctrl-' + stamp);
+    await page.fill('[id$=SearchCtrlDev_TxtSearch]', 'e2e-wc-' + stamp);
     await Promise.all([page.waitForResponse(r => /DevView\.aspx/.test(r.url()) && r.request().method() === 'POST'), page.click('[id$=SearchCtrlDev_LbtnSearch]')]);
     await page.waitForTimeout(500);
     rows = await listed();
     check('a search by name narrows the device list', rows.includes(ctrl.DeviceName) && !rows.includes(sw.DeviceName), rows);
+
+    const [[, evt]] = seed(['EventAccess.Save', { UsrGrpId: group, DeviceId: sw._id, EventLevel: 3, IsRead: false }]);
+    const now = { $date: new Date().toISOString() };
+    seed(['EventHistoryAccess.Save', { EventID: evt._id, EventStartTime: now, SensorTime: now, EventLevel: 3, DetailInfo: 'e2e critical ' + stamp }]);
+    await page.goto(base + '/Web/Monitor/DevView.aspx');
+    await Promise.all([page.waitForURL(/DeviceDetail\.aspx/i), page.click('[id$=GridDev] a >> text=' + sw.DeviceName)]).catch(() => {});
+    const shown = async (selector) => ((await page.textContent(selector).catch(() => '')) || '').trim();
+    await page.waitForSelector('ul.criticalEvents li', { timeout: 15000 }).catch(() => {});
+    const overview = [await shown('.deviceTitle'), await shown('.devIP'), await shown('.devModel'), await shown('.devStatus'), await shown('ul.criticalEvents')];
+    check('a name opens the device page: its overview shows name, IP, model, status and the critical event',
+        overview[0] === sw.DeviceName + '(' + sw.IP + ')' && overview[1] === sw.IP && overview[2] === sw.Module && overview[3] === text('Global_Status_Online')
+        && overview[4].includes('e2e critical ' + stamp), page.url() + ' ' + JSON.stringify(overview));
+
+    await page.click('[id$=lbtnGetDeviceInfo]');
+    const answered = await page.waitForFunction(t => {
+        const label = document.querySelector('#noticeBox [id$=Label9]');
+        return label !== null && label.textContent === t;
+    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    check('rediscover shows the CoreServer stand-in\'s answer (failed: no device answered)', answered,
+        await page.textContent('#noticeBox').catch(() => ''));
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=');
+    check('DeviceDetail.aspx?did= gets the page\'s own no-privilege notice', /Error\.aspx/i.test(page.url())
+        && (await page.textContent('body')).includes(text('UserLogin_NoPriv')), page.url());
+    const unknown = await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=no-such-device');
+    check('DeviceDetail.aspx with an unknown id gets the site\'s error page, not a server error', /Error\.aspx/i.test(page.url()) && unknown.status() === 200,
+        page.url() + ' ' + unknown.status());
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }

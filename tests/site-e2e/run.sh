@@ -20,6 +20,8 @@ if [ ! -d "$node_dir/node_modules/playwright-core" ]; then
 fi
 
 work=$(mktemp -d)
+# nginx's workers keep large request bodies under the run folder: they must be able to enter it.
+chmod 755 "$work"
 export MONGO_STORE_PATH="$work/store"
 export SITE_RUN_DIR="$work/run"
 export SITE_PORT=${SITE_PORT:-8090}

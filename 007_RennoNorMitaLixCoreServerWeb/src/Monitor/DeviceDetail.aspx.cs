@@ -63,35 +63,42 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
             // A real click has a sender and passes true; ReloadTab passes null, which gives false.
             LoadControlByType("DevicePageOverviewTab1", sender != null ? true : false);
             InitTabStatus(lbtnOverview, new List<WebControl>() 
-            { lbtnManagedAP, lbtnSensors, lbtnRelatedViews, ibtnSetting });
+            { lbtnManagedAP, lbtnSensors, lbtnRelatedViews, ibtnSetting, lbtnLogs });
         }
 
         protected void lbtnManagedAP_Click(object sender, EventArgs e)
         {
             LoadControlByType("DevicePageWirelessTab", sender != null ? true : false);
             InitTabStatus(lbtnManagedAP, new List<WebControl>() 
-            { lbtnOverview, lbtnSensors, lbtnRelatedViews, ibtnSetting});
+            { lbtnOverview, lbtnSensors, lbtnRelatedViews, ibtnSetting, lbtnLogs });
         }
 
         protected void lbtnSensors_Click(object sender, EventArgs e)
         {
             LoadControlByType("DevicePageSensorDataTab", sender != null ? true : false);
             InitTabStatus(lbtnSensors, new List<WebControl>()
-            { lbtnOverview, lbtnManagedAP, lbtnRelatedViews, ibtnSetting});
+            { lbtnOverview, lbtnManagedAP, lbtnRelatedViews, ibtnSetting, lbtnLogs });
         }
 
         protected void lbtnRelatedViews_Click(object sender, EventArgs e)
         {
             LoadControlByType("DevicePageMonitorViewTab", sender != null ? true : false);
             InitTabStatus(lbtnRelatedViews, new List<WebControl>()
-            { lbtnOverview, lbtnManagedAP, lbtnSensors, ibtnSetting});
+            { lbtnOverview, lbtnManagedAP, lbtnSensors, ibtnSetting, lbtnLogs });
         }
 
         protected void ibtnSetting_Click(object sender, EventArgs e)
         {
             LoadControlByType("DevicePageSettingTab", sender != null ? true : false);
             InitTabStatus(ibtnSetting, new List<WebControl>()
-            { lbtnOverview, lbtnManagedAP, lbtnSensors, lbtnRelatedViews });
+            { lbtnOverview, lbtnManagedAP, lbtnSensors, lbtnRelatedViews, lbtnLogs });
+        }
+
+        protected void lbtnLogs_Click(object sender, EventArgs e)
+        {
+            LoadControlByType("DevicePageLogsTab", sender != null ? true : false);
+            InitTabStatus(lbtnLogs, new List<WebControl>()
+            { lbtnOverview, lbtnManagedAP, lbtnSensors, lbtnRelatedViews, ibtnSetting });
         }
 
         protected void lbtnRefresh_Click(object sender, EventArgs e)
@@ -133,6 +140,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
         protected void btnGetData_Click(object sender, EventArgs e)
         {
             ReloadTab();
+            // The argument is the finished task ("TaskKind,taskId"); a task that failed is reported.
+            CommonMethods.ShowTaskMessage(Request.Form[Constant.__EVENTARGUMENT], this);
             // The fixed key means this script is registered at most once per request.
             ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "subWindowHide", "subWindowAllHide();", true);
         }
@@ -223,6 +232,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
             if (!ibtnSetting.Enabled)
             {
                 ibtnSetting_Click(null, null);
+                return;
+            }
+            if (!lbtnLogs.Enabled)
+            {
+                lbtnLogs_Click(null, null);
                 return;
             }
         }

@@ -9,6 +9,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor {
         
         protected global::System.Web.UI.WebControls.Label lblUpdateTime;
         
+        protected global::System.Web.UI.WebControls.Label Label1;
+        
         protected global::System.Web.UI.WebControls.LinkButton lbtnRefresh;
         
         protected global::System.Web.UI.WebControls.LinkButton lbtnGetDeviceInfo;
@@ -26,6 +28,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor {
         protected global::System.Web.UI.WebControls.LinkButton lbtnSensors;
         
         protected global::System.Web.UI.WebControls.LinkButton lbtnRelatedViews;
+        
+        protected global::System.Web.UI.WebControls.LinkButton lbtnLogs;
         
         protected global::System.Web.UI.WebControls.ImageButton ibtnSetting;
         

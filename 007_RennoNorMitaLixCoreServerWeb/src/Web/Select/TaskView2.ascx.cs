@@ -79,7 +79,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         /// <summary>
         /// Need choose devices Ids.
         /// </summary>
-        public List<string> selectedDevIds { get; set; }
+        public List<string> selectedDevIds { get; set; } = new List<string>();
 
         public int result { get; set; }
         public CommonPager.RetrieveDelegate PeriodRetrieve
@@ -327,8 +327,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                         // Pre-ticks only when the task covers exactly the chosen devices: every
                         // selected id is in the task's list and the counts match. With selected
                         // [A,B], a task on [A,B] is ticked; [A,B,C] fails the count and [A] fails
-                        // the All test. selectedDevIds must be set before binding, since a task
-                        // with devices dereferences it.
+                        // the All test. With none selected (a device page's list) nothing is ticked.
                         if (this.selectedDevIds.All(k => deviceIds.Contains(k)) && this.selectedDevIds.Count == deviceIds.Count)
                         {
                             itemImage.CssClass = "Hidden";

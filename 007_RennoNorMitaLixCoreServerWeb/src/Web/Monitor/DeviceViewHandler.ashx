@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="RennoNor.MitaLix.CoreServerWeb.Web.Monitor.DeviceViewHandler" %>

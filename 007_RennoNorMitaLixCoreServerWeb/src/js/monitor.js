@@ -1,0 +1,186 @@
+// Scripts of the Monitor area's pages (loaded by each page of the area).
+
+/* DevView.aspx, DeviceDetail.aspx and its tabs (DevicePageOverviewTab1, DevicePageWirelessTab,
+   DevicePageManagedAPTab, DevicePageLogsTab) with their controls; DeviceViewHandler.ashx */
+
+// Posts a control back; while another partial postback runs, waits for its end (a second one would cancel it).
+function monitorPostBack(name, argument) {
+    var prm = window.Sys && Sys.WebForms ? Sys.WebForms.PageRequestManager.getInstance() : null;
+    if (prm && prm.get_isInAsyncPostBack()) {
+        var resume = function () {
+            prm.remove_endRequest(resume);
+            monitorPostBack(name, argument);
+        };
+        prm.add_endRequest(resume);
+        return;
+    }
+    __doPostBack(name, argument || '');
+}
+
+function DoPostBack(id) {
+    var el = document.getElementById(id);
+    var href = el && el.getAttribute('href');
+    var target = href ? /__doPostBack\('([^']*)'/.exec(href) : null;
+    if (el) {
+        monitorPostBack(el.name || (target ? target[1] : el.id), '');
+    }
+}
+
+function stopPP(e) {
+    if (e && e.stopPropagation) {
+        e.stopPropagation();
+    }
+}
+
+window.ShowMsg = window.ShowMsg || function (msg) {
+    showPageErrorMsg(msg);
+};
+
+// Read-only users keep the page but lose its commands.
+function pageAccessChecked(readOnly) {
+    if (readOnly) {
+        $('.deviceHeader .button, .infoPart .button').hide();
+    }
+}
+
+function setPorgressBar() {
+    $('#taskProgress').removeClass('Hidden');
+}
+
+function loading() {
+    $('#taskProgress').removeClass('Hidden');
+}
+
+function subWindowAllHide() {
+    $('#taskProgress').addClass('Hidden');
+    $('.subWindow').addClass('Hidden');
+}
+
+// A quick task was sent: once it has run, its callback runs, or the button given (else the page's
+// btnGetData) posts back with "kind,taskId" so that the page shows the outcome.
+function getTaskResult(taskId, kind, btnId, callback) {
+    setTimeout(function () {
+        if (typeof callback === 'function') {
+            callback();
+            return;
+        }
+        var btn = btnId ? document.getElementById(btnId) : $('[id$=btnGetData]')[0];
+        if (btn && btn.tagName === 'INPUT') {
+            monitorPostBack(btn.name, kind + ',' + taskId);
+        } else {
+            subWindowAllHide();
+        }
+    }, 1000);
+}
+
+function showRebootPrompt(rebootId) {
+    $('#rebootPrompt').removeClass('Hidden').dialog({
+        modal: true,
+        buttons: [
+            { text: 'OK', click: function () { $(this).dialog('close'); DoPostBack(rebootId); } },
+            { text: 'Cancel', click: function () { $(this).dialog('close'); } }
+        ]
+    });
+}
+
+// The overview's sections are shown read-only; their edit state lives in the hidden fields.
+function editDeviceComments() { }
+function setCommentsValueOnload() { }
+function setCommentsValue() { }
+function initLabels() { }
+function fixGridHeader() { }
+function setNodataColspan() { }
+function setAllCheckedStatus() { }
+
+function showMacList(el, isIp) {
+    var list = $(isIp ? '#divIPList' : '#divMacList');
+    list.removeClass('Hidden');
+    $(el).one('mouseleave', function () { list.addClass('Hidden'); });
+}
+
+// The traffic list is fetched after the overview has shown.
+function getTrafficData() {
+    var link = $('a.getTrafficData')[0];
+    if (link) {
+        DoPostBack(link.id);
+    }
+}
+
+// The transfer log of one event (DevEvt).
+function showEvent(eventId) {
+    $('[id$=HidEvtId]').val(eventId);
+    DoPostBack($('[id$=LbtnShowTranslog]').attr('id'));
+}
+
+function showEventDetail(title) {
+    $('#divEventLog').removeClass('Hidden').dialog({ modal: true, title: title, width: 600 });
+}
+
+// A chart of the BaseChartControl: Flot series as the code serialises them.
+function draw(data, options) {
+    try {
+        var o = typeof options === 'string' ? JSON.parse(options) : options;
+        var series = typeof data === 'string' ? JSON.parse(data) : data;
+        $('#' + o.DivId).css({ width: o.Width || '100%', height: o.Height || 200 });
+        $.plot('#' + o.DivId, series, {});
+    } catch (e) {
+    }
+}
+
+// Real-time charts have no data source on this site: their no-data label shows.
+function drawRealTimeChart(did, sensor, options, noDataId) {
+    $('#' + noDataId).show();
+}
+
+function setPanelInfo(infoId, did, name) {
+    $('#' + infoId).removeClass('Hidden').find('.portName').text(name);
+}
+
+// The device's critical events (DeviceViewHandler.ashx?method=showEvent) into a list marked with data-did.
+function showCriticalEvents(list) {
+    var did = $(list).attr('data-did');
+    $.ajax({
+        url: $(list).attr('data-handler'),
+        data: { method: 'showEvent', did: did },
+        cache: false,
+        dataType: 'json',
+        success: function (events) {
+            $(list).empty();
+            $.each(events || [], function (i, evt) {
+                $('<li/>').text(evt.time + ' ' + evt.msg).appendTo(list);
+            });
+            $(list).attr('data-loaded', 'true');
+        }
+    });
+}
+
+function monitorPageLoad() {
+    $('ul.criticalEvents').not('[data-loaded]').each(function () { showCriticalEvents(this); });
+}
+
+// Loaded in the page's head, before jQuery: starts once the document is there.
+document.addEventListener('DOMContentLoaded', function () {
+    if (window.Sys && Sys.Application) {
+        Sys.Application.add_load(monitorPageLoad);
+    } else {
+        monitorPageLoad();
+    }
+});
+
+// The logs tab's time window: the start moves back by the chosen minutes from now.
+function controlTimeByTimeWindow(ddlId, startId, endId) {
+    var minutes = parseInt($('#' + ddlId).val(), 10) || 1440;
+    var pad = function (n) { return (n < 10 ? '0' : '') + n; };
+    var format = function (d) {
+        return d.getFullYear() + '-' + pad(d.getMonth() + 1) + '-' + pad(d.getDate()) + ' ' + pad(d.getHours()) + ':' + pad(d.getMinutes());
+    };
+    var end = new Date();
+    $('#' + endId).val(format(end));
+    $('#' + startId).val(format(new Date(end.getTime() - minutes * 60000)));
+}
+
+function controlOKButtonIsShow() { }
+
+function showMoreMsg(html, cell) {
+    $(cell).attr('title', $('<div/>').html(html).text());
+}
