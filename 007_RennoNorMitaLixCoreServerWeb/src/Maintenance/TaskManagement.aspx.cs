@@ -163,7 +163,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Maintenance
         private object GetPeriodTaskSource(int pageSize, int pageIndex, out int pageCount)
         {
             int taskCount = 0;
-            List<TaskView> tasks = this.client.GetTaskView(out pageCount, out taskCount, pageIndex, pageSize, CommonMethods.UserGroupID, TaskView1.SearchPeriod);
+            // ?DeviceID= (the device page's link to its tasks) lists that device's tasks only.
+            string deviceId = Request.QueryString["DeviceID"];
+            List<TaskView> tasks = string.IsNullOrEmpty(deviceId)
+                ? this.client.GetTaskView(out pageCount, out taskCount, pageIndex, pageSize, CommonMethods.UserGroupID, TaskView1.SearchPeriod)
+                : this.client.GetTaskViewByDeviceId(out pageCount, out taskCount, pageIndex, pageSize, deviceId, CommonMethods.UserGroupID, TaskView1.SearchPeriod);
 
             // The count is shown only when rows came back; a null or empty page forces 0 whatever
             // the service reported.

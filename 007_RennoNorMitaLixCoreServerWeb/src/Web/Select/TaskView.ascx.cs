@@ -10,6 +10,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
     public partial class TaskView : TaskView2
     {
         /// <summary>
+        /// No devices are chosen beforehand: no row starts ticked.
+        /// </summary>
+        public TaskView()
+        {
+            selectedDevIds = new System.Collections.Generic.List<string>();
+        }
+
+        /// <summary>
         /// Number of tasks listed, shown above the list.
         /// </summary>
         public int TaskCount

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="ProfileHandler.ashx.cs" Class="RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Template.ProfileHandler" %>
