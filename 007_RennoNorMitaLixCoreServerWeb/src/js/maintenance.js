@@ -181,3 +181,249 @@ function changePwdDisplayMode(pwdId, textId, img) {
     txt.val(pwd.val()).toggle();
     pwd.toggle();
 }
+
+// Required inputs (data-required) of a part of the page: an empty one gets the page's message.
+function checkRequired(containerId) {
+    var empty = $('#' + containerId + ' [data-required]').filter(function () { return !$.trim($(this).val()); });
+    if (empty.length) {
+        ShowMsg($('#msgRequired').text() || 'Required');
+        empty.first().focus();
+        return false;
+    }
+    return true;
+}
+
+function resetScriptValidate() { }
+
+// Resource.aspx: a template or script of the left list (posted back through LbtnShowTempList).
+function chooseTemp(id, type) {
+    $('[id$=HidCurrTempId]').val(id);
+    $('[id$=HidCurrTempType]').val(type);
+    postBackOf('[id$=LbtnShowTempList]');
+    return false;
+}
+
+function selectTemp(id) {
+    $('.tempItem').removeClass('selectedTemp').filter(function () { return $(this).attr('data-id') === id; }).addClass('selectedTemp');
+}
+
+function showNewScript() {
+    $('#newScript input[type=text], #newScript textarea').val('');
+    subWindowShow('newScript', $('[id$=LbtnShowNewScript]').text());
+}
+
+// The chosen script's commands become editable (LinkButton14 saves them).
+function editScript(on) {
+    $('.scriptRight .scriptText').prop('disabled', !on).removeAttr('disabled', on ? '' : null);
+    if (!on) {
+        $('.scriptRight .scriptText').attr('disabled', 'disabled');
+    }
+    $('.scriptRight .scriptSave, .scriptRight .scriptCancel').toggleClass('Hidden', !on);
+    $('.scriptRight .scriptEdit').toggleClass('Hidden', on);
+}
+
+// Opens a task wizard: "script|id", "profile|label" or a quick task's type (LbtnShowTaskWizard).
+function showTaskWizard(arg) {
+    postBackOf('[id$=LbtnShowTaskWizard]', arg);
+}
+
+var wizardChanged = false;
+
+// Shows step n (1-4) of a wizard whose steps have these ids, in its open dialog.
+function changeWizard(s1, s2, s3, s4, n) {
+    var ids = [s1, s2, s3, s4];
+    var wizard = $('#' + s1).closest('.wizard');
+    $.each(ids, function (i, id) {
+        wizard.find('#' + id).toggleClass('Hidden', i !== n - 1);
+    });
+    wizard.closest('.dialog').removeClass('Hidden');
+    wizardChanged = true;
+}
+
+// A postback from inside an open dialog comes back to it.
+$(document).on('submit', 'form', function () {
+    var open = $('.dialog').not('.Hidden').first();
+    sessionStorage.setItem('openDialog', open.length ? open.attr('id') + '|' + open.find('.wizardStep').not('.Hidden').attr('id') : '');
+});
+$(function () {
+    var open = (sessionStorage.getItem('openDialog') || '').split('|');
+    sessionStorage.setItem('openDialog', '');
+    if (open[0] && $('#' + open[0]).length && !$('.dialog').not('.Hidden').length) {
+        $('#' + open[0]).removeClass('Hidden');
+        if (open[1] && !wizardChanged) {
+            var wizard = $('#' + open[0] + ' .wizard');
+            wizard.find('.wizardStep').addClass('Hidden');
+            wizard.find('#' + open[1]).removeClass('Hidden');
+        }
+    }
+});
+
+function getArgs() { }
+
+// The access settings of the script task, one entry per chosen device: name ω value, entries joined by ωω.
+function setScriptArgs() {
+    var ids = ($('#selDevs [id$=HiddenField1]').val() || '').split(',').filter(function (x) { return x; });
+    var one = 'CLI_PROTOCOLω' + $('#scriptProtocol').val() + 'ωωCLI_USERNAMEω' + $('#scriptUser').val() + 'ωωCLI_PASSWORDω' + $('#scriptPwd').val();
+    $('[id$=HidArgsVal]').val(ids.map(function () { return one; }).join('ⱷ'));
+    return true;
+}
+
+function scriptDevsNext() {
+    changeWizard('selDevs', 'setAttrInfo', 'scriptTaskInfo', 'taskConfirm', 2);
+    return false;
+}
+
+function profileDevsNext() {
+    changeWizard('setProfileInfo', 'selDevs', 'profileTaskInfo', 'taskConfirm', 3);
+    return false;
+}
+
+// TimeSchedule: once (immediately by default) or repeating.
+function resetTimeSchedule(id) {
+    var box = $('#' + id);
+    box.find('.rbOnce input, .rbImme input').prop('checked', true);
+    box.find('.onceSetting').removeClass('Hidden');
+    box.find('.repeatSetting').addClass('Hidden');
+}
+
+function showSchedule(radio) {
+    var box = $(radio).closest('.timeSchedule');
+    var repeat = box.find('.rbRepeat input').prop('checked');
+    box.find('.onceSetting').toggleClass('Hidden', repeat);
+    box.find('.repeatSetting').toggleClass('Hidden', !repeat);
+}
+
+function showRepeat(select) {
+    var box = $(select).closest('.multiTime');
+    $.each(['Daily', 'Weekly', 'Monthly', 'Specific'], function (i, kind) {
+        box.find('.repeat' + kind).toggleClass('Hidden', select.value !== kind);
+    });
+}
+
+$(function () {
+    $('.timeSchedule').each(function () {
+        showSchedule($(this).find('.rbRepeat input')[0]);
+        showRepeat($(this).find('.repeatSel')[0]);
+    });
+});
+
+function hideOtherMonth() { }
+function addDoneBtn() { }
+
+function checkboxClick(cb) {
+    var box = $(cb).closest('.repeatSpecific').find('input[type=text]').first();
+    var dates = box.val().split(';').filter(function (d) { return /\d/.test(d); });
+    dates = dates.filter(function (d) { return d !== cb.id; });
+    if (cb.checked) {
+        dates.push(cb.id);
+    }
+    box.val(dates.join(';'));
+}
+
+// CommonSelector (DevSelector2): the ticked rows' ids in its HiddenField1, comma separated.
+var dvc = {
+    itemCheck: function (el, hfId, gridId) {
+        var input = $(el).is('input') ? el : $(el).find('input')[0];
+        var hf = $('#' + hfId);
+        var ids = (hf.val() || '').split(',').filter(function (x) { return x && x !== input.value; });
+        if (input.checked) {
+            ids.push(input.value);
+        }
+        hf.val(ids.join(','));
+    },
+    allCheck: function (gridId, hfId) {
+        var all = $('#' + gridId + ' th input[type=checkbox]').prop('checked');
+        $('#' + gridId + ' td input[type=checkbox]').each(function () {
+            this.checked = all;
+            dvc.itemCheck(this, hfId, gridId);
+        });
+    }
+};
+
+function itemCheck(el, id, hfId) {
+    var input = $(el).is('input') ? el : $(el).find('input')[0];
+    var hf = $('#' + hfId);
+    var ids = (hf.val() || '').split(',').filter(function (x) { return x && x !== id; });
+    if (input.checked) {
+        ids.push(id);
+    }
+    hf.val(ids.join(','));
+}
+
+function allCheck(gridId) {
+    var all = $('#' + gridId + ' th input[type=checkbox]').prop('checked');
+    $('#' + gridId + ' td input[type=checkbox]').prop('checked', all).trigger('click').prop('checked', all);
+}
+
+function setAllCheckedStatus(gridId) {
+    var items = $('#' + gridId + ' td input[type=checkbox]');
+    $('#' + gridId + ' th input[type=checkbox]').prop('checked', items.length > 0 && items.filter(':checked').length === items.length);
+}
+
+function leftBarControl() { }
+function disableAction() { }
+function listItmeDrag() { }
+function tempDrapStart() { }
+function tempDrapUpdate() { }
+function hideCommonTaskLink() {
+    $('.commonTaskLink').addClass('Hidden');
+}
+function scriptCommandLineAdjust() { }
+function setOtherHeight() { }
+function updateResProfileCount(label, count) { }
+
+// ProfileTask: a stored profile to edit or delete (posted back through its hidden buttons).
+function storeProfileAction(hfId, pid, btnId) {
+    $('#' + hfId).val(pid);
+    DoPostBack(btnId);
+}
+
+function sureDel(el, hfId, pid, btnId) {
+    $('#' + hfId).val(pid);
+    DoPostBack(btnId);
+    return false;
+}
+
+function BackToProfile(oid, divId) {
+    changeWizard('setProfileInfo', 'selDevs', 'profileTaskInfo', 'taskConfirm', 1);
+    return false;
+}
+
+// The name and description of a profile to store are asked only when "save" is ticked.
+function showSaveContent(cb) {
+    $('.profileContent').toggleClass('Hidden', !$(cb).prop('checked'));
+}
+
+// A profile module's editor (TemplateHandler): the functions it queues run once the page is ready.
+function initPage(divId, oid, xml, portCount, subPages, functions) {
+    $.each(JSON.parse(functions || '[]'), function (i, f) {
+        new Function(f)();
+    });
+}
+
+// The values of a profile's XML in the editor's fields of the same name.
+function showData(divId, xml, isResult, isEdit) {
+    var doc;
+    try {
+        doc = $.parseXML(xml);
+    } catch (e) {
+        return;
+    }
+    $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
+        var node = $(doc).find(this.name).first();
+        if (node.length) {
+            $(this).val(node.text());
+        }
+    });
+}
+
+function setReadOnlyToControl(divId) {
+    $('#' + divId).find('input, select, textarea').prop('disabled', true);
+}
+
+function resetProfile(divId, oid, xml) {
+    $('#' + divId).find('input[type=text], textarea').val('');
+    return false;
+}
+
+function getNewScript(name) { }

@@ -385,6 +385,35 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                 string.Format("subWindowHide();$(window).scrollTop(0);$('#showTemp').next().show();;ShowMsg('{0}','','notice');", Messages.Global_CreateMsg), true);
         }
 
+        /// <summary>
+        /// Saves the chosen script with the commands edited in its (then enabled) text box.
+        /// </summary>
+        protected void LbtnSaveEditScript_Click(object sender, EventArgs e)
+        {
+            Script script = client.GetScriptById(HidCurrTempId.Value);
+            if (script != null)
+            {
+                script.Content = Request.Form[TxtAreaEditScript.UniqueID];
+                client.CreateScript(script);
+            }
+            ShowScriptConfigs();
+        }
+
+        /// <summary>
+        /// Deletes the chosen script: it is kept hidden, as the data layer leaves hidden scripts out.
+        /// </summary>
+        protected void LinkBtnDel_Click(object sender, EventArgs e)
+        {
+            Script script = client.GetScriptById(HidCurrTempId.Value);
+            if (script != null)
+            {
+                script.Hidden = true;
+                client.CreateScript(script);
+            }
+            HidCurrTempId.Value = string.Empty;
+            ShowScriptConfigs();
+        }
+
         protected void TabChange_Click(object sender, EventArgs e)
         {
             LinkButton lbtn = (LinkButton)sender;

@@ -1,10 +1,10 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" CodeBehind="../../Maintenance/TaskManagement.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Maintenance.TaskManagement" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="../../Maintenance/TaskManagement.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Maintenance.TaskManagement" %>
 <%@ Register TagPrefix="uc" TagName="TaskView" Src="~/Web/Select/TaskView.ascx" %>
 <%@ Register TagPrefix="uc" TagName="TaskLog" Src="~/Web/Select/TaskLog.ascx" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
-    <script src="<%= ResolveUrl("~/js/maintenance.js") %>" type="text/javascript"></script>
-</asp:Content>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server" />
 <asp:Content ID="Content2" ContentPlaceHolderID="CoreWebContent" runat="server">
+    <%-- After the master's jQuery. --%>
+    <script src="<%= ResolveUrl("~/js/maintenance.js") %>" type="text/javascript"></script>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">
         <ContentTemplate>
             <div class="listBar">

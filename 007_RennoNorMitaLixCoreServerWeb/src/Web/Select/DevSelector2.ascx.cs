@@ -61,7 +61,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 // Default sort by Name is applied only on the first request. Later sorts come from
                 // GridDevs_Sorting and must not be overwritten here.
-                CommonMethods.SetGridSortDefaultValue(this.gridview, "Name", true);
+                CommonMethods.SetGridSortDefaultValue(this.GridDevs, "Name", true);
 
                 BindSearchData();
             }
