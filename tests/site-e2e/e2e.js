@@ -747,6 +747,112 @@ async function monitorPages(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- Maintenance: Resources (CLI scripts, the task wizards) and Task management (issue 21) ----
+// Two switches of the seeded model (Switch-28), which the check lets take script and profile tasks.
+// The stand-in reads the model library once: the model takes these task kinds before any block runs (called
+// first in the main sequence).
+const taskModelOid = '1.3.6.1.4.1.32473.1.1';
+function tasksModel() {
+    const [[identify]] = seed(['DeviceIdentifyAccess.GetDeviceIdentifyByOid', taskModelOid]);
+    identify.Tasks = (identify.Tasks || []).concat([21, 14]); // ScriptConfig, ProfileConfig
+    seed(['DeviceIdentifyAccess.Update', identify]);
+}
+
+async function tasks(page) {
+    const oid = taskModelOid;
+    const devs = [];
+    for (const n of [1, 2]) {
+        const [[, saved]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-task-switch-' + n, IP: '127.0.0.1', OID: oid,
+            ProductName: 'Switch-28', Managed: true, Identified: true }]);
+        devs.push(saved);
+    }
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    // The page's message (ShowMsg), closed once read.
+    const message = async () => {
+        const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
+        await page.click('.ui-dialog button').catch(() => {});
+        return shown;
+    };
+    const scriptItem = name => page.locator('.scriptItem', { hasText: new RegExp('^\\s*' + name + '\\s*$') });
+
+    // A CLI script: an empty name gets the page's message; created, its commands edited, deleted.
+    await page.goto(base + '/Web/Maintenance/Resource.aspx');
+    await post('[id$=LbtnTabScript]');
+    await page.click('[id$=LbtnShowNewScript]');
+    await page.fill('#newScript textarea', 'show version');
+    await page.click('[id$=LbtnSaveNewScript]');
+    const refused = await message();
+    check('Resources: a script with an empty name gets the page\'s message', refused === text('ValidateRequired'), refused);
+    await page.fill('#newScript [id$=TxtSName]', 'e2e-script');
+    await post('[id$=LbtnSaveNewScript]');
+    const created = await message();
+    check('Resources: a CLI script is created', created === text('Global_CreateMsg') && await scriptItem('e2e-script').count() === 1, created);
+    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+    await page.click('[id$=LbtnEdit]');
+    await page.fill('[id$=TxtAreaEditScript]', 'show version\nshow running-config');
+    await post('[id$=LinkButton14]');
+    await page.goto(base + '/Web/Maintenance/Resource.aspx');
+    await post('[id$=LbtnTabScript]');
+    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+    const edited = (await page.inputValue('[id$=TxtAreaEditScript]')).trim();
+    check('Resources: the script\'s edited commands come back', edited === 'show version\nshow running-config', JSON.stringify(edited));
+    await page.click('[id$=LbtnShowNewScript]');
+    await page.fill('#newScript [id$=TxtSName]', 'e2e-script-gone');
+    await page.fill('#newScript textarea', 'show clock');
+    await post('[id$=LbtnSaveNewScript]');
+    await message();
+    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script-gone').click()]);
+    await post('[id$=LinkBtnDel]');
+    check('Resources: a CLI script is deleted', await scriptItem('e2e-script-gone').count() === 0 && await scriptItem('e2e-script').count() === 1);
+
+    // The script wizard: a task on both switches, run now.
+    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+    await post('[id$=LbtnCreateScriptTask]');
+    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+    // Other checks' devices fill the selector's pages: its search shows the two switches.
+    await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
+    await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
+    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+    for (const dev of devs) {
+        await page.locator('#taskLayer [id$=DevScript_GridDevs] tr', { hasText: dev.DeviceName }).locator('input[type=checkbox]').check();
+    }
+    await page.click('#taskLayer [id$=LbtnSelDevNext]');
+    await page.fill('#scriptUser', 'admin');
+    await page.fill('#scriptPwd', 'admin');
+    await page.click('#taskLayer [id$=LbtnSetAttrNext]');
+    await page.fill('#taskLayer [id$=TxtTaskName]', 'e2e-script-task');
+    await post('#taskLayer [id$=LbtnShowConfirm]');
+    await page.waitForSelector('#taskLayer:not(.Hidden) #taskConfirm:not(.Hidden)');
+    await post('#taskLayer [id$=LbtnSubmit]');
+    const taskMade = await message();
+    check('Resources: the script wizard makes a task on the two switches', taskMade === text('Global_CreateMsg'), taskMade);
+
+    // Task management lists it with its devices; its run's per-device results carry the stand-in's answer.
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    const taskRow = name => page.locator('[id$=GridPeriodTask] tr', { hasText: name });
+    const listed = await taskRow('e2e-script-task').count();
+    check('TaskManagement lists the script task', listed === 1 && (await taskRow('e2e-script-task').locator('.taskDevs').textContent()).trim() === '2');
+    await Promise.all([page.waitForNavigation(), taskRow('e2e-script-task').locator('.taskDevs').click()]);
+    await page.waitForSelector('#applyDeviceDiv:not(.Hidden)');
+    const taskDevs = await page.$$eval('[id$=gvList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
+    check('TaskManagement shows the devices of a task', devs.every(d => taskDevs.some(r => r.includes(d.DeviceName))), JSON.stringify(taskDevs));
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    await post('[id$=LbtnHistory]');
+    await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTaskLog] tr', { hasText: 'e2e-script-task' }).locator('.taskResult').click()]);
+    await page.waitForSelector('#TaskResult:not(.Hidden)');
+    const results = await page.$$eval('[id$=GridTaskResult] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
+    check('TaskManagement shows the run-now task\'s result per device with the stand-in\'s answer',
+        devs.every(d => results.some(r => r.includes(d.DeviceName) && r.includes(text('TaskInfo_Receiveresulttimeout')))), JSON.stringify(results));
+
+    // ?DeviceID= lists only that device's tasks.
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx?DeviceID=' + devs[0]._id);
+    const ofDevice = await page.$$eval('[id$=GridPeriodTask] tr', trs => trs.filter(tr => tr.querySelector('td .taskStateAction')).map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
+    check('TaskManagement.aspx?DeviceID= lists only that device\'s tasks', ofDevice.length === 1 && ofDevice[0].includes('e2e-script-task'), JSON.stringify(ofDevice));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+// ---- end of issue 21's block ----
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -756,6 +862,7 @@ async function monitorPages(page) {
     });
     const started = new Date(Date.now() - 60000);
     try {
+        tasksModel();
         const page = await browser.newPage();
         page.setDefaultTimeout(60000);
 
@@ -787,6 +894,7 @@ async function monitorPages(page) {
         await users(page);
         await sensorSettings(page);
         await monitorPages(page);
+        await tasks(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -456,3 +456,283 @@ function saveComparedFile() {
         }
     });
 }
+
+
+/* TaskManagement, Resource (TaskView, TaskLog, TaskInfo, TaskConfigInfoControl, ScriptTask, ProfileTask,
+   DevCommonPropertyTask, ModuleProfileTemplateControl) */
+
+function postBackOf(selector, arg) {
+    var el = $(selector);
+    if (el.length) {
+        DoPostBack(el.attr('id'), arg);
+    }
+}
+
+function stopTimer() { }
+
+function startTimer() { }
+
+function toggleAdvSearchDiv(id) {
+    $('#' + id).toggleClass('Hidden');
+}
+
+function resetSearchFieldsValue() { }
+
+function fixGridHeader(id) { }
+
+function taskROAction() {
+    $('.taskStateAction').addClass('Hidden');
+}
+
+function ShowDescription(title, name, desc, el) {
+    el.title = name + ': ' + desc;
+}
+
+// The period tasks' ticks: the chosen and unchosen ids in the two hidden fields.
+function taskItemCheck(cb, id, chooseId, unChooseId) {
+    var choose = $('#' + chooseId), unChoose = $('#' + unChooseId);
+    var list = function (f) { return f.val() ? f.val().split(',') : []; };
+    var c = list(choose).filter(function (x) { return x !== id; });
+    var u = list(unChoose).filter(function (x) { return x !== id; });
+    (cb.checked ? c : u).push(id);
+    choose.val(c.join(','));
+    unChoose.val(u.join(','));
+}
+
+function taskAllCheck(gridId, highlight, chooseId, unChooseId) {
+    var all = $('#' + gridId + ' th input[type=checkbox]')[0];
+    $('#' + gridId + ' td input[type=checkbox]').each(function () {
+        this.checked = all.checked;
+        $(this).trigger('click').prop('checked', all.checked);
+    });
+}
+
+function showTaskCheckbox(img, chooseId, unChooseId) {
+    $(img).addClass('Hidden').siblings('input[type=checkbox]').removeClass('Hidden').parent().removeClass('Hidden');
+}
+
+// Pauses an active task or activates a paused one (TaskHandler.ashx setState answers the new state).
+function setTaskState(link, tid) {
+    var a = $(link);
+    $.ajax({ url: siteRoot + 'Web/Select/TaskHandler.ashx', data: { method: 'setState', tid: tid, state: a.attr('data-state') }, cache: false, dataType: 'text' })
+        .done(function (state) {
+            if (!state) {
+                return;
+            }
+            a.attr('data-state', state);
+            a.text(state === 'Active' ? a.attr('data-pause') : a.attr('data-active'));
+            a.closest('tr').find('td.taskState').text(state === 'Active' ? a.attr('data-active') : a.attr('data-pause'));
+        });
+}
+
+// The devices of a task in the page's device grid (TaskManagement's btnShowApplyDevicesList).
+function showApplyDevices(tid) {
+    $('[id$=hfSelectTaskId]').val(tid);
+    postBackOf('[id$=btnShowApplyDevicesList]');
+}
+
+// A task's results ('TaskResult') or configuration ('divTaskConfiguration'), from TaskLog's hidden buttons.
+function showTaskInfo(divId, tid, name) {
+    if (divId === 'TaskResult') {
+        postBackOf('[id$=LbtnShowResult]', tid + 'ω' + (name || ''));
+    } else {
+        postBackOf('[id$=lbtnShowTaskConfiguration]', tid);
+    }
+}
+
+// TaskInfo: the run times of a task; the first is shown, a click shows the results of that run.
+function showFirst() { }
+
+function setFirstTimeStatus() {
+    $('.timeList .timeItem').first().addClass('selectedTime');
+}
+
+// Seconds since 0001-01-01 of a "yyyy-MM-dd HH:mm:ss" text (TaskResult.ExtTime).
+function extTimeOf(text) {
+    var m = /(\d+)-(\d+)-(\d+) (\d+):(\d+):(\d+)/.exec(text);
+    return m ? Date.UTC(+m[1], m[2] - 1, +m[3], +m[4], +m[5], +m[6]) / 1000 + 62135596800 : 0;
+}
+
+function changeTimes(el, tid) {
+    DoPostBack($(el).closest('.taskResults, .taskInfo').find('[id$=LinkButton1]').attr('id'), extTimeOf($(el).text()) + 'ω' + tid);
+}
+
+// More run times from Notification.ashx GetDateTimeListByRecordCount.
+function loadDateTimeList(el, isTask, id, hfId) {
+    var hf = $('#' + hfId);
+    $.ajax({ url: siteRoot + 'Web/Systems/Notification.ashx', data: { method: 'GetDateTimeListByRecordCount', id: id, count: hf.val(), isTask: isTask }, cache: false, dataType: 'text' })
+        .done(function (text) {
+            var items = JSON.parse(text || '[]');
+            var list = $(el).siblings('.timeList');
+            $.each(items, function (i, item) {
+                var link = $('<a href="#" class="timeItem"></a>').text(item.extTimeTxt);
+                link.on('click', function () { changeTimes(this, item.taskId); return false; });
+                list.append(link);
+            });
+            hf.val(+hf.val() + items.length);
+            $(el).toggleClass('Hidden', !(items.length && items[items.length - 1].hasNext === 'True'));
+        });
+}
+
+function downScriptTxt(hfNameId, name, hfFileId, content, btnId) {
+    $('#' + hfNameId).val(name);
+    $('#' + hfFileId).val(content);
+    DoPostBack(btnId);
+}
+
+function changePwdDisplayMode(pwdId, textId, img) {
+    var pwd = $('#' + pwdId), txt = $('#' + textId);
+    txt.val(pwd.val()).toggle();
+    pwd.toggle();
+}
+
+// Required inputs (data-required) of a part of the page: an empty one gets the page's message.
+function checkRequired(containerId) {
+    var empty = $('#' + containerId + ' [data-required]').filter(function () { return !$.trim($(this).val()); });
+    if (empty.length) {
+        ShowMsg($('#msgRequired').text() || 'Required');
+        empty.first().focus();
+        return false;
+    }
+    return true;
+}
+
+function resetScriptValidate() { }
+
+// Resource.aspx: a template or script of the left list (posted back through LbtnShowTempList).
+function chooseTemp(id, type) {
+    $('[id$=HidCurrTempId]').val(id);
+    $('[id$=HidCurrTempType]').val(type);
+    postBackOf('[id$=LbtnShowTempList]');
+    return false;
+}
+
+function selectTemp(id) {
+    $('.tempItem').removeClass('selectedTemp').filter(function () { return $(this).attr('data-id') === id; }).addClass('selectedTemp');
+}
+
+function showNewScript() {
+    $('#newScript input[type=text], #newScript textarea').val('');
+    subWindowShow('newScript', $('[id$=LbtnShowNewScript]').text());
+}
+
+// The chosen script's commands become editable (LinkButton14 saves them).
+function editScript(on) {
+    $('.scriptRight .scriptText').prop('disabled', !on).removeAttr('disabled', on ? '' : null);
+    if (!on) {
+        $('.scriptRight .scriptText').attr('disabled', 'disabled');
+    }
+    $('.scriptRight .scriptSave, .scriptRight .scriptCancel').toggleClass('Hidden', !on);
+    $('.scriptRight .scriptEdit').toggleClass('Hidden', on);
+}
+
+// Opens a task wizard: "script|id", "profile|label" or a quick task's type (LbtnShowTaskWizard).
+function showTaskWizard(arg) {
+    postBackOf('[id$=LbtnShowTaskWizard]', arg);
+}
+
+function getArgs() { }
+
+// The access settings of the script task, one entry per chosen device: name ω value, entries joined by ωω.
+function setScriptArgs() {
+    var ids = ($('#selDevs [id$=HiddenField1]').val() || '').split(',').filter(function (x) { return x; });
+    var one = 'CLI_PROTOCOLω' + $('#scriptProtocol').val() + 'ωωCLI_USERNAMEω' + $('#scriptUser').val() + 'ωωCLI_PASSWORDω' + $('#scriptPwd').val();
+    $('[id$=HidArgsVal]').val(ids.map(function () { return one; }).join('ⱷ'));
+    return true;
+}
+
+function scriptDevsNext() {
+    changeWizard('selDevs', 'setAttrInfo', 'scriptTaskInfo', 'taskConfirm', 2);
+    return false;
+}
+
+function profileDevsNext() {
+    changeWizard('setProfileInfo', 'selDevs', 'profileTaskInfo', 'taskConfirm', 3);
+    return false;
+}
+
+function checkboxClick(cb) {
+    var box = $(cb).closest('.repeatSpecific').find('input[type=text]').first();
+    var dates = box.val().split(';').filter(function (d) { return /\d/.test(d); });
+    dates = dates.filter(function (d) { return d !== cb.id; });
+    if (cb.checked) {
+        dates.push(cb.id);
+    }
+    box.val(dates.join(';'));
+}
+
+function leftBarControl() { }
+
+function disableAction() { }
+
+function listItmeDrag() { }
+
+function tempDrapStart() { }
+
+function tempDrapUpdate() { }
+
+function hideCommonTaskLink() {
+    $('.commonTaskLink').addClass('Hidden');
+}
+
+function scriptCommandLineAdjust() { }
+
+function setOtherHeight() { }
+
+function updateResProfileCount(label, count) { }
+
+// ProfileTask: a stored profile to edit or delete (posted back through its hidden buttons).
+function storeProfileAction(hfId, pid, btnId) {
+    $('#' + hfId).val(pid);
+    DoPostBack(btnId);
+}
+
+function sureDel(el, hfId, pid, btnId) {
+    $('#' + hfId).val(pid);
+    DoPostBack(btnId);
+    return false;
+}
+
+function BackToProfile(oid, divId) {
+    changeWizard('setProfileInfo', 'selDevs', 'profileTaskInfo', 'taskConfirm', 1);
+    return false;
+}
+
+// The name and description of a profile to store are asked only when "save" is ticked.
+function showSaveContent(cb) {
+    $('.profileContent').toggleClass('Hidden', !$(cb).prop('checked'));
+}
+
+// A profile module's editor (TemplateHandler): the functions it queues run once the page is ready.
+function initPage(divId, oid, xml, portCount, subPages, functions) {
+    $.each(JSON.parse(functions || '[]'), function (i, f) {
+        new Function(f)();
+    });
+}
+
+// The values of a profile's XML in the editor's fields of the same name.
+function showData(divId, xml, isResult, isEdit) {
+    var doc;
+    try {
+        doc = $.parseXML(xml);
+    } catch (e) {
+        return;
+    }
+    $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
+        var node = $(doc).find(this.name).first();
+        if (node.length) {
+            $(this).val(node.text());
+        }
+    });
+}
+
+function setReadOnlyToControl(divId) {
+    $('#' + divId).find('input, select, textarea').prop('disabled', true);
+}
+
+function resetProfile(divId, oid, xml) {
+    $('#' + divId).find('input[type=text], textarea').val('');
+    return false;
+}
+
+function getNewScript(name) { }
