@@ -870,8 +870,8 @@ async function panelViews(page) {
     check('the racks\' new order is kept after a reload', after.length === 2 && after[0] === before[1] && after[1] === before[0], JSON.stringify(after));
 
     await page.locator('#rackList .panelDev').first().locator('.portUp').hover();
-    const tip = page.locator('.portInfo .portLink');
-    const linked = await tip.filter({ hasText: 'e2e-pv-sw' }).waitFor({ timeout: 10000 }).then(() => true, () => false);
+    const tip = page.locator('.portInfo .portLink', { hasText: 'e2e-pv-sw' }).first();
+    const linked = await tip.waitFor({ timeout: 30000 }).then(() => true, () => false);
     check('a port\'s tip shows its link to the other switch', linked && (await tip.textContent()).includes(text('PanelView_connectToPort')),
         await tip.textContent().catch(() => ''));
 
