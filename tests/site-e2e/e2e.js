@@ -947,6 +947,39 @@ async function devices(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Device page tabs (issue 17): the overview's SNMP community and note saves, the settings tab.
+async function deviceTabs(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-tabs-' + stamp, IP: '127.0.0.41', DevL1Class: 'Switch',
+        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.41', Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }]);
+    const notice = () => page.textContent('#noticeBox [id$=Label9]').catch(() => '');
+    const saved = text('Global_SaveMsg') + '!';
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
+    const [[infos]] = seed(['SwitchSystemInfoAccess.GetSystemInfoDic', [sw._id]]);
+    const snmp = infos && infos[sw._id] ? infos[sw._id].SNMPPara : null;
+    check('the device page saves a new SNMP community into the store', await notice() === saved
+        && (snmp || '').startsWith('e2e-ro-' + stamp), (await notice()) + ' ' + snmp);
+
+    await page.fill('[id$=txtDescription]', 'e2e note ' + stamp);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=btnSave]')]);
+    const [[prop]] = seed(['DevAppendPropAccess.GetAppendPropById', sw._id]);
+    check('the device page saves a device note into the store', await notice() === saved && prop && prop.Memo === 'e2e note ' + stamp,
+        (await notice()) + ' ' + JSON.stringify(prop));
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
+    const telnet = ((await page.textContent('[id$=lblTelnetStatus]').catch(() => '')) || '').trim();
+    check('the settings tab opens with the device\'s service states', telnet === text('Global_NoSupport')
+        && /selectedTitle/.test(await page.getAttribute('[id$=ibtnSetting]', 'class')), telnet);
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -990,6 +1023,7 @@ async function devices(page) {
         await topology(page);
         await panelViews(page);
         await devices(page);
+        await deviceTabs(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -38,7 +38,10 @@ namespace Seed
                 int dot = name.LastIndexOf('.');
                 Type type = data.GetType("RennoNor.MitaLix.CoreServerData." + name.Substring(0, dot), true);
                 MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
-                    .Single(m => m.Name == name.Substring(dot + 1) && m.GetParameters().Length == args.Count && !m.IsGenericMethodDefinition);
+                    .Where(m => m.Name == name.Substring(dot + 1) && m.GetParameters().Length == args.Count && !m.IsGenericMethodDefinition)
+                    // Of overloads with as many parameters, the one whose lists take the JSON arrays.
+                    .OrderBy(m => m.GetParameters().Count(p => args[p.Position].IsBsonArray != (p.ParameterType != typeof(string)
+                        && typeof(System.Collections.IEnumerable).IsAssignableFrom(p.ParameterType)))).First();
                 ParameterInfo[] parameters = method.GetParameters();
                 object[] values = parameters.Select((p, i) => Read(args[i], p.ParameterType)).ToArray();
                 object result = method.Invoke(null, values);
