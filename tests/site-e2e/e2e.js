@@ -977,6 +977,10 @@ async function deviceTabs(page) {
     check('the settings tab opens with the device\'s service states', telnet === text('Global_NoSupport')
         && /selectedTitle/.test(await page.getAttribute('[id$=ibtnSetting]', 'class')), telnet);
 
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnRelatedViews]')]);
+    check('the monitor-view tab opens with its view list', /selectedTitle/.test(await page.getAttribute('[id$=lbtnRelatedViews]', 'class'))
+        && await page.isVisible('[id$=pnlHasData] [id$=SearchControl1_TxtSearch]'), page.url());
+
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
