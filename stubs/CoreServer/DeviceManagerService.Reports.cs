@@ -1,11 +1,15 @@
 // Part of the CoreServer stand-in (see Program.cs): the reports operations of IDeviceManager.
-// Report definitions and results are kept in the store; an inventory report to be made at once is
-// made from the stored devices. PDF files need a renderer that this machine does not have.
+// Report definitions and results are kept in the store; a report to be made at once, and a
+// recurrent one whose execution date falls due while the stand-in runs, is made from the stored
+// devices, samples and syslog entries. PDF files are rendered by the wkhtmltopdf the site starts.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Configuration;
 using System.Linq;
+using System.Threading;
 using MongoDB.Driver.Linq;
+using RennoNor.MitaLix.Common;
 using RennoNor.MitaLix.Common.Tools;
 using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using Data = RennoNor.MitaLix.CoreServerData;
@@ -39,6 +43,22 @@ namespace CoreServer
             {
                 ReportShared.MakeInventory(report);
             }
+            else if (report.Kind != Data.ReportKind.Inventory && !report.IsRecurrent)
+            {
+                ReportShared.MakeResult(report, report.Kind == Data.ReportKind.TopN ? ReportShared.SpanStart(TaskShared.EnumAs<DataTimeSpan>(report.TimeSpan)) : report.StartTime ?? DateTime.Now.AddDays(-1),
+                    report.Kind == Data.ReportKind.TopN ? DateTime.Now : report.EndTime ?? DateTime.Now);
+            }
+        }
+
+        private static Timer reportSchedule;
+
+        /// <summary>
+        /// Makes, every 30 seconds, the results of the active recurrent reports whose execution date has come, for
+        /// the period that ends there, and moves each to its next period.
+        /// </summary>
+        public static void StartReportSchedule()
+        {
+            reportSchedule = new Timer(state => ReportShared.RunDue(DateTime.Now), null, TimeSpan.Zero, TimeSpan.FromSeconds(30));
         }
 
         public void DeleteReportInfo(string reportInfoId)
@@ -134,8 +154,8 @@ namespace CoreServer
         /// </summary>
         public string ReadReportWkHtmlToPdf()
         {
-            string path = Path.Combine(CommonUtils.GetDViewRootPath(), "Core", "wkhtmltopdf", "wkhtmltopdf.exe");
-            return File.Exists(path) ? path : string.Empty;
+            string path = ConfigurationManager.AppSettings["ReadReportWkHtmlToPdf"];
+            return !string.IsNullOrEmpty(path) && File.Exists(path) ? path : string.Empty;
         }
 
         public string CreateEmailCode(string accountId, int codeKind)
@@ -217,20 +237,125 @@ namespace CoreServer
             public static void MakeInventory(Data.ReportInfo report)
             {
                 List<Data.PermDevice> devices = TaskShared.DevicesByIds(report.DevList);
-                var result = new Data.ReportResultInfo
-                {
-                    _id = Data.Helper.GetMongoId(), ReportId = report._id, Name = report.Name, GeneratorName = report.Creator, TimeSpan = report.TimeSpan, MergeType = report.MergeType,
-                    StartTime = report.StartTime, EndTime = DateTime.Now, CreateTime = DateTime.Now, DisplayModelTable = report.DisplayModelTable, DisplayModelChart = report.DisplayModelChart,
-                    Kind = report.Kind, UsrGrpId = report.UsrGrpId, State = Data.ReportState.Normal,
-                    ReportDevices = devices.Select(d => new Data.ReportDevice { _id = d._id, Name = d.DeviceName, IP = d.IP, MAC = d.MAC }).ToList()
-                };
-                Data.MongoDBOP.DBInsert(Results, result);
+                Data.ReportResultInfo result = NewResult(report, devices, report.StartTime, DateTime.Now);
                 Data.ReportInventoryDataAccess.SaveBatch(devices.Select(d => new Data.InventoryDeviceData
                 {
                     _id = Data.Helper.GetMongoId(), ReportResultId = result._id, DevId = d._id, IP = d.IP, Name = d.DeviceName, ProductName = d.ProductName, Model = d.ProductName,
                     MAC = d.MAC, RunStatus = d.RunStatus, Managed = d.Managed, Dependency = d.Dependency, Identify = d.Identified, IsRO = d.IsRO, IsCustom = d.IsCustom,
                     FWVersion = d.Firmware, OID = d.OID, HWVersion = d.Hardware, SerialNumber = d.SerialNumber, DiscoverTime = d.DiscoveredTime, DevL1Class = d.DevL1Class, PBSN = d.PBSN
                 }).ToList());
+            }
+
+            private static Data.ReportResultInfo NewResult(Data.ReportInfo report, List<Data.PermDevice> devices, DateTime? from, DateTime to)
+            {
+                var result = new Data.ReportResultInfo
+                {
+                    _id = Data.Helper.GetMongoId(), ReportId = report._id, Name = report.Name, GeneratorName = report.Creator, TimeSpan = report.TimeSpan, MergeType = report.MergeType,
+                    StartTime = from, EndTime = to, CreateTime = DateTime.Now, DisplayModelTable = report.DisplayModelTable, DisplayModelChart = report.DisplayModelChart,
+                    Kind = report.Kind, UsrGrpId = report.UsrGrpId, State = Data.ReportState.Normal, DevList = report.DevList, DevPortList = report.DevPortList,
+                    ReportDevices = devices.Select(d => new Data.ReportDevice { _id = d._id, Name = d.DeviceName, IP = d.IP, MAC = d.MAC,
+                        Ports = report.DevPortList != null && report.DevPortList.ContainsKey(d._id) ? report.DevPortList[d._id] : null }).ToList()
+                };
+                Data.MongoDBOP.DBInsert(Results, result);
+                return result;
+            }
+
+            /// <summary>
+            /// A result of a wired-traffic, syslog or top-N report over [from, to], from the samples and syslog
+            /// entries stored for its devices: the traffic totals of each chosen port, each device's syslog lines,
+            /// the devices ranked by their average CPU and memory figures and their ports by average throughput.
+            /// </summary>
+            public static void MakeResult(Data.ReportInfo report, DateTime from, DateTime to)
+            {
+                List<string> ids = (report.Kind == Data.ReportKind.WireTraffic && report.DevPortList != null ? report.DevPortList.Keys.ToList() : report.DevList) ?? new List<string>();
+                List<Data.PermDevice> devices = TaskShared.DevicesByIds(ids);
+                Data.ReportResultInfo result = NewResult(report, devices, from, to);
+                var data = new Data.ReportResultDataInfo { _id = Data.Helper.GetMongoId(), ReportResultId = result._id };
+                Func<Data.Sensor, bool> inSpan = s => ids.Contains(s.DevId) && s.ExecTime >= from && s.ExecTime <= to;
+                Dictionary<string, Data.PermDevice> byId = devices.ToDictionary(d => d._id);
+                List<Data.PortTrafficSensor> traffic = TaskShared.Store<Data.PortTrafficSensor>("Snr_PortTraffic_Real").AsQueryable().ToList().Where(inSpan).Cast<Data.PortTrafficSensor>()
+                    .Where(s => byId.ContainsKey(s.DevId)).ToList();
+                Func<IGrouping<string, Data.PortTrafficSensor>, Data.DashBoardTrafficData> port = g => new Data.DashBoardTrafficData
+                {
+                    DevId = g.First().DevId, ExecTime = g.Max(s => s.ExecTime),
+                    Caption = string.Join("ω", byId[g.First().DevId].DeviceName, byId[g.First().DevId].IP, g.First().ifIndex.ToString())
+                };
+                if (report.Kind == Data.ReportKind.WireTraffic)
+                {
+                    data.WireThroughputRxList = traffic.Where(s => report.DevPortList[s.DevId] == null || !report.DevPortList[s.DevId].Any() || report.DevPortList[s.DevId].Contains((uint)s.ifIndex))
+                        .GroupBy(s => s.DevId + "/" + s.ifIndex).Select(g =>
+                        {
+                            Data.DashBoardTrafficData d = port(g);
+                            d.RX = g.Sum(s => s.ifInOctetsDiff);
+                            d.TX = g.Sum(s => s.ifOutOctetsDiff);
+                            d.Total = d.RX + d.TX;
+                            return d;
+                        }).OrderBy(d => d.Caption).ToList();
+                }
+                else if (report.Kind == Data.ReportKind.Syslog)
+                {
+                    List<Data.SyslogSensor> logs = TaskShared.Store<Data.SyslogSensor>("Snr_SysLog").AsQueryable().ToList().Where(s => ids.Contains(s.DevId) && s.ExecTime >= from && s.ExecTime <= to).ToList();
+                    data.SysLogList = devices.Select(d => logs.Where(l => l.DevId == d._id).OrderBy(l => l.ExecTime)
+                        .Select(l => new Data.SysLogData { _id = l._id, ReportResultId = result._id, DevId = l.DevId, ExcTime = l.ExecTime, Severity = l.SyslogSeverity, Message = l.Log }).ToList()).ToList();
+                }
+                else if (report.Kind == Data.ReportKind.TopN)
+                {
+                    Func<IEnumerable<Data.Sensor>, Func<Data.Sensor, double>, List<Data.DashBoardSensorData>> rank = (samples, value) => samples.Where(inSpan).Where(s => byId.ContainsKey(s.DevId))
+                        .GroupBy(s => s.DevId).Select(g => new Data.DashBoardSensorData
+                        {
+                            DevId = g.Key, DevName = byId[g.Key].DeviceName, DevIP = byId[g.Key].IP, ExecTime = g.Max(s => s.ExecTime), SensorValue = Math.Round(g.Average(value), 2)
+                        }).OrderByDescending(d => d.SensorValue).Take(10).ToList();
+                    data.CpuUtilizationList = rank(TaskShared.Store<Data.CPULoadPercentSensor>("Snr_CPULoadPercent_Real").AsQueryable().ToList(), s => ((Data.CPULoadPercentSensor)s).CPULoadPercent);
+                    data.MemoryUtilizationList = rank(TaskShared.Store<Data.MemoryFreeRealSensor>("Snr_MemoryFree_Real").AsQueryable().ToList(), s => ((Data.MemoryFreeRealSensor)s).MemoryFreeReal);
+                    data.ResponseTimeList = rank(TaskShared.Store<Data.PingSensor>("Snr_Ping_Real").AsQueryable().ToList(), s => ((Data.PingSensor)s).ResponseTime);
+                    List<Data.DashBoardTrafficData> ports = traffic.GroupBy(s => s.DevId + "/" + s.ifIndex).Select(g =>
+                    {
+                        Data.DashBoardTrafficData d = port(g);
+                        d.RX = Math.Round(g.Average(s => s.ReceivedSpeed), 2);
+                        d.TX = Math.Round(g.Average(s => s.TransmittedSpeed), 2);
+                        d.Total = d.RX + d.TX;
+                        return d;
+                    }).ToList();
+                    data.WireThroughputRxList = ports.OrderByDescending(d => d.RX).Take(10).ToList();
+                    data.WireThroughputTxList = ports.OrderByDescending(d => d.TX).Take(10).ToList();
+                    data.WireErrorPacketList = new List<Data.DashBoardTrafficData>();
+                }
+                Data.MongoDBOP.DBInsert(TaskShared.Store<Data.ReportResultDataInfo>("Rpt_ResultDataInfo"), data);
+            }
+
+            /// <summary>
+            /// Makes the results of the active recurrent reports due at now and moves each to its next period.
+            /// </summary>
+            public static void RunDue(DateTime now)
+            {
+                try
+                {
+                    foreach (Data.ReportInfo report in Reports.AsQueryable().Where(r => !r.IsDelete && r.IsRecurrent && r.State == Data.TaskState.Active && r.ExecDate <= now).ToList())
+                    {
+                        if (report.IsLimitRecurrent && report.LimitRecurrentDate < now)
+                        {
+                            continue;
+                        }
+                        if (report.Kind == Data.ReportKind.Inventory)
+                        {
+                            MakeInventory(report);
+                        }
+                        else
+                        {
+                            MakeResult(report, report.StartTime ?? SpanStart(TaskShared.EnumAs<DataTimeSpan>(report.TimeSpan)), report.EndTime ?? now);
+                        }
+                        Func<DateTime, DateTime> next = d => report.ReportEffect == Data.ReportEffectPeriod.Weekly ? d.AddDays(7)
+                            : report.ReportEffect == Data.ReportEffectPeriod.Monthly ? d.AddMonths(1) : d.AddDays(1);
+                        report.StartTime = report.StartTime.HasValue ? next(report.StartTime.Value) : (DateTime?)null;
+                        report.EndTime = report.EndTime.HasValue ? next(report.EndTime.Value) : (DateTime?)null;
+                        report.ExecDate = next(report.ExecDate);
+                        Data.MongoDBOP.DBSave(Reports, report);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Diagnose.Singleton.WriteMsg("Report schedule: " + ex.Message, DiagnoseGrade.Error, true);
+                }
             }
 
             public static DateTime SpanStart(DataTimeSpan span)

@@ -709,7 +709,8 @@ namespace CoreServer
             public static SelectedDevice ToSelected(Data.PermDevice d, string userGroupId)
             {
                 return new SelectedDevice { _id = d._id, Name = d.DeviceName, IP = d.IP, ProductName = d.ProductName, IsCustom = d.IsCustom, Identify = d.Identified,
-                    RunStatus = EnumAs<DeviceRunStatus>(d.RunStatus), FW = d.Firmware, HW = d.Hardware, Location = d.Location, DeviceGroup = DeviceGroups(d._id, userGroupId) };
+                    RunStatus = EnumAs<DeviceRunStatus>(d.RunStatus), FW = d.Firmware, HW = d.Hardware, Location = d.Location, DeviceGroup = DeviceGroups(d._id, userGroupId),
+                    Dependency = d.Dependency, Managed = d.Managed };
             }
 
             public static ScriptDevice ToScript(Data.PermDevice d, string userGroupId)

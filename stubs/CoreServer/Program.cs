@@ -50,6 +50,7 @@ namespace CoreServer
             StatusMappingManage.InitStatusMappingManage();
             PathMappingManage.InitPathMappingManage();
             DataMonitorThread.Start();
+            DeviceManagerService.StartReportSchedule();
             deviceManagerHost = Open(typeof(DeviceManagerService), typeof(IDeviceManager), "DeviceManagerAddress", DefaultDeviceManagerAddress);
             baseServiceHost = Open(typeof(BaseService), typeof(IBaseService), "BaseServiceAddress", DefaultBaseServiceAddress);
             Diagnose.Singleton.WriteMsg("CoreServer stand-in started", DiagnoseGrade.Info, true);

@@ -408,6 +408,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         [DataMember] public string HW { get; set; }
         [DataMember] public string Location { get; set; }
         [DataMember] public Dictionary<string, string> DeviceGroup { get; set; }
+        [DataMember] public bool Dependency { get; set; }
+        [DataMember] public bool Managed { get; set; }
     }
 
     [DataContract(Name = "SensorEventView", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServer")]

@@ -1,0 +1,249 @@
+// Page scripts of the Report area, on jQuery (site.js loaded first).
+
+// ---- Web/Report/ReportGeneratorList.aspx (with its controls ReportGeneratorList, ReportResultList, ReportGenerator
+// and the selectors DevSelector/CommonSelector/CustomDropDownListCheckBox it hosts) ----
+
+// The popup open and the wizard step shown; kept here so a partial postback that redraws them shows them again.
+var reportLayer = { id: null, title: '', step: 0 };
+
+function stopPP(e) {
+    if (e && e.stopPropagation) {
+        e.stopPropagation();
+    }
+}
+
+function startTimer() { }
+
+function stopTimer() { }
+
+function subWindowShow(id, title, onOpen) {
+    subWindowHide();
+    reportLayer.id = id;
+    reportLayer.title = title || '';
+    $('#' + id).removeClass('Hidden').find('.popupTitle').first().text(reportLayer.title);
+    if (typeof onOpen === 'function') {
+        onOpen();
+    }
+}
+
+function subWindowHide() {
+    $('.popup').addClass('Hidden');
+    reportLayer.id = null;
+}
+
+// Shows step n (1-4) of the wizard whose step divs are named.
+function changeWizard(s1, s2, s3, s4, n) {
+    var steps = [s1, s2, s3, s4];
+    reportLayer.step = n;
+    reportLayer.steps = steps;
+    $.each(steps, function (i, id) {
+        $('#' + id).toggleClass('Hidden', i !== n - 1);
+    });
+}
+
+if (window.Sys && Sys.WebForms) {
+    Sys.WebForms.PageRequestManager.getInstance().add_endRequest(function () {
+        if (reportLayer.id) {
+            $('#' + reportLayer.id).removeClass('Hidden').find('.popupTitle').first().text(reportLayer.title);
+        }
+        if (reportLayer.steps) {
+            changeWizard(reportLayer.steps[0], reportLayer.steps[1], reportLayer.steps[2], reportLayer.steps[3], reportLayer.step);
+        }
+    });
+}
+
+// A notice or warning in the master's notice box; 'specificSure'/'specificNotice2' ask first and then run the action.
+function ShowMsg(msg, el, type, action) {
+    if (type === 'specificSure' || type === 'specificNotice2') {
+        if (window.confirm(msg)) {
+            eval(action);
+        }
+        return false;
+    }
+    showPageErrorMsg(msg);
+    return false;
+}
+
+// Posts back as the link button of that client id does (its own __doPostBack target), with the argument given.
+function DoPostBack(id, arg) {
+    var href = $('#' + id).attr('href') || '';
+    var target = /__doPostBack\('([^']*)'/.exec(href);
+    __doPostBack(target ? target[1] : id, arg || '');
+}
+
+function showReportWizard() {
+    $('#reportWizardBtn a')[0].click();
+    return false;
+}
+
+function resetTimeSchedule(id) {
+    $('#' + id + ' .schedulePart').addClass('Hidden').filter('.once').removeClass('Hidden');
+    changeWizard('rptName', 'quickTaskInfo', 'selDevs', 'taskConfirm', 1);
+}
+
+function showSchedulePart(radio, part) {
+    var box = $(radio).closest('.timeSchedule');
+    box.find('.schedulePart').addClass('Hidden');
+    box.find('.schedulePart.' + part).removeClass('Hidden');
+}
+
+// Step 1: the name must not be taken by another report of this kind (ReportHandler's CheckReportName).
+function reportNameNext(btn) {
+    var box = $(btn).closest('.wizardStep');
+    var name = box.find('.reportName');
+    $.ajax({
+        url: $('#reportHandlerUrl').val(), type: 'POST', dataType: 'json',
+        data: { method: 'CheckReportName', fieldId: name.attr('id'), fieldValue: escape(name.val()), reportKind: box.find('.reportKind').val(), orgBoardName: '' }
+    }).done(function (json) {
+        if (json.jsonValidateReturn && json.jsonValidateReturn[2] === 'true') {
+            changeWizard('rptName', 'quickTaskInfo', 'selDevs', 'taskConfirm', 2);
+        } else {
+            ShowMsg(name.attr('data-exist'), name, 'warn');
+        }
+    });
+    return false;
+}
+
+function repeatSelChange(select) {
+    var box = $(select).closest('table');
+    var value = $(select).val();
+    box.find('.repeatDaily').toggleClass('Hidden', value !== 'Daily');
+    box.find('.repeatWeekly').toggleClass('Hidden', value !== 'Weekly');
+    box.find('.repeatMonthly').toggleClass('Hidden', value !== 'Monthly');
+}
+
+// The start and end boxes follow the time range chosen; a customised period leaves them to the user.
+function controlTimeByTimeWindow(ddlId, startId, endId) {
+    var now = new Date(), start = null, end = now;
+    var day = new Date(now.getFullYear(), now.getMonth(), now.getDate());
+    switch ($('#' + ddlId).val()) {
+        case 'Last 24 Hours': start = new Date(now - 864e5); break;
+        case 'Today': start = day; break;
+        case 'Yesterday': start = new Date(day - 864e5); end = day; break;
+        case 'This Week': start = new Date(day - ((day.getDay() + 6) % 7) * 864e5); break;
+        case 'Last Week': end = new Date(day - ((day.getDay() + 6) % 7) * 864e5); start = new Date(end - 7 * 864e5); break;
+        case 'This Month': start = new Date(now.getFullYear(), now.getMonth(), 1); break;
+        case 'Last 7 Days': start = new Date(now - 7 * 864e5); break;
+        case 'Last 30 Days': start = new Date(now - 30 * 864e5); break;
+        case 'Last Month': start = new Date(now.getFullYear(), now.getMonth() - 1, 1); end = new Date(now.getFullYear(), now.getMonth(), 1); break;
+    }
+    if (start) {
+        $('#' + startId).val(reportDate(start));
+        $('#' + endId).val(reportDate(end));
+    }
+}
+
+function reportDate(d) {
+    function two(n) { return (n < 10 ? '0' : '') + n; }
+    return d.getFullYear() + '-' + two(d.getMonth() + 1) + '-' + two(d.getDate()) + ' ' + two(d.getHours()) + ':' + two(d.getMinutes());
+}
+
+function selQuickDevsNext() {
+    return true;
+}
+
+function controlSubmitState(id, enabled) {
+    $('#' + id).toggleClass('bgBtnDis', enabled === 'false');
+}
+
+function controlSumitMessage(show, msg) {
+    if (show === 'true') {
+        ShowMsg(msg, '', 'warn');
+    }
+}
+
+function listItmeDrag() { }
+
+function ShowDescription(title, name, description, el) {
+    $(el).attr('title', description);
+}
+
+// Pause or activate a report definition (ReportHandler's setState), then redraw the list.
+function changeStatus(state, lbtnId) {
+    var tid = $('#' + lbtnId).closest('tr').find('input[id$=h_id]').val();
+    $.ajax({ url: $('#reportHandlerUrl').val(), type: 'POST', dataType: 'json', data: { method: 'setState', tid: tid, state: state } })
+        .done(function () { DoPostBack($('#reloadDiv a').attr('id')); });
+}
+
+function showDevs(id) {
+    $('[id$=hfSelectReportId]').val(id);
+    DoPostBack($('#applyDevicesReload a').attr('id'));
+}
+
+function showReportAppliyDeviceDiv() {
+    subWindowShow('applyDevicesDiv', $('[id$=hfSelectReportId]').closest('.reportMain').find('.reportTabs a').first().text());
+}
+
+function showReportInfo(divId, id) {
+    DoPostBack($('#showConfigDiv a').attr('id'), id);
+}
+
+function downloadReport() {
+    var url = $('#downloadHideUrlDiv input[type=hidden]').val();
+    if ($('[id$=csv]').is(':checked')) {
+        url += '&t=csv';
+    }
+    subWindowHide();
+    window.location.href = url;
+    return false;
+}
+
+// Device selection: the selector's hidden field holds the chosen rows, "id" each, or "id|port_port" where ports are
+// chosen (wired traffic).
+function setNodataColspan() { }
+
+function setAllCheckedStatus() { }
+
+function ShowDropDownList(listId, headId) { }
+
+function selectorHidden(grid) {
+    return $(grid).closest('[id]').parent().find('input[type=hidden][id$=HiddenField1]').first();
+}
+
+function selectorValue(row, rowId) {
+    var ports = $(row).find('.portList input:checked').map(function () { return $(this).parent().attr('data-value') || this.value; }).get();
+    return ports.length ? rowId + '|' + ports.join('_') : rowId;
+}
+
+function selectorWrite(hidden, rowId, value) {
+    var list = hidden.val() ? hidden.val().split(',') : [];
+    list = $.grep(list, function (v) { return v.split('|')[0].split(';')[0] !== rowId; });
+    if (value) {
+        list.push(value);
+    }
+    hidden.val(list.join(','));
+}
+
+function itemCheck(cb, rowId, hiddenId) {
+    var row = $(cb).closest('tr');
+    row.attr('data-id', rowId);
+    selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
+}
+
+function allCheck(gridId) {
+    var on = $('#' + gridId + ' th input[type=checkbox]').is(':checked');
+    $('#' + gridId + ' td:first-child input[type=checkbox]').each(function () {
+        if (this.checked !== on) {
+            this.click();
+        }
+    });
+}
+
+var dvc = {
+    itemCheck: function (cb, hiddenId) {
+        var input = $(cb).find('input').addBack('input');
+        selectorWrite($('#' + hiddenId), input.val(), input.is(':checked') ? input.val() : null);
+    },
+    allCheck: function (gridId) {
+        allCheck(gridId);
+    }
+};
+
+$(document).on('change', '.portList input', function () {
+    var row = $(this).closest('tr');
+    var item = row.find('td:first-child input[type=checkbox]');
+    var rowId = row.attr('data-id');
+    if (item.is(':checked') && rowId) {
+        selectorWrite(selectorHidden(row.closest('table')), rowId, selectorValue(row, rowId));
+    }
+});
