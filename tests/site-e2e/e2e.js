@@ -95,6 +95,146 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- Reports (issue 23): Web/Report/ReportGeneratorList.aspx, its wizard and the detail pages ----
+// Two switches with CPU, memory and port-traffic samples and syslog entries over the last hour; a report of each kind
+// defined through the wizard for both and run now; its detail page read against the samples; one PDF; pause and
+// activate; delete; a second report of a taken name refused by CheckReportName.
+async function reports(page) {
+    const hour = Date.now() - 3600000;
+    const at = minutes => ({ $date: hour + minutes * 60000 });
+    const devices = [['e2e-sw1', 'e2e-switch-1', '127.0.0.11'], ['e2e-sw2', 'e2e-switch-2', '127.0.0.12']];
+    seed(...devices.map(([id, name, ip]) => ['PermDeviceAccess.SaveDevice',
+        { _id: id, DeviceName: name, IP: ip, MAC: '00:11:22:33:44:0' + id.slice(-1), Managed: true, ProductName: 'DGS-1210', Firmware: '1.0' + id.slice(-1), SerialNumber: 'SN-' + id, PBSN: 'e2e-probe' }]),
+    ...devices.map(([id]) => ['PortInfoAccess.SaveInfo', { DeviceID: id, ifIndex: 1, ifName: 'port1', ifDescr: 'port1' }]),
+    ['SensorEntityAccess.SaveSensor', [
+        { _t: 'CPULoadPercentSensor', DevId: 'e2e-sw1', ExecTime: at(10), CPULoadPercent: 20 },
+        { _t: 'CPULoadPercentSensor', DevId: 'e2e-sw1', ExecTime: at(20), CPULoadPercent: 40 },
+        { _t: 'CPULoadPercentSensor', DevId: 'e2e-sw2', ExecTime: at(10), CPULoadPercent: 70 },
+        { _t: 'CPULoadPercentSensor', DevId: 'e2e-sw2', ExecTime: at(20), CPULoadPercent: 90 }], 'Sensor_CPULoadPercent'],
+    ['SensorEntityAccess.SaveSensor', [
+        { _t: 'MemoryFreeRealSensor', DevId: 'e2e-sw1', ExecTime: at(10), MemoryFreeReal: 55 },
+        { _t: 'MemoryFreeRealSensor', DevId: 'e2e-sw2', ExecTime: at(10), MemoryFreeReal: 35 }], 'Sensor_MemoryFreeReal'],
+    ['SensorEntityAccess.SaveSensor', [
+        { _t: 'PortTrafficSensor', DevId: 'e2e-sw1', ExecTime: at(10), ifIndex: 1, ifInOctetsDiff: 1000, ifOutOctetsDiff: 300, ReceivedSpeed: 100, TransmittedSpeed: 30 },
+        { _t: 'PortTrafficSensor', DevId: 'e2e-sw1', ExecTime: at(20), ifIndex: 1, ifInOctetsDiff: 2000, ifOutOctetsDiff: 500, ReceivedSpeed: 200, TransmittedSpeed: 50 },
+        { _t: 'PortTrafficSensor', DevId: 'e2e-sw2', ExecTime: at(10), ifIndex: 1, ifInOctetsDiff: 7000, ifOutOctetsDiff: 900, ReceivedSpeed: 700, TransmittedSpeed: 90 }], 'Sensor_PortTraffic'],
+    ['SyslogSensorAccess.SaveSensors', [
+        { _id: 'e2e-log-1', DevId: 'e2e-sw1', ExecTime: at(15), SyslogSeverity: 'Warning', Log: 'e2e port 1 link down' },
+        { _id: 'e2e-log-2', DevId: 'e2e-sw2', ExecTime: at(25), SyslogSeverity: 'Error', Log: 'e2e login failed for admin' }]]);
+
+    const url = base + '/Web/Report/ReportGeneratorList.aspx';
+    const menu = page.locator('.menu .subMenu a', { hasText: text('Site_Report_title') });
+    await page.locator('.menuArea', { has: page.locator('.subMenu a', { hasText: text('Site_Report_title') }) }).hover();
+    await Promise.all([page.waitForNavigation(), menu.first().click()]);
+    check('the menu leads to the Reports page under Report', page.url() === url, page.url());
+    await page.mouse.move(0, 700);
+    // The site's postbacks are whole-page ones.
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const kinds = { WireTraffic: 'lbtnMenuWiredTraffic', Syslog: 'lbtnMenuSyslog', TopN: 'lbtnMenuTopN', Inventory: 'lbtnMenuInventory' };
+    async function kind(name) {
+        await post('[id$=' + kinds[name] + ']');
+        await page.waitForSelector('[id$=' + kinds[name] + '].selectedType');
+    }
+    async function tab(results) {
+        await post(results ? '[id$=LbtnSyslog]' : '[id$=LbtnTrapLog]');
+    }
+    // The wizard: name, schedule (run once, now), both switches (wired traffic: port 1 of each), confirmation.
+    async function define(name) {
+        await post('[id$=LbtnShowReportWizard]');
+        await page.waitForSelector('#reportLayer:not(.Hidden) #rptName:not(.Hidden)');
+        await page.fill('#reportLayer .reportName', name);
+        await page.click('[id$=LbtnOneNext]');
+        const step = await Promise.race([page.waitForSelector('#quickTaskInfo:not(.Hidden)').then(() => 2),
+            page.waitForSelector('#noticeBox:not(.Hidden)').then(() => 0)]);
+        if (step === 0) {
+            return (await page.textContent('#noticeBox [id$=Label9]')).trim();
+        }
+        await post('[id$=btnNext2]');
+        await page.waitForSelector('#selDevs:not(.Hidden)');
+        for (const [id, deviceName] of devices) {
+            const row = page.locator('#selDevs tr', { hasText: deviceName });
+            await row.locator('td:first-child input[type=checkbox]').check();
+            if (await row.locator('.portList input').count() > 0) {
+                await row.locator('.portList input').first().check();
+            }
+        }
+        await post('[id$=btnNext3]');
+        await page.waitForSelector('#taskConfirm:not(.Hidden)');
+        await post('[id$=LbtnSubmit]');
+        // The answer shows the saved notice and posts back again to reload the list, which comes without it.
+        await page.waitForSelector('body:has(#noticeBox.Hidden) [id$=rgList_grvList] tr:has-text("' + name + '")');
+        await page.waitForLoadState('load');
+        return '';
+    }
+    async function openResult(name) {
+        await tab(true);
+        const link = page.locator('[id$=rrList_grvList] tr', { hasText: name }).locator('a.resultView');
+        await link.first().waitFor();
+        const href = await link.first().getAttribute('href');
+        await page.goto(new URL(href, url).toString());
+        const body = await page.innerText('body');
+        await page.goto(url);
+        return { href: href, body: body.replace(/\s+/g, ' ') };
+    }
+
+    await kind('WireTraffic');
+    await define('e2e wired traffic');
+    const wired = await openResult('e2e wired traffic');
+    check('a wired-traffic report run now shows each chosen port\'s traffic totals',
+        /e2e-switch-1[^]*3000[^]*800[^]*3800/.test(wired.body) && /e2e-switch-2[^]*7000[^]*900[^]*7900/.test(wired.body), wired.body.slice(0, 400));
+
+    await kind('Syslog');
+    await define('e2e syslog');
+    const syslog = await openResult('e2e syslog');
+    check('a syslog report run now shows the switches\' syslog lines',
+        syslog.body.includes('e2e port 1 link down') && syslog.body.includes('e2e login failed for admin'), syslog.body.slice(0, 400));
+
+    await kind('TopN');
+    await define('e2e top n');
+    const topn = await openResult('e2e top n');
+    const cpu = topn.body.slice(topn.body.indexOf(text('Report_CpuUtilization')));
+    check('a top-N report run now ranks the switches by their average CPU',
+        /e2e-switch-2 127\.0\.0\.12 80 e2e-switch-1 127\.0\.0\.11 30/.test(cpu), cpu.slice(0, 300));
+
+    await kind('Inventory');
+    await define('e2e inventory');
+    const inventory = await openResult('e2e inventory');
+    check('an inventory report run now lists both switches\' inventory rows',
+        inventory.body.includes('SN-e2e-sw1') && inventory.body.includes('SN-e2e-sw2'), inventory.body.slice(0, 400));
+
+    const pdf = await page.request.get(new URL(topn.href.replace('?id=', '?download=true&id='), url).toString());
+    const bytes = await pdf.body();
+    const pdfText = execFileSync('pdftotext', ['-', '-'], { input: bytes }).toString();
+    check('a result downloads as a PDF holding its figures', bytes.slice(0, 4).toString() === '%PDF' && /e2e-switch-2[^]*80/.test(pdfText),
+        bytes.slice(0, 8).toString() + ' ' + pdfText.slice(0, 200));
+
+    await kind('TopN');
+    const row = () => page.locator('[id$=rgList_grvList] tr', { hasText: 'e2e top n' });
+    page.once('dialog', dialog => dialog.accept());
+    await Promise.all([page.waitForNavigation(), row().locator('a.reportChgState').click()]);
+    await page.reload();
+    await kind('TopN');
+    const paused = (await row().locator('td.reportState').textContent()).trim();
+    await Promise.all([page.waitForNavigation(), row().locator('a.reportChgState').click()]);
+    await page.reload();
+    await kind('TopN');
+    const active = (await row().locator('td.reportState').textContent()).trim();
+    check('a report paused and activated again keeps each state after a reload',
+        paused === text('TaskView_PAUSE') && active === text('TaskView_ACTIVE'), paused + ' / ' + active);
+
+    page.once('dialog', dialog => dialog.accept());
+    await Promise.all([page.waitForNavigation(), row().locator('a.reportDel').click()]);
+    await page.reload();
+    await kind('TopN');
+    check('a deleted report leaves the list', await row().count() === 0);
+
+    await kind('WireTraffic');
+    const refusal = await define('e2e wired traffic').catch(e => e.message);
+    check('a second report with a taken name gets the page\'s refusal', refusal === text('Global_ExistNameMsg'), refusal);
+    await page.click('#noticeBox').catch(() => {});
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -128,6 +268,7 @@ async function shell(page) {
             page.url() + ' ' + JSON.stringify(rows.slice(0, 3)));
 
         await shell(page);
+        await reports(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -97,7 +97,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         {
             search = null;
             SetNoSearchSortValue(grid, ref search);
-            string value = searchCtrl.CurrSearchValue;
+            string value = searchCtrl == null ? null : searchCtrl.CurrSearchValue;
             if (!string.IsNullOrEmpty(value))
             {
                 search.BlurSearchFileds = fields;
@@ -112,7 +112,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         public static void SetNoExactSearchAndClearConditional(ref SearchHelper search, SearchControl searchCtrl, GridView grid, List<string> fields)
         {
             SetNoExactSearchConditional(ref search, searchCtrl, grid, fields);
-            searchCtrl.SetSearchAndCloseVisibleStatus(!string.IsNullOrEmpty(search.BlurSearchValue), false);
+            if (searchCtrl != null)
+                searchCtrl.SetSearchAndCloseVisibleStatus(!string.IsNullOrEmpty(search.BlurSearchValue), false);
         }
 
         /// <summary>

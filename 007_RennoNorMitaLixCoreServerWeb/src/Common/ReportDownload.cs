@@ -23,7 +23,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
                 if (result == null) return;
                 string dirPath = client.ReadReportPdfTempFiles();
                 if (!Directory.Exists(dirPath)) Directory.CreateDirectory(dirPath);
-                var pdfPath = dirPath + "\\" + result._id + ".pdf";
+                var pdfPath = Path.Combine(dirPath, result._id + ".pdf");
                 FileInfo fi = new FileInfo(pdfPath);
                 if (fi.Exists) {
                     ResponsePdf(pdfPath, result);

@@ -3,8 +3,27 @@
 // ---- Web/Report/ReportGeneratorList.aspx (with its controls ReportGeneratorList, ReportResultList, ReportGenerator
 // and the selectors DevSelector/CommonSelector/CustomDropDownListCheckBox it hosts) ----
 
-// The popup open and the wizard step shown; kept here so a partial postback that redraws them shows them again.
-var reportLayer = { id: null, title: '', step: 0 };
+// The popup open and the wizard step shown. The site posts back whole pages (the master's ScriptManager renders no
+// partial updates), so they go with the form in the field reportLayerState and are shown again once the page is
+// back, after the startup scripts of the postback have had their say.
+var reportLayer = JSON.parse($('#reportLayerState').val() || '{"id":null,"title":"","step":0}');
+
+$(function () {
+    $('form').on('submit', function () {
+        $('#reportLayerState').val(JSON.stringify(reportLayer));
+    });
+    var postBack = window.__doPostBack;
+    window.__doPostBack = function (target, argument) {
+        $('#reportLayerState').val(JSON.stringify(reportLayer));
+        postBack(target, argument);
+    };
+    if (reportLayer.id) {
+        $('#' + reportLayer.id).removeClass('Hidden').find('.popupTitle').first().text(reportLayer.title);
+    }
+    if (reportLayer.steps) {
+        changeWizard(reportLayer.steps[0], reportLayer.steps[1], reportLayer.steps[2], reportLayer.steps[3], reportLayer.step);
+    }
+});
 
 function stopPP(e) {
     if (e && e.stopPropagation) {
@@ -41,17 +60,6 @@ function changeWizard(s1, s2, s3, s4, n) {
     });
 }
 
-if (window.Sys && Sys.WebForms) {
-    Sys.WebForms.PageRequestManager.getInstance().add_endRequest(function () {
-        if (reportLayer.id) {
-            $('#' + reportLayer.id).removeClass('Hidden').find('.popupTitle').first().text(reportLayer.title);
-        }
-        if (reportLayer.steps) {
-            changeWizard(reportLayer.steps[0], reportLayer.steps[1], reportLayer.steps[2], reportLayer.steps[3], reportLayer.step);
-        }
-    });
-}
-
 // A notice or warning in the master's notice box; 'specificSure'/'specificNotice2' ask first and then run the action.
 function ShowMsg(msg, el, type, action) {
     if (type === 'specificSure' || type === 'specificNotice2') {
@@ -68,6 +76,7 @@ function ShowMsg(msg, el, type, action) {
 function DoPostBack(id, arg) {
     var href = $('#' + id).attr('href') || '';
     var target = /__doPostBack\('([^']*)'/.exec(href);
+    $('#reportLayerState').val(JSON.stringify(reportLayer));
     __doPostBack(target ? target[1] : id, arg || '');
 }
 
@@ -98,7 +107,7 @@ function reportNameNext(btn) {
         if (json.jsonValidateReturn && json.jsonValidateReturn[2] === 'true') {
             changeWizard('rptName', 'quickTaskInfo', 'selDevs', 'taskConfirm', 2);
         } else {
-            ShowMsg(name.attr('data-exist'), name, 'warn');
+            ShowMsg(box.find('.existMsg').text(), name, 'warn');
         }
     });
     return false;
@@ -196,10 +205,6 @@ function setAllCheckedStatus() { }
 
 function ShowDropDownList(listId, headId) { }
 
-function selectorHidden(grid) {
-    return $(grid).closest('[id]').parent().find('input[type=hidden][id$=HiddenField1]').first();
-}
-
 function selectorValue(row, rowId) {
     var ports = $(row).find('.portList input:checked').map(function () { return $(this).parent().attr('data-value') || this.value; }).get();
     return ports.length ? rowId + '|' + ports.join('_') : rowId;
@@ -212,11 +217,17 @@ function selectorWrite(hidden, rowId, value) {
         list.push(value);
     }
     hidden.val(list.join(','));
+    // Ports now chosen: the wizard's next step opens as btnNext2_Click/btnBackToThree_Click open it then.
+    if (hidden.val().split('|').length > 1 && hidden.val().split('|')[1].length > 0) {
+        $('.finishBtn.bgBtnDis').removeClass('bgBtnDis').addClass('bgBtnB').each(function () {
+            this.onclick = function () { changeWizard('rptName', 'quickTaskInfo', 'selDevs', 'taskConfirm', 4); return true; };
+        });
+    }
 }
 
 function itemCheck(cb, rowId, hiddenId) {
     var row = $(cb).closest('tr');
-    row.attr('data-id', rowId);
+    row.attr('data-id', rowId).attr('data-hidden', hiddenId);
     selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
 }
 
@@ -232,7 +243,8 @@ function allCheck(gridId) {
 var dvc = {
     itemCheck: function (cb, hiddenId) {
         var input = $(cb).find('input').addBack('input');
-        selectorWrite($('#' + hiddenId), input.val(), input.is(':checked') ? input.val() : null);
+        var rowId = input.val() && input.val() !== 'on' ? input.val() : $(cb).closest('td').find('.rowId').text();
+        selectorWrite($('#' + hiddenId), rowId, input.is(':checked') ? rowId : null);
     },
     allCheck: function (gridId) {
         allCheck(gridId);
@@ -244,6 +256,6 @@ $(document).on('change', '.portList input', function () {
     var item = row.find('td:first-child input[type=checkbox]');
     var rowId = row.attr('data-id');
     if (item.is(':checked') && rowId) {
-        selectorWrite(selectorHidden(row.closest('table')), rowId, selectorValue(row, rowId));
+        selectorWrite($('#' + row.attr('data-hidden')), rowId, selectorValue(row, rowId));
     }
 });

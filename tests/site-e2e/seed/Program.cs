@@ -20,6 +20,11 @@ namespace Seed
         {
             DataBaseConfig.SetDataBase(MongoDBOP.RunDB("127.0.0.1"));
             Assembly data = typeof(DataBaseConfig).Assembly;
+            // The sensor classes are made known to BSON, so a list of samples given by their "_t" reads as its kinds.
+            foreach (Type sensor in data.GetTypes().Where(t => typeof(Sensor).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition))
+            {
+                BsonClassMap.LookupClassMap(sensor);
+            }
             string line;
             while ((line = Console.ReadLine()) != null)
             {

@@ -6,6 +6,7 @@
 <asp:Content ID="Content2" ContentPlaceHolderID="CoreWebContent" runat="server">
     <%-- Left: the report kinds (lbtnName_Click); right: the definitions (pleft) and generated results (pRight) tabs,
          the wizard, the devices a definition applies to and the download choice. --%>
+    <input type="hidden" id="reportLayerState" name="reportLayerState" value="<%: Request.Form["reportLayerState"] %>" />
     <script src="<%= ResolveUrl("~/js/report.js") %>" type="text/javascript"></script>
     <input type="hidden" id="reportHandlerUrl" value="<%= ResolveUrl("~/Web/Select/ReportHandler.ashx") %>" />
     <div class="reportMenu">

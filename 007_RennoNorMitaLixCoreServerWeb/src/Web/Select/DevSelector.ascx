@@ -17,7 +17,7 @@
             <Columns>
                 <asp:TemplateField>
                     <HeaderTemplate><asp:CheckBox ID="all" runat="server" /></HeaderTemplate>
-                    <ItemTemplate><asp:CheckBox ID="item" runat="server" /><asp:Image ID="imgNew" runat="server" ImageUrl="~/Images/new.png" Visible="false" /></ItemTemplate>
+                    <ItemTemplate><asp:CheckBox ID="item" runat="server" /><span class="rowId Hidden"><%# Eval("_id") %></span><asp:Image ID="imgNew" runat="server" ImageUrl="~/Images/new.png" Visible="false" /></ItemTemplate>
                 </asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DHeader_Status %>" SortExpression="RunStatus">
                     <ItemTemplate><asp:Image ID="imgRunStatus" runat="server" /></ItemTemplate>

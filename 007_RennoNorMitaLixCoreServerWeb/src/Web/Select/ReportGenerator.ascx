@@ -11,7 +11,8 @@
     <div id="rptName" class="wizardStep">
         <p class="stepTitle"><asp:Label ID="Label4" runat="server" Text="<%$ Resources:Messages, Global_Wizard_TaskInfo %>" /></p>
         <p><asp:Label ID="lbTaskName" runat="server" Text="<%$ Resources:Messages, Global_Name %>" />
-            <asp:TextBox ID="TxtName" runat="server" CssClass="reportName" MaxLength="64" data-exist="<%$ Resources:Messages, Global_ExistNameMsg %>" />
+            <asp:TextBox ID="TxtName" runat="server" CssClass="reportName" MaxLength="64" />
+            <asp:Label ID="LabExistMsg" runat="server" CssClass="existMsg Hidden" Text="<%$ Resources:Messages, Global_ExistNameMsg %>" />
             <input type="hidden" id="reportKind" runat="server" class="reportKind" /></p>
         <p><asp:Label ID="lbDesp" runat="server" Text="<%$ Resources:Messages, Global_Description %>" />
             <asp:TextBox ID="TxtDesp" runat="server" TextMode="MultiLine" /></p>
