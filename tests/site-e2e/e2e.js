@@ -138,8 +138,8 @@ async function reports(page) {
     async function tab(results) {
         await post(results ? '[id$=LbtnSyslog]' : '[id$=LbtnTrapLog]');
     }
-    // The wizard: name, schedule (run once, now), both switches (wired traffic: port 1 of each), confirmation.
-    async function define(name) {
+    // The wizard: name, schedule (run once now, or daily), both switches (wired traffic: port 1 of each), confirmation.
+    async function define(name, repeat) {
         await post('[id$=LbtnShowReportWizard]');
         await page.waitForSelector('#reportLayer:not(.Hidden) #rptName:not(.Hidden)');
         await page.fill('#reportLayer .reportName', name);
@@ -148,6 +148,9 @@ async function reports(page) {
             page.waitForSelector('#noticeBox:not(.Hidden)').then(() => 0)]);
         if (step === 0) {
             return (await page.textContent('#noticeBox [id$=Label9]')).trim();
+        }
+        if (repeat) {
+            await page.check('[id$=RTS_RbtnRepeat]');
         }
         await post('[id$=btnNext2]');
         await page.waitForSelector('#selDevs:not(.Hidden)');
@@ -208,23 +211,25 @@ async function reports(page) {
     check('a result downloads as a PDF holding its figures', bytes.slice(0, 4).toString() === '%PDF' && /e2e-switch-2[^]*80/.test(pdfText),
         bytes.slice(0, 8).toString() + ' ' + pdfText.slice(0, 200));
 
+    // Only a recurrent report can be paused.
     await kind('TopN');
-    const row = () => page.locator('[id$=rgList_grvList] tr', { hasText: 'e2e top n' });
+    await define('e2e daily top n', true);
+    const row = () => page.locator('[id$=rgList_grvList] tr', { hasText: 'e2e daily top n' });
     page.once('dialog', dialog => dialog.accept());
     await Promise.all([page.waitForNavigation(), row().locator('a.reportChgState').click()]);
-    await page.reload();
+    await page.goto(url);
     await kind('TopN');
     const paused = (await row().locator('td.reportState').textContent()).trim();
     await Promise.all([page.waitForNavigation(), row().locator('a.reportChgState').click()]);
-    await page.reload();
+    await page.goto(url);
     await kind('TopN');
     const active = (await row().locator('td.reportState').textContent()).trim();
-    check('a report paused and activated again keeps each state after a reload',
+    check('a report paused and activated again keeps each state when the page is opened again',
         paused === text('TaskView_PAUSE') && active === text('TaskView_ACTIVE'), paused + ' / ' + active);
 
     page.once('dialog', dialog => dialog.accept());
     await Promise.all([page.waitForNavigation(), row().locator('a.reportDel').click()]);
-    await page.reload();
+    await page.goto(url);
     await kind('TopN');
     check('a deleted report leaves the list', await row().count() === 0);
 

@@ -171,7 +171,7 @@ function ShowDescription(title, name, description, el) {
 function changeStatus(state, lbtnId) {
     var tid = $('#' + lbtnId).closest('tr').find('input[id$=h_id]').val();
     $.ajax({ url: $('#reportHandlerUrl').val(), type: 'POST', dataType: 'json', data: { method: 'setState', tid: tid, state: state } })
-        .done(function () { DoPostBack($('#reloadDiv a').attr('id')); });
+        .always(function () { DoPostBack($('#reloadDiv a').attr('id')); });
 }
 
 function showDevs(id) {

@@ -41,7 +41,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     // enum's default value.
                     Enum.TryParse(HFMode.Value, out selectMode);
                 }
-                bool isSelectedMode = selectMode == SelectMode.Selected;
+                bool isSelectedMode = selectMode == SelectMode.Selected || selectMode == SelectMode.DeviceSelect;
                 commPager.Retrieve = isSelectedMode ? seletedRetrieve : allRetrieve;
                 commPager.Target = gridview;
                 SetStyle();
@@ -178,12 +178,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
-        /// A mode other than All or Selected keeps the pager's current Retrieve. bindFromFirstPage
+        /// DeviceSelect pages the chosen devices as Selected does; another mode other than All keeps the pager's current Retrieve. bindFromFirstPage
         /// is passed on to the pager unchanged.
         /// </summary>
         public void BindData(bool bindFromFirstPage)
         {
-            if (selectMode == SelectMode.Selected)
+            if (selectMode == SelectMode.Selected || selectMode == SelectMode.DeviceSelect)
             {
                 commPager.Retrieve = seletedRetrieve;
             }

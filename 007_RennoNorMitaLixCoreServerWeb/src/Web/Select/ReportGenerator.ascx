@@ -1,5 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="ReportGenerator.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.ReportGenerator" %>
 <%@ Register TagPrefix="uc" TagName="DevSelector" Src="~/Web/Select/DevSelector.ascx" %>
+<%@ Register TagPrefix="uc" TagName="TaskConfirm" Src="~/Web/Select/TaskConfirm.ascx" %>
 <%@ Register TagPrefix="uc" TagName="TimeSchedule" Src="~/Web/Select/TimeSchedule.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ReportTimeSchedule" Src="~/Web/Select/ReportTimeSchedule.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ReportGeneratorConfirm" Src="~/Web/Select/ReportGeneratorConfirm.ascx" %>
@@ -55,7 +56,7 @@
         <asp:UpdatePanel ID="UpdatePanel2" runat="server">
             <ContentTemplate>
                 <div id="rptConfirmDiv" runat="server"><uc:ReportGeneratorConfirm ID="RGC" runat="server" /></div>
-                <div id="tskConfirmDiv" runat="server"><%-- RTC --%></div>
+                <div id="tskConfirmDiv" runat="server"><uc:TaskConfirm ID="RTC" runat="server" /></div>
             </ContentTemplate>
         </asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel3" runat="server">
