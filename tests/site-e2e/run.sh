@@ -20,6 +20,8 @@ if [ ! -d "$node_dir/node_modules/playwright-core" ]; then
 fi
 
 work=$(mktemp -d)
+# nginx's workers (not root) keep large request bodies in the run folder's temp, so the folder must be open to them.
+chmod 755 "$work"
 export MONGO_STORE_PATH="$work/store"
 export SITE_RUN_DIR="$work/run"
 export SITE_PORT=${SITE_PORT:-8090}
