@@ -22,7 +22,7 @@
                 <Columns>
                     <asp:TemplateField>
                         <HeaderTemplate><asp:CheckBox ID="all" runat="server" /></HeaderTemplate>
-                        <ItemTemplate><asp:CheckBox ID="item" runat="server" /><asp:Image ID="imgNew" runat="server" Visible="false" ImageUrl="~/Images/new.png" AlternateText="" /></ItemTemplate>
+                        <ItemTemplate><asp:CheckBox ID="item" runat="server" /><span class="rowId Hidden"><%# Eval("_id") %></span><asp:Image ID="imgNew" runat="server" Visible="false" ImageUrl="~/Images/new.png" AlternateText="" /></ItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DHeader_Status %>" SortExpression="RunStatus">
                         <ItemTemplate><asp:Image ID="imgRunStatus" runat="server" AlternateText="" /></ItemTemplate>
