@@ -6,7 +6,7 @@
     </span>
     <span id="listDiv" runat="server" class="ddlCheckBoxList Hidden">
         <asp:CheckBox ID="all1" runat="server" Text="All" />
-        <asp:CheckBoxList ID="CkBox" runat="server" RepeatLayout="Flow" OnSelectedIndexChanged="CkBox_SelectedIndexChanged" />
+        <asp:CheckBoxList ID="CkBox" runat="server" RepeatLayout="Flow" CssClass="portList" OnSelectedIndexChanged="CkBox_SelectedIndexChanged" />
         <asp:RadioButtonList ID="rblChartType" runat="server" RepeatLayout="Flow" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />
     </span>
 </span>

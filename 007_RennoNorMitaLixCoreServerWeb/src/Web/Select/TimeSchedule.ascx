@@ -9,4 +9,9 @@
     </div>
     <div class="onceSetting"><sel:SingleTimeSetting ID="SingleTimeSetting1" runat="server" /></div>
     <div class="repeatSetting Hidden"><sel:MultiTimeSetting ID="MultiTimeSetting1" runat="server" /></div>
+    <%-- The group-by choice serves inventory reports (TimeSchedule.Report.cs). --%>
+    <div class="formRow"><asp:DropDownList ID="DDListGroupBy" runat="server">
+        <asp:ListItem Value="None" Text="-" />
+        <asp:ListItem Value="ModelName" Text="<%$ Resources:Messages, Global_DHeader_Model %>" />
+    </asp:DropDownList></div>
 </div>
