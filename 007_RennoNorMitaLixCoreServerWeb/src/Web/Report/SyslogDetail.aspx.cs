@@ -3,57 +3,34 @@ using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.UI;
+using System.Web.UI.WebControls;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Report
 {
     /// <summary>
     /// A syslog report's result: the syslog lines of each device over the report's span (the result data's syslog
-    /// lists, one per device), with its PDF and CSV downloads as the other detail pages have them.
+    /// lists, one per device).
     /// </summary>
-    public partial class SyslogDetail : Page
+    public partial class SyslogDetail : ReportResultDetail
     {
-        DeviceManagerClient client = DataPool.DevClient;
-
-        protected void Page_Load(object sender, EventArgs e)
+        protected override GridView ResultGrid
         {
-            if (Request.QueryString["download"] == "true")
+            get { return GridSyslog; }
+        }
+
+        protected override Dictionary<string, string> CsvColumns
+        {
+            get
             {
-                if (Request.QueryString["t"] == "csv")
+                return new Dictionary<string, string>
                 {
-                    ReportResultInfo result = client.GetReportResultInfoById(Request.QueryString["id"]);
-                    CommonMethods.UrlDownloadCsvFile(Response, result == null ? "report" : result.Name, CommonMethods.GetCSVString(GetRows(result), new Dictionary<string, string>
-                    {
-                        { "DevName", Resources.Messages.Global_DHeader_SysName }, { "DevIP", Resources.Messages.Global_DHeader_IP }, { "Time", Resources.Messages.TaskView_createTime },
-                        { "Severity", Resources.Messages.SysLog_Search_Severity }, { "Message", Resources.Messages.TrapLog_Header_Message }
-                    }));
-                    return;
-                }
-                CommonMethods.UrlDownloadPdfFile(this.Page, Request.QueryString["id"], "", true);
-                return;
-            }
-            if (!IsPostBack)
-            {
-                ReportResultInfo result = client.GetReportResultInfoById(Request.QueryString["id"]);
-                btnDownload.Visible = btnDownloadCsv.Visible = result != null && Request.QueryString["showbtn"] != "false";
-                if (result == null)
-                {
-                    return;
-                }
-                Title = lbTitle.Text = result.Name;
-                lbSpan.Text = string.Format("{0:yyyy-MM-dd HH:mm} - {1:yyyy-MM-dd HH:mm}", result.StartTime, result.EndTime);
-                GridSyslog.DataSource = GetRows(result);
-                GridSyslog.DataBind();
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), CommonMethods.GetUniqueScriptName(), "window.status = 'ready_to_print';", true);
+                    { "DevName", Resources.Messages.Global_DHeader_SysName }, { "DevIP", Resources.Messages.Global_DHeader_IP }, { "Time", Resources.Messages.TaskView_createTime },
+                    { "Severity", Resources.Messages.SysLog_Search_Severity }, { "Message", Resources.Messages.TrapLog_Header_Message }
+                };
             }
         }
 
-        protected void btnDownload_Click(object sender, EventArgs e)
-        {
-            CommonMethods.UrlDownloadPdfFile(this.Page, Request.QueryString["id"], "", false);
-        }
-
-        private List<SyslogRow> GetRows(ReportResultInfo result)
+        protected override IEnumerable<object> GetRows(ReportResultInfo result)
         {
             ReportResultDataInfo data = result == null ? null : client.GetReportResultDataInfoByResultId(result._id);
             Dictionary<string, ReportDevice> devices = (result == null || result.ReportDevices == null ? new List<ReportDevice>() : result.ReportDevices).ToDictionary(d => d._id);
