@@ -474,6 +474,11 @@ namespace CoreServer
             return DtPage(list, num, num2, out _);
         }
 
+        public DevAppendProp GetAppendPropById(string devId)
+        {
+            return string.IsNullOrEmpty(devId) ? null : Contract.To<DevAppendProp>(Data.DevAppendPropAccess.GetAppendPropById(devId));
+        }
+
         public void UpdateAppendProp(DevAppendProp model)
         {
             if (model != null && Data.PermDeviceAccess.GetDeviceById(model.DeviceID) != null)

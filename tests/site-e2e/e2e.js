@@ -1077,6 +1077,12 @@ async function deviceTabs(page) {
     check('the device page saves a device note into the store', await notice() === saved && prop && prop.Memo === 'e2e note ' + stamp,
         (await notice()) + ' ' + JSON.stringify(prop));
 
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const shown = await page.waitForFunction(s => document.querySelector('[id$=txtRO]').value === 'e2e-ro-' + s
+        && document.querySelector('[id$=txtDescription]').value === 'e2e note ' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
+    check('after a reload the device page shows the saved SNMP community and note again', shown,
+        (await page.inputValue('[id$=txtRO]')) + ' / ' + (await page.inputValue('[id$=txtDescription]')));
+
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
     const telnet = ((await page.textContent('[id$=lblTelnetStatus]').catch(() => '')) || '').trim();
     check('the settings tab opens with the device\'s service states', telnet === text('Global_NoSupport')

@@ -466,6 +466,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
             return base.Channel.SearchPortLinkInfo(out total, num, num2, devId, userGroupId, search);
         }
         
+        public DevAppendProp GetAppendPropById(string devId) {
+            return base.Channel.GetAppendPropById(devId);
+        }
+        
         public void UpdateAppendProp(DevAppendProp model) {
             base.Channel.UpdateAppendProp(model);
         }

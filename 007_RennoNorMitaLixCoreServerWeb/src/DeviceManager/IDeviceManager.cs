@@ -345,6 +345,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager {
         List<PortLinkInfo> SearchPortLinkInfo(out int total, int num, int num2, string devId, string userGroupId, SearchHelper search);
         
         [System.ServiceModel.OperationContractAttribute()]
+        DevAppendProp GetAppendPropById(string devId);
+        
+        [System.ServiceModel.OperationContractAttribute()]
         void UpdateAppendProp(DevAppendProp model);
         
         [System.ServiceModel.OperationContractAttribute()]

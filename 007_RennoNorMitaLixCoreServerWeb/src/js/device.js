@@ -85,8 +85,26 @@ function showRebootPrompt(rebootId) {
 
 // The overview's sections are shown read-only; their edit state lives in the hidden fields.
 function editDeviceComments() { }
-function setCommentsValueOnload() { }
-function setCommentsValue() { }
+// A section's fields (ids: a JSON array) get the device's stored values of that section, in that order (a value not
+// stored leaves its field as it is; DeviceViewHandler.ashx?method=getCommentsValue): on load, on cancel and after a save.
+function setCommentsValueOnload(ids, did, devL1Class, type) {
+    $.ajax({
+        url: siteRoot + 'Web/Monitor/DeviceViewHandler.ashx',
+        data: { method: 'getCommentsValue', did: did, devL1Class: devL1Class, type: type },
+        cache: false,
+        dataType: 'json',
+        success: function (values) {
+            $.each(JSON.parse(ids), function (i, id) {
+                if (i < values.length && values[i] !== null) {
+                    $('#' + id).val(values[i]);
+                }
+            });
+        }
+    });
+}
+function setCommentsValue(ids, did, devL1Class, type) {
+    setCommentsValueOnload(ids, did, devL1Class, type);
+}
 function initLabels() { }
 function fixGridHeader() { }
 function setNodataColspan() { }

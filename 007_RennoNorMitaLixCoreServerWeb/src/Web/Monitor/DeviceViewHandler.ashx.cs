@@ -35,6 +35,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 {
                     result = GetPortLink(context);
                 }
+                if (method.Equals("getCommentsValue"))
+                {
+                    result = GetCommentsValue(context);
+                }
                 context.Response.Write(result);
             }
         }
@@ -112,6 +116,45 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             return string.Format("{{\"rx\":\"{0}\",\"tx\":\"{1}\",\"link\":\"{2}\"}}",
                 CommonMethods.GetDynamicTfcValueString(info.ifInOctets, true), CommonMethods.GetDynamicTfcValueString(info.ifOutOctets, true),
                 CommonMethods.FormatMsgForJson(link, false));
+        }
+
+        /// <summary>
+        /// The stored values of one section of the device page's overview (type: SNMP, System or Additional), as a JSON
+        /// array in the order of the fields that setCommentsValueOnload fills; an empty array for another section.
+        /// </summary>
+        private string GetCommentsValue(HttpContext context)
+        {
+            string did = context.Request["did"];
+            var values = new List<string>();
+            switch (context.Request["type"])
+            {
+                case "SNMP":
+                    var info = DataPool.DevClient.GetDeviceSystemInfo(did, context.Request["devL1Class"]);
+                    if (info != null)
+                    {
+                        // The communities are kept as "read" + SplitMark + "write".
+                        var communities = string.Format("{0}", info.SNMPPara).Split(new[] { Constant.SplitMark }, StringSplitOptions.None);
+                        values.AddRange(new[] { info.AuthProtocol, info.AuthUserName, info.AuthPassword, info.AuthPassword,
+                            communities[0], communities.Length > 1 ? communities[1] : string.Empty });
+                    }
+                    break;
+                case "System":
+                    var dev = DataPool.DevClient.GetDeviceById(did);
+                    if (dev != null)
+                    {
+                        values.AddRange(new[] { dev.DeviceName, dev.Location, dev.Contact });
+                    }
+                    break;
+                case "Additional":
+                    var prop = DataPool.DevClient.GetAppendPropById(did);
+                    if (prop != null)
+                    {
+                        Func<DateTime, string> date = d => d.Year > 1 ? d.ToString("yyyy-MM-dd") : string.Empty;
+                        values.AddRange(new[] { date(prop.BuyDate), prop.Storeman, prop.ServiceVendor, prop.Linkman, date(prop.MaintainTerm), prop.Memo });
+                    }
+                    break;
+            }
+            return new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(values);
         }
 
         public bool IsReusable
