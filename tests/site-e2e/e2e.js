@@ -1234,6 +1234,38 @@ async function reports(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- Device page, logs tab (issue 16): Web/Select/DevicePageLogsTab.ascx ----
+// A switch with two trap and two syslog entries of the last hour, put into the store here (the tab's window ends at
+// the current minute, so the entries are some minutes old); the tab opens on the syslog list, its trap button shows
+// the trap list.
+async function deviceLogs(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-logs-' + stamp, IP: '127.0.0.51', DevL1Class: 'Switch',
+        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.51', Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    const ago = minutes => ({ $date: Date.now() - minutes * 60000 });
+    const oids = ['1.3.6.1.4.1.99999.0.' + stamp, '1.3.6.1.4.1.99999.1.' + stamp];
+    const logs = ['e2e syslog ' + stamp, 'e2e syslog later ' + stamp];
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ...oids.map((oid, i) => ['TrapSensorAccess.SaveSensor', { DevId: sw._id, ExecTime: ago(30 - 25 * i), Version: 1, GenericType: 2 + i, TrapOID: oid }]),
+        ...logs.map((log, i) => ['SyslogSensorAccess.SaveSensor', { DevId: sw._id, ExecTime: ago(30 - 25 * i), SyslogSeverity: 3 + i, Log: log }]));
+    const listed = async grid => (await page.$$eval(grid + ' tr', trs => trs.map(tr => tr.textContent))).join('\n');
+
+    // The overview posts itself back once after loading (its event list): the tab is clicked after that.
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    await page.waitForLoadState('networkidle');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnLogs]')]);
+    const syslogs = await listed('[id$=pnlSyslog] [id$=GridSyslog]');
+    check('the logs tab lists the switch\'s syslog entries', logs.every(log => syslogs.includes(log)), syslogs);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnTrapLog]')]);
+    const traps = await listed('[id$=pnlTrapLog] [id$=GridTrapLog]');
+    check('its trap button lists the switch\'s trap entries', oids.every(oid => traps.includes(oid))
+        && await page.isHidden('[id$=pnlSyslog]'), traps);
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -1281,6 +1313,7 @@ async function reports(page) {
         await tasks(page);
         await deviceTabs(page);
         await reports(page);
+        await deviceLogs(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -23,7 +23,7 @@
                 <%-- The sensor, monitor-view and settings tabs have no markup yet, so their buttons are not shown. --%>
                 <asp:LinkButton ID="lbtnSensors" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_sensors %>" OnClick="lbtnSensors_Click" Visible="false" />
                 <asp:LinkButton ID="lbtnRelatedViews" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_monitorViews %>" OnClick="lbtnRelatedViews_Click" />
-                <asp:LinkButton ID="lbtnLogs" runat="server" CssClass="deviceTab" Style="display:none" Text="<%$ Resources:Messages, DeviceDetail_logs %>" OnClick="lbtnLogs_Click" />
+                <asp:LinkButton ID="lbtnLogs" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_logs %>" OnClick="lbtnLogs_Click" />
                 <asp:ImageButton ID="ibtnSetting" runat="server" CssClass="deviceTab" ImageUrl="~/Images/setting.png" AlternateText="<%$ Resources:Messages, DeviceDetail_settings %>" OnClick="ibtnSetting_Click" />
             </div>
             <cw:ViewPanel ID="vpControl" runat="server" />

@@ -7,7 +7,7 @@
         <div class="listBar">
             <asp:Label ID="Label1" runat="server" />
             <asp:LinkButton ID="lbtnTrapLog" runat="server" CssClass="comSelOrg" Text="<%$ Resources:Messages, MonitorLog_trapLog %>" OnClick="lbtnTrapLog_Click" />
-            <asp:LinkButton ID="lbtnSyslog" runat="server" CssClass="comSelOrg" Text="<%$ Resources:Messages, MonitorLog_sysLog %>" OnClick="lbtnSyslog_Click" />
+            <asp:LinkButton ID="lbtnSyslog" runat="server" CssClass="comSelSed" Enabled="false" Text="<%$ Resources:Messages, MonitorLog_sysLog %>" OnClick="lbtnSyslog_Click" />
             <asp:Label ID="Label3" runat="server" Text="<%$ Resources:Messages, DevicePageLogsTab_timeWindow %>" />
             <asp:DropDownList ID="ddlTimeRange" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTimeRange_SelectedIndexChanged">
                 <asp:ListItem Text="<%$ Resources:Messages, DevicePageSensorDataTab_1Day %>" Value="1440" />
@@ -24,7 +24,7 @@
         <asp:Panel ID="pnlTrapLog" runat="server" Style="display:none">
             <uc:TrapLog ID="TrapLog1" runat="server" />
         </asp:Panel>
-        <asp:Panel ID="pnlSyslog" runat="server" Style="display:none">
+        <asp:Panel ID="pnlSyslog" runat="server" Style="display:block">
             <uc:Syslog ID="Syslog1" runat="server" />
         </asp:Panel>
     </ContentTemplate>
