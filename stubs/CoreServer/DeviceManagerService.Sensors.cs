@@ -220,7 +220,7 @@ namespace CoreServer
         public List<Sensor> SearchMergeData(SensorType type, string devId, MergeType mergType, DateTime startTime, DateTime endTime, string userGroupId, string profileId)
         {
             return Data.SensorEntityAccess.GetSensorMergeAccessType((Data.SensorType)type) == null ? new List<Sensor>()
-                : Contract.ToList<Sensor>(Data.SensorEntityAccess.SearchMergeData((Data.SensorType)type, devId, EventsShared.Same<Data.MergeType>(mergType), startTime, endTime, userGroupId, profileId));
+                : Samples(Data.SensorEntityAccess.SearchMergeData((Data.SensorType)type, devId, EventsShared.Same<Data.MergeType>(mergType), startTime, endTime, userGroupId, profileId));
         }
 
         public List<Sensor> SearchMergeDataByPort(SensorType type, string devId, List<int> values, MergeType mergType, DateTime startTime, DateTime endTime, string userGroupId)
@@ -228,8 +228,17 @@ namespace CoreServer
             List<int> ports = values ?? new List<int>();
             IEnumerable<Data.Sensor> merged = Data.SensorEntityAccess.GetSensorMergeAccessType((Data.SensorType)type) == null ? new List<Data.Sensor>()
                 : Data.SensorEntityAccess.SearchMergeData((Data.SensorType)type, devId, EventsShared.Same<Data.MergeType>(mergType), startTime, endTime, userGroupId);
-            return Contract.ToList<Sensor>(merged.Where(s => s is Data.PortTrafficSensorMerge ? ports.Contains(((Data.PortTrafficSensorMerge)s).ifIndex)
+            return Samples(merged.Where(s => s is Data.PortTrafficSensorMerge ? ports.Contains(((Data.PortTrafficSensorMerge)s).ifIndex)
                 : !(s is Data.ErrorPacketSensorMerge) || ports.Contains(((Data.ErrorPacketSensorMerge)s).Index)));
+        }
+
+        /// <summary>
+        /// Each sample as the proxy of its own kind (CPULoadPercentSensorMerge and so on), so that its values reach the site.
+        /// </summary>
+        private static List<Sensor> Samples(IEnumerable<Data.Sensor> sensors)
+        {
+            return sensors.Select(s => (Sensor)typeof(Contract).GetMethod("To").MakeGenericMethod(
+                typeof(Sensor).Assembly.GetType(typeof(Sensor).Namespace + "." + s.GetType().Name) ?? typeof(Sensor)).Invoke(null, new object[] { s })).ToList();
         }
 
         public void SettingRealTimeSensor(bool isOpen, string devId, List<SensorType> sensors)

@@ -1234,6 +1234,61 @@ async function reports(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- The device page's sensor tab (issue 17): DevicePageSensorDataTab ----
+// A switch of a custom model with CPU, memory and port-traffic sensors, samples 22 h, 12 h and 80 min ago, merged into
+// half hours; the tab charts and lists the CPU samples of the last day, then of the last 2 hours; the port traffic too.
+async function deviceSensors(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const oid = '1.3.6.1.4.1.99999.51.' + stamp;
+    seed(['CustomDeviceIndentifyAccess.SaveCustomDevInfo', { OID: oid, Module: 'E2E-SNR', Vendor: 'e2e', DevL1Class: 'Switch', Sensors: [1, 2, 7] }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-snr-' + stamp, IP: '127.0.0.51', DevL1Class: 'Switch',
+        Module: 'E2E-SNR', ProductName: 'Switch', Vendor: 'e2e', OID: oid, Managed: true, Identified: true, IsSupport: true, IsRO: false,
+        RunStatus: 0, PBSN: 'local' }]);
+    const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
+    const times = [22 * 60, 12 * 60, 80];
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'port1', ifDescr: 'port1' }],
+        ['SensorEntityAccess.SaveSensor', times.map((m, i) => ({ _t: 'CPULoadPercentSensor', DevId: sw._id, ExecTime: ago(m), CPULoadPercent: 21 + i * 10, IsEffective: true })), 1],
+        ['SensorEntityAccess.SaveSensor', times.map(m => ({ _t: 'MemoryFreeRealSensor', DevId: sw._id, ExecTime: ago(m), MemoryFreeReal: 40, IsEffective: true })), 2],
+        ['SensorEntityAccess.SaveSensor', times.map((m, i) => ({ _t: 'PortTrafficSensor', DevId: sw._id, ExecTime: ago(m), ifIndex: 1, ifInOctetsDiff: 1000,
+            ifOutOctetsDiff: 300, ReceivedSpeed: 1100 + i * 100, TransmittedSpeed: 300, IsEffective: true })), 7],
+        // A half-hour merge at t covers the half hour before t's own: the one holding the sample.
+        ...times.flatMap(m => ['CPULoadPercentSensorMergeAccess', 'MemoryFreeRealSensorMergeAccess', 'PortTrafficSensorMergeAccess']
+            .map(access => [access + '.Merge', ago(m - 30), 0])));
+
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const rows = () => page.$$eval('[id$=gvSensorData] tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    await post('[id$=lbtnSensors]');
+    let listed = await rows();
+    // The chart's first series (the averages) as Flot holds it: x, y of each point.
+    const drawn = await page.evaluate(() => {
+        const plot = $('[id$=BaseChartControl1_placeholder]').data('plot');
+        return plot && plot.getData().length > 0 ? plot.getData()[0].datapoints.points.filter((v, i) => i % 2 === 1) : [];
+    });
+    check('the sensor tab charts and lists the CPU samples of the last day', drawn.join() === '21,31,41' && listed.length === 3
+        && ['21', '31', '41'].every(v => listed.some(r => r.includes(v))), drawn.join() + JSON.stringify(listed));
+
+    await page.selectOption('[id$=ddlTimeRange]', '120');
+    await post('[id$=btnShow]');
+    listed = await rows();
+    check('a 2-hour window shows only the last CPU sample', listed.length === 1 && listed[0].includes('41'), JSON.stringify(listed));
+
+    // The sensor types are listed in the order of their numbers: port traffic (7) is the last.
+    await Promise.all([page.waitForNavigation(), page.locator('[id$=dlSensorType] a').last().click()]);
+    listed = await rows();
+    const port = await page.$$eval('[id$=ddlPort] option', os => os.map(o => o.textContent));
+    await page.selectOption('[id$=ddlTimeRange]', '120');
+    await post('[id$=btnShow]');
+    const recent = await rows();
+    check('the port-traffic sensor lists the port\'s traffic of the last day, then of the last 2 hours', port.includes('port1')
+        && listed.length === 3 && listed.some(r => r.includes('1100')) && recent.length === 1 && recent[0].includes('1300'),
+        JSON.stringify(port) + JSON.stringify(listed) + JSON.stringify(recent));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -1281,6 +1336,7 @@ async function reports(page) {
         await tasks(page);
         await deviceTabs(page);
         await reports(page);
+        await deviceSensors(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -120,9 +120,15 @@ function showEventDetail(title) {
 function draw(data, options) {
     try {
         var o = typeof options === 'string' ? JSON.parse(options) : options;
-        var series = typeof data === 'string' ? JSON.parse(data) : data;
+        // Members a series leaves null (points, color...) take Flot's defaults; Flot refuses them as null.
+        var series = $.map(typeof data === 'string' ? JSON.parse(data) : data, function (s) {
+            var plain = {};
+            $.each(s, function (key, value) { if (value !== null) { plain[key] = value; } });
+            return plain;
+        });
         $('#' + o.DivId).css({ width: o.Width || '100%', height: o.Height || 200 });
-        $.plot('#' + o.DivId, series, {});
+        // Samples over time (the sensor tab) give a time format for their x axis.
+        $.plot('#' + o.DivId, series, o.Timeformat ? { xaxis: { mode: 'time', timeBase: 'milliseconds', timeformat: o.Timeformat } } : {});
     } catch (e) {
     }
 }
