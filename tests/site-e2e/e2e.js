@@ -923,6 +923,7 @@ async function devices(page) {
     await page.goto(base + '/Web/Monitor/DevView.aspx');
     await Promise.all([page.waitForURL(/DeviceDetail\.aspx/i), page.click('[id$=GridDev] a >> text=' + sw.DeviceName)]).catch(() => {});
     const shown = async (selector) => ((await page.textContent(selector).catch(() => '')) || '').trim();
+    await page.waitForLoadState('networkidle');
     await page.waitForSelector('ul.criticalEvents li', { timeout: 15000 }).catch(() => {});
     const overview = [await shown('.deviceTitle'), await shown('.devIP'), await shown('.devModel'), await shown('.devStatus'), await shown('ul.criticalEvents')];
     check('a name opens the device page: its overview shows name, IP, model, status and the critical event',
