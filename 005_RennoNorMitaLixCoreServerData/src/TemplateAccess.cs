@@ -66,6 +66,18 @@ namespace RennoNor.MitaLix.CoreServerData
         }
 
         /// <summary>
+        /// Stores a template, replacing the one of the same id; a new one gets an id.
+        /// </summary>
+        public static void SaveTemplate(Template template)
+        {
+            if (string.IsNullOrEmpty(template._id))
+            {
+                template._id = Helper.GetMongoId();
+            }
+            MongoDBOP.DBSave(dataCollection, template);
+        }
+
+        /// <summary>
         /// The versions of all templates the probes load, in template id order, so that any
         /// changed version changes the sequence.
         /// </summary>

@@ -956,6 +956,17 @@ function tasksModel() {
     const [[identify]] = seed(['DeviceIdentifyAccess.GetDeviceIdentifyByOid', taskModelOid]);
     identify.Tasks = (identify.Tasks || []).concat([21, 14]); // ScriptConfig, ProfileConfig
     seed(['DeviceIdentifyAccess.Update', identify]);
+    // Two configuration-profile modules of the model (taskSchedules): the module list (the seeded
+    // "ProfileModuleManaged" template) and each module's editor (a ConfigHtml template naming
+    // template/html/<name>.htm) related to the model; the stand-in also reads these once.
+    const modules = [['SystemConfiguration', 'System configuration'], ['SNMPTrapConfiguration', 'SNMP trap configuration']];
+    seed(['TemplateAccess.SaveTemplate', { _id: '5b0000000000000000000003', Name: 'Profile modules', Category: 8, Label: 'ProfileModuleManaged', Version: '1.0', Common: true,
+        Content: '<Profiles>' + modules.map(([label, name]) => '<Profile ProfileNameValue="' + label + '" ProfileNameText="' + name + '" Description="' + name
+            + ' of the device"><DeviceTypes><DeviceType oid="' + taskModelOid + '" /></DeviceTypes></Profile>').join('') + '</Profiles>' }]);
+    for (const [label] of modules) {
+        const [[, editor]] = seed(['TemplateAccess.SaveTemplate', { Name: label, Category: 5, Label: label, Version: '1.0', Content: '', Common: false }]);
+        seed(['ModuleTemplateRelationAccess.SaveRelation', { DevOID: taskModelOid, TemplateId: editor._id }]);
+    }
 }
 
 async function tasks(page) {
@@ -1234,6 +1245,79 @@ async function reports(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
+// a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
+async function taskSchedules(page) {
+    const devs = [];
+    for (const n of [1, 2]) {
+        const [[, saved]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-weekly-switch-' + n, IP: '127.0.0.1', OID: taskModelOid,
+            ProductName: 'Switch-28', Managed: true, Identified: true }]);
+        devs.push(saved);
+    }
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const message = async () => {
+        const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
+        await page.click('.ui-dialog button').catch(() => {});
+        return shown;
+    };
+    const location = '#taskLayer input[name=sys_sysLocation_PageData]';
+    const openWizard = async () => {
+        await page.goto(base + '/Web/Maintenance/Resource.aspx');
+        await post('.tempItem[data-id=SystemConfiguration]');
+        await post('a.profileTaskLink');
+        await page.waitForSelector('#taskLayer:not(.Hidden) #setProfileInfo:not(.Hidden)');
+    };
+
+    // The wizard: the module's editor with a changed value, kept as a named profile; both switches; weekly.
+    await openWizard();
+    await page.fill(location, 'e2e lab ' + devs[0]._id.slice(-4));
+    await page.check('#Ckdiv input');
+    await page.fill('#taskLayer [id$=TxtPName]', 'e2e-profile');
+    await post('#taskLayer [id$=LbtnSetProfileNext]');
+    await page.fill('#taskLayer [id$=DevProfile_SearchCtrlDevs_TxtSearch]', 'e2e-weekly-switch');
+    await post('#taskLayer [id$=DevProfile_SearchCtrlDevs_LbtnSearch]');
+    for (const dev of devs) {
+        await page.locator('#taskLayer [id$=DevProfile_GridDevs] tr', { hasText: dev.DeviceName }).locator('input[type=checkbox]').check();
+    }
+    await page.click('#taskLayer [id$=LbtnSelDevNext]');
+    await page.click('#taskLayer [id$=LbtnShowConfirm]');
+    const unnamed = await message();
+    check('Resources: a profile task with an empty name gets the page\'s message', unnamed === text('ValidateRequired'), unnamed);
+    await page.fill('#taskLayer [id$=TxtTaskName]', 'e2e-weekly-task');
+    await page.check('#taskLayer [id$=TimeSet_RbtnRepeat]');
+    await page.selectOption('#taskLayer [id$=DownListRepeatSel]', 'Weekly');
+    await page.check('#taskLayer [id$=CkBoxListWeek_0]');
+    await page.fill('#taskLayer [id$=TxtExecute]', '02:00');
+    await post('#taskLayer [id$=LbtnShowConfirm]');
+    await page.waitForSelector('#taskLayer:not(.Hidden) #taskConfirm:not(.Hidden)');
+    await post('#taskLayer [id$=LbtnSubmit]');
+    const made = await message();
+    check('Resources: the profile wizard makes a weekly task on the two switches', made === text('Global_CreateMsg'), made);
+
+    // Opened again, the stored profile brings back its value.
+    await openWizard();
+    await Promise.all([page.waitForNavigation(), page.locator('#taskLayer [id$=ProfileTask_GridProfile] tr', { hasText: 'e2e-profile' }).locator('.profileEdit').click()]);
+    const kept = await page.inputValue(location).catch(() => '');
+    check('Resources: the stored profile brings back its changed value', kept === 'e2e lab ' + devs[0]._id.slice(-4), kept);
+
+    // TaskManagement: a repeating task on both switches; paused, kept paused after a reload, resumed.
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    const row = () => page.locator('[id$=GridPeriodTask] tr', { hasText: 'e2e-weekly-task' });
+    const stateOf = async () => (await row().locator('td.taskState').textContent()).trim();
+    check('TaskManagement lists the weekly task as a repeating one on two switches', await row().locator('img[title="' + text('TaskView_repeatTask') + '"]').count() === 1
+        && (await row().locator('.taskDevs').textContent()).trim() === '2' && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
+    // The link's answer shows the new state in the row; a reload shows what the store keeps.
+    const toggle = state => row().locator('.taskStateAction').click().then(() => page.waitForFunction(t => [...document.querySelectorAll('[id$=GridPeriodTask] tr')]
+        .some(tr => tr.textContent.includes('e2e-weekly-task') && tr.querySelector('td.taskState').textContent.trim() === t), state, { timeout: 15000 }))
+        .then(() => page.reload()).then(() => true, () => false);
+    const paused = await toggle(text('TaskView_PAUSE'));
+    check('TaskManagement pauses the task and it stays paused after a reload', paused && await stateOf() === text('TaskView_PAUSE'), await stateOf());
+    const resumed = await toggle(text('TaskView_ACTIVE'));
+    check('TaskManagement resumes the task', resumed && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -1281,6 +1365,7 @@ async function reports(page) {
         await tasks(page);
         await deviceTabs(page);
         await reports(page);
+        await taskSchedules(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

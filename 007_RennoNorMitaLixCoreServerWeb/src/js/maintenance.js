@@ -710,7 +710,7 @@ function initPage(divId, oid, xml, portCount, subPages, functions) {
     });
 }
 
-// The values of a profile's XML in the editor's fields of the same name.
+// The values of a profile's XML in the editor's fields: a field "<group>_<item>_PageData" shows element <item>.
 function showData(divId, xml, isResult, isEdit) {
     var doc;
     try {
@@ -719,7 +719,7 @@ function showData(divId, xml, isResult, isEdit) {
         return;
     }
     $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
-        var node = $(doc).find(this.name).first();
+        var node = $(doc).find(this.name.split('_')[1]).first();
         if (node.length) {
             $(this).val(node.text());
         }

@@ -27,7 +27,7 @@
                     <uc:SearchControl ID="SearchCtrlProfile" runat="server" OnSearch="Template_Search" />
                     <asp:DataList ID="DataListProfileTemp" runat="server" RepeatLayout="Flow" OnItemDataBound="DataListProfileTemp_ItemDataBound">
                         <ItemTemplate>
-                            <a id="itemMoved" runat="server" href="#" class="tempItem" data-id='<%# Eval("Label") %>' onclick='<%# "return chooseTemp(\"" + Eval("Label") + "\",\"profile\");" %>'><%# Eval("Name") %></a>
+                            <span id="itemMoved" runat="server" class="tempItem" data-id='<%# Eval("Label") %>' onclick='<%# "return chooseTemp(\"" + Eval("Label") + "\",\"profile\");" %>'><%# Eval("Name") %></span>
                             <span id="itemStatic" runat="server" class="tempGroup"><%# Eval("Name") %></span>
                         </ItemTemplate>
                     </asp:DataList>
