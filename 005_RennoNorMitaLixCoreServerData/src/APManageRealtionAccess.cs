@@ -54,5 +54,17 @@ namespace RennoNor.MitaLix.CoreServerData
             List<APManageRealtion> relations = MongoDBOP.DBToList(query);
             return relations != null ? relations.FirstOrDefault() : null;
         }
+
+        /// <summary>
+        /// Saves a switch-AP relation; a missing _id is given a new one.
+        /// </summary>
+        public static void Save(APManageRealtion relation)
+        {
+            if (string.IsNullOrEmpty(relation._id))
+            {
+                relation._id = Helper.GetMongoId();
+            }
+            MongoDBOP.DBSave<APManageRealtion>(dataCollection, relation);
+        }
     }
 }

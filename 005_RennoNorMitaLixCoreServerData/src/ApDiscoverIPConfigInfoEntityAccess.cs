@@ -4,7 +4,7 @@ using MongoDB.Driver.Linq;
 namespace RennoNor.MitaLix.CoreServerData
 {
     /// <summary>
-    /// Only binds the collection; it has no read or write methods of its own.
+    /// Binds the collection; the switch's settings are read by the CoreServer and saved here.
     /// </summary>
     public class ApDiscoverIPConfigInfoEntityAccess
     {
@@ -20,6 +20,16 @@ namespace RennoNor.MitaLix.CoreServerData
             dataCollection = DataBaseConfig.DataBase.GetCollection<ApDiscoverIPConfigInfoEntity>("Snr_DiscoverAPConfig_IP");
         }
 
-
+        /// <summary>
+        /// Saves a switch's AP-discovery-by-IP settings; a missing _id is given a new one.
+        /// </summary>
+        public static void Save(ApDiscoverIPConfigInfoEntity config)
+        {
+            if (string.IsNullOrEmpty(config._id))
+            {
+                config._id = Helper.GetMongoId();
+            }
+            MongoDBOP.DBSave<ApDiscoverIPConfigInfoEntity>(dataCollection, config);
+        }
     }
 }

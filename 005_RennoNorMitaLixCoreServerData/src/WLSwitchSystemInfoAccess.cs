@@ -50,5 +50,17 @@ namespace RennoNor.MitaLix.CoreServerData
                     .Select(t => t.DevId);
             return MongoDBOP.DBToList<string>(query);
         }
+
+        /// <summary>
+        /// Saves a wireless switch's system information; a missing _id is given a new one.
+        /// </summary>
+        public static void Save(WLSwitchSystemInfo info)
+        {
+            if (string.IsNullOrEmpty(info._id))
+            {
+                info._id = Helper.GetMongoId();
+            }
+            MongoDBOP.DBSave<WLSwitchSystemInfo>(dataCollection, info);
+        }
     }
 }

@@ -55,7 +55,11 @@ namespace CoreServer
                     RXByte = (long)(c.RxBytes ?? 0),
                     RXPacket = (long)(c.RxPackets ?? 0),
                     TXByte = (long)(c.TxBytes ?? 0),
-                    TXPacket = (long)(c.TxPackets ?? 0)
+                    TXPacket = (long)(c.TxPackets ?? 0),
+                    IP = c.ClientIP,
+                    MAC = c.ClientMac,
+                    SSIDName = c.SSIDName,
+                    Age = c.Age
                 };
             });
             return DtSearch(clients, search);

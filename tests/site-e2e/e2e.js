@@ -1234,6 +1234,45 @@ async function reports(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// ---- The device page's wireless tab (issue 16): DevicePageWirelessTab with ManagedAPSummaryControl and the
+// AP-discovery settings (DevicePageDiscoverSettingTab) ----
+// A wireless controller managing one AP, with its AP discovery by IP on and one address in it.
+async function deviceWireless(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const device = (name, ip, l1, extra) => Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: 'E2E-WL-' + ip.split('.').pop(),
+        ProductName: l1, Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
+    const [[, ctrl], [, ap]] = seed(
+        ['PermDeviceAccess.SaveDevice', device('e2e-wlc-' + stamp, '127.0.0.51', 'Wireless Controller')],
+        ['PermDeviceAccess.SaveDevice', device('e2e-map-' + stamp, '127.0.0.52', 'AP', { Dependency: true })]);
+    seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
+        ['WLSwitchSystemInfoAccess.Save', { DevId: ctrl._id, MaxMngAPCount: 8 }],
+        ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:52', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
+        ['ApDiscoverIPConfigInfoEntityAccess.Save', { DeviceId: ctrl._id, IPPollMode: true, ApDiscoverIPConfigList: [{ PollIpAddress: '127.0.0.60' }] }]);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnManagedAP]')]);
+    const aps = await page.$$eval('[id$=gvManagedAPList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' '))).catch(() => []);
+    check('the controller\'s wireless tab lists its managed AP', /selectedTitle/.test(await page.getAttribute('[id$=lbtnManagedAP]', 'class'))
+        && aps.some(r => r.includes(ap.DeviceName) && r.includes(ap.IP)), aps.join(' | '));
+
+    await page.click('[id$=imgIP]');
+    const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
+    check('the AP-discovery settings open with the controller\'s settings', await page.isVisible('[id$=btnAddIP]')
+        && await page.isChecked('[id$=cbIPDiscovery]') && ips.includes('127.0.0.60'), ips);
+
+    for (const [i, part] of ['127', '0', '0', '60'].entries()) {
+        await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
+    }
+    await Promise.all([page.waitForNavigation(), page.click('[id$=btnAddIP]')]);
+    const msg = ((await page.textContent('[id$=lblIP1Msg]').catch(() => '')) || '').trim();
+    check('an address already in the AP-discovery list gets the control\'s message', msg === text('DevicePageDiscoverTab_ipExistMsg')
+        && await page.isVisible('[id$=lblIP1Msg]'), msg);
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 (async () => {
     const browser = await chromium.launch({
         executablePath: process.env.CHROMIUM || '/usr/bin/chromium',
@@ -1281,6 +1320,7 @@ async function reports(page) {
         await tasks(page);
         await deviceTabs(page);
         await reports(page);
+        await deviceWireless(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

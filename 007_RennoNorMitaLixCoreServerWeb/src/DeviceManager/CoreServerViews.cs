@@ -48,6 +48,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
         [DataMember] public long RXPacket { get; set; }
         [DataMember] public long TXByte { get; set; }
         [DataMember] public long TXPacket { get; set; }
+        [DataMember] public string IP { get; set; }
+        [DataMember] public string MAC { get; set; }
+        [DataMember] public string SSIDName { get; set; }
+        [DataMember] public string Age { get; set; }
     }
 
     [DataContract(Name = "ClusterDevice", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServer")]

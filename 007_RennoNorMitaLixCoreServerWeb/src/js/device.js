@@ -184,3 +184,73 @@ function controlOKButtonIsShow() { }
 function showMoreMsg(html, cell) {
     $(cell).attr('title', $('<div/>').html(html).text());
 }
+
+/* DevicePageWirelessTab: ManagedAPSummaryControl (with ContentSearchSelect; Scripts/WebPage/managedApOperation.js
+   and mutilSelContent.js hold their own functions), ClientInfoControl, SSIDInfoControl, ManagedAPRadioInfoControl,
+   ClusterInfoControl, DevicePageDiscoverSettingTab (AP discovery by IP and VLAN), DevicePageManagedAPTab */
+
+window.DUI = window.DUI || { lang: { Global: {} } };
+
+// A read-only device: the wireless tab's edit buttons go.
+function hideEditDeviceInfoButton() {
+    $('.wirelessTab [id$=ibtnEdit], .wirelessTab .editImg').hide();
+}
+
+// The chosen rows' values (the check boxes' values) kept in a hidden field, comma-separated.
+function keepCheckedValues(gridId, hiddenId) {
+    var values = $('#' + gridId + ' td input[type=checkbox]:checked').map(function () { return this.value; }).get();
+    $('#' + hiddenId).val(values.join(','));
+}
+
+function allCheck(box, gridId, hiddenId, highlight, callback) {
+    $('#' + gridId + ' td input[type=checkbox]').prop('checked', box.checked);
+    keepCheckedValues(gridId, hiddenId);
+    if (typeof callback === 'function') {
+        callback(gridId);
+    }
+}
+
+function itemCheck1(box, hiddenId, gridId, highlight, callback, all) {
+    var boxes = $('#' + gridId + ' td input[type=checkbox]');
+    keepCheckedValues(gridId, hiddenId);
+    if (all) {
+        $(all).prop('checked', boxes.length > 0 && boxes.filter(':checked').length === boxes.length);
+    }
+    if (typeof callback === 'function') {
+        callback(gridId);
+    }
+}
+
+// A pop-up part of the page, shown as a dialog inside the form (its buttons post back).
+function subWindowShow(id, title) {
+    $('#' + id).removeClass('Hidden').dialog({ title: title || '', modal: false, width: 'auto', appendTo: $('form').first(),
+        close: function () { $(this).addClass('Hidden'); } });
+}
+
+function stopTimer() { }
+function startTimer() { }
+
+// The message beside an input: shown when the input is refused.
+function validateSubmit(input, msg, invalid) {
+    $(msg).toggleClass('Hidden', !invalid);
+}
+
+function manualValidate(inputSel, msgSel) {
+    var empty = $.trim($(inputSel).val()) === '';
+    $(msgSel).addClass('Hidden');
+    return !empty;
+}
+
+// The discovery settings: the second IP of a range shows when a range is chosen.
+function ipChange(ddlSel, cls) {
+    var show = function () { $('.' + cls).toggle($(ddlSel).val() !== 'IP'); };
+    $(ddlSel).off('change.ipChange').on('change.ipChange', show);
+    show();
+}
+
+// A part of the discovery settings is edited while its hidden field says True.
+function editIP(partId, hfId) {
+    $('#' + partId).toggleClass('editing', $('#' + hfId).val() === 'True');
+}
+
+function SetIPControl() { }

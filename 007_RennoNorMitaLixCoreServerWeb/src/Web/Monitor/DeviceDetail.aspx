@@ -19,7 +19,7 @@
             </div>
             <div class="deviceTabs">
                 <asp:LinkButton ID="lbtnOverview" runat="server" CssClass="deviceTab selectedTitle" Text="<%$ Resources:Messages, DeviceDetail_overView %>" OnClick="lbtnOverview_Click" />
-                <asp:LinkButton ID="lbtnManagedAP" runat="server" CssClass="deviceTab" Style="display:none" Text="<%$ Resources:Messages, DeviceDetail_wireless %>" OnClick="lbtnManagedAP_Click" />
+                <asp:LinkButton ID="lbtnManagedAP" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_wireless %>" OnClick="lbtnManagedAP_Click" />
                 <%-- The sensor, monitor-view and settings tabs have no markup yet, so their buttons are not shown. --%>
                 <asp:LinkButton ID="lbtnSensors" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_sensors %>" OnClick="lbtnSensors_Click" Visible="false" />
                 <asp:LinkButton ID="lbtnRelatedViews" runat="server" CssClass="deviceTab" Text="<%$ Resources:Messages, DeviceDetail_monitorViews %>" OnClick="lbtnRelatedViews_Click" />

@@ -28,7 +28,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             // Runs on every load, so the grid scrolls back to the top after each postback.
             ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(),
                 string.Format("$('#divSSIDInfo .table-wrapper').scrollTop(0);" +
-                              "fixGridHeader('divSSIDInfo');setNodataColspan('{0}')",
+                              "fixGridHeader('divSSIDInfo');setNodataColspan('{0}');",
                     gvSSIDInfo.ClientID), true);
         }
 
