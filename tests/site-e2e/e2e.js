@@ -868,6 +868,7 @@ async function panelViews(page) {
     const after = await page.$$eval('#rackList .rack', racks => racks.map(r => r.getAttribute('data-rid')));
     check('the racks\' new order is kept after a reload', after.length === 2 && after[0] === before[1] && after[1] === before[0], JSON.stringify(after));
 
+    await page.waitForLoadState('networkidle');
     await page.locator('#rackList .panelDev').first().locator('.portUp').hover();
     const tip = page.locator('.portInfo .portLink', { hasText: 'e2e-pv-sw' }).first();
     const linked = await tip.waitFor({ timeout: 30000 }).then(() => true, () => false);
@@ -923,7 +924,7 @@ async function devices(page) {
     await Promise.all([page.waitForURL(/DeviceDetail\.aspx/i), page.click('[id$=GridDev] a >> text=' + sw.DeviceName)]).catch(() => {});
     const shown = async (selector) => ((await page.textContent(selector).catch(() => '')) || '').trim();
     await page.waitForLoadState('networkidle');
-    await page.waitForSelector('ul.criticalEvents li', { timeout: 15000 }).catch(() => {});
+    await page.waitForSelector('ul.criticalEvents li').catch(() => {});
     const overview = [await shown('.deviceTitle'), await shown('.devIP'), await shown('.devModel'), await shown('.devStatus'), await shown('ul.criticalEvents')];
     check('a name opens the device page: its overview shows name, IP, model, status and the critical event',
         overview[0] === sw.DeviceName + '(' + sw.IP + ')' && overview[1] === sw.IP && overview[2] === sw.Module && overview[3] === text('Global_Status_Online')

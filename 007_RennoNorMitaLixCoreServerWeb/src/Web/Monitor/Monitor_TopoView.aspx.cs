@@ -764,7 +764,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 }
             }
             ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(),
-                string.Format("showLineTipStep2('{0}')", line != null && line.LACP ? "LACP" : "Common"), true);
+                string.Format("showLineTipStep2('{0}');", line != null && line.LACP ? "LACP" : "Common"), true);
         }
 
         private void ShowDevTip()
@@ -789,7 +789,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 lbcIP.Text = dev.IP;
                 lbcDevName.Text = CommonMethods.ShowNullText(dev.DeviceName);
             }
-            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showDeviceTipStep2()", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showDeviceTipStep2();", true);
         }
 
         protected void GridEvent_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -824,7 +824,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                     probeMoreInfo.OnClientClick = "location.href='EventView.aspx?status=sys&pbsn=" + HttpUtility.JavaScriptStringEncode(Uri.EscapeDataString(HFID.Value)) + "';return false;";
                 }
             }
-            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showProbeTipStep2()", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showProbeTipStep2();", true);
         }
 
         protected void probeEventGrid_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -869,7 +869,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             cloundEventTitle.Visible = subnetEvents.Any();
             cloundMoreInfo.Visible = subnetEvents.Any();
             cloundMoreInfo.OnClientClick = "location.href='EventView.aspx?subnetId=" + HttpUtility.JavaScriptStringEncode(Uri.EscapeDataString(HFID.Value)) + "';return false;";
-            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showCloundTipStep2()", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showCloundTipStep2();", true);
         }
 
         protected void subnetEventGrid_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -898,7 +898,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 dlMAC.DataSource = core.MAC;
                 dlMAC.DataBind();
             }
-            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showCoreTipStep2()", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), "showCoreTipStep2();", true);
         }
 
         protected void dlIP_ItemDataBound(object sender, DataListItemEventArgs e)

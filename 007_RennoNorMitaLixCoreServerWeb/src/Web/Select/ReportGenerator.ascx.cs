@@ -167,7 +167,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     if (manualReportCount + curentReportCount > 24)
                     {
                         string msg = string.Format("Submit failed! In this submit you try to generate {0} port(s) report, but there are only {1} ports can be applied now.", curentReportCount, 24 - manualReportCount);
-                        ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("controlSubmitState('{0}','false');controlSumitMessage('true','{1}')", LbtnSubmit.ClientID, msg), true);
+                        ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("controlSubmitState('{0}','false');controlSumitMessage('true','{1}');", LbtnSubmit.ClientID, msg), true);
                         LbtnSubmit.Enabled = true;
                         return;
                     }
