@@ -970,21 +970,23 @@ function tasksModel() {
     }
 }
 
+// Two switches of the task model, named <prefix>1 and <prefix>2, put into the store.
+function taskSwitches(prefix) {
+    return [1, 2].map(n => seed(['PermDeviceAccess.SaveDevice', { DeviceName: prefix + n, IP: '127.0.0.1', OID: taskModelOid,
+        ProductName: 'Switch-28', Managed: true, Identified: true }])[0][1]);
+}
+
+// The page's message (ShowMsg), closed once read.
+async function taskMessage(page) {
+    const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
+    await page.click('.ui-dialog button').catch(() => {});
+    return shown;
+}
+
 async function tasks(page) {
-    const oid = taskModelOid;
-    const devs = [];
-    for (const n of [1, 2]) {
-        const [[, saved]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-task-switch-' + n, IP: '127.0.0.1', OID: oid,
-            ProductName: 'Switch-28', Managed: true, Identified: true }]);
-        devs.push(saved);
-    }
+    const devs = taskSwitches('e2e-task-switch-');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
-    // The page's message (ShowMsg), closed once read.
-    const message = async () => {
-        const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
-        await page.click('.ui-dialog button').catch(() => {});
-        return shown;
-    };
+    const message = () => taskMessage(page);
     const scriptItem = name => page.locator('.scriptItem', { hasText: new RegExp('^\\s*' + name + '\\s*$') });
 
     // A CLI script: an empty name gets the page's message; created, its commands edited, deleted.
@@ -1342,18 +1344,9 @@ async function deviceSensors(page) {
 // Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
 // a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
 async function taskSchedules(page) {
-    const devs = [];
-    for (const n of [1, 2]) {
-        const [[, saved]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-weekly-switch-' + n, IP: '127.0.0.1', OID: taskModelOid,
-            ProductName: 'Switch-28', Managed: true, Identified: true }]);
-        devs.push(saved);
-    }
+    const devs = taskSwitches('e2e-weekly-switch-');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
-    const message = async () => {
-        const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
-        await page.click('.ui-dialog button').catch(() => {});
-        return shown;
-    };
+    const message = () => taskMessage(page);
     const location = '#taskLayer input[name=sys_sysLocation_PageData]';
     const openWizard = async () => {
         await page.goto(base + '/Web/Maintenance/Resource.aspx');
