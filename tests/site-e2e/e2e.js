@@ -1447,6 +1447,17 @@ async function deviceWireless(page) {
     check('an address already in the AP-discovery list gets the control\'s message', msg === text('DevicePageDiscoverTab_ipExistMsg')
         && await page.isVisible('[id$=lblIP1Msg]'), msg);
 
+    await page.fill('[id$=IP1_TxtIP4]', '61');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=btnAddIP]')]);
+    await page.click('[id$=lbtnSaveIP]');
+    const saved = await page.waitForFunction(t => {
+        const label = document.querySelector('#noticeBox [id$=Label9]');
+        return label !== null && label.textContent === t;
+    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    const listed = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
+    check('saving a new AP-discovery IP ends with the stand-in\'s answer and the IP list', saved && listed.includes('127.0.0.60')
+        && await page.isHidden('[id$=lblIPStatus]'), page.url() + ' ' + listed + ' ' + await page.textContent('#noticeBox').catch(() => ''));
+
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 

@@ -47,6 +47,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
 
         private void LoadView()
         {
+            // Mono hands control state back by the order in which controls asked for it, removed
+            // ones included: a replaced view gives its controls' places up, and the new view's
+            // controls take none of the state posted for the old one.
+            if (view != null)
+            {
+                ReleaseControlState(view);
+                ClearChildControlState();
+            }
             Controls.Clear();
             view = null;
             if (!string.IsNullOrEmpty(VirtualPath))
@@ -54,6 +62,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
                 view = Page.LoadControl(VirtualPath);
                 view.ID = ID + "_view";
                 Controls.Add(view);
+            }
+        }
+
+        private void ReleaseControlState(Control control)
+        {
+            Page.UnregisterRequiresControlState(control);
+            foreach (Control child in control.Controls)
+            {
+                ReleaseControlState(child);
             }
         }
     }

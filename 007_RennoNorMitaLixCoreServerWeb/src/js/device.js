@@ -17,12 +17,12 @@ function monitorPostBack(name, argument) {
     __doPostBack(name, argument || '');
 }
 
-function DoPostBack(id) {
+function DoPostBack(id, argument) {
     var el = document.getElementById(id);
     var href = el && el.getAttribute('href');
     var target = href ? /__doPostBack\('([^']*)'/.exec(href) : null;
     if (el) {
-        monitorPostBack(el.name || (target ? target[1] : el.id), '');
+        monitorPostBack(el.name || (target ? target[1] : el.id), argument || '');
     }
 }
 
@@ -56,8 +56,8 @@ function subWindowAllHide() {
     $('.subWindow').addClass('Hidden');
 }
 
-// A quick task was sent: once it has run, its callback runs, or the button given (else the page's
-// btnGetData) posts back with "kind,taskId" so that the page shows the outcome.
+// A quick task was sent: once it has run, its callback runs, or the button or LinkButton given (else the
+// page's btnGetData) posts back with "kind,taskId" so that the page shows the outcome.
 function getTaskResult(taskId, kind, btnId, callback) {
     setTimeout(function () {
         if (typeof callback === 'function') {
@@ -65,8 +65,8 @@ function getTaskResult(taskId, kind, btnId, callback) {
             return;
         }
         var btn = btnId ? document.getElementById(btnId) : $('[id$=btnGetData]')[0];
-        if (btn && btn.tagName === 'INPUT') {
-            monitorPostBack(btn.name, kind + ',' + taskId);
+        if (btn && (btn.tagName === 'INPUT' || btn.tagName === 'A')) {
+            DoPostBack(btn.id, kind + ',' + taskId);
         } else {
             subWindowAllHide();
         }
