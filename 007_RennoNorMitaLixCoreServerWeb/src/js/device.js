@@ -88,7 +88,7 @@ function editDeviceComments() { }
 // A section's fields (ids: a JSON array) get the device's stored values of that section, in that order (a value not
 // stored leaves its field as it is; DeviceViewHandler.ashx?method=getCommentsValue): on load, on cancel and after a save.
 function setCommentsValueOnload(ids, did, devL1Class, type) {
-    $.ajax({
+    deviceViewAjax({
         url: siteRoot + 'Web/Monitor/DeviceViewHandler.ashx',
         data: { method: 'getCommentsValue', did: did, devL1Class: devL1Class, type: type },
         cache: false,
@@ -160,10 +160,19 @@ function setPanelInfo(infoId, did, name) {
     $('#' + infoId).removeClass('Hidden').find('.portName').text(name);
 }
 
+// The page's loads from DeviceViewHandler.ashx, one after another: the handler takes the session, so the server
+// runs them one at a time anyway, and under Mono one that waited for another's session lock was seen to stall.
+var deviceViewBusy = null;
+function deviceViewAjax(options) {
+    var run = function () { return $.ajax(options); };
+    deviceViewBusy = deviceViewBusy ? deviceViewBusy.then(run, run) : run();
+    return deviceViewBusy;
+}
+
 // The device's critical events (DeviceViewHandler.ashx?method=showEvent) into a list marked with data-did.
 function showCriticalEvents(list) {
     var did = $(list).attr('data-did');
-    $.ajax({
+    deviceViewAjax({
         url: $(list).attr('data-handler'),
         data: { method: 'showEvent', did: did },
         cache: false,
