@@ -258,19 +258,24 @@ function checkUserName(input, done) {
     });
 }
 
-function validPersonal() {
-    var input = $('[id$=TxtUName]')[0], button = $('[id$=personalSave]')[0];
+// A save button posts back once the server's check of its field passed: the first click asks, a passed check clicks again.
+function checkThenSave(inputSelector, buttonSelector, check) {
+    var input = $(inputSelector)[0], button = $(buttonSelector)[0];
     if (button.dataset.checked === 'true') {
         button.dataset.checked = '';
         return true;
     }
-    checkUserName(input, function (ok) {
+    check(input, function (ok) {
         if (ok) {
             button.dataset.checked = 'true';
             button.click();
         }
     });
     return false;
+}
+
+function validPersonal() {
+    return checkThenSave('[id$=TxtUName]', '[id$=personalSave]', checkUserName);
 }
 
 function validPassword() {
@@ -285,18 +290,7 @@ function checkEmail(input, done) {
 }
 
 function validEmail() {
-    var input = $('[id$=TxtEmailAddr]')[0], button = $('[id$=emailSave]')[0];
-    if (button.dataset.checked === 'true') {
-        button.dataset.checked = '';
-        return true;
-    }
-    checkEmail(input, function (ok) {
-        if (ok) {
-            button.dataset.checked = 'true';
-            button.click();
-        }
-    });
-    return false;
+    return checkThenSave('[id$=TxtEmailAddr]', '[id$=emailSave]', checkEmail);
 }
 
 // The photo goes to the session (UploadPhotoHander.ashx) and shows from there (OutputImage.ashx) until saved.
