@@ -195,7 +195,9 @@ function monitorPageLoad() {
 document.addEventListener('DOMContentLoaded', function () {
     if (window.Sys && Sys.Application) {
         Sys.Application.add_load(monitorPageLoad);
-    } else {
+    }
+    // Sys.Application raises its first load on a timer, which may have run before the document was complete.
+    if (!window.Sys || !Sys.Application || Sys.Application.get_isInitialized()) {
         monitorPageLoad();
     }
 });
