@@ -1427,6 +1427,11 @@ async function deviceWireless(page) {
     const aps = await page.$$eval('[id$=gvManagedAPList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' '))).catch(() => []);
     check('the controller\'s wireless tab lists its managed AP', /selectedTitle/.test(await page.getAttribute('[id$=lbtnManagedAP]', 'class'))
         && aps.some(r => r.includes(ap.DeviceName) && r.includes(ap.IP)), aps.join(' | '));
+    await Promise.all([page.waitForURL(/DeviceDetail\.aspx/i), page.click('[id$=gvManagedAPList] [id$=hlDeviceName]')]).catch(() => {});
+    check('the AP\'s name leads through Portal.aspx to its device page', page.url().endsWith('/Web/Monitor/DeviceDetail.aspx?did=' + ap._id)
+        && ((await page.textContent('.deviceTitle').catch(() => '')) || '').includes(ap.DeviceName), page.url());
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnManagedAP]')]);
 
     await page.click('[id$=imgIP]');
     const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
