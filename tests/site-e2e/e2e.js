@@ -912,8 +912,7 @@ async function devices(page) {
     check('tabType=mgrAP lists only the managed AP', rows.includes(ap.DeviceName) && ![sw, ctrl, solo].some(d => rows.includes(d.DeviceName)), rows);
     await page.goto(base + '/Web/Monitor/DevView.aspx');
     await page.fill('[id$=SearchCtrlDev_TxtSearch]', 'e2e-wc-' + stamp);
-    await Promise.all([page.waitForResponse(r => /DevView\.aspx/.test(r.url()) && r.request().method() === 'POST'), page.click('[id$=SearchCtrlDev_LbtnSearch]')]);
-    await page.waitForTimeout(500);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrlDev_LbtnSearch]')]);
     rows = await listed();
     check('a search by name narrows the device list', rows.includes(ctrl.DeviceName) && !rows.includes(sw.DeviceName), rows);
 
