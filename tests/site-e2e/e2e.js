@@ -1431,6 +1431,15 @@ async function deviceWireless(page) {
         && ((await page.textContent('.deviceTitle').catch(() => '')) || '').includes(ap.DeviceName), page.url());
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
     await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnManagedAP]')]);
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnEdit]')]);
+    await page.click('[id$=btnSaveAndApply]');
+    const applied = await page.waitForFunction(t => {
+        const label = document.querySelector('#noticeBox [id$=Label9]');
+        return label !== null && label.textContent === t;
+    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    const relisted = ((await page.textContent('[id$=gvManagedAPList]').catch(() => '')) || '');
+    check('saving the managed-AP list ends with the stand-in\'s answer and the list shown again', applied && relisted.includes(ap.DeviceName)
+        && await page.isVisible('[id$=ibtnEdit]'), relisted.replace(/\s+/g, ' ') + ' ' + await page.textContent('#noticeBox').catch(() => ''));
 
     await page.click('[id$=imgIP]');
     const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
