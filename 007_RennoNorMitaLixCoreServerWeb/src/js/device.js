@@ -161,7 +161,7 @@ function setPanelInfo(infoId, did, name) {
 }
 
 // The page's loads from DeviceViewHandler.ashx, one after another: the handler takes the session, so the server
-// runs them one at a time anyway, and under Mono one that waited for another's session lock was seen to stall.
+// runs them one at a time anyway, and under Mono one that waits for another's session lock waits in half-second steps.
 var deviceViewBusy = null;
 function deviceViewAjax(options) {
     var run = function () { return $.ajax(options); };
