@@ -930,10 +930,7 @@ async function devices(page) {
         && overview[4].includes('e2e critical ' + stamp), page.url() + ' ' + JSON.stringify(overview));
 
     await page.click('[id$=lbtnGetDeviceInfo]');
-    const answered = await page.waitForFunction(t => {
-        const label = document.querySelector('#noticeBox [id$=Label9]');
-        return label !== null && label.textContent === t;
-    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    const answered = await failedTaskShown(page);
     check('rediscover shows the CoreServer stand-in\'s answer (failed: no device answered)', answered,
         await page.textContent('#noticeBox').catch(() => ''));
 
@@ -976,6 +973,14 @@ function taskSwitches(prefix) {
 }
 
 // The page's message (ShowMsg), closed once read.
+// The device page's notice box shows the stand-in's answer to a device task: failed, no device answered.
+function failedTaskShown(page) {
+    return page.waitForFunction(t => {
+        const label = document.querySelector('#noticeBox [id$=Label9]');
+        return label !== null && label.textContent === t;
+    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+}
+
 async function taskMessage(page) {
     const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
     await page.click('.ui-dialog button').catch(() => {});
@@ -1433,10 +1438,7 @@ async function deviceWireless(page) {
     await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnManagedAP]')]);
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnEdit]')]);
     await page.click('[id$=btnSaveAndApply]');
-    const applied = await page.waitForFunction(t => {
-        const label = document.querySelector('#noticeBox [id$=Label9]');
-        return label !== null && label.textContent === t;
-    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    const applied = await failedTaskShown(page);
     const relisted = ((await page.textContent('[id$=gvManagedAPList]').catch(() => '')) || '');
     check('saving the managed-AP list ends with the stand-in\'s answer and the list shown again', applied && relisted.includes(ap.DeviceName)
         && await page.isVisible('[id$=ibtnEdit]'), relisted.replace(/\s+/g, ' ') + ' ' + await page.textContent('#noticeBox').catch(() => ''));
@@ -1457,10 +1459,7 @@ async function deviceWireless(page) {
     await page.fill('[id$=IP1_TxtIP4]', '61');
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnAddIP]')]);
     await page.click('[id$=lbtnSaveIP]');
-    const saved = await page.waitForFunction(t => {
-        const label = document.querySelector('#noticeBox [id$=Label9]');
-        return label !== null && label.textContent === t;
-    }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
+    const saved = await failedTaskShown(page);
     const listed = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
     check('saving a new AP-discovery IP ends with the stand-in\'s answer and the IP list', saved && listed.includes('127.0.0.60')
         && await page.isHidden('[id$=lblIPStatus]'), page.url() + ' ' + listed + ' ' + await page.textContent('#noticeBox').catch(() => ''));
