@@ -981,6 +981,22 @@ function failedTaskShown(page) {
     }, text('TaskOutcomeStatus_Failed'), { timeout: 20000 }).then(() => true, () => false);
 }
 
+// Resources' task wizard: ticks the devices in its device step (control DevScript or DevProfile) and goes on.
+async function taskWizardDevices(page, selector, devs) {
+    for (const dev of devs) {
+        await page.locator('#taskLayer [id$=' + selector + '_GridDevs] tr', { hasText: dev.DeviceName }).locator('input[type=checkbox]').check();
+    }
+    await page.click('#taskLayer [id$=LbtnSelDevNext]');
+}
+
+// Resources' task wizard: its confirm and submit steps; the page's message.
+async function taskWizardSubmit(page) {
+    await Promise.all([page.waitForNavigation(), page.click('#taskLayer [id$=LbtnShowConfirm]')]);
+    await page.waitForSelector('#taskLayer:not(.Hidden) #taskConfirm:not(.Hidden)');
+    await Promise.all([page.waitForNavigation(), page.click('#taskLayer [id$=LbtnSubmit]')]);
+    return taskMessage(page);
+}
+
 async function taskMessage(page) {
     const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
     await page.click('.ui-dialog button').catch(() => {});
@@ -1031,18 +1047,12 @@ async function tasks(page) {
     await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
     await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
     await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
-    for (const dev of devs) {
-        await page.locator('#taskLayer [id$=DevScript_GridDevs] tr', { hasText: dev.DeviceName }).locator('input[type=checkbox]').check();
-    }
-    await page.click('#taskLayer [id$=LbtnSelDevNext]');
+    await taskWizardDevices(page, 'DevScript', devs);
     await page.fill('#scriptUser', 'admin');
     await page.fill('#scriptPwd', 'admin');
     await page.click('#taskLayer [id$=LbtnSetAttrNext]');
     await page.fill('#taskLayer [id$=TxtTaskName]', 'e2e-script-task');
-    await post('#taskLayer [id$=LbtnShowConfirm]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #taskConfirm:not(.Hidden)');
-    await post('#taskLayer [id$=LbtnSubmit]');
-    const taskMade = await message();
+    const taskMade = await taskWizardSubmit(page);
     check('Resources: the script wizard makes a task on the two switches', taskMade === text('Global_CreateMsg'), taskMade);
 
     // Task management lists it with its devices; its run's per-device results carry the stand-in's answer.
@@ -1367,10 +1377,7 @@ async function taskSchedules(page) {
     await post('#taskLayer [id$=LbtnSetProfileNext]');
     await page.fill('#taskLayer [id$=DevProfile_SearchCtrlDevs_TxtSearch]', 'e2e-weekly-switch');
     await post('#taskLayer [id$=DevProfile_SearchCtrlDevs_LbtnSearch]');
-    for (const dev of devs) {
-        await page.locator('#taskLayer [id$=DevProfile_GridDevs] tr', { hasText: dev.DeviceName }).locator('input[type=checkbox]').check();
-    }
-    await page.click('#taskLayer [id$=LbtnSelDevNext]');
+    await taskWizardDevices(page, 'DevProfile', devs);
     await page.click('#taskLayer [id$=LbtnShowConfirm]');
     const unnamed = await message();
     check('Resources: a profile task with an empty name gets the page\'s message', unnamed === text('ValidateRequired'), unnamed);
@@ -1379,10 +1386,7 @@ async function taskSchedules(page) {
     await page.selectOption('#taskLayer [id$=DownListRepeatSel]', 'Weekly');
     await page.check('#taskLayer [id$=CkBoxListWeek_0]');
     await page.fill('#taskLayer [id$=TxtExecute]', '02:00');
-    await post('#taskLayer [id$=LbtnShowConfirm]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #taskConfirm:not(.Hidden)');
-    await post('#taskLayer [id$=LbtnSubmit]');
-    const made = await message();
+    const made = await taskWizardSubmit(page);
     check('Resources: the profile wizard makes a weekly task on the two switches', made === text('Global_CreateMsg'), made);
 
     // Opened again, the stored profile brings back its value.

@@ -262,6 +262,7 @@ function subWindowShow(id, title) {
         close: function () { $(this).addClass('Hidden'); } });
 }
 
+// The device page's dialogs pause the page's refresh timer while open; this page has none.
 function stopTimer() { }
 function startTimer() { }
 
@@ -288,4 +289,5 @@ function editIP(partId, hfId) {
     $('#' + partId).toggleClass('editing', $('#' + hfId).val() === 'True');
 }
 
+// A refused IP stays in the IP control's fields: they keep their posted values.
 function SetIPControl() { }
