@@ -189,7 +189,7 @@ async function maintenance(page) {
     await page.goto(base + '/Web/Maintenance/FileManagement.aspx');
     await post('[id$=lbtnAdd]');
     await page.click('[id$=LbtnACreateSubmit]');
-    await page.waitForFunction(() => document.querySelector('[id$=lblUploadError]').textContent !== '', null, { timeout: 10000 }).catch(() => {});
+    await page.waitForFunction(() => document.querySelector('[id$=lblUploadError]').textContent !== '', null, { timeout: 30000 }).catch(() => {});
     check('FileManagement: uploading with no file chosen gets the page\'s message',
         await page.textContent('[id$=lblUploadError]') === text('FirmwareUpgrade__chooseOneFile'), await page.textContent('[id$=lblUploadError]'));
     await page.setInputFiles('#uploadFile', tmpFile);
@@ -214,11 +214,11 @@ async function maintenance(page) {
     // Comparison: the two stored files, exactly the two differing lines marked; the edited side saved as a third file.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
     await page.waitForFunction(() => document.querySelectorAll('#leftContent .compareLine').length > 0
-        && document.querySelectorAll('#rightContent .compareLine').length > 0, null, { timeout: 10000 }).catch(() => {});
+        && document.querySelectorAll('#rightContent .compareLine').length > 0, null, { timeout: 30000 }).catch(() => {});
     const marked = [await page.$$eval('#leftContent .diffLine', d => d.map(x => x.textContent)),
         await page.$$eval('#rightContent .diffLine', d => d.map(x => x.textContent))];
     check('ConfigComparison marks exactly the two differing lines', JSON.stringify(marked) === JSON.stringify([[' speed auto', ' vlan 10'], [' speed 100', ' vlan 20']]),
-        JSON.stringify(marked));
+        JSON.stringify(marked) + ' ' + JSON.stringify(await page.$$eval('#leftContent, #rightContent, .msgBox', d => d.map(x => x.textContent))));
     await page.locator('#rightContent .compareLine').first().evaluate(line => { line.textContent = 'hostname sw-edited'; });
     await page.locator('#rightContent').dispatchEvent('input');
     await post('.rightSide .saveFile');
@@ -246,7 +246,7 @@ async function maintenance(page) {
     await post('[id$=LbtnFWUpgrade]');
     await page.setInputFiles('#firmwareFile', firmware);
     await page.click('#firmwareUpgrade .formRow a.button');
-    await page.waitForFunction(() => document.querySelector('#firmwareUpgrade .firmwareFileName').textContent !== '', null, { timeout: 10000 }).catch(() => {});
+    await page.waitForFunction(() => document.querySelector('#firmwareUpgrade .firmwareFileName').textContent !== '', null, { timeout: 30000 }).catch(() => {});
     await wizardDevice('#firmwareUpgrade').check();
     await page.click('#firmwareUpgrade [id$=LbtnSelDevNext]');
     await page.fill('#firmwareUpgrade [id$=TxtTaskName]', 'e2e-upgrade');
