@@ -1435,7 +1435,7 @@ async function deviceWireless(page) {
     const aps = await page.$$eval('[id$=gvManagedAPList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' '))).catch(() => []);
     check('the controller\'s wireless tab lists its managed AP', /selectedTitle/.test(await page.getAttribute('[id$=lbtnManagedAP]', 'class'))
         && aps.some(r => r.includes(ap.DeviceName) && r.includes(ap.IP)), aps.join(' | '));
-    await Promise.all([page.waitForURL(/DeviceDetail\.aspx/i), page.click('[id$=gvManagedAPList] [id$=hlDeviceName]')]).catch(() => {});
+    await Promise.all([page.waitForURL(url => /\/DeviceDetail\.aspx$/i.test(url.pathname)), page.click('[id$=gvManagedAPList] [id$=hlDeviceName]')]).catch(() => {});
     check('the AP\'s name leads through Portal.aspx to its device page', page.url().endsWith('/Web/Monitor/DeviceDetail.aspx?did=' + ap._id)
         && ((await page.textContent('.deviceTitle').catch(() => '')) || '').includes(ap.DeviceName), page.url());
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
@@ -1479,8 +1479,8 @@ async function deviceWireless(page) {
             '--disable-component-update', '--disable-sync']
     });
     const started = new Date(Date.now() - 60000);
+    const page = await browser.newPage();
     try {
-        const page = await browser.newPage();
         page.setDefaultTimeout(60000);
         tasksModel();
 
@@ -1544,7 +1544,7 @@ async function deviceWireless(page) {
         check('an empty field gets the login page\'s message', /UserLogin\.aspx/i.test(page.url()) && await message(page) === text('UserLogin_UPNull'),
             await message(page));
     } catch (e) {
-        check('the test ran to its end', false, e.message);
+        check('the test ran to its end', false, e.stack + '\n(on ' + page.url() + ')');
     } finally {
         await browser.close();
     }
