@@ -972,7 +972,6 @@ function taskSwitches(prefix) {
         ProductName: 'Switch-28', Managed: true, Identified: true }])[0][1]);
 }
 
-// The page's message (ShowMsg), closed once read.
 // The device page's notice box shows the stand-in's answer to a device task: failed, no device answered.
 function failedTaskShown(page) {
     return page.waitForFunction(t => {
@@ -997,6 +996,7 @@ async function taskWizardSubmit(page) {
     return taskMessage(page);
 }
 
+// The page's message (ShowMsg), closed once read.
 async function taskMessage(page) {
     const shown = await page.waitForSelector('.msgBox', { timeout: 15000 }).then(b => b.textContent(), () => '');
     await page.click('.ui-dialog button').catch(() => {});
