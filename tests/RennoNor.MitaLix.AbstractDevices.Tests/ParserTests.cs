@@ -58,13 +58,14 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
             string xml = Result("<Sensor_PortTraffic><ifXTable>" +
                 "<Item ifIndex=\"1\" ifHCInOctets=\"5000000000\" ifHCOutOctets=\"0\" />" +
                 "<Item ifIndex=\"2\" Cause=\"NoSuchObject\" ifHCInOctets=\"9\" /></ifXTable>" +
-                "<ifTable><Item ifIndex=\"1\" ifInOctets=\"7\" ifOutOctets=\"300\" /><Item ifIndex=\"3\" ifInOctets=\"10\" /></ifTable></Sensor_PortTraffic>");
+                "<ifTable><Item ifIndex=\"1\" ifInOctets=\"7\" ifOutOctets=\"300\" ifInDiscards=\"4\" ifOutDiscards=\"2\" /><Item ifIndex=\"3\" ifInOctets=\"10\" /></ifTable></Sensor_PortTraffic>");
 
             var sensors = SensorFactory.CreateSensorManage(SensorFactory.GetSensorType(xml)).PortTrafficSensorAnalyze(xml);
 
             Assert.Equal(new[] { 1, 3 }, sensors.Select(s => s.ifIndex));
             Assert.Equal(5000000000d, sensors[0].ifInOctets);
             Assert.Equal(300d, sensors[0].ifOutOctets);
+            Assert.Equal(new[] { 4d, 2d, 0d, 0d }, new[] { sensors[0].ifInDiscards, sensors[0].ifOutDiscards, sensors[0].ifHCInBroadcastPkts, sensors[0].ifHCOutBroadcastPkts });
             Assert.Equal(10d, sensors[1].ifInOctets);
             Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5), sensors[1].ExecTime);
         }

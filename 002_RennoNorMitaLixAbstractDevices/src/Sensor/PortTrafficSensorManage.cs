@@ -140,13 +140,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                     {
                                         sensor.ifOutOctets = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutOctets").Value);
                                     }
-                                    if (sensor.ifHCInBroadcastPkts == 0 && item.Attribute("ifInDiscards") != null)
+                                    if (sensor.ifInDiscards == 0 && item.Attribute("ifInDiscards") != null)
                                     {
-                                        sensor.ifHCInBroadcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInDiscards").Value);
+                                        sensor.ifInDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInDiscards").Value);
                                     }
-                                    if (sensor.ifHCOutBroadcastPkts == 0 && item.Attribute("ifOutDiscards") != null)
+                                    if (sensor.ifOutDiscards == 0 && item.Attribute("ifOutDiscards") != null)
                                     {
-                                        sensor.ifHCOutBroadcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutDiscards").Value);
+                                        sensor.ifOutDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutDiscards").Value);
                                     }
                                     if (sensor.ifHCInUcastPkts == 0 && item.Attribute("ifInUcastPkts") != null)
                                     {
