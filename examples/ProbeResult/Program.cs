@@ -1,6 +1,7 @@
-// Example: the CoreServer's part with one probe result. The CoreServer (the collector, which this project
+// Example: the CoreServer's part with probe results. The CoreServer (the collector, which this project
 // lacks) receives result documents from its probes and hands them to AbstractDevices (002); this program
-// does that for one document read from a file, for the device of the Local Probe at the given IP:
+// does that for documents read from files, in order in one process as the collector over its life (so
+// EventHandle counts repeated readings), for the device of the Local Probe at the given IP:
 // 002's analysis (SensorFactory, the sensor's manager), the readings stored through CoreServerData, and
 // EventHandle raising events from the event profiles stored for the device.
 using System;
@@ -17,19 +18,26 @@ namespace ProbeResult
     public static class Program
     {
         /// <summary>
-        /// ProbeResult.exe IP RESULT-FILE. Returns 0 when the readings were stored, 1 when the analysis
-        /// refused the document (nothing is stored), 2 on wrong arguments.
+        /// ProbeResult.exe IP RESULT-FILE [RESULT-FILE...]. Returns 0 when the readings of every file were
+        /// stored, 1 when the analysis refused a document (nothing of it is stored), 2 on wrong arguments.
         /// </summary>
         public static int Main(string[] args)
         {
-            if (args.Length != 2)
+            if (args.Length < 2)
             {
-                Console.WriteLine("usage: ProbeResult.exe IP RESULT-FILE");
+                Console.WriteLine("usage: ProbeResult.exe IP RESULT-FILE [RESULT-FILE...]");
                 return 2;
             }
-            string ip = args[0], xml = File.ReadAllText(args[1]);
             DataBaseConfig.SetDataBase(MongoDBOP.RunDB("127.0.0.1"));
+            return args.Skip(1).Select(file => Handle(args[0], file)).ToList().Max();
+        }
 
+        /// <summary>
+        /// One result document: 0 when its readings were stored, 1 when the analysis refused it.
+        /// </summary>
+        private static int Handle(string ip, string file)
+        {
+            string xml = File.ReadAllText(file);
             SensorType type = SensorFactory.GetSensorType(xml);
             SensorManage manage = SensorFactory.CreateSensorManage(type);
             List<Sensor> readings = manage == null ? null
@@ -37,7 +45,7 @@ namespace ProbeResult
                 : manage.Analyze(xml)?.Values.OfType<Sensor>().ToList();
             if (readings == null || readings.Count == 0)
             {
-                Console.WriteLine("The analysis refused {0}: sensor type {1}, no reading.", args[1], type);
+                Console.WriteLine("The analysis refused {0}: sensor type {1}, no reading.", file, type);
                 return 1;
             }
 

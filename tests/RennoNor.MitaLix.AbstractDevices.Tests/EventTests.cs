@@ -20,7 +20,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
         [Fact]
         public void InitEventProfileCreatesTheDefaultProfilesFromTheResource()
         {
-            EventHandle.InitEventProfile();
+            Store.DefaultProfiles();
 
             EventProfile device = Assert.Single(EventProfileAccess.GetDefaultProfileBySensorType(SensorType.Sensor_Ping));
             Assert.Equal("Device Status", device.Name);

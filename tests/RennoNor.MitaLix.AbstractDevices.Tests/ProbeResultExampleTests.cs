@@ -27,12 +27,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
 
         private static string Run(string file, out int code)
         {
+            return Run(Ip, out code, file);
+        }
+
+        private static string Run(string ip, out int code, params string[] files)
+        {
             var output = new StringWriter();
             TextWriter console = Console.Out;
             Console.SetOut(output);
             try
             {
-                code = ProbeResult.Program.Main(new[] { Ip, file });
+                code = ProbeResult.Program.Main(new[] { ip }.Concat(files).ToArray());
             }
             finally
             {
@@ -73,6 +78,22 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
             Assert.Equal(0, code);
             Assert.Equal(EventLevelType.Critical, Assert.Single(EventAccess.GetEventsByDevId(device._id, group, profile._id)).EventLevel);
             Assert.Contains("Event Critical of " + Ip, output);
+        }
+
+        [Fact]
+        public void SeriesInOneRunRaisesTheDefaultCpuProfilesEventOnANewDevice()
+        {
+            const string ip = "127.0.0.2";
+            Store.DefaultProfiles();
+            int code;
+
+            string output = Run(ip, out code, Enumerable.Range(1, 4).Select(i => Sample("cpu-series-" + i + ".xml")).ToArray());
+
+            Assert.Equal(0, code);
+            PermDevice device = PermDeviceAccess.GetDeviceByIP(Constant.LocalProbe, ip);
+            EventProfile profile = Assert.Single(EventProfileAccess.GetDefaultProfileBySensorType(SensorType.Sensor_CPULoadPercent));
+            Assert.Equal(EventLevelType.Critical, Assert.Single(EventAccess.GetEventsByDevId(device._id, group, profile._id)).EventLevel);
+            Assert.Contains("Event Critical of " + ip + ": CPU Utilization >= 90% for 3 Times", output);
         }
 
         [Fact]

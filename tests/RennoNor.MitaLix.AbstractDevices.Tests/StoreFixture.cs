@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using RennoNor.MitaLix.AbstractDevices;
+using RennoNor.MitaLix.AbstractDevices.Sensor;
 using RennoNor.MitaLix.CoreServerData;
 using Xunit;
 
@@ -47,6 +49,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
                     StatusMappingManage.InitStatusMappingManage();
                     ready = true;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The default event profiles that INIT writes, written once in the run's store.
+        /// </summary>
+        public static void DefaultProfiles()
+        {
+            if (!EventProfileAccess.GetDefaultProfileBySensorType(SensorType.Sensor_Ping).Any())
+            {
+                EventHandle.InitEventProfile();
             }
         }
 
