@@ -267,8 +267,11 @@ namespace CoreServer
 
         public TopoLineView GetTopoLineDesp(string lineId)
         {
-            // The link with its ports by name and the traffic last read on the source port.
-            Data.NetLinkInfo link = string.IsNullOrEmpty(lineId) ? null : Data.NetLinkInfoAccess.GetNetLinkInfoById(lineId);
+            // The link at the line's first end (the site names a drawn line "devA|port|devB|port", TopoHandler),
+            // with its ports by name and the traffic last read on the source port.
+            string[] ends = (lineId ?? string.Empty).Split('|');
+            int port;
+            Data.NetLinkInfo link = ends.Length == 4 && int.TryParse(ends[1], out port) ? Data.NetLinkInfoAccess.GetLinkInfoByDevPort(ends[0], port) : null;
             if (link == null)
             {
                 return null;

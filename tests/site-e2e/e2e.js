@@ -784,23 +784,37 @@ async function topology(page) {
     check('a node\'s tip shows its name, IP and events linking EventView', tip.includes('e2e-topo-sw1') && tip.includes('127.0.0.1')
         && await page.locator('[id$=GridEvent] tr').count() > 1 && /EventView\.aspx\?did=/.test(more || ''), tip + ' ' + more);
 
+    await node('e2e-topo-host').waitFor({ timeout: 20000 }).catch(() => {});
+    // Other checks' devices may lie over the line's label: the click goes to the line itself.
+    await Promise.all([page.waitForNavigation(), page.locator('#topoCanvas .topoLine', { hasText: 'e2e-ge1' }).dispatchEvent('click')]);
+    await page.waitForSelector('#lineTip:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const ends = await page.$$eval('#lineTip .tipTable tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+    check('a link\'s tip shows the two switches with their ports', JSON.stringify(ends.map(r => [r[0], r[1], r[3]]))
+        === JSON.stringify([['e2e-topo-sw1', '127.0.0.1', 'e2e-ge1'], ['e2e-topo-sw2', '127.0.0.1', 'e2e-ge2']]), JSON.stringify(ends));
+    // A click elsewhere closes the tip.
+    await page.locator('#topoCanvas').dispatchEvent('click');
+
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnTopoCreate]')]);
     await page.click('#chooseCentralSwitch');
-    await page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' }).locator('input[type=radio]').check();
+    const central = page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' });
+    const chooser = (await central.locator('td').allTextContents()).map(t => t.trim());
+    await central.locator('input[type=radio]').check();
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
     const linked = await page.$$eval('[id$=GridLinkedDevices] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
-    check('the auto-analysis around one switch finds the other', linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(linked));
+    check('the switch chooser shows name and IP under their headings; the auto-analysis around one switch finds the other',
+        chooser[1] === 'e2e-topo-sw1' && chooser[2] === '127.0.0.1' && linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(chooser) + JSON.stringify(linked));
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=LBtnNext]')]);
     await page.click('[id$=LbtnSaveTopo]');
     check('creating a topology with an empty name gets the page\'s message', (await closeMessage()) === text('Global_fieldRequired'));
     await page.fill('[id$=TxtTopoName]', 'e2e-topo');
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnSaveTopo]')]);
-    await closeMessage();
+    const made = await closeMessage();
     await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
     const drawn = await nodeNames();
-    check('the wizard creates the topology of the two switches and draws it', drawn.length === 2 && drawn.includes('e2e-topo-sw1')
-        && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1, JSON.stringify(drawn));
+    check('the wizard creates the topology of the two switches, says so and draws it', made === text('Global_CreateMsg') && drawn.length === 2
+        && drawn.includes('e2e-topo-sw1') && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1,
+        made + ' ' + JSON.stringify(drawn));
 
     await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).locator('.itemAction').click();
     await page.click('[id$=LinkButton4]');

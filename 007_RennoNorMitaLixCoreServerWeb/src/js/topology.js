@@ -15,7 +15,7 @@ window.DUI = window.DUI || { lang: {} };
     lang.CusDashboard = lang.CusDashboard || {};
     lang.Message = lang.Message || {};
     Object.defineProperty(lang.CusDashboard, 'CreateNewTopology', { get: text('txtCreateNewTopology'), configurable: true });
-    Object.defineProperty(lang.Message, 'CreateSuccess', { get: function () { return $('.txtCreateNewTopology').first().text(); }, configurable: true });
+    Object.defineProperty(lang.Message, 'CreateSuccess', { get: text('txtCreateSuccess'), configurable: true });
     Object.defineProperty(lang.Global, 'DeviceChange', { get: function () { return $('[id$=LinkButton7]').first().text(); }, configurable: true });
     Object.defineProperty(lang.Global, 'DisplayType', { get: function () { return $('[id$=ImgBtnChangeDisplay]').first().text(); }, configurable: true });
 })(window.DUI.lang);

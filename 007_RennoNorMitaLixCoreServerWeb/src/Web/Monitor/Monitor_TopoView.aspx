@@ -412,6 +412,7 @@
     <asp:HiddenField ID="HidStep" runat="server" />
     <span class="Hidden txtFieldRequired"><%= Resources.Messages.Global_fieldRequired %></span>
     <span class="Hidden txtCreateNewTopology"><%= Resources.Messages.TopoView_newTopo %></span>
+    <span class="Hidden txtCreateSuccess"><%= Resources.Messages.Global_CreateMsg %></span>
     <span class="Hidden txtOK"><%= Resources.Messages.Global_OK %></span>
     <CommonTools:GridViewSortExtender ID="GridViewSortExtender1" runat="server" ExtendeeID="GridTopoManCreate" />
     <CommonTools:GridViewSortExtender ID="GridViewSortExtender2" runat="server" ExtendeeID="EditTopoNodeGrid" />

@@ -7,8 +7,8 @@
         <YYControls:SmartGridView ID="GridSingleDevs" runat="server" CssClass="grid" ShowHeaderWhenEmpty="true" AutoGenerateColumns="false" OnRowDataBound="GridSingleDevs_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><input type="radio" name="singleDev" class="singleDevRadio" value="<%# Eval("_id") %>" onclick="chooseSingleDev(this);" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DeviceName %>"><ItemTemplate><asp:HyperLink ID="LinkToDevWeb" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DHeader_IP %>"><ItemTemplate><asp:HyperLink ID="LinkToDevInfo" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DeviceName %>"><ItemTemplate><asp:HyperLink ID="LinkToDevInfo" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:Messages, Global_DHeader_IP %>"><ItemTemplate><asp:HyperLink ID="LinkToDevWeb" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField HeaderText="<%$ Resources:Messages, Global_DHeader_Model %>" />
             </Columns>
         </YYControls:SmartGridView>
