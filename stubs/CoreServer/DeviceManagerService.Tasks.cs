@@ -845,13 +845,37 @@ namespace CoreServer
             }
 
             /// <summary>
-            /// When an active task runs once at a set date next runs; null otherwise.
+            /// When an active scheduled task next runs: at ExecTime on the first day from today, within its start and
+            /// end dates, that ExecDate takes; null when none is left. ExecDate is the site's DateSetting: ExecDateList
+            /// (a one-time task's date or the chosen days), Interval (days or weeks), WeekDayList (1 Monday to
+            /// 7 Sunday), MonthList and DayList ("Last" the month's last day).
             /// </summary>
             private static DateTime? NextRun(Data.Task t)
             {
-                DateTime next;
-                return t.State == Data.TaskState.Active && t.TaskEffect == Data.EffectPeriod.Once
-                    && DateTime.TryParse(string.Format("{0} {1}", t.ExecDate, t.ExecTime), CultureInfo.CurrentCulture, DateTimeStyles.AssumeLocal, out next) ? next : (DateTime?)null;
+                TimeSpan time;
+                XmlDocument date = XmlUtils.StringToXmlDocument(t.ExecDate);
+                if (t.State != Data.TaskState.Active || t.TaskEffect == Data.EffectPeriod.Immediate || date == null || !TimeSpan.TryParse(t.ExecTime, out time))
+                {
+                    return null;
+                }
+                Func<string, string[]> list = name => (date.DocumentElement[name] == null ? string.Empty : date.DocumentElement[name].InnerText)
+                    .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                int interval;
+                interval = int.TryParse(list("Interval").FirstOrDefault(), out interval) && interval > 0 ? interval : 1;
+                DateTime start = (t.StartTime ?? DateTime.Today).Date;
+                for (DateTime day = start > DateTime.Today ? start : DateTime.Today; day <= (t.EndTime ?? DateTime.Today.AddYears(5)).Date; day = day.AddDays(1))
+                {
+                    bool runs = t.TaskEffect == Data.EffectPeriod.Daily ? (day - start).Days % interval == 0
+                        : t.TaskEffect == Data.EffectPeriod.Weekly ? list("WeekDayList").Contains(((int)day.DayOfWeek + 6) % 7 + 1 + string.Empty) && (day - start).Days / 7 % interval == 0
+                        : t.TaskEffect == Data.EffectPeriod.Monthly ? list("MonthList").Contains(day.Month + string.Empty)
+                            && (list("DayList").Contains(day.Day + string.Empty) || day.AddDays(1).Day == 1 && list("DayList").Contains("Last"))
+                        : list("ExecDateList").Any(d => { DateTime on; return DateTime.TryParse(d, CultureInfo.InvariantCulture, DateTimeStyles.None, out on) && on.Date == day; });
+                    if (runs && day + time > DateTime.Now)
+                    {
+                        return day + time;
+                    }
+                }
+                return null;
             }
 
             public static Dictionary<string, string> AccountNames()

@@ -1017,6 +1017,11 @@ async function taskMessage(page) {
     return shown;
 }
 
+// TaskManagement's next execute time of a task (the grid's ninth column).
+function taskNextRun(page, name) {
+    return page.locator('[id$=GridPeriodTask] tr', { hasText: name }).locator('td').nth(8).textContent().then(t => t.trim(), () => '');
+}
+
 async function tasks(page) {
     const devs = taskSwitches('e2e-task-switch-');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
@@ -1036,14 +1041,17 @@ async function tasks(page) {
     const created = await message();
     check('Resources: a CLI script is created', created === text('Global_CreateMsg') && await scriptItem('e2e-script').count() === 1, created);
     await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+    // Edited in place: a line typed after the stored one.
     await page.click('[id$=LbtnEdit]');
-    await page.fill('[id$=TxtAreaEditScript]', 'show version\nshow running-config');
+    await page.click('[id$=TxtAreaEditScript]');
+    await page.keyboard.press('Control+End');
+    await page.keyboard.type('\nshow running-config');
     await post('[id$=LinkButton14]');
     await page.goto(base + '/Web/Maintenance/Resource.aspx');
     await post('[id$=LbtnTabScript]');
     await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
-    const edited = (await page.inputValue('[id$=TxtAreaEditScript]')).trim();
-    check('Resources: the script\'s edited commands come back', edited === 'show version\nshow running-config', JSON.stringify(edited));
+    const edited = await page.inputValue('[id$=TxtAreaEditScript]');
+    check('Resources: the script\'s edited commands come back as typed', edited === 'show version\nshow running-config', JSON.stringify(edited));
     await page.click('[id$=LbtnShowNewScript]');
     await page.fill('#newScript [id$=TxtSName]', 'e2e-script-gone');
     await page.fill('#newScript textarea', 'show clock');
@@ -1053,27 +1061,38 @@ async function tasks(page) {
     await post('[id$=LinkBtnDel]');
     check('Resources: a CLI script is deleted', await scriptItem('e2e-script-gone').count() === 0 && await scriptItem('e2e-script').count() === 1);
 
-    // The script wizard: a task on both switches, run now.
-    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
-    await post('[id$=LbtnCreateScriptTask]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
-    // Other checks' devices fill the selector's pages: its search shows the two switches.
-    await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
-    await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
-    await taskWizardDevices(page, 'DevScript', devs);
-    await page.fill('#scriptUser', 'admin');
-    await page.fill('#scriptPwd', 'admin');
-    await page.click('#taskLayer [id$=LbtnSetAttrNext]');
-    await page.fill('#taskLayer [id$=TxtTaskName]', 'e2e-script-task');
-    const taskMade = await taskWizardSubmit(page);
+    // The script wizard: a task on the switches, run now or once at a set time ('yyyy-MM-dd HH:mm').
+    const scriptTask = async (name, switches, at) => {
+        await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+        await post('[id$=LbtnCreateScriptTask]');
+        await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+        // Other checks' devices fill the selector's pages: its search shows the two switches.
+        await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
+        await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
+        await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+        await taskWizardDevices(page, 'DevScript', switches);
+        await page.fill('#scriptUser', 'admin');
+        await page.fill('#scriptPwd', 'admin');
+        await page.click('#taskLayer [id$=LbtnSetAttrNext]');
+        await page.fill('#taskLayer [id$=TxtTaskName]', name);
+        if (at) {
+            await page.check('#taskLayer [id$=RbtnSpecificTime]');
+            await page.fill('#taskLayer [id$=txtTime]', at);
+        }
+        return taskWizardSubmit(page);
+    };
+    const taskMade = await scriptTask('e2e-script-task', devs);
     check('Resources: the script wizard makes a task on the two switches', taskMade === text('Global_CreateMsg'), taskMade);
+    const onceAt = (new Date().getFullYear() + 1) + '-01-02 03:04';
+    await scriptTask('e2e-once-task', devs.slice(1), onceAt);
 
     // Task management lists it with its devices; its run's per-device results carry the stand-in's answer.
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     const taskRow = name => page.locator('[id$=GridPeriodTask] tr', { hasText: name });
     const listed = await taskRow('e2e-script-task').count();
     check('TaskManagement lists the script task', listed === 1 && (await taskRow('e2e-script-task').locator('.taskDevs').textContent()).trim() === '2');
+    const once = await taskNextRun(page, 'e2e-once-task');
+    check('TaskManagement shows a one-time task\'s set time as its next execute time', once === onceAt, once);
     await Promise.all([page.waitForNavigation(), taskRow('e2e-script-task').locator('.taskDevs').click()]);
     await page.waitForSelector('#applyDeviceDiv:not(.Hidden)');
     const taskDevs = await page.$$eval('[id$=gvList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
@@ -1413,8 +1432,15 @@ async function taskSchedules(page) {
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     const row = () => page.locator('[id$=GridPeriodTask] tr', { hasText: 'e2e-weekly-task' });
     const stateOf = async () => (await row().locator('td.taskState').textContent()).trim();
-    check('TaskManagement lists the weekly task as a repeating one on two switches', await row().locator('img[title="' + text('TaskView_repeatTask') + '"]').count() === 1
-        && (await row().locator('.taskDevs').textContent()).trim() === '2' && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
+    // Its next run: the coming Monday at 02:00 (today's if still ahead).
+    const next = new Date();
+    next.setHours(2, 0, 0, 0);
+    next.setDate(next.getDate() + (8 - next.getDay()) % 7 + (next.getDay() === 1 && next <= new Date() ? 7 : 0));
+    const pad = n => String(n).padStart(2, '0');
+    const nextAt = next.getFullYear() + '-' + pad(next.getMonth() + 1) + '-' + pad(next.getDate()) + ' 02:00';
+    check('TaskManagement lists the weekly task as a repeating one on two switches, next run on Monday', await row().locator('img[title="' + text('TaskView_repeatTask') + '"]').count() === 1
+        && (await row().locator('.taskDevs').textContent()).trim() === '2' && await stateOf() === text('TaskView_ACTIVE') && await taskNextRun(page, 'e2e-weekly-task') === nextAt,
+        await stateOf() + ' ' + await taskNextRun(page, 'e2e-weekly-task') + ' (' + nextAt + ')');
     // The link's answer shows the new state in the row; a reload shows what the store keeps.
     const toggle = state => row().locator('.taskStateAction').click().then(() => page.waitForFunction(t => [...document.querySelectorAll('[id$=GridPeriodTask] tr')]
         .some(tr => tr.textContent.includes('e2e-weekly-task') && tr.querySelector('td.taskState').textContent.trim() === t), state, { timeout: 15000 }))
