@@ -61,7 +61,8 @@ namespace CoreServer
 
         public List<SimpleDevice> GetDeviceApplyedNotification(out int deviceCount, int pageIndex, int pageSize, List<string> taskIdList, SearchHelper devSearch)
         {
-            List<string> ids = (Data.DevTaskRelationAccess.GetDevIdsByTaskId(taskIdList) ?? new Dictionary<string, List<string>>()).Values.SelectMany(v => v ?? new List<string>()).Distinct().ToList();
+            // The site (FileManagement's "devices using a file") passes the devices' own ids.
+            List<string> ids = taskIdList ?? new List<string>();
             IEnumerable<SimpleDevice> devices = Data.PermDeviceAccess.GetAllDevice().Where(d => ids.Contains(d._id)).Select(EventsShared.Simple);
             return EventsShared.Page(devices, devSearch, new Data.MongoPage(pageIndex, pageSize), out deviceCount);
         }

@@ -181,7 +181,15 @@ async function maintenance(page) {
     check('ConfigManagement creates a backup task and lists it with the stand-in\'s answer',
         created === text('Global_CreateMsg') && backups.length === 1 && backups[0].endsWith(text('BackupResult_Failed')), created + ' ' + JSON.stringify(backups));
 
-    // File management: upload, size and MD5, note, download byte for byte, delete; no file chosen gets the page's message.
+    // File management: the devices using a stored file; upload, size, MD5 and note, a new note, download byte for byte,
+    // delete; no file chosen gets the page's message.
+    await page.goto(base + '/Web/Maintenance/FileManagement.aspx');
+    const stored = page.locator('[id$=gvList] tr', { hasText: 'e2e-a.cfg' }).locator('[id$=lblDevices]');
+    const count = (await stored.textContent()).trim();
+    await Promise.all([page.waitForNavigation(), stored.click()]);
+    await page.waitForSelector('#applyDeviceDiv:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const users = await rows('[id$=gvDevList]');
+    check('FileManagement lists the device using a stored file', count === '1' && users.length === 2 && users[1].includes('e2e-switch'), count + ' ' + JSON.stringify(users));
     const fileText = 'hostname e2e\ninterface 1\n';
     const fileName = 'e2e-upload.cfg';
     const tmpFile = path.join(require('os').tmpdir(), fileName);
@@ -193,11 +201,13 @@ async function maintenance(page) {
     check('FileManagement: uploading with no file chosen gets the page\'s message',
         await page.textContent('[id$=lblUploadError]') === text('FirmwareUpgrade__chooseOneFile'), await page.textContent('[id$=lblUploadError]'));
     await page.setInputFiles('#uploadFile', tmpFile);
+    await page.fill('[id$=TxtFileNote]', 'e2e upload note');
     await post('[id$=LbtnACreateSubmit]');
     const fileRow = () => page.locator('[id$=gvList] tr', { hasText: fileName }).first();
     const md5 = require('crypto').createHash('md5').update(fileText).digest('hex');
-    const shown = await fileRow().count() ? [await fileRow().locator('.fileSize').textContent(), await fileRow().locator('.fileMD5').textContent()] : [];
-    check('FileManagement lists an uploaded file with its size and MD5', shown[0] === fileText.length + ' B' && shown[1] === md5, JSON.stringify(shown));
+    const shown = await fileRow().count() ? await Promise.all(['.fileSize', '.fileMD5', '.fileNote'].map(c => fileRow().locator(c).textContent())) : [];
+    check('FileManagement lists an uploaded file with its size, MD5 and the note given', JSON.stringify(shown) === JSON.stringify([fileText.length + ' B', md5, 'e2e upload note']),
+        JSON.stringify(shown));
     await Promise.all([page.waitForNavigation(), fileRow().locator('.editFile').click()]);
     await page.fill('#editFileDiv .editNote', 'e2e note');
     await post('[id$=lbtnEditSubmit]');
@@ -222,13 +232,17 @@ async function maintenance(page) {
     await page.locator('#rightContent .compareLine').first().evaluate(line => { line.textContent = 'hostname sw-edited'; });
     await page.locator('#rightContent').dispatchEvent('input');
     await post('.rightSide .saveFile');
+    await page.click('[id$=LbtnSaveSubmit]');
+    const unnamed = await closeMessage();
+    check('ConfigComparison: saving with no file name gets the page\'s message', unnamed === text('FirmwareUpgrade__chooseOneFile'), unnamed);
     await page.fill('[id$=TbNewFilename]', 'e2e-c.cfg');
     await page.click('[id$=LbtnSaveSubmit]');
-    await closeMessage();
+    const savedMsg = await closeMessage();
     await page.click('.leftSide a.button');
     await page.waitForSelector('#chooseFileDiv:not(.Hidden)', { timeout: 10000 }).catch(() => {});
     const files = await page.$$eval('#chooseFileDiv .fileName', f => f.map(x => x.textContent));
-    check('ConfigComparison saves the edited side as a third file of the device', files.length === 3 && files.includes('e2e-c.cfg'), JSON.stringify(files));
+    check('ConfigComparison saves the edited side as a third file of the device and says so', savedMsg === text('Global_SaveMsg')
+        && files.length === 3 && files.includes('e2e-c.cfg'), savedMsg + ' ' + JSON.stringify(files));
 
     // A restore task from one stored file, listed in the history.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);

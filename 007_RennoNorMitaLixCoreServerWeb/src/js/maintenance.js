@@ -211,7 +211,7 @@ function clearUploadData() {
 function uploadManagedFile() {
     var input = document.getElementById('uploadFile');
     var file = input.files.length ? input.files[0] : null;
-    uploadToHandler(file, null, { fileType: $('[id$=ddFileTypeList]').val() }, function (answer) {
+    uploadToHandler(file, null, { fileType: $('[id$=ddFileTypeList]').val(), note: $('[id$=TxtFileNote]').val() }, function (answer) {
         if (answer.error) {
             $('[id$=lblUploadError]').text($('.txtUploadFailed').first().text());
         } else if (!answer.fileId) {
@@ -450,9 +450,9 @@ function saveComparedFile() {
         if (answer.fileId) {
             $('[id$=HiddenNewFileId]').val(answer.fileId);
             subWindowHide();
-            ShowMsg($('.txtSaved').first().text() || answer.fileName, '', 'notice');
+            ShowMsg($('.txtSaved').first().text(), '', 'notice');
         } else {
-            ShowMsg($('.txtChooseFile').first().text() || 'Error', '', 'warn');
+            ShowMsg($('.txtChooseFile').first().text(), '', 'warn');
         }
     });
 }

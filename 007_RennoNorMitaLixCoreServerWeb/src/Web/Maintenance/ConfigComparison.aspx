@@ -107,6 +107,8 @@
                 <div class="formRow"><asp:Label ID="Label8" runat="server" Text="<%$ Resources:Messages, Global_Description %>" /> <asp:TextBox ID="TbNewFileDesc" runat="server" /></div>
                 <asp:HiddenField ID="HiddenField1" runat="server" />
                 <asp:HiddenField ID="HiddenNewFileId" runat="server" />
+                <span class="Hidden txtSaved"><%= Resources.Messages.Global_SaveMsg %></span>
+                <span class="Hidden txtChooseFile"><%= Resources.Messages.FirmwareUpgrade__chooseOneFile %></span>
                 <div class="dialogButtons">
                     <asp:LinkButton ID="LbtnSaveSubmit" runat="server" CssClass="button" Text="<%$ Resources:Messages, Global_Save %>" OnClientClick="saveComparedFile();return false;" />
                     <a href="#" class="button" onclick="subWindowHide();return false;"><%= Resources.Messages.Global_Cancel %></a>

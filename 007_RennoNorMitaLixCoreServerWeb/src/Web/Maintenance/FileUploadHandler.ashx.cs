@@ -44,13 +44,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                             memoryStream.Write(buffer, 0, bytesRead);
                             // A read can return fewer bytes than the buffer holds, so the last
                             // chunk is found by the running total, not by the chunk size. Only the
-                            // last chunk carries the ConfigBackup with file name and device id.
+                            // last chunk carries the ConfigBackup with file name, device id and note.
                             if ((totalReaded + bytesRead) == postedFile.ContentLength)
                             {
                                 var file = new ConfigBackup();
                                 FileName = Path.GetFileName(postedFile.FileName);
                                 file.FileName = FileName;
                                 file.DevId = context.Request["devId"];
+                                file.Description = context.Request["note"];
                                 returnFlag = client.CreateOrAppendCfgBak(file, memoryStream.ToArray(), ref fileId);
                                 memoryStream.Close();
                             }
