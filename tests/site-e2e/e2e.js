@@ -181,7 +181,15 @@ async function maintenance(page) {
     check('ConfigManagement creates a backup task and lists it with the stand-in\'s answer',
         created === text('Global_CreateMsg') && backups.length === 1 && backups[0].endsWith(text('BackupResult_Failed')), created + ' ' + JSON.stringify(backups));
 
-    // File management: upload, size and MD5, note, download byte for byte, delete; no file chosen gets the page's message.
+    // File management: the devices using a stored file; upload, size, MD5 and note, a new note, download byte for byte,
+    // delete; no file chosen gets the page's message.
+    await page.goto(base + '/Web/Maintenance/FileManagement.aspx');
+    const stored = page.locator('[id$=gvList] tr', { hasText: 'e2e-a.cfg' }).locator('[id$=lblDevices]');
+    const count = (await stored.textContent()).trim();
+    await Promise.all([page.waitForNavigation(), stored.click()]);
+    await page.waitForSelector('#applyDeviceDiv:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const users = await rows('[id$=gvDevList]');
+    check('FileManagement lists the device using a stored file', count === '1' && users.length === 2 && users[1].includes('e2e-switch'), count + ' ' + JSON.stringify(users));
     const fileText = 'hostname e2e\ninterface 1\n';
     const fileName = 'e2e-upload.cfg';
     const tmpFile = path.join(require('os').tmpdir(), fileName);
@@ -193,11 +201,13 @@ async function maintenance(page) {
     check('FileManagement: uploading with no file chosen gets the page\'s message',
         await page.textContent('[id$=lblUploadError]') === text('FirmwareUpgrade__chooseOneFile'), await page.textContent('[id$=lblUploadError]'));
     await page.setInputFiles('#uploadFile', tmpFile);
+    await page.fill('[id$=TxtFileNote]', 'e2e upload note');
     await post('[id$=LbtnACreateSubmit]');
     const fileRow = () => page.locator('[id$=gvList] tr', { hasText: fileName }).first();
     const md5 = require('crypto').createHash('md5').update(fileText).digest('hex');
-    const shown = await fileRow().count() ? [await fileRow().locator('.fileSize').textContent(), await fileRow().locator('.fileMD5').textContent()] : [];
-    check('FileManagement lists an uploaded file with its size and MD5', shown[0] === fileText.length + ' B' && shown[1] === md5, JSON.stringify(shown));
+    const shown = await fileRow().count() ? await Promise.all(['.fileSize', '.fileMD5', '.fileNote'].map(c => fileRow().locator(c).textContent())) : [];
+    check('FileManagement lists an uploaded file with its size, MD5 and the note given', JSON.stringify(shown) === JSON.stringify([fileText.length + ' B', md5, 'e2e upload note']),
+        JSON.stringify(shown));
     await Promise.all([page.waitForNavigation(), fileRow().locator('.editFile').click()]);
     await page.fill('#editFileDiv .editNote', 'e2e note');
     await post('[id$=lbtnEditSubmit]');
@@ -222,13 +232,17 @@ async function maintenance(page) {
     await page.locator('#rightContent .compareLine').first().evaluate(line => { line.textContent = 'hostname sw-edited'; });
     await page.locator('#rightContent').dispatchEvent('input');
     await post('.rightSide .saveFile');
+    await page.click('[id$=LbtnSaveSubmit]');
+    const unnamed = await closeMessage();
+    check('ConfigComparison: saving with no file name gets the page\'s message', unnamed === text('FirmwareUpgrade__chooseOneFile'), unnamed);
     await page.fill('[id$=TbNewFilename]', 'e2e-c.cfg');
     await page.click('[id$=LbtnSaveSubmit]');
-    await closeMessage();
+    const savedMsg = await closeMessage();
     await page.click('.leftSide a.button');
     await page.waitForSelector('#chooseFileDiv:not(.Hidden)', { timeout: 10000 }).catch(() => {});
     const files = await page.$$eval('#chooseFileDiv .fileName', f => f.map(x => x.textContent));
-    check('ConfigComparison saves the edited side as a third file of the device', files.length === 3 && files.includes('e2e-c.cfg'), JSON.stringify(files));
+    check('ConfigComparison saves the edited side as a third file of the device and says so', savedMsg === text('Global_SaveMsg')
+        && files.length === 3 && files.includes('e2e-c.cfg'), savedMsg + ' ' + JSON.stringify(files));
 
     // A restore task from one stored file, listed in the history.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
@@ -784,23 +798,37 @@ async function topology(page) {
     check('a node\'s tip shows its name, IP and events linking EventView', tip.includes('e2e-topo-sw1') && tip.includes('127.0.0.1')
         && await page.locator('[id$=GridEvent] tr').count() > 1 && /EventView\.aspx\?did=/.test(more || ''), tip + ' ' + more);
 
+    await node('e2e-topo-host').waitFor({ timeout: 20000 }).catch(() => {});
+    // Other checks' devices may lie over the line's label: the click goes to the line itself.
+    await Promise.all([page.waitForNavigation(), page.locator('#topoCanvas .topoLine', { hasText: 'e2e-ge1' }).dispatchEvent('click')]);
+    await page.waitForSelector('#lineTip:not(.Hidden)', { timeout: 10000 }).catch(() => {});
+    const ends = await page.$$eval('#lineTip .tipTable tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+    check('a link\'s tip shows the two switches with their ports', JSON.stringify(ends.map(r => [r[0], r[1], r[3]]))
+        === JSON.stringify([['e2e-topo-sw1', '127.0.0.1', 'e2e-ge1'], ['e2e-topo-sw2', '127.0.0.1', 'e2e-ge2']]), JSON.stringify(ends));
+    // A click elsewhere closes the tip.
+    await page.locator('#topoCanvas').dispatchEvent('click');
+
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnTopoCreate]')]);
     await page.click('#chooseCentralSwitch');
-    await page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' }).locator('input[type=radio]').check();
+    const central = page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' });
+    const chooser = (await central.locator('td').allTextContents()).map(t => t.trim());
+    await central.locator('input[type=radio]').check();
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
     const linked = await page.$$eval('[id$=GridLinkedDevices] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
-    check('the auto-analysis around one switch finds the other', linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(linked));
+    check('the switch chooser shows name and IP under their headings; the auto-analysis around one switch finds the other',
+        chooser[1] === 'e2e-topo-sw1' && chooser[2] === '127.0.0.1' && linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(chooser) + JSON.stringify(linked));
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=LBtnNext]')]);
     await page.click('[id$=LbtnSaveTopo]');
     check('creating a topology with an empty name gets the page\'s message', (await closeMessage()) === text('Global_fieldRequired'));
     await page.fill('[id$=TxtTopoName]', 'e2e-topo');
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnSaveTopo]')]);
-    await closeMessage();
+    const made = await closeMessage();
     await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
     const drawn = await nodeNames();
-    check('the wizard creates the topology of the two switches and draws it', drawn.length === 2 && drawn.includes('e2e-topo-sw1')
-        && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1, JSON.stringify(drawn));
+    check('the wizard creates the topology of the two switches, says so and draws it', made === text('Global_CreateMsg') && drawn.length === 2
+        && drawn.includes('e2e-topo-sw1') && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1,
+        made + ' ' + JSON.stringify(drawn));
 
     await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).locator('.itemAction').click();
     await page.click('[id$=LinkButton4]');
@@ -1003,6 +1031,11 @@ async function taskMessage(page) {
     return shown;
 }
 
+// TaskManagement's next execute time of a task (the grid's ninth column).
+function taskNextRun(page, name) {
+    return page.locator('[id$=GridPeriodTask] tr', { hasText: name }).locator('td').nth(8).textContent().then(t => t.trim(), () => '');
+}
+
 async function tasks(page) {
     const devs = taskSwitches('e2e-task-switch-');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
@@ -1022,14 +1055,17 @@ async function tasks(page) {
     const created = await message();
     check('Resources: a CLI script is created', created === text('Global_CreateMsg') && await scriptItem('e2e-script').count() === 1, created);
     await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+    // Edited in place: a line typed after the stored one.
     await page.click('[id$=LbtnEdit]');
-    await page.fill('[id$=TxtAreaEditScript]', 'show version\nshow running-config');
+    await page.click('[id$=TxtAreaEditScript]');
+    await page.keyboard.press('Control+End');
+    await page.keyboard.type('\nshow running-config');
     await post('[id$=LinkButton14]');
     await page.goto(base + '/Web/Maintenance/Resource.aspx');
     await post('[id$=LbtnTabScript]');
     await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
-    const edited = (await page.inputValue('[id$=TxtAreaEditScript]')).trim();
-    check('Resources: the script\'s edited commands come back', edited === 'show version\nshow running-config', JSON.stringify(edited));
+    const edited = await page.inputValue('[id$=TxtAreaEditScript]');
+    check('Resources: the script\'s edited commands come back as typed', edited === 'show version\nshow running-config', JSON.stringify(edited));
     await page.click('[id$=LbtnShowNewScript]');
     await page.fill('#newScript [id$=TxtSName]', 'e2e-script-gone');
     await page.fill('#newScript textarea', 'show clock');
@@ -1039,27 +1075,38 @@ async function tasks(page) {
     await post('[id$=LinkBtnDel]');
     check('Resources: a CLI script is deleted', await scriptItem('e2e-script-gone').count() === 0 && await scriptItem('e2e-script').count() === 1);
 
-    // The script wizard: a task on both switches, run now.
-    await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
-    await post('[id$=LbtnCreateScriptTask]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
-    // Other checks' devices fill the selector's pages: its search shows the two switches.
-    await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
-    await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
-    await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
-    await taskWizardDevices(page, 'DevScript', devs);
-    await page.fill('#scriptUser', 'admin');
-    await page.fill('#scriptPwd', 'admin');
-    await page.click('#taskLayer [id$=LbtnSetAttrNext]');
-    await page.fill('#taskLayer [id$=TxtTaskName]', 'e2e-script-task');
-    const taskMade = await taskWizardSubmit(page);
+    // The script wizard: a task on the switches, run now or once at a set time ('yyyy-MM-dd HH:mm').
+    const scriptTask = async (name, switches, at) => {
+        await Promise.all([page.waitForNavigation(), scriptItem('e2e-script').click()]);
+        await post('[id$=LbtnCreateScriptTask]');
+        await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+        // Other checks' devices fill the selector's pages: its search shows the two switches.
+        await page.fill('#taskLayer [id$=DevScript_SearchCtrlDevs_TxtSearch]', 'e2e-task-switch');
+        await post('#taskLayer [id$=DevScript_SearchCtrlDevs_LbtnSearch]');
+        await page.waitForSelector('#taskLayer:not(.Hidden) #selDevs:not(.Hidden)');
+        await taskWizardDevices(page, 'DevScript', switches);
+        await page.fill('#scriptUser', 'admin');
+        await page.fill('#scriptPwd', 'admin');
+        await page.click('#taskLayer [id$=LbtnSetAttrNext]');
+        await page.fill('#taskLayer [id$=TxtTaskName]', name);
+        if (at) {
+            await page.check('#taskLayer [id$=RbtnSpecificTime]');
+            await page.fill('#taskLayer [id$=txtTime]', at);
+        }
+        return taskWizardSubmit(page);
+    };
+    const taskMade = await scriptTask('e2e-script-task', devs);
     check('Resources: the script wizard makes a task on the two switches', taskMade === text('Global_CreateMsg'), taskMade);
+    const onceAt = (new Date().getFullYear() + 1) + '-01-02 03:04';
+    await scriptTask('e2e-once-task', devs.slice(1), onceAt);
 
     // Task management lists it with its devices; its run's per-device results carry the stand-in's answer.
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     const taskRow = name => page.locator('[id$=GridPeriodTask] tr', { hasText: name });
     const listed = await taskRow('e2e-script-task').count();
     check('TaskManagement lists the script task', listed === 1 && (await taskRow('e2e-script-task').locator('.taskDevs').textContent()).trim() === '2');
+    const once = await taskNextRun(page, 'e2e-once-task');
+    check('TaskManagement shows a one-time task\'s set time as its next execute time', once === onceAt, once);
     await Promise.all([page.waitForNavigation(), taskRow('e2e-script-task').locator('.taskDevs').click()]);
     await page.waitForSelector('#applyDeviceDiv:not(.Hidden)');
     const taskDevs = await page.$$eval('[id$=gvList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
@@ -1399,8 +1446,15 @@ async function taskSchedules(page) {
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     const row = () => page.locator('[id$=GridPeriodTask] tr', { hasText: 'e2e-weekly-task' });
     const stateOf = async () => (await row().locator('td.taskState').textContent()).trim();
-    check('TaskManagement lists the weekly task as a repeating one on two switches', await row().locator('img[title="' + text('TaskView_repeatTask') + '"]').count() === 1
-        && (await row().locator('.taskDevs').textContent()).trim() === '2' && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
+    // Its next run: the coming Monday at 02:00 (today's if still ahead).
+    const next = new Date();
+    next.setHours(2, 0, 0, 0);
+    next.setDate(next.getDate() + (8 - next.getDay()) % 7 + (next.getDay() === 1 && next <= new Date() ? 7 : 0));
+    const pad = n => String(n).padStart(2, '0');
+    const nextAt = next.getFullYear() + '-' + pad(next.getMonth() + 1) + '-' + pad(next.getDate()) + ' 02:00';
+    check('TaskManagement lists the weekly task as a repeating one on two switches, next run on Monday', await row().locator('img[title="' + text('TaskView_repeatTask') + '"]').count() === 1
+        && (await row().locator('.taskDevs').textContent()).trim() === '2' && await stateOf() === text('TaskView_ACTIVE') && await taskNextRun(page, 'e2e-weekly-task') === nextAt,
+        await stateOf() + ' ' + await taskNextRun(page, 'e2e-weekly-task') + ' (' + nextAt + ')');
     // The link's answer shows the new state in the row; a reload shows what the store keeps.
     const toggle = state => row().locator('.taskStateAction').click().then(() => page.waitForFunction(t => [...document.querySelectorAll('[id$=GridPeriodTask] tr')]
         .some(tr => tr.textContent.includes('e2e-weekly-task') && tr.querySelector('td.taskState').textContent.trim() === t), state, { timeout: 15000 }))
