@@ -4,7 +4,8 @@
 // over basic HTTP on 127.0.0.1. Each operation reads or writes the stored data through
 // CoreServerData (and AbstractDevices where the purpose lives there); entities become the site's
 // proxy types by a DataContract round trip (Contract.To). Operations that would command a device or
-// a probe record the request and report that no device answered. It starts 004's background parts.
+// a probe record the request and report that no device answered. It starts 004's background parts
+// and runs the collector's merges of the stored readings (Merges.cs).
 using System;
 using System.Configuration;
 using System.ServiceModel;
@@ -41,7 +42,7 @@ namespace CoreServer
         }
 
         /// <summary>
-        /// Binds the data layer to the store at the "MongoIP" setting, starts the background parts and opens both services.
+        /// Binds the data layer to the store at the "MongoIP" setting, starts the background parts and the merges and opens both services.
         /// </summary>
         public static void Start()
         {
@@ -50,6 +51,7 @@ namespace CoreServer
             StatusMappingManage.InitStatusMappingManage();
             PathMappingManage.InitPathMappingManage();
             DataMonitorThread.Start();
+            Merges.Start();
             DeviceManagerService.StartReportSchedule();
             deviceManagerHost = Open(typeof(DeviceManagerService), typeof(IDeviceManager), "DeviceManagerAddress", DefaultDeviceManagerAddress);
             baseServiceHost = Open(typeof(BaseService), typeof(IBaseService), "BaseServiceAddress", DefaultBaseServiceAddress);

@@ -95,9 +95,9 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// The dashboards (issue 15): the overview's device-status counts, top-ten CPU list, event summary and real-time
-// core chart on data put into the store; the portlets' order kept after a reload; RealDash.ashx's refusal of an
-// unknown board kind; Wireless with its widgets.
+// The dashboards (issue 15): the overview's device-status counts, top-ten CPU and memory lists (readings merged by
+// the stand-in, issue 35), event summary and real-time core chart on data put into the store; the portlets' order
+// kept after a reload; RealDash.ashx's refusal of an unknown board kind; Wireless with its widgets.
 async function dashboards(page) {
     await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
     await logIn(page, 'admin', 'admin');
@@ -107,10 +107,11 @@ async function dashboards(page) {
         ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-switch', IP: '127.0.0.1', DevL1Class: 'Switch', RunStatus: 0 }],
         ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-ap', IP: '127.0.0.1', DevL1Class: 'AP', Wireless: true, RunStatus: 1 }]);
     const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
-    seed(['SensorEntityAccess.SaveSensor', [sw, ap].map((d, i) => ({ _t: 'CPULoadPercentSensor', DevId: d._id, ExecTime: ago(5), CPULoadPercent: 60 + i, IsEffective: true })), 1],
-        ['SensorEntityAccess.SaveSensor', [sw, ap].map(d => ({ _t: 'MemoryFreeRealSensor', DevId: d._id, ExecTime: ago(5), MemoryFreeReal: 40, IsEffective: true })), 2],
-        // A half-hour merge at t covers the half hour before t's own: the one holding the samples.
-        ['CPULoadPercentSensorMergeAccess.Merge', ago(-25), 0], ['MemoryFreeRealSensorMergeAccess.Merge', ago(-25), 0],
+    // The stand-in's half-hour merge (every 10 s in this run) covers the half hour that has ended, which holds the readings
+    // of half an hour ago; should a half hour end meanwhile, the next one covers this one's.
+    const readings = (kind, field, value) => [30, 0].flatMap(m => [sw, ap].map((d, i) => ({ _t: kind, DevId: d._id, ExecTime: ago(m), [field]: value + i, IsEffective: true })));
+    seed(['SensorEntityAccess.SaveSensor', readings('CPULoadPercentSensor', 'CPULoadPercent', 60), 1],
+        ['SensorEntityAccess.SaveSensor', readings('MemoryFreeRealSensor', 'MemoryFreeReal', 40), 2],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 3, IsRead: false }],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 2, IsRead: false }]);
@@ -119,9 +120,15 @@ async function dashboards(page) {
     const status = await page.$$eval('[id$=GridDevStatus] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
     check('the overview counts the devices by kind and status', status.some(r => r[0] === text('Global_DevL1Class_Switch') && Number(r[1]) >= 1)
         && status.some(r => r[0] === text('Global_DevL1Class_StandaloneAP') && Number(r[2]) >= 1), JSON.stringify(status));
-    const cpu = await page.$$eval('[id$=DashTopTenCPU_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
-    check('the top-ten CPU list shows the devices\' samples', cpu.some(r => r.includes('e2e-dash-ap') && r.includes('61%'))
-        && cpu.some(r => r.includes('e2e-dash-switch') && r.includes('60%')), JSON.stringify(cpu.slice(0, 3)));
+    const top = list => page.$$eval('[id$=' + list + '_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
+    for (let i = 0; i < 30 && !(await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap')); i++) {
+        await page.waitForTimeout(2000);
+        await page.goto(base + '/Web/Dashboard/General.aspx');
+    }
+    const [cpu, ram] = [await top('DashTopTenCPU'), await top('DashTopTenRam')];
+    check('the top-ten CPU and memory lists show the devices\' readings once the stand-in has merged them', cpu.some(r => r.includes('e2e-dash-ap') && r.includes('61%'))
+        && cpu.some(r => r.includes('e2e-dash-switch') && r.includes('60%')) && ram.some(r => r.includes('e2e-dash-ap') && r.includes('41'))
+        && ram.some(r => r.includes('e2e-dash-switch') && r.includes('40')), JSON.stringify(cpu.slice(0, 3).concat(ram.slice(0, 3))));
     const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
     check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
