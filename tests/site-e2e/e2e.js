@@ -151,6 +151,39 @@ async function dashboards(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// The Wireless board's own five widgets (issue 35) on a wireless controller with its managed AP, an AP-count reading
+// and the client counts per SSID as the collector writes them.
+async function wirelessBoard(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const now = { $date: new Date().toISOString() };
+    const [[, ctrl], [, ap]] = seed(
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-board-wlc', IP: '127.0.0.81', DevL1Class: 'Wireless Controller', Wireless: true, Managed: true, RunStatus: 0 }],
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-board-ap', IP: '127.0.0.82', DevL1Class: 'AP', Wireless: true, Dependency: true, Managed: true, RunStatus: 0 }]);
+    seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
+        ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:82', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
+        ['SensorEntityAccess.SaveSensor', [{ _t: 'WirelessAccessPointsInfoSensor', DevId: ctrl._id, ExecTime: now, TotalAccessPointsCount: 9,
+            StandaloneAccessPointsCount: 2, ManagedAccessPointsCount: 3, RogueAccessPointsCount: 4, IsEffective: true }], 8],
+        ['Snr_WirelessClientStatic_Info', ...[['e2e-office', 'WPA/WPA2', 'IEEE802.11B/G/N', 5], ['e2e-guest', 'Open', 'IEEE802.11A', 7]].map(([ssid, auth, protocol, count], i) =>
+            ({ _id: ctrl._id + '-' + i, DevId: ctrl._id, SSIDIndex: i + 1, Protocol: protocol, AuthMode: auth, SSID: ssid, ClientCount: count, ExecTime: now }))]);
+
+    await page.goto(base + '/Web/Dashboard/Wireless.aspx');
+    // A pie's slices as Flot holds them ("label (value)"); the SSID bars as "tick value".
+    const plotted = control => page.evaluate(c => {
+        const plot = $('[id$=' + c + '_placeholder]').data('plot');
+        return !plot ? [] : c.includes('SSID') ? plot.getData()[0].data.map(p => plot.getAxes().xaxis.ticks.find(t => t.v === p[0]).label + ' ' + p[1])
+            : plot.getData().map(s => s.label);
+    }, control).catch(e => [e.message]);
+    const shown = { ssid: await plotted('DashBarCtrlSSID_BarChart'), ap: await plotted('APSmyRT_BaseChartControl1'), auth: await plotted('AuthClientPie_BaseChartControl1'),
+        protocol: await plotted('ProtocalPie_BaseChartControl1'),
+        relations: await page.$$eval('[id$=GridWlsRelations] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim()).join('|'))) };
+    check('the Wireless board shows its SSID, AP summary, authentication, relations and protocol widgets on the stored data',
+        shown.ssid.includes('e2e-office 5') && shown.ssid.includes('e2e-guest 7')
+        && [['StandaloneAP', 2], ['ManagedAP', 3], ['RogueAP', 4]].every(([kind, n]) => shown.ap.includes(text('Global_DevL1Class_' + kind) + ' (' + n + ')'))
+        && shown.auth.includes('WPA/WPA2 (5)') && shown.auth.includes('Open (7)') && shown.protocol.includes('11b/g/n (5)') && shown.protocol.includes('11a (7)')
+        && shown.relations.some(r => r.startsWith('e2e-board-wlc|127.0.0.81|') && r.includes('|1/1|')), JSON.stringify(shown));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // Maintenance: a switch that supports backups and upgrades, with two stored configuration files that
 // differ in two lines; backup, file management, comparison, restore and firmware upgrade through the pages.
 async function maintenance(page) {
@@ -1529,6 +1562,7 @@ async function deviceWireless(page) {
         await deviceSensors(page);
         await taskSchedules(page);
         await deviceWireless(page);
+        await wirelessBoard(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

@@ -37,8 +37,9 @@ function dashPlot(div, series, opts) {
         });
         if (type === 'Bar' || type === 'StackedBar') {
             options.series = { bars: { show: true, barWidth: 0.6, align: 'center' }, stack: type === 'StackedBar' ? true : null };
+            // XaxisTicks, a string[,], comes serialised row after row: position, label, position, label...
             if (opts.XaxisTicks) {
-                options.xaxis.ticks = $.map(opts.XaxisTicks, function (t) { return t && t[1] !== null ? [[number(t[0]), t[1]]] : null; });
+                options.xaxis.ticks = $.map(opts.XaxisTicks, function (t, i) { return i % 2 === 0 && opts.XaxisTicks[i + 1] !== null ? [[number(t), opts.XaxisTicks[i + 1]]] : null; });
             }
         } else {
             options.series = { lines: { show: true, fill: type.indexOf('Area') >= 0 }, points: { show: true, radius: 2 }, stack: type === 'StackedAreaLine' ? true : null };

@@ -12,7 +12,8 @@ namespace Seed
     /// Puts the end-to-end checks' data into the store through CoreServerData. Each line of standard input is
     /// `Class.Method [arg, ...]`: a public static method of a CoreServerData class, its arguments as JSON (extended
     /// JSON for dates). Each call prints one line: the JSON array of its result and of its arguments after the
-    /// call (so an id the call gave a new entity can be read back).
+    /// call (so an id the call gave a new entity can be read back). A line `Collection [document, ...]` puts the
+    /// documents into that collection as they are, for what only the collector writes.
     /// </summary>
     public static class Program
     {
@@ -36,6 +37,12 @@ namespace Seed
                 string name = space < 0 ? line : line.Substring(0, space);
                 BsonArray args = space < 0 ? new BsonArray() : BsonSerializer.Deserialize<BsonArray>(line.Substring(space + 1));
                 int dot = name.LastIndexOf('.');
+                if (dot < 0)
+                {
+                    MongoDBOP.DBBatchInsert(DataBaseConfig.DataBase.GetCollection(name), args.Select(a => a.AsBsonDocument).ToList());
+                    Console.WriteLine("[null]");
+                    continue;
+                }
                 Type type = data.GetType("RennoNor.MitaLix.CoreServerData." + name.Substring(0, dot), true);
                 MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
                     .Where(m => m.Name == name.Substring(dot + 1) && m.GetParameters().Length == args.Count && !m.IsGenericMethodDefinition)

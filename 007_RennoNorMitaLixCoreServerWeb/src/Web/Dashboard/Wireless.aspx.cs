@@ -39,6 +39,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                 CommonMethods.SetGridSortDefaultValue(GridWlsRelations, "DevName");
                 CommonMethods.SetNoSearchSortValue(this.GridWlsRelations, ref this.wlsSearch);
                 this.Title = Resources.Messages.Site_Wireless_title;
+                // The page's own panels are bound on the first load, as the overview's are; later
+                // postbacks rebind each through its own handlers.
+                BindSSIDBarData();
+                this.APSmyRT.SubmitData();
+                this.AuthClientPie.SubmitData();
+                this.CommonPagerWlsRelation.DataBind(true);
+                this.ProtocalPie.SubmitData();
 
                 // One of two sortable-panel scripts is registered depending on authorization. Only
                 // the second passes the drag start and update handlers.
