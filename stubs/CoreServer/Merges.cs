@@ -20,12 +20,13 @@ namespace CoreServer
         /// <summary>
         /// At the end of every half hour merges the half hour that has ended; at the end of every second hour also the two
         /// hours, at midnight also the day (a merge at t covers the window that ended before t's own). The lower level runs
-        /// first, as the higher one reads it. OneMin has no merge. "MergePeriodSeconds" shortens the half hour to that many
-        /// seconds (the two hours and the day stay 4 and 48 of them); the windows merged stay the clock's.
+        /// first, as the higher one reads it. OneMin has no merge. "MergePeriodSeconds" (or MERGE_PERIOD_SECONDS in the
+        /// environment) shortens the half hour to that many seconds (the two hours and the day stay 4 and 48 of them); the
+        /// windows merged stay the clock's.
         /// </summary>
         public static void Start()
         {
-            string seconds = ConfigurationManager.AppSettings["MergePeriodSeconds"];
+            string seconds = ConfigurationManager.AppSettings["MergePeriodSeconds"] ?? Environment.GetEnvironmentVariable("MERGE_PERIOD_SECONDS");
             TimeSpan period = string.IsNullOrEmpty(seconds) ? TimeSpan.FromMinutes(30) : TimeSpan.FromSeconds(int.Parse(seconds));
             new Thread(() => Run(period)) { IsBackground = true }.Start();
         }

@@ -25,12 +25,9 @@ chmod 755 "$work"
 export MONGO_STORE_PATH="$work/store"
 export SITE_RUN_DIR="$work/run"
 export SITE_PORT=${SITE_PORT:-8090}
-# The CoreServer stand-in merges the readings every 10 s instead of every half hour (its MergePeriodSeconds setting),
-# so that a check sees its readings merged; its own settings are put back at the end.
-config="$root/stubs/CoreServer/bin/Debug/net48/CoreServer.exe.config"
-cp "$config" "$work/CoreServer.exe.config"
-trap '"$root/start.sh" stop > /dev/null; cp "$work/CoreServer.exe.config" "$config"; rm -rf "$work"' EXIT
-sed -i 's#</appSettings>#  <add key="MergePeriodSeconds" value="10" />\n  </appSettings>#' "$config"
+# The CoreServer stand-in merges the readings every 10 s instead of every half hour, so that a check sees its readings merged.
+export MERGE_PERIOD_SECONDS=10
+trap '"$root/start.sh" stop > /dev/null; rm -rf "$work"' EXIT
 if ! "$root/start.sh" start > "$work/start.log" 2>&1; then
     cat "$work/start.log"
     echo "FAIL the site starts"
