@@ -95,9 +95,9 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// The dashboards (issue 15): the overview's device-status counts, top-ten CPU list, event summary and real-time
-// core chart on data put into the store; the portlets' order kept after a reload; RealDash.ashx's refusal of an
-// unknown board kind; Wireless with its widgets.
+// The dashboards (issue 15): the overview's device-status counts, top-ten CPU and memory lists (readings merged by
+// the stand-in, issue 35), event summary and real-time core chart on data put into the store; the portlets' order
+// kept after a reload; RealDash.ashx's refusal of an unknown board kind; Wireless with its widgets.
 async function dashboards(page) {
     await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
     await logIn(page, 'admin', 'admin');
@@ -107,10 +107,11 @@ async function dashboards(page) {
         ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-switch', IP: '127.0.0.1', DevL1Class: 'Switch', RunStatus: 0 }],
         ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-dash-ap', IP: '127.0.0.1', DevL1Class: 'AP', Wireless: true, RunStatus: 1 }]);
     const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
-    seed(['SensorEntityAccess.SaveSensor', [sw, ap].map((d, i) => ({ _t: 'CPULoadPercentSensor', DevId: d._id, ExecTime: ago(5), CPULoadPercent: 60 + i, IsEffective: true })), 1],
-        ['SensorEntityAccess.SaveSensor', [sw, ap].map(d => ({ _t: 'MemoryFreeRealSensor', DevId: d._id, ExecTime: ago(5), MemoryFreeReal: 40, IsEffective: true })), 2],
-        // A half-hour merge at t covers the half hour before t's own: the one holding the samples.
-        ['CPULoadPercentSensorMergeAccess.Merge', ago(-25), 0], ['MemoryFreeRealSensorMergeAccess.Merge', ago(-25), 0],
+    // The stand-in's half-hour merge (every 10 s in this run) covers the half hour that has ended, which holds the readings
+    // of half an hour ago; should a half hour end meanwhile, the next one covers this one's.
+    const readings = (kind, field, value) => [30, 0].flatMap(m => [sw, ap].map((d, i) => ({ _t: kind, DevId: d._id, ExecTime: ago(m), [field]: value + i, IsEffective: true })));
+    seed(['SensorEntityAccess.SaveSensor', readings('CPULoadPercentSensor', 'CPULoadPercent', 60), 1],
+        ['SensorEntityAccess.SaveSensor', readings('MemoryFreeRealSensor', 'MemoryFreeReal', 40), 2],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 3, IsRead: false }],
         ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: ap._id, EventLevel: 2, IsRead: false }]);
@@ -119,9 +120,15 @@ async function dashboards(page) {
     const status = await page.$$eval('[id$=GridDevStatus] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
     check('the overview counts the devices by kind and status', status.some(r => r[0] === text('Global_DevL1Class_Switch') && Number(r[1]) >= 1)
         && status.some(r => r[0] === text('Global_DevL1Class_StandaloneAP') && Number(r[2]) >= 1), JSON.stringify(status));
-    const cpu = await page.$$eval('[id$=DashTopTenCPU_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
-    check('the top-ten CPU list shows the devices\' samples', cpu.some(r => r.includes('e2e-dash-ap') && r.includes('61%'))
-        && cpu.some(r => r.includes('e2e-dash-switch') && r.includes('60%')), JSON.stringify(cpu.slice(0, 3)));
+    const top = list => page.$$eval('[id$=' + list + '_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
+    for (let i = 0; i < 30 && !(await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap')); i++) {
+        await page.waitForTimeout(2000);
+        await page.goto(base + '/Web/Dashboard/General.aspx');
+    }
+    const [cpu, ram] = [await top('DashTopTenCPU'), await top('DashTopTenRam')];
+    check('the top-ten CPU and memory lists show the devices\' readings once the stand-in has merged them', cpu.some(r => r.includes('e2e-dash-ap') && r.includes('61%'))
+        && cpu.some(r => r.includes('e2e-dash-switch') && r.includes('60%')) && ram.some(r => r.includes('e2e-dash-ap') && r.includes('41'))
+        && ram.some(r => r.includes('e2e-dash-switch') && r.includes('40')), JSON.stringify(cpu.slice(0, 3).concat(ram.slice(0, 3))));
     const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
     check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
@@ -141,6 +148,39 @@ async function dashboards(page) {
     const wcpu = await page.$$eval('[id$=DashTopTenCPU_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
     check('Wireless opens with its widgets', portlets.includes(text('Wireless_APSummary')) && portlets.includes(text('Wireless_relations'))
         && wcpu.some(r => r.includes('e2e-dash-ap')), JSON.stringify(portlets) + JSON.stringify(wcpu.slice(0, 2)));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
+// The Wireless board's own five widgets (issue 35) on a wireless controller with its managed AP, an AP-count reading
+// and the client counts per SSID as the collector writes them.
+async function wirelessBoard(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const now = { $date: new Date().toISOString() };
+    const [[, ctrl], [, ap]] = seed(
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-board-wlc', IP: '127.0.0.81', DevL1Class: 'Wireless Controller', Wireless: true, Managed: true, RunStatus: 0 }],
+        ['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-board-ap', IP: '127.0.0.82', DevL1Class: 'AP', Wireless: true, Dependency: true, Managed: true, RunStatus: 0 }]);
+    seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
+        ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:82', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
+        ['SensorEntityAccess.SaveSensor', [{ _t: 'WirelessAccessPointsInfoSensor', DevId: ctrl._id, ExecTime: now, TotalAccessPointsCount: 9,
+            StandaloneAccessPointsCount: 2, ManagedAccessPointsCount: 3, RogueAccessPointsCount: 4, IsEffective: true }], 8],
+        ['Snr_WirelessClientStatic_Info', ...[['e2e-office', 'WPA/WPA2', 'IEEE802.11B/G/N', 5], ['e2e-guest', 'Open', 'IEEE802.11A', 7]].map(([ssid, auth, protocol, count], i) =>
+            ({ _id: ctrl._id + '-' + i, DevId: ctrl._id, SSIDIndex: i + 1, Protocol: protocol, AuthMode: auth, SSID: ssid, ClientCount: count, ExecTime: now }))]);
+
+    await page.goto(base + '/Web/Dashboard/Wireless.aspx');
+    // A pie's slices as Flot holds them ("label (value)"); the SSID bars as "tick value".
+    const plotted = control => page.evaluate(c => {
+        const plot = $('[id$=' + c + '_placeholder]').data('plot');
+        return !plot ? [] : c.includes('SSID') ? plot.getData()[0].data.map(p => plot.getAxes().xaxis.ticks.find(t => t.v === p[0]).label + ' ' + p[1])
+            : plot.getData().map(s => s.label);
+    }, control).catch(e => [e.message]);
+    const shown = { ssid: await plotted('DashBarCtrlSSID_BarChart'), ap: await plotted('APSmyRT_BaseChartControl1'), auth: await plotted('AuthClientPie_BaseChartControl1'),
+        protocol: await plotted('ProtocalPie_BaseChartControl1'),
+        relations: await page.$$eval('[id$=GridWlsRelations] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim()).join('|'))) };
+    check('the Wireless board shows its SSID, AP summary, authentication, relations and protocol widgets on the stored data',
+        shown.ssid.includes('e2e-office 5') && shown.ssid.includes('e2e-guest 7')
+        && [['StandaloneAP', 2], ['ManagedAP', 3], ['RogueAP', 4]].every(([kind, n]) => shown.ap.includes(text('Global_DevL1Class_' + kind) + ' (' + n + ')'))
+        && shown.auth.includes('WPA/WPA2 (5)') && shown.auth.includes('Open (7)') && shown.protocol.includes('11b/g/n (5)') && shown.protocol.includes('11a (7)')
+        && shown.relations.some(r => r.startsWith('e2e-board-wlc|127.0.0.81|') && r.includes('|1/1|')), JSON.stringify(shown));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -1576,6 +1616,7 @@ async function deviceWireless(page) {
         await deviceSensors(page);
         await taskSchedules(page);
         await deviceWireless(page);
+        await wirelessBoard(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');
