@@ -230,6 +230,14 @@ async function maintenance(page) {
     const files = await page.$$eval('#chooseFileDiv .fileName', f => f.map(x => x.textContent));
     check('ConfigComparison saves the edited side as a third file of the device', files.length === 3 && files.includes('e2e-c.cfg'), JSON.stringify(files));
 
+    // The restore wizard: going on with no device chosen gets its message, and its device list stays.
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    await post('[id$=HCfgReItem]');
+    await post('#createRestore [id$=LbtnSelDevNext]');
+    const unchosen = await closeMessage();
+    check('the restore wizard\'s Next with no device chosen gets its message and keeps its device list',
+        unchosen === text('UCConfigRestore_chooseDeviceMsg') && await wizardDevice('#createRestore').count() === 1, unchosen);
+
     // A restore task from one stored file, listed in the history.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
     await post('.leftSide .restoreFile');
@@ -687,6 +695,9 @@ async function monitorPages(page) {
     const history = await rowsOf('[id$=GridLog]');
     check('an event\'s detail dialog shows its history', await page.isVisible('#eventDetail')
         && history.some(cells => cells.includes('e2e-history earlier')) && history.some(cells => cells.includes(critA.detail)), JSON.stringify(history));
+    const behind = await rowsOf('[id$=GridDevEvt]');
+    check('the event list behind the detail dialog still lists its events', behind.length === rows.length
+        && rows.every(cells => behind.some(b => b.includes(cells[6]))), JSON.stringify(behind.slice(0, 3)));
 
     // MonitorLogs: traps and syslog entries, each narrowed by a keyword.
     await page.goto(base + '/Web/Monitor/MonitorLogs.aspx');
@@ -748,7 +759,8 @@ async function monitorPages(page) {
 }
 
 // Monitor: the topology view on a probe, two switches linked port to port and a third device: the system
-// topology drawn, a node's tip, the create wizard around a centre switch, an empty name, rename and reload.
+// topology drawn, a node's tip, the create wizard around a centre switch (Analysis first with none chosen), an empty
+// name, rename and reload.
 async function topology(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     seed(['ProbeBaseAccess.SaveProbe', { SN: 'e2e-topo-pb', Name: 'e2e-topo-probe', IP: '127.0.0.1', Active: true, Online: true }]);
@@ -785,8 +797,12 @@ async function topology(page) {
         && await page.locator('[id$=GridEvent] tr').count() > 1 && /EventView\.aspx\?did=/.test(more || ''), tip + ' ' + more);
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnTopoCreate]')]);
+    const centre = page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' });
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
+    check('Analysis with no centre switch chosen gets its message and keeps the centre-switch list',
+        await page.isVisible('#chooseCentralSwitchS1 .required') && await centre.count() === 1, await page.textContent('#chooseCentralSwitchS1'));
     await page.click('#chooseCentralSwitch');
-    await page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' }).locator('input[type=radio]').check();
+    await centre.locator('input[type=radio]').check();
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
     const linked = await page.$$eval('[id$=GridLinkedDevices] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
     check('the auto-analysis around one switch finds the other', linked.some(r => r.includes('e2e-topo-sw2')), JSON.stringify(linked));
@@ -1071,6 +1087,8 @@ async function tasks(page) {
     const results = await page.$$eval('[id$=GridTaskResult] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
     check('TaskManagement shows the run-now task\'s result per device with the stand-in\'s answer',
         devs.every(d => results.some(r => r.includes(d.DeviceName) && r.includes(text('TaskInfo_Receiveresulttimeout')))), JSON.stringify(results));
+    check('the task history behind the result dialog still lists the task',
+        await page.locator('[id$=GridTaskLog] tr', { hasText: 'e2e-script-task' }).count() === 1);
 
     // ?DeviceID= lists only that device's tasks.
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx?DeviceID=' + devs[0]._id);

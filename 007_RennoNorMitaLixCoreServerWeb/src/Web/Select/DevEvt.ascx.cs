@@ -546,9 +546,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             GridViewRow row = e.Row;
             if (row.RowType == DataControlRowType.DataRow)
             {
-                // Rows are rebuilt on every bind, so per-row view state would only enlarge the
-                // page.
-                row.EnableViewState = false;
                 SensorEventView se = row.DataItem as SensorEventView;
                 // The rows that pad the page to its height stay empty.
                 if (string.IsNullOrEmpty(se.EventId))

@@ -466,10 +466,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             GridViewRow grdRow = e.Row;
             if (grdRow.RowType == DataControlRowType.DataRow)
             {
-                // Rows are rebuilt from data on every bind, so their view state would only add
-                // page weight.
-                grdRow.EnableViewState = false;
-
                 // dynamic resolves members at run time. Any item bound here must expose Name, IP,
                 // _id, Identify, RunStatus, ProductName and IsCustom, or binding throws
                 // RuntimeBinderException.

@@ -364,10 +364,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             GridViewRow row = e.Row;
             if (row.RowType == DataControlRowType.DataRow)
             {
-                // Row view state is off, so after a postback the rows keep their contents only if
-                // the grid is bound again.
-                row.EnableViewState = false;
-
                 // Dynamic, because the bound items may be PermDevice or another device type.
                 // Members are resolved at run time.
                 dynamic dev = row.DataItem;

@@ -288,7 +288,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 #region 取得当前行資料
 
-                myRow.EnableViewState = false; //關閉viewState
                 LogTaskView currLogTaskView = myRow.DataItem as LogTaskView;
                 string taskUniqueId = currLogTaskView._id;
 
