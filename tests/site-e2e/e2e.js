@@ -1098,18 +1098,29 @@ async function tasks(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Device page tabs (issue 17): the overview's SNMP community and note saves, the settings tab.
+// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab.
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
     const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-tabs-' + stamp, IP: '127.0.0.41', DevL1Class: 'Switch',
         Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.41', Managed: true, Identified: true,
         IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
-    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }]);
+    // Four pings, one unanswered, and a port.
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'e2e-tabs-port', ifOperStatus: 1 }],
+        ['SensorEntityAccess.SaveSensor', [1, 2, 3, 4].map(m => ({ _t: 'PingSensor', DevId: sw._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
+            ResponseTime: m === 4 ? -1 : 2, IsEffective: true })), 3]);
     const notice = () => page.textContent('#noticeBox [id$=Label9]').catch(() => '');
     const saved = text('Global_SaveMsg') + '!';
 
+    // The overview's load-time postbacks (its event list, then its port list) each redraw the whole page.
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const pie = await page.waitForFunction(() => {
+        const plot = $('[id$=BaseChartControl1_placeholder]').data('plot');
+        return plot && $('[id$=gvTrafficList] td:contains("e2e-tabs-port")').length === 1 && plot.getData().map(s => s.data[0][1]).join();
+    }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
+    check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3,1',
+        pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
     await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
     const [[infos]] = seed(['SwitchSystemInfoAccess.GetSystemInfoDic', [sw._id]]);
@@ -1304,7 +1315,7 @@ async function deviceLogs(page) {
         ...logs.map((log, i) => ['SyslogSensorAccess.SaveSensor', { DevId: sw._id, ExecTime: ago(30 - 25 * i), SyslogSeverity: 3 + i, Log: log }]));
     const listed = async grid => (await page.$$eval(grid + ' tr', trs => trs.map(tr => tr.textContent))).join('\n');
 
-    // The overview posts itself back once after loading (its event list): the tab is clicked after that.
+    // The overview posts itself back after loading (its event list, then its port list): the tab is clicked after that.
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
     await page.waitForLoadState('networkidle');
     await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnLogs]')]);

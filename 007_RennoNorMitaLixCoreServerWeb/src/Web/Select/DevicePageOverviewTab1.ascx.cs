@@ -19,6 +19,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
     {
         DeviceManagerClient client = DataPool.DevClient;
         SearchHelper search = null;
+        // Set when InitView has drawn the overview in this request.
+        bool initialised = false;
 
         private DeviceDetail parentPage { get; set; }
 
@@ -53,8 +55,24 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             if (!IsPostBack)
                 InitView(true);
         }
+
+        // Partial rendering is off, so every postback redraws the whole page: unless InitView drew the overview
+        // in this request, the availability pie is drawn again, and the port list, while it still shows
+        // "Loading", asks for its data again (the event list's load-time postback replaces the first request).
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            if (IsPostBack && !initialised)
+            {
+                ShowLatestAvailability();
+                if (divTrafficLoading.Visible)
+                    ScriptManager.RegisterStartupScript(this, GetType(), CommonMethods.GetUniqueScriptName(), "getTrafficData();", true);
+            }
+        }
+
         public void InitView(bool isInit)
         {
+            initialised = true;
             this.SettingRealTimeSensor(true, this.parentPage.Device);
 
             //0.Init Device Detail Information
@@ -159,7 +177,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 PortTrafficInfo ptInfo = e.Row.DataItem as PortTrafficInfo;
-                e.Row.EnableViewState = false;
                 Image imgOperStatus = e.Row.FindControl("imgOperStatus") as Image;
                 // An ifOperStatus of 1 means up; every other value is shown as down.
                 if ((e.Row.DataItem as PortTrafficInfo).ifOperStatus == 1)
