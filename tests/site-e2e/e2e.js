@@ -284,6 +284,14 @@ async function maintenance(page) {
     check('ConfigComparison saves the edited side as a third file of the device and says so', savedMsg === text('Global_SaveMsg')
         && files.length === 3 && files.includes('e2e-c.cfg'), savedMsg + ' ' + JSON.stringify(files));
 
+    // The restore wizard: going on with no device chosen gets its message, and its device list stays.
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    await post('[id$=HCfgReItem]');
+    await post('#createRestore [id$=LbtnSelDevNext]');
+    const unchosen = await closeMessage();
+    check('the restore wizard\'s Next with no device chosen gets its message and keeps its device list',
+        unchosen === text('UCConfigRestore_chooseDeviceMsg') && await wizardDevice('#createRestore').count() === 1, unchosen);
+
     // A restore task from one stored file, listed in the history.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
     await post('.leftSide .restoreFile');
@@ -741,6 +749,9 @@ async function monitorPages(page) {
     const history = await rowsOf('[id$=GridLog]');
     check('an event\'s detail dialog shows its history', await page.isVisible('#eventDetail')
         && history.some(cells => cells.includes('e2e-history earlier')) && history.some(cells => cells.includes(critA.detail)), JSON.stringify(history));
+    const behind = await rowsOf('[id$=GridDevEvt]');
+    check('the event list behind the detail dialog still lists its events', behind.length === rows.length
+        && rows.every(cells => behind.some(b => b.includes(cells[6]))), JSON.stringify(behind.slice(0, 3)));
 
     // MonitorLogs: traps and syslog entries, each narrowed by a keyword.
     await page.goto(base + '/Web/Monitor/MonitorLogs.aspx');
@@ -802,7 +813,8 @@ async function monitorPages(page) {
 }
 
 // Monitor: the topology view on a probe, two switches linked port to port and a third device: the system
-// topology drawn, a node's tip, the create wizard around a centre switch, an empty name, rename and reload.
+// topology drawn, a node's tip, the create wizard around a centre switch (Analysis first with none chosen), an empty
+// name, rename and reload.
 async function topology(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     seed(['ProbeBaseAccess.SaveProbe', { SN: 'e2e-topo-pb', Name: 'e2e-topo-probe', IP: '127.0.0.1', Active: true, Online: true }]);
@@ -849,10 +861,13 @@ async function topology(page) {
     await page.locator('#topoCanvas').dispatchEvent('click');
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnTopoCreate]')]);
+    const centre = page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' });
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
+    check('Analysis with no centre switch chosen gets its message and keeps the centre-switch list',
+        await page.isVisible('#chooseCentralSwitchS1 .required') && await centre.count() === 1, await page.textContent('#chooseCentralSwitchS1'));
     await page.click('#chooseCentralSwitch');
-    const central = page.locator('[id$=CentralSwitchSelect_GridSingleDevs] tr', { hasText: 'e2e-topo-sw1' });
-    const chooser = (await central.locator('td').allTextContents()).map(t => t.trim());
-    await central.locator('input[type=radio]').check();
+    const chooser = (await centre.locator('td').allTextContents()).map(t => t.trim());
+    await centre.locator('input[type=radio]').check();
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbBtnAnalysis]')]);
     const linked = await page.$$eval('[id$=GridLinkedDevices] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
     check('the switch chooser shows name and IP under their headings; the auto-analysis around one switch finds the other',
@@ -1158,6 +1173,8 @@ async function tasks(page) {
     const results = await page.$$eval('[id$=GridTaskResult] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
     check('TaskManagement shows the run-now task\'s result per device with the stand-in\'s answer',
         devs.every(d => results.some(r => r.includes(d.DeviceName) && r.includes(text('TaskInfo_Receiveresulttimeout')))), JSON.stringify(results));
+    check('the task history behind the result dialog still lists the task',
+        await page.locator('[id$=GridTaskLog] tr', { hasText: 'e2e-script-task' }).count() === 1);
 
     // ?DeviceID= lists only that device's tasks.
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx?DeviceID=' + devs[0]._id);
@@ -1167,18 +1184,29 @@ async function tasks(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Device page tabs (issue 17): the overview's SNMP community and note saves, the settings tab.
+// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab.
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
     const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-tabs-' + stamp, IP: '127.0.0.41', DevL1Class: 'Switch',
         Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.41', Managed: true, Identified: true,
         IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
-    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }]);
+    // Four pings, one unanswered, and a port.
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'e2e-tabs-port', ifOperStatus: 1 }],
+        ['SensorEntityAccess.SaveSensor', [1, 2, 3, 4].map(m => ({ _t: 'PingSensor', DevId: sw._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
+            ResponseTime: m === 4 ? -1 : 2, IsEffective: true })), 3]);
     const notice = () => page.textContent('#noticeBox [id$=Label9]').catch(() => '');
     const saved = text('Global_SaveMsg') + '!';
 
+    // The overview's load-time postbacks (its event list, then its port list) each redraw the whole page.
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const pie = await page.waitForFunction(() => {
+        const plot = $('[id$=BaseChartControl1_placeholder]').data('plot');
+        return plot && $('[id$=gvTrafficList] td:contains("e2e-tabs-port")').length === 1 && plot.getData().map(s => s.data[0][1]).join();
+    }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
+    check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3,1',
+        pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
     await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
     const [[infos]] = seed(['SwitchSystemInfoAccess.GetSystemInfoDic', [sw._id]]);
@@ -1373,7 +1401,7 @@ async function deviceLogs(page) {
         ...logs.map((log, i) => ['SyslogSensorAccess.SaveSensor', { DevId: sw._id, ExecTime: ago(30 - 25 * i), SyslogSeverity: 3 + i, Log: log }]));
     const listed = async grid => (await page.$$eval(grid + ' tr', trs => trs.map(tr => tr.textContent))).join('\n');
 
-    // The overview posts itself back once after loading (its event list): the tab is clicked after that.
+    // The overview posts itself back after loading (its event list, then its port list): the tab is clicked after that.
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
     await page.waitForLoadState('networkidle');
     await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnLogs]')]);
