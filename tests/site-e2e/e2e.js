@@ -1351,6 +1351,11 @@ async function deviceSensors(page) {
     check('the port-traffic sensor lists the port\'s traffic of the last day, then of the last 2 hours', port.includes('port1')
         && listed.length === 3 && listed.some(r => r.includes('1100')) && recent.length === 1 && recent[0].includes('1300'),
         JSON.stringify(port) + JSON.stringify(listed) + JSON.stringify(recent));
+    // Issue 32: the port's ifIndex is no value of the port: neither a series of the chart nor a column of the list.
+    const series = await page.evaluate(() => $('[id$=BaseChartControl1_placeholder]').data('plot').getData().map(s => s.label));
+    const columns = await page.$$eval('[id$=gvSensorData] th', ths => ths.map(th => th.textContent.trim()));
+    check('the port-traffic chart and list hold the port\'s traffic but not its ifIndex', series.includes('ReceivedSpeedAvg')
+        && columns.length > 1 && !series.concat(columns).some(l => /ifIndex/.test(l)), JSON.stringify(series) + JSON.stringify(columns));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }

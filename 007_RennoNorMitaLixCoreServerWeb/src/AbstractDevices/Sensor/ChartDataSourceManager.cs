@@ -19,7 +19,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Sensor
         /// </summary>
         public const string RealTimeSessionPrefix = "SESSION_REALTIME_";
 
-        private static readonly string[] NonValueColumns = { "_id", "DevId", "ExecTime", "IsEffective", "SensorName", "ExtensionData" };
+        private static readonly string[] NonValueColumns = { "_id", "DevId", "ExecTime", "IsEffective", "SensorName", "ExtensionData", "ifIndex" };
 
         /// <summary>
         /// One series per value column of the sensor table (only sensorField when given), with
