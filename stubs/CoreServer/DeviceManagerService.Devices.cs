@@ -278,7 +278,9 @@ namespace CoreServer
             strManagingSwitchId = Data.APManageRealtionAccess.GetSwitchIdDirectlyMngAP(selectedAPId);
             strManagingSwitchName = Data.PermDeviceAccess.GetDevNameById(strManagingSwitchId);
             var states = Data.ManagedApStatusInfoEntityAccess.GetApStatusByMngAPIds(new List<string> { selectedAPId }, deviceId);
-            return Contract.To<ManagedApStatusInfoEntity>(states == null ? null : states.LastOrDefault());
+            // An AP the switch manages but reports no status of shows, as in the managed-AP list, with what is known of it.
+            bool managed = DtRows<Data.APManageRealtion>("Dvc_APManage", r => r.SwitchId == deviceId && r.APId == selectedAPId).Any();
+            return Contract.To<ManagedApStatusInfoEntity>(states != null && states.Any() ? states.Last() : managed ? new Data.ManagedApStatusInfoEntity() : null);
         }
 
         public ManagedAPVAPStatisticsInfoEntity GetManagedApVAPStatisitcsInfoEntity(string deviceId, string selectedAPId, string selectedItem, string vapId)

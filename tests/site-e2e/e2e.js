@@ -1433,6 +1433,7 @@ async function deviceWireless(page) {
     seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
         ['WLSwitchSystemInfoAccess.Save', { DevId: ctrl._id, MaxMngAPCount: 8 }],
         ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:52', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
+        ['ManagedAPRadioStatusInfoEntityAccess.Save', { SwitchId: ctrl._id, ApId: ap._id, ManagedAPMacAddress: '00:00:5E:00:53:52', RadioInterface: '1', RadioChannel: 6 }],
         ['ApDiscoverIPConfigInfoEntityAccess.Save', { DeviceId: ctrl._id, IPPollMode: true, ApDiscoverIPConfigList: [{ PollIpAddress: '127.0.0.60' }] }]);
 
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
@@ -1451,6 +1452,13 @@ async function deviceWireless(page) {
     const relisted = ((await page.textContent('[id$=gvManagedAPList]').catch(() => '')) || '');
     check('saving the managed-AP list ends with the stand-in\'s answer and the list shown again', applied && relisted.includes(ap.DeviceName)
         && await page.isVisible('[id$=ibtnEdit]'), relisted.replace(/\s+/g, ' ') + ' ' + await page.textContent('#noticeBox').catch(() => ''));
+
+    // Issue 32: the AP's detail, of an AP the controller reports radios but no status of.
+    await Promise.all([page.waitForNavigation(), page.click('[id$=gvManagedAPList] [id$=ibtnView]')]);
+    const detail = await Promise.all(['DevicePageManagedAPTab1_hlDeviceName', 'DevicePageManagedAPTab1_lblIP', 'ManagedAPRadioInfoControl1_lblChannel']
+        .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
+    check('the managed AP\'s detail shows its device fields and its radio', await page.isVisible('#divApDetailInfo')
+        && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
 
     await page.click('[id$=imgIP]');
     const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
