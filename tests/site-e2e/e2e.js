@@ -1123,6 +1123,40 @@ async function deviceTabs(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 32: the settings tab's service switches and the overview's LACP panel, on a unified switch whose system
+// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group.
+async function deviceServices(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-svc-' + stamp, IP: '127.0.0.43', DevL1Class: 'Unified Switch',
+        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.43', Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ['WLSwitchSystemInfoAccess.Save', { DevId: sw._id, isSupport: true, SupportTelnet: true, TelnetStatus: true, SupportWeb: true, WebStatus: false, SupportLACP: true }],
+        ['LACPLinkAggregationInfoEntityAccess.Save', { DevId: sw._id, PortIndex: 1, MasterPort: 3, PortList: '3,4', ActivePort: '3', PortState: true, MemberPorts: [3, 4] }]);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const lacp = await page.waitForFunction(() => {
+        const rows = [...document.querySelectorAll('[id$=gvLACPWorkingStauts] tr')].map(tr => [...tr.cells].map(td => td.textContent.trim()));
+        return rows.length > 1 && rows;
+    }, null, { timeout: 15000 }).then(rows => rows.jsonValue(), () => []);
+    check('the overview\'s LACP panel lists the switch\'s aggregation group', lacp.length === 2 && lacp[0][1] === text('LACPWorkingStatusControl_MasterPort')
+        && lacp[1].join() === ['1', '3', '3,4', text('Global_NullText'), '3'].join(), JSON.stringify(lacp));
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
+    const states = [await page.textContent('[id$=lblTelnetStatus]'), await page.textContent('[id$=lblWebStatus]')];
+    check('the settings tab shows the services\' states', states.join() === [text('Global_ON'), text('Global_OFF')].join(), JSON.stringify(states));
+    const answered = [];
+    for (const turn of ['irbtnTelnetStatus_ImgOff', 'irbtnWebStatus_ImgOn']) {
+        await Promise.all([page.waitForNavigation(), page.click('[id$=' + turn + ']')]).catch(() => {});
+        answered.push(await failedTaskShown(page));
+    }
+    check('turning Telnet off and Web on reaches the stand-in and shows its answer', answered.join() === 'true,true',
+        JSON.stringify(answered) + ' ' + await page.textContent('#noticeBox').catch(() => ''));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // ---- Reports (issue 23): Web/Report/ReportGeneratorList.aspx, its wizard and the detail pages ----
 // Two switches with CPU, memory and port-traffic samples and syslog entries over the last hour; a report of each kind
 // defined through the wizard for both and run now; its detail page read against the samples; one PDF; pause and
@@ -1535,6 +1569,7 @@ async function deviceWireless(page) {
         await deviceSensors(page);
         await taskSchedules(page);
         await deviceWireless(page);
+        await deviceServices(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');

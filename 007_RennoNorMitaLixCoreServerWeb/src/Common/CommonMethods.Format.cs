@@ -514,6 +514,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
             {
                 button.Visible = showSwitch && support;
                 button.Status = status == true;
+                button.IsEnable = true;
                 button.InitView();
             }
         }
@@ -535,6 +536,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
             {
                 button.Visible = support;
                 button.Status = status == ComplexStatus.OnProbe;
+                button.IsEnable = true;
                 button.InitView();
             }
         }

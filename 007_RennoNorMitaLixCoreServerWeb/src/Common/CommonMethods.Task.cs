@@ -30,7 +30,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
         /// <summary>
         /// Sends a quick setting task to a device: the switch (when given) shows the requested
         /// state, the controls showing the old value are hidden, the status label shows the task
-        /// running and the page polls the task's result.
+        /// running and, once the task has run, the label's control posts "kind,taskId" back through
+        /// its lbtnUpdate to redraw the setting and show the task's outcome.
         /// </summary>
         public static void QuicklyTask(bool? on, OnAndOffButtonControl button, List<Control> oldValueCtrls, TaskKind kind, string para, string devId, Page page, Label statusLabel)
         {
@@ -47,7 +48,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
             }
             statusLabel.Text = Resources.Messages.Global_Processing;
             ScriptManager.RegisterStartupScript(page, page.GetType(), GetUniqueScriptName(),
-                string.Format("getTaskResult('{0}','{1}','{2}');", taskId, kind, statusLabel.ClientID), true);
+                string.Format("getTaskResult('{0}','{1}','{2}');", taskId, kind, statusLabel.NamingContainer.FindControl("lbtnUpdate").ClientID), true);
         }
 
         /// <summary>

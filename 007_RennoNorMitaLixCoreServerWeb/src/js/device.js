@@ -271,6 +271,11 @@ function validateSubmit(input, msg, invalid) {
     $(msg).toggleClass('Hidden', !invalid);
 }
 
+// An on/off switch of the settings tab was turned: the messages of earlier inputs go.
+function HideAllValidate() {
+    $('.validateMsg').addClass('Hidden');
+}
+
 function manualValidate(inputSel, msgSel) {
     var empty = $.trim($(inputSel).val()) === '';
     $(msgSel).addClass('Hidden');

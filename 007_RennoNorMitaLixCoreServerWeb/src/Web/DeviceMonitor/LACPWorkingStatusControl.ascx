@@ -4,10 +4,10 @@
         OnPreRender="gvLACPWorkingStauts_PreRender" OnRowDataBound="gvLACPWorkingStauts_RowDataBound">
         <Columns>
             <asp:BoundField DataField="PortIndex" HeaderText="<%$ Resources:Messages, Global_DHeader_LACPGroup %>" />
-            <asp:BoundField DataField="MasterPort" />
-            <asp:BoundField DataField="PortList" />
-            <asp:BoundField DataField="FloodingPort" />
-            <asp:BoundField DataField="ActivePort" />
+            <asp:BoundField DataField="MasterPort" HeaderText="<%$ Resources:Messages, LACPWorkingStatusControl_MasterPort %>" />
+            <asp:BoundField DataField="PortList" HeaderText="<%$ Resources:Messages, LACPWorkingStatusControl_LACPPort %>" />
+            <asp:BoundField DataField="FloodingPort" HeaderText="<%$ Resources:Messages, LACPWorkingStatusControl_FloodingPort %>" />
+            <asp:BoundField DataField="ActivePort" HeaderText="<%$ Resources:Messages, LACPWorkingStatusControl_ActivePort %>" />
         </Columns>
     </YYControls:SmartGridView>
 </div>
