@@ -1499,6 +1499,16 @@ async function deviceWireless(page) {
     check('the AP-discovery settings open with the controller\'s settings', await page.isVisible('[id$=btnAddIP]')
         && await page.isChecked('[id$=cbIPDiscovery]') && ips.includes('127.0.0.60'), ips);
 
+    // Issue 32: an address out of range is stopped by the IP control's own check, before any postback.
+    for (const [i, part] of ['10', '77', '2', '300'].entries()) {
+        await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
+    }
+    await page.evaluate(() => { window.e2eSamePage = true; });
+    await page.click('[id$=btnAddIP]');
+    const invalid = ((await page.textContent('[id$=IP1_LabInvalidIP]').catch(() => '')) || '').trim();
+    check('an address out of range gets the IP control\'s message without a postback', invalid === text('IPControl_InvalidIP')
+        && await page.isVisible('[id$=IP1_LabInvalidIP]') && await page.evaluate(() => window.e2eSamePage === true), page.url() + ' ' + invalid);
+
     for (const [i, part] of ['127', '0', '0', '60'].entries()) {
         await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
     }

@@ -178,13 +178,6 @@ function showConnectedMacDialog2() {
     showPopup('connectedMacDialog');
 }
 
-// PingTools: the IP of an IPControl, or null when a part is not a number of 0 to 255.
-function getIPControlValue(control) {
-    var parts = $(control).find('input.ipPart').map(function () { return $.trim(this.value); }).get();
-    var valid = parts.length === 4 && parts.every(function (part) { return /^\d{1,3}$/.test(part) && Number(part) <= 255; });
-    return valid ? parts.map(Number).join('.') : null;
-}
-
 // Sends the ping through the chosen probe (Ping.ashx waits for the task's end), then posts the page back to show
 // the task's result.
 function sendPing(sendId, postBackName) {

@@ -72,6 +72,24 @@ function showPageErrorMsg(msg) {
     }
 }
 
+// The IP of an IPControl, or null when a part is not a number of 0 to 255.
+function getIPControlValue(control) {
+    var parts = $(control).find('input.ipPart').map(function () { return $.trim(this.value); }).get();
+    var valid = parts.length === 4 && parts.every(function (part) { return /^\d{1,3}$/.test(part) && Number(part) <= 255; });
+    return valid ? parts.map(Number).join('.') : null;
+}
+
+// The IPControls' own check before a postback: each one holding no valid IP shows its message; false stops the postback.
+function checkIPControl(controls) {
+    var valid = true;
+    $(controls).each(function () {
+        var ok = getIPControlValue(this) !== null;
+        $(this).find('.txtInvalidIP').toggleClass('Hidden', ok);
+        valid = valid && ok;
+    });
+    return valid;
+}
+
 // SingleDevSelect: the chosen device's id goes to its HFSelectedDevId, then the host's RadioClickEvt script runs.
 function chooseSingleDev(radio) {
     var box = $(radio).closest('.singleDevSelect');

@@ -38,7 +38,4 @@
             </YYControls:SmartGridView>
         </ContentTemplate>
     </asp:UpdatePanel>
-    <div class="Hidden">
-        <asp:Label ID="LabInvalidIP" runat="server" CssClass="txtInvalidIP" Text="<%$ Resources:Messages, IPControl_InvalidIP %>" />
-    </div>
 </asp:Content>

@@ -19,7 +19,8 @@
                 <span class="ipCtrl">-
                     <sel:IPControl ID="IP2" runat="server" />
                     <asp:Label ID="lblIP2Msg" runat="server" CssClass="validateMsg Hidden" /></span>
-                <asp:LinkButton ID="btnAddIP" runat="server" CssClass="button" Text="<%$ Resources:Messages, DiscoverAndProbeSetting_add %>" OnClick="btnAddIP_Click" />
+                <asp:LinkButton ID="btnAddIP" runat="server" CssClass="button" Text="<%$ Resources:Messages, DiscoverAndProbeSetting_add %>" OnClick="btnAddIP_Click"
+                    OnClientClick="return checkIPControl('#ulIP .ipInput-border:visible');" />
             </li>
             <li>
                 <asp:Panel ID="pnlIP" runat="server">
