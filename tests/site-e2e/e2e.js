@@ -1238,6 +1238,40 @@ async function deviceTabs(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 32: the settings tab's service switches and the overview's LACP panel, on a unified switch whose system
+// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group.
+async function deviceServices(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-svc-' + stamp, IP: '127.0.0.43', DevL1Class: 'Unified Switch',
+        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.43', Managed: true, Identified: true,
+        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ['WLSwitchSystemInfoAccess.Save', { DevId: sw._id, isSupport: true, SupportTelnet: true, TelnetStatus: true, SupportWeb: true, WebStatus: false, SupportLACP: true }],
+        ['LACPLinkAggregationInfoEntityAccess.Save', { DevId: sw._id, PortIndex: 1, MasterPort: 3, PortList: '3,4', ActivePort: '3', PortState: true, MemberPorts: [3, 4] }]);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const lacp = await page.waitForFunction(() => {
+        const rows = [...document.querySelectorAll('[id$=gvLACPWorkingStauts] tr')].map(tr => [...tr.cells].map(td => td.textContent.trim()));
+        return rows.length > 1 && rows;
+    }, null, { timeout: 15000 }).then(rows => rows.jsonValue(), () => []);
+    check('the overview\'s LACP panel lists the switch\'s aggregation group', lacp.length === 2 && lacp[0][1] === text('LACPWorkingStatusControl_MasterPort')
+        && lacp[1].join() === ['1', '3', '3,4', text('Global_NullText'), '3'].join(), JSON.stringify(lacp));
+
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
+    const states = [await page.textContent('[id$=lblTelnetStatus]'), await page.textContent('[id$=lblWebStatus]')];
+    check('the settings tab shows the services\' states', states.join() === [text('Global_ON'), text('Global_OFF')].join(), JSON.stringify(states));
+    const answered = [];
+    for (const turn of ['irbtnTelnetStatus_ImgOff', 'irbtnWebStatus_ImgOn']) {
+        await Promise.all([page.waitForNavigation(), page.click('[id$=' + turn + ']')]).catch(() => {});
+        answered.push(await failedTaskShown(page));
+    }
+    check('turning Telnet off and Web on reaches the stand-in and shows its answer', answered.join() === 'true,true',
+        JSON.stringify(answered) + ' ' + await page.textContent('#noticeBox').catch(() => ''));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // ---- Reports (issue 23): Web/Report/ReportGeneratorList.aspx, its wizard and the detail pages ----
 // Two switches with CPU, memory and port-traffic samples and syslog entries over the last hour; a report of each kind
 // defined through the wizard for both and run now; its detail page read against the samples; one PDF; pause and
@@ -1466,6 +1500,11 @@ async function deviceSensors(page) {
     check('the port-traffic sensor lists the port\'s traffic of the last day, then of the last 2 hours', port.includes('port1')
         && listed.length === 3 && listed.some(r => r.includes('1100')) && recent.length === 1 && recent[0].includes('1300'),
         JSON.stringify(port) + JSON.stringify(listed) + JSON.stringify(recent));
+    // Issue 32: the port's ifIndex is no value of the port: neither a series of the chart nor a column of the list.
+    const series = await page.evaluate(() => $('[id$=BaseChartControl1_placeholder]').data('plot').getData().map(s => s.label));
+    const columns = await page.$$eval('[id$=gvSensorData] th', ths => ths.map(th => th.textContent.trim()));
+    check('the port-traffic chart and list hold the port\'s traffic but not its ifIndex', series.includes('ReceivedSpeedAvg')
+        && columns.length > 1 && !series.concat(columns).some(l => /ifIndex/.test(l)), JSON.stringify(series) + JSON.stringify(columns));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
@@ -1550,6 +1589,7 @@ async function deviceWireless(page) {
     seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
         ['WLSwitchSystemInfoAccess.Save', { DevId: ctrl._id, MaxMngAPCount: 8 }],
         ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:52', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
+        ['ManagedAPRadioStatusInfoEntityAccess.Save', { SwitchId: ctrl._id, ApId: ap._id, ManagedAPMacAddress: '00:00:5E:00:53:52', RadioInterface: '1', RadioChannel: 6 }],
         ['ApDiscoverIPConfigInfoEntityAccess.Save', { DeviceId: ctrl._id, IPPollMode: true, ApDiscoverIPConfigList: [{ PollIpAddress: '127.0.0.60' }] }]);
 
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
@@ -1569,10 +1609,27 @@ async function deviceWireless(page) {
     check('saving the managed-AP list ends with the stand-in\'s answer and the list shown again', applied && relisted.includes(ap.DeviceName)
         && await page.isVisible('[id$=ibtnEdit]'), relisted.replace(/\s+/g, ' ') + ' ' + await page.textContent('#noticeBox').catch(() => ''));
 
+    // Issue 32: the AP's detail, of an AP the controller reports radios but no status of.
+    await Promise.all([page.waitForNavigation(), page.click('[id$=gvManagedAPList] [id$=ibtnView]')]);
+    const detail = await Promise.all(['DevicePageManagedAPTab1_hlDeviceName', 'DevicePageManagedAPTab1_lblIP', 'ManagedAPRadioInfoControl1_lblChannel']
+        .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
+    check('the managed AP\'s detail shows its device fields and its radio', await page.isVisible('#divApDetailInfo')
+        && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
+
     await page.click('[id$=imgIP]');
     const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
     check('the AP-discovery settings open with the controller\'s settings', await page.isVisible('[id$=btnAddIP]')
         && await page.isChecked('[id$=cbIPDiscovery]') && ips.includes('127.0.0.60'), ips);
+
+    // Issue 32: an address out of range is stopped by the IP control's own check, before any postback.
+    for (const [i, part] of ['10', '77', '2', '300'].entries()) {
+        await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
+    }
+    await page.evaluate(() => { window.e2eSamePage = true; });
+    await page.click('[id$=btnAddIP]');
+    const invalid = ((await page.textContent('[id$=IP1_LabInvalidIP]').catch(() => '')) || '').trim();
+    check('an address out of range gets the IP control\'s message without a postback', invalid === text('IPControl_InvalidIP')
+        && await page.isVisible('[id$=IP1_LabInvalidIP]') && await page.evaluate(() => window.e2eSamePage === true), page.url() + ' ' + invalid);
 
     for (const [i, part] of ['127', '0', '0', '60'].entries()) {
         await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
@@ -1645,6 +1702,7 @@ async function deviceWireless(page) {
         await taskSchedules(page);
         await deviceWireless(page);
         await wirelessBoard(page);
+        await deviceServices(page);
 
         await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
         await page.goto(base + '/Web/Systems/SystemLog.aspx');
