@@ -465,6 +465,9 @@ namespace CoreServer
             return Data.MongoDBOP.DBToList(UsersShared.Store<Data.ProbeBase>("Prb_Probe").AsQueryable());
         }
 
+        /// <summary>
+        /// The Local Probe runs beside the collector, so it is online while this stand-in answers.
+        /// </summary>
         public static ProbeInfo Info(Data.ProbeBase probe)
         {
             return new ProbeInfo
@@ -478,7 +481,7 @@ namespace CoreServer
                 Description = probe.Description,
                 CurrentVersion = probe.Version,
                 Active = probe.Active,
-                Online = probe.Online,
+                Online = probe.Online || probe.SN == Data.Constant.LocalProbe,
                 AutoDiscover = probe.AutoDiscover,
                 Discovering = probe.Discovering,
                 IsHttps = probe.IsHttps,
