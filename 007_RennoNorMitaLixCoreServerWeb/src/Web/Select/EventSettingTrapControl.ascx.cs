@@ -183,6 +183,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             RuleDataSource.Columns.Add("TrapOID", typeof(string));
             RuleDataSource.Columns.Add("BindingVariable", typeof(string));
             RuleDataSource.Columns.Add("Keyword", typeof(string));
+            RuleDataSource.Columns.Add("MatchRule", typeof(string));
             RuleDataSource.Columns.Add("MatchType", typeof(string));
         }
 

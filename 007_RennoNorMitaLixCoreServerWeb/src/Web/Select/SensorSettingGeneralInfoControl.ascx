@@ -8,7 +8,7 @@
     <asp:Panel ID="pnlCycle" runat="server">
         <li>
             <asp:Label ID="Label6" runat="server" Text="<%$ Resources:Messages, SensorSetting_Internal %>" />
-            <asp:DropDownList ID="ddlCycle" runat="server" />
+            <asp:DropDownList ID="ddlCycle" runat="server"><asp:ListItem>60</asp:ListItem></asp:DropDownList>
             <asp:Label ID="Label7" runat="server" Text="<%$ Resources:Messages, SensorSetting_Min %>" />
             <asp:Image ID="ImgWarning" runat="server" ImageUrl="~/Images/warning.png" AlternateText="" ToolTip="<%$ Resources:Messages, SensorSetting_IntervalWarning %>" />
         </li>
