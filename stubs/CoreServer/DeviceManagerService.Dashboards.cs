@@ -21,7 +21,7 @@ namespace CoreServer
             Data.CustomDash entity = Contract.To<Data.CustomDash>(dash);
             entity.CreateDate = DateTime.Now;
             Data.CustomDashAccess.Save(entity);
-            EventsShared.Log(Data.LogActionType.LogAction_Create.ToString(), ctx, entity.Name, Data.LogSource.Dashboard);
+            EventsShared.Log(Data.Constant.LogAction_Create, ctx, entity.Name, Data.LogSource.Dashboard);
             return Contract.To<CustomDash>(entity);
         }
 
@@ -54,7 +54,7 @@ namespace CoreServer
             Data.MongoDBOP.DBRemove(EventsShared.Collection<Data.Widget>("Dsh_Widget"), Query.EQ("DashId", dashId));
             Data.MongoDBOP.DBRemove(EventsShared.Collection<Data.CustomDash>("Dsh_Dashboard"), Query.EQ("_id", dashId));
             SaveDashPositions(Data.RegionKind.CustomDash, dashId, new List<Data.RegionPosition>());
-            EventsShared.Log(Data.LogActionType.LogAction_Delete.ToString(), ctx, dash.Name, Data.LogSource.Dashboard);
+            EventsShared.Log(Data.Constant.LogAction_Delete, ctx, dash.Name, Data.LogSource.Dashboard);
             return true;
         }
 

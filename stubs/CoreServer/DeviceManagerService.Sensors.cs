@@ -30,7 +30,7 @@ namespace CoreServer
         {
             strMessage = Data.EventProfileAccess.CreateEventProfileInfo(Contract.To<Data.EventProfileInfo>(sensorProfileInfo));
             Data.UsrGrpEvtProfileRelationAccess.Save(new Data.UsrGrpEvtProfileRelation { EPFId = strMessage, UsrGrpId = userGroupId });
-            EventsShared.Log(Data.LogActionType.LogAction_Create.ToString(), ctx, sensorProfileInfo.Name, Data.LogSource.Sensor);
+            EventsShared.Log(Data.Constant.LogAction_Create, ctx, sensorProfileInfo.Name, Data.LogSource.Sensor);
             return strMessage != null;
         }
 
@@ -43,7 +43,7 @@ namespace CoreServer
                 Data.DevSorPolRelationAccess.DeleteRelationByProfileId(id, null);
                 Data.UsrGrpEvtProfileRelationAccess.DeleteByEPFId(id, null);
                 Data.CustomTemplateAccess.DeleteCmdBySensorId(id, null);
-                EventsShared.Log(Data.LogActionType.LogAction_Delete.ToString(), ctx, profile == null ? id : profile.Name, Data.LogSource.Sensor);
+                EventsShared.Log(Data.Constant.LogAction_Delete, ctx, profile == null ? id : profile.Name, Data.LogSource.Sensor);
             }
         }
 
@@ -244,7 +244,7 @@ namespace CoreServer
         public void SettingRealTimeSensor(bool isOpen, string devId, List<SensorType> sensors)
         {
             // Real-time sensors run on the device's probe; the request is recorded and no device answers it.
-            Data.SystemLogAccess.WriteLog((isOpen ? Data.LogActionType.LogAction_Activate : Data.LogActionType.LogAction_Stop).ToString(), "CoreServer",
+            Data.SystemLogAccess.WriteLog(isOpen ? Data.Constant.LogAction_Activate : Data.Constant.LogAction_Stop, "CoreServer",
                 Data.PermDeviceAccess.GetDevNameById(devId), "sys", Data.LogSource.Sensor, false, (sensors ?? new List<SensorType>()).Select(s => s.ToString()).ToList());
         }
 

@@ -542,6 +542,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.DeviceManager
     public partial class SystemLog : Log
     {
         [DataMember] public LogSource Source { get; set; }
+
+        /// <summary>
+        /// The text of the System Log page's Message column, unencoded (the page's CSV reads it by this name).
+        /// </summary>
+        public string Message { get { return System.Web.HttpUtility.HtmlDecode(Common.CommonMethods.GetLogMessageByType(this)); } }
     }
 
     [DataContract(Name = "Task", Namespace = "http://schemas.datacontract.org/2004/07/RennoNor.MitaLix.CoreServerData")]

@@ -216,7 +216,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                 {"Subject", Resources.Messages.SystemLogs_Search_User},
                 {"Action", Resources.Messages.SystemLogs_Search_Action},
                 {"Object", Resources.Messages.SystemLogs_Search_Target} ,
-                {"Messages",Resources.Messages.TrapLog_Header_Message}
+                {"Message",Resources.Messages.TrapLog_Header_Message}
             };
             CommonMethods.ExportToCsvFile(this, Resources.Messages.Global_Export_SystemLog,
                 CommonMethods.GetCSVString<DeviceManager.SystemLog>(lstSlogs, titleNames), ExportToCsv1);
