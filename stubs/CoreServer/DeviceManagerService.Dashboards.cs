@@ -258,9 +258,14 @@ namespace CoreServer
             return (Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>()).Count(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>
+        /// In the order of the board's columns as saved (saveWdgSort); the site puts each in its column in this order.
+        /// </summary>
         public List<Widget> GetWidgetList(string dashId)
         {
-            return Contract.ToList<Widget>((Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>()).OrderBy(w => w.CreateDate));
+            List<string> order = DashPositions(Data.RegionKind.CustomDash, dashId).SelectMany(p => p.Regions ?? new List<string>()).ToList();
+            return Contract.ToList<Widget>((Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>())
+                .OrderBy(w => order.Contains(w._id) ? order.IndexOf(w._id) : int.MaxValue).ThenBy(w => w.CreateDate));
         }
 
         public List<APClientStatics> GetWirelessAPStatusStatistics(string userGroupId, DataTimeSpan span)

@@ -181,10 +181,15 @@ namespace CoreServer
             return new List<OpenIDView>();
         }
 
+        /// <summary>
+        /// In the order the users page saved last (UserHandler's saveWorkspaceSort); others after them.
+        /// </summary>
         public List<UserGroupView> GetAllUserGroups()
         {
             List<Data.AccountRight> rights = UsersShared.Rights();
-            return UsersShared.Groups().Select(g => UsersShared.GroupView(g, rights)).ToList();
+            List<string> order = UsersShared.Store<Data.RegionPosition>("Dsh_RegionPosition").AsQueryable().Where(p => p.Kind == Data.RegionKind.UserGroup).ToList()
+                .OrderByDescending(p => p._id).Select(p => p.Regions).FirstOrDefault() ?? new List<string>();
+            return UsersShared.Groups().OrderBy(g => order.Contains(g._id) ? order.IndexOf(g._id) : int.MaxValue).Select(g => UsersShared.GroupView(g, rights)).ToList();
         }
 
         public EmailServerSettings GetEmailServer()
