@@ -138,7 +138,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Master
 
                         // Equals is case-sensitive, so only an exact match replaces the site map
                         // path.
-                        if (previousView.Equals(Constant.Monitor_DevView))
+                        if (previousView.Equals(Constant.Inventory_InventoryList))
                         {
                             #region 设备清单
                             //  从设备Map跳转过来的Url格式.com/Views/Inventory/inventoryList.aspx

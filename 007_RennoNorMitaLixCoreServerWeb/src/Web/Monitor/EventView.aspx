@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" CodeBehind="../../Monitor/EventView.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.EventView" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" CodeBehind="../../Monitor/EventView.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.EventView" Title="<%$ Resources:Messages, EventView %>" %>
 <%@ Register TagPrefix="uc" TagName="SystemEvt" Src="~/Web/Select/SystemEvt.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
     <script src="<%= ResolveUrl("~/js/monitor.js") %>" type="text/javascript"></script>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" CodeBehind="../../Monitor/MonitorLogs.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.MonitorLogs" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" CodeBehind="../../Monitor/MonitorLogs.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.MonitorLogs" Title="<%$ Resources:Messages, MonitorLog %>" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
     <script src="<%= ResolveUrl("~/js/monitor.js") %>" type="text/javascript"></script>
 </asp:Content>
