@@ -416,8 +416,12 @@ function openRenameDash() {
     subWindowShow('renameDash', cusText('titleEditDash'));
 }
 
-// The name is checked by CheckDash (a board's name is unique in the workspace) before it is saved.
+// The name is required, and checked by CheckDash (a board's name is unique in the workspace) before it is saved.
 function checkDashName(dialog, name, orgName, next) {
+    if (!name) {
+        cusDialogMsg(dialog, cusText('msgFieldRequired'));
+        return;
+    }
     cusCall('CheckDash', { fieldId: dialog, fieldValue: encodeURIComponent(name), orgBoardName: encodeURIComponent(orgName) }, function (text) {
         var answer = cusParse(text) || {};
         if (answer.jsonValidateReturn && answer.jsonValidateReturn[2] === 'true') {

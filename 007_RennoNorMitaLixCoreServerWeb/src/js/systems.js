@@ -341,7 +341,8 @@ function selectAllInPort(all, panelId) {
     $('#' + panelId).find('input[type=checkbox]').prop('checked', $(all).find('input').addBack('input').prop('checked'));
 }
 
-// Step one of the wizard: SensorSettingHandler.ashx (checkSensorName) refuses a name that a profile of the type has.
+// Step one of the wizard: the name is required, and SensorSettingHandler.ashx (checkSensorName) refuses a name that a
+// profile of the type has.
 function GetSensorName(name, profileId) {
     currNameArr = [name];
     currProfileId = profileId;
@@ -349,6 +350,10 @@ function GetSensorName(name, profileId) {
 
 function validateExistSensorName(link) {
     var input = $('.sensorName'), ok = false;
+    if (!$.trim(input.val())) {
+        ShowMsg($('.txtFieldRequired').text(), '', 'warn');
+        return false;
+    }
     $.ajax({
         url: siteRoot + 'Web/Systems/SensorSettingHandler.ashx', cache: false, async: false, dataType: 'json',
         data: {

@@ -50,6 +50,7 @@
         </div>
     </div>
     <span id="msgExistName" class="Hidden"><asp:Literal runat="server" Text="<%$ Resources:Messages, Global_ExistNameMsg %>" /></span>
+    <span id="msgFieldRequired" class="Hidden"><asp:Literal runat="server" Text="<%$ Resources:Messages, Global_fieldRequired %>" /></span>
     <span id="msgChooseDev" class="Hidden"><asp:Literal runat="server" Text="<%$ Resources:Messages, Customized_chooseDevFirst %>" /></span>
     <span id="msgChooseSensor" class="Hidden"><asp:Literal runat="server" Text="<%$ Resources:Messages, Customized_chooseSensorMsg %>" /></span>
     <span id="titleCreateDash" class="Hidden"><asp:Literal runat="server" Text="<%$ Resources:Messages, Customized_createNewDashboard %>" /></span>

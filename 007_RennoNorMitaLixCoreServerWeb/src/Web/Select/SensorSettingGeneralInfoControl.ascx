@@ -4,6 +4,7 @@
         <asp:Label ID="Label4" runat="server" Text="<%$ Resources:Messages, SensorSettings_Name %>" />
         <asp:TextBox ID="txtConfigurationName" runat="server" CssClass="sensorName" MaxLength="64" />
         <asp:Label ID="lblNameMsg" runat="server" CssClass="sensorNameMsg Hidden" Text="<%$ Resources:Messages, Global_ExistNameMsg %>" />
+        <span class="Hidden txtFieldRequired"><%= Resources.Messages.Global_fieldRequired %></span>
     </li>
     <asp:Panel ID="pnlCycle" runat="server">
         <li>
