@@ -57,6 +57,25 @@ async function message(page) {
     return (await page.textContent('#LabMsg').catch(() => null)) || '';
 }
 
+// A grid's data rows as their cells' texts (the header and empty rows left out).
+async function gridRows(page, grid) {
+    return page.$$eval(grid + ' tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim()))
+        .filter(cells => cells.some(c => c)));
+}
+
+// The lines of the CSV that a page's export link downloads.
+async function exportedCsv(page, link) {
+    const [download] = await Promise.all([page.waitForEvent('download'), page.click(link)]);
+    return fs.readFileSync(await download.path(), 'utf8').split(/\r?\n/).filter(line => line.trim());
+}
+
+// The Local Probe: the initialiser makes it only on a machine with a network card; a check makes it where none is.
+function localProbe() {
+    if (seed(['ProbeBaseAccess.GetProbesBySNS', ['local']])[0][0].length === 0) {
+        seed(['Helper.CreateLocalProbe', '02:00:00:00:00:24']);
+    }
+}
+
 // The master page on every page: the alarm counters, the workspace switch, the handler's answer to a wrong
 // call, the notice page.
 async function shell(page) {
@@ -329,10 +348,7 @@ async function systemSettings(page) {
                 await parts.nth(i).fill(v);
             }
         };
-        // The initialiser makes the Local Probe only on a machine with a network card: the check makes it where none is.
-        if (seed(['ProbeBaseAccess.GetProbesBySNS', ['local']])[0][0].length === 0) {
-            seed(['Helper.CreateLocalProbe', '02:00:00:00:00:24']);
-        }
+        localProbe();
         const menu = page.locator('.menu a', { hasText: text('Site_DiscoverAndProbeSetting_title') });
         await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_DiscoverAndProbeSetting_title') }) }).hover();
         await Promise.all([page.waitForNavigation(), menu.first().click()]);
@@ -369,8 +385,9 @@ async function systemSettings(page) {
 }
 
 // The customised boards (issue 15, Customized.aspx through CustomizedDash.ashx): a board is created, a ping widget
-// for one device is added, renamed and deleted; the board is renamed; a second board with its name is refused; the
-// board is deleted.
+// for one device is added, renamed and deleted; two widgets keep the order they are dragged into; the board is
+// renamed; a second board with an empty name or its name is refused; the board is deleted; System Log lists its
+// creation and exports the message.
 async function customDashboards(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const [[pingProfiles]] = seed(['EventProfileAccess.GetDefaultProfileIdsBySensorType', 3]);
@@ -406,6 +423,20 @@ async function customDashboards(page) {
     const deleted = await page.waitForFunction(() => $('.cusDashboard .widget').length === 0 && !$('#noWidget').hasClass('Hidden'), null, { timeout: 15000 }).then(() => true, () => false);
     check('the widget is deleted', deleted);
 
+    // Two widgets put into the board (in no column yet: the page shows them on the right); the second dragged above
+    // the first stays there after a reload.
+    const dashId = await page.evaluate(() => currentDashId());
+    seed(...['e2e-order-1', 'e2e-order-2'].map(name => ['WidgetAccess.Save', { DashId: dashId, Name: name, DataKind: 0, DevId: dev._id }]));
+    await page.reload();
+    await page.locator('#right .widget').nth(1).waitFor();
+    const sorted = page.waitForResponse(r => (r.request().postData() || '').includes('saveWdgSort'));
+    await page.evaluate(() => { $('#right').prepend($('#right .widget').last()); $('#right').sortable('option', 'update')(); });
+    await sorted;
+    await page.reload();
+    await page.locator('#right .widget').nth(1).waitFor();
+    const order = await page.$$eval('#right .widget .wdgName', names => names.map(n => n.textContent));
+    check('the widgets keep the order they are dragged into after a reload', order.join() === 'e2e-order-2,e2e-order-1', order.join());
+
     await page.click('[id$=LinkBtnRenameGroup]');
     await page.fill('[id$=TxtUpdName]', 'e2e-board-2');
     await page.click('#renameDash .saveBtn');
@@ -414,22 +445,32 @@ async function customDashboards(page) {
 
     await page.click('[id$=DashboardAction_LinkButton1]');
     await page.click('#dashActionLayer [id$=LBtnNewBoard]');
+    await page.click('#createDash .saveBtn');
+    const dialogMsg = t => page.waitForFunction(t => $('#createDash .dialogMsg').text() === t, t, { timeout: 15000 }).then(() => true, () => false);
+    const required = await dialogMsg(text('Global_fieldRequired'));
     await page.fill('[id$=TxtBoardName]', 'e2e-board-2');
     await page.click('#createDash .saveBtn');
-    const refusal = await page.waitForFunction(t => $('#createDash .dialogMsg').text() === t, text('Global_ExistNameMsg'), { timeout: 15000 }).then(() => true, () => false);
-    check('a second board with an existing name gets the page\'s refusal', refusal, await page.textContent('#createDash .dialogMsg'));
+    const refusal = await dialogMsg(text('Global_ExistNameMsg'));
+    check('a board with an empty or an existing name gets the page\'s refusal', required && refusal, required + ' ' + await page.textContent('#createDash .dialogMsg'));
     await page.click('#createDash [id$=LinkButton2]');
 
     await page.click('[id$=LinkBtnDelGroup]');
     const boardDeleted = await page.waitForFunction(() => !$('#noBoard').hasClass('Hidden') && $('#dashList li').length === 0, null, { timeout: 15000 }).then(() => true, () => false);
     check('the board is deleted', boardDeleted);
+
+    // System Log: the board's creation under its action's text; the CSV's Message column as the page shows it.
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    const logged = (await gridRows(page, '[id$=GridSlog]')).find(cells => cells[1] === text('LogSource_Dashboard') && cells[4] === 'e2e-board');
+    const csv = logged ? await exportedCsv(page, '[id$=ExportToCsv1_LbtnExport]') : [];
+    check('System Log shows the board\'s creation as Create and its CSV holds the message', logged !== undefined && logged[3] === 'Create'
+        && logged[5] === 'Create e2e-board' && csv.some(line => line.endsWith(',' + logged[5])), JSON.stringify(logged) + ' ' + JSON.stringify(csv.slice(0, 3)));
 }
 
 // ---- users: UserPage, UserProfile, License (issue 25) ----
 // Admin makes a workspace with a device and a read-only user (an account put into the store: the site has no
 // operation that creates one); the wrong inputs get the profile's messages; the user logs in to that workspace
 // only, changes name, password, photo and a notification subscription; the licence page refuses a made-up code.
+// The workspaces keep the order they are dragged into.
 async function users(page) {
     const [[, device], [, account]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-user-dev', IP: '127.0.0.9' }],
         ['UserAccountAccess.Save', { AccountName: 'e2e-user', Pwd: 'pass-1', Activate: false }]);
@@ -447,6 +488,16 @@ async function users(page) {
     const listed = await page.locator('#workspaceItems .wkName', { hasText: 'e2e-ws' }).waitFor().then(() => true, () => false);
     const inDevice = await (await page.request.get(base + '/Web/Systems/UserHandler.ashx?method=getDevWorkspaces&did=' + device._id)).text();
     check('admin creates a workspace holding a device and the user', listed && inDevice === '["e2e-ws"]', inDevice);
+
+    const workspaces = () => page.$$eval('#workspaceItems .wkName', names => names.map(n => n.textContent).join());
+    const sorted = page.waitForResponse(r => (r.request().postData() || '').includes('saveWorkspaceSort'));
+    await page.evaluate(() => { const list = $('#workspaceItems'); list.append(list.children().get().reverse()); list.sortable('option', 'update')(); });
+    await sorted;
+    const reversed = await workspaces();
+    await page.reload();
+    await page.locator('#workspaceItems .wkName', { hasText: 'e2e-ws' }).waitFor();
+    check('the workspaces keep the order they are dragged into after a reload', await workspaces() === reversed && reversed.split(',').length > 1,
+        reversed + ' / ' + await workspaces());
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=GridAccount] a:text-is("e2e-user")')]);
     const right = page.locator('[id$=GridUGroup] tr', { hasText: 'e2e-ws' });
@@ -532,14 +583,15 @@ async function users(page) {
 
 // ---- Sensor settings (issue 24): SensorSettings.aspx, SensorSettingHandler.ashx ----
 // A CPU event profile with a critical threshold is created and applied to a switch, edited (the new threshold shows
-// when reopened) and deleted; a second profile of the same name gets checkSensorName's refusal.
+// when reopened) and deleted; an empty name and a second profile of the same name are refused; trap and syslog
+// profiles with their rules are created, applied and edited.
 async function sensorSettings(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     // A model of the initialiser's device library that has the CPU sensor.
     const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-cpu-switch', IP: '127.0.0.1', OID: '1.3.6.1.4.1.32473.1.1',
         ProductName: 'E2E Switch', Managed: true, Identified: true }]);
     seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: adminGroup }]);
-    const url = base + '/Web/Systems/SensorSettings.aspx?SensorType=Sensor_CPULoadPercent';
+    let url = base + '/Web/Systems/SensorSettings.aspx?SensorType=Sensor_CPULoadPercent';
     const name = 'e2e cpu ' + Date.now() % 100000;
     const dialog = page.locator('#divSensorSettingEdit');
     const post = async selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
@@ -581,18 +633,56 @@ async function sensorSettings(page) {
     await page.goto(url);
 
     await post('[id$=btnCreateProfile]');
+    await dialog.locator('.sensorName').fill('   ');
+    await page.click('#divSensorSettingEdit [id$=lbtnNext]');
+    const required = await page.waitForFunction(t => $('#noticeBox [id$=Label4]:visible').text() === t, text('Global_fieldRequired'), { timeout: 15000 })
+        .then(() => true, () => false);
     await dialog.locator('.sensorName').fill(name);
     await page.click('#divSensorSettingEdit [id$=lbtnNext]');
     const refusal = dialog.locator('.sensorNameMsg');
     await refusal.waitFor();
-    check('a profile with an existing name gets the page\'s refusal', (await refusal.innerText()).trim() === text('Global_ExistNameMsg')
-        && await dialog.locator('.sensorName').isVisible(), await refusal.innerText());
+    check('a profile with an empty or an existing name gets the page\'s refusal', required && (await refusal.innerText()).trim() === text('Global_ExistNameMsg')
+        && await dialog.locator('.sensorName').isVisible(), required + ' ' + await refusal.innerText());
     await page.evaluate(() => subWindowHide());
 
     page.once('dialog', d => d.accept());
     await post('[id$=gvList] tr:has-text("' + name + '") .profileDel');
     await page.goto(url);
     check('the profile is deleted', await row().count() === 0);
+
+    // Trap and syslog profiles: each created with a rule (a keyword for syslog) and applied to the switch, then
+    // edited to a second rule; their rows count both rules and the switch.
+    const addRule = {
+        Sensor_Trap: async n => {
+            await dialog.locator('[id$=ddlGenericType]').selectOption(String(n));
+            await post('#divSensorSettingEdit [id$=EventSettingTrap_btnAdd]');
+        },
+        Sensor_Syslog: async n => {
+            await dialog.locator('[id$=CblSeverity] input').first().check();
+            await dialog.locator('[id$=TxtKeyword]').fill('e2e-keyword-' + n);
+            await post('#divSensorSettingEdit [id$=BtnAdd]');
+        }
+    };
+    const listed = [];
+    for (const type of Object.keys(addRule)) {
+        url = base + '/Web/Systems/SensorSettings.aspx?SensorType=' + type;
+        await page.goto(url);
+        await post('[id$=btnCreateProfile]');
+        await dialog.locator('.sensorName').fill(name);
+        await post('#divSensorSettingEdit [id$=lbtnNext]');
+        await addRule[type](0);
+        await post('#divSensorSettingEdit [id$=lbtnNext]');
+        await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + sw._id + '"]').check();
+        await finish();
+        await post('[id$=gvList] tr:has-text("' + name + '") .profileEdit');
+        await post('#divSensorSettingEdit [id$=lbtnNext]');
+        await addRule[type](1);
+        await post('#divSensorSettingEdit [id$=lbtnNext]');
+        await finish();
+        listed.push((await rowCells()).map(c => c.trim()).slice(-3, -1).join());
+    }
+    check('trap and syslog profiles are created with a rule, applied to the switch and edited to two rules', listed.join(' ') === '2,1 2,1',
+        JSON.stringify(listed));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -626,8 +716,7 @@ async function monitorPages(page) {
             ifMac: '00:11:22:33:44:0' + d, learnedMac: 'aa:bb:cc:00:00:0' + d, learnedMacList: ['aa:bb:cc:00:00:0' + d, 'aa:bb:cc:00:01:0' + d],
             vlanInfo: [{ vlanId: '10' + d, vlanName: 'e2e-vlan-' + d, vlanType: 'Static', vlanPortStatus: 'Untagged', ifIndex: 1 }], updateTime: at(1) }]);
     });
-    const rowsOf = async grid => page.$$eval(grid + ' tr', trs => trs.slice(1).map(tr => Array.from(tr.cells).map(td => td.textContent.trim()))
-        .filter(cells => cells.some(c => c)));
+    const rowsOf = grid => gridRows(page, grid);
 
     // EventView: the list, a level filter, a device filter, marking read, the detail dialog, the CSV.
     await page.goto(base + '/Web/Monitor/EventView.aspx');
@@ -674,8 +763,7 @@ async function monitorPages(page) {
     await page.goto(base + '/Web/Monitor/EventView.aspx');
     await page.locator('[id$=GridDevEvt] tr', { hasText: events[1].detail }).waitFor();
     rows = await rowsOf('[id$=GridDevEvt]');
-    const [download] = await Promise.all([page.waitForEvent('download'), page.click('[id$=DevEventCtrl_ExportToCsv1_LbtnExport]')]);
-    const csv = fs.readFileSync(await download.path(), 'utf8').split(/\r?\n/).filter(line => line.trim());
+    const csv = await exportedCsv(page, '[id$=DevEventCtrl_ExportToCsv1_LbtnExport]');
     check('EventView\'s CSV holds a line per listed event', csv.length === rows.length + 1
         && rows.every(cells => csv.some(line => line.includes(cells[6]) && line.includes(cells[2]))), csv.length + ' lines for ' + rows.length + ' rows');
 
@@ -723,13 +811,9 @@ async function monitorPages(page) {
     const macs = await rowsOf('#connectedMacDialog [id$=gvList]');
     check('its MAC pop-up shows the connected MACs', await page.isVisible('#connectedMacDialog') && macs.length === 2, JSON.stringify(macs));
 
-    // PingTools: the stand-in's answer (no device answered: every reply timed out); a malformed IP.
-    // The local probe (the initialiser makes it only on a machine with a network adapter), online.
-    let [[probes]] = seed(['ProbeBaseAccess.GetProbesBySNS', ['local']]);
-    if (probes.length === 0) {
-        [[probes]] = seed(['Helper.CreateLocalProbe', '02:00:00:00:00:01'], ['ProbeBaseAccess.GetProbesBySNS', ['local']]).slice(1);
-    }
-    seed(['ProbeBaseAccess.UpdateProbe', Object.assign(probes[0], { Online: true })]);
+    // PingTools through the Local Probe as the initialiser makes it (the stand-in reports it online): the stand-in's
+    // answer (no device answered: every reply timed out); a malformed IP.
+    localProbe();
     await page.goto(base + '/Web/Monitor/PingTools.aspx');
     const fillIP = async parts => { for (let i = 0; i < 4; i++) { await page.fill('.pingIP input.ipPart >> nth=' + i, parts[i]); } };
     await fillIP(devices[0].IP.split('.'));
