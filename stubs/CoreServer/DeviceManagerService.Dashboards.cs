@@ -21,7 +21,7 @@ namespace CoreServer
             Data.CustomDash entity = Contract.To<Data.CustomDash>(dash);
             entity.CreateDate = DateTime.Now;
             Data.CustomDashAccess.Save(entity);
-            EventsShared.Log(Data.LogActionType.LogAction_Create.ToString(), ctx, entity.Name, Data.LogSource.Dashboard);
+            EventsShared.Log(Data.Constant.LogAction_Create, ctx, entity.Name, Data.LogSource.Dashboard);
             return Contract.To<CustomDash>(entity);
         }
 
@@ -54,7 +54,7 @@ namespace CoreServer
             Data.MongoDBOP.DBRemove(EventsShared.Collection<Data.Widget>("Dsh_Widget"), Query.EQ("DashId", dashId));
             Data.MongoDBOP.DBRemove(EventsShared.Collection<Data.CustomDash>("Dsh_Dashboard"), Query.EQ("_id", dashId));
             SaveDashPositions(Data.RegionKind.CustomDash, dashId, new List<Data.RegionPosition>());
-            EventsShared.Log(Data.LogActionType.LogAction_Delete.ToString(), ctx, dash.Name, Data.LogSource.Dashboard);
+            EventsShared.Log(Data.Constant.LogAction_Delete, ctx, dash.Name, Data.LogSource.Dashboard);
             return true;
         }
 
@@ -258,9 +258,14 @@ namespace CoreServer
             return (Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>()).Count(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>
+        /// In the order of the board's columns as saved (saveWdgSort); the site puts each in its column in this order.
+        /// </summary>
         public List<Widget> GetWidgetList(string dashId)
         {
-            return Contract.ToList<Widget>((Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>()).OrderBy(w => w.CreateDate));
+            List<string> order = DashPositions(Data.RegionKind.CustomDash, dashId).SelectMany(p => p.Regions ?? new List<string>()).ToList();
+            return Contract.ToList<Widget>((Data.WidgetAccess.GeWidgetByDashId(dashId) ?? new List<Data.Widget>())
+                .OrderBy(w => order.Contains(w._id) ? order.IndexOf(w._id) : int.MaxValue).ThenBy(w => w.CreateDate));
         }
 
         public List<APClientStatics> GetWirelessAPStatusStatistics(string userGroupId, DataTimeSpan span)
