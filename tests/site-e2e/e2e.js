@@ -140,8 +140,10 @@ async function dashboards(page) {
     check('the overview counts the devices by kind and status', status.some(r => r[0] === text('Global_DevL1Class_Switch') && Number(r[1]) >= 1)
         && status.some(r => r[0] === text('Global_DevL1Class_StandaloneAP') && Number(r[2]) >= 1), JSON.stringify(status));
     const top = list => page.$$eval('[id$=' + list + '_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
-    for (let i = 0; i < 30 && !(await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap')); i++) {
-        await page.waitForTimeout(2000);
+    // The page is opened again once a merge period (10 s) has passed: a faster reload leaves the aborted loads of
+    // the page before queued behind the session.
+    for (let i = 0; i < 12 && !(await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap')); i++) {
+        await page.waitForTimeout(10000);
         await page.goto(base + '/Web/Dashboard/General.aspx');
     }
     const [cpu, ram] = [await top('DashTopTenCPU'), await top('DashTopTenRam')];
