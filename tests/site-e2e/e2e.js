@@ -43,6 +43,13 @@ function seed(...calls) {
     return output.split('\n').filter(line => line.startsWith('[')).map(line => JSON.parse(line));
 }
 
+// A device of the Local Probe as the collector keeps a managed, identified and supported one; its OID ends in its IP's
+// last number.
+function managedDevice(name, ip, l1, model, extra) {
+    return Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: model, ProductName: l1, Vendor: 'e2e',
+        OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true, IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
+}
+
 async function logIn(page, user, password) {
     await page.goto(base + '/UserLogin.aspx');
     await page.fill('#TxtUserName', user);
@@ -1060,14 +1067,11 @@ async function panelViews(page) {
 async function devices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
-    const device = (name, ip, l1, model, extra) => Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: model,
-        ProductName: l1, Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true,
-        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
     const made = seed(
-        ['PermDeviceAccess.SaveDevice', device('e2e-sw-' + stamp, '127.0.0.31', 'Switch', 'E2E-SW-24')],
-        ['PermDeviceAccess.SaveDevice', device('e2e-wc-' + stamp, '127.0.0.32', 'Wireless Controller', 'E2E-WC-1')],
-        ['PermDeviceAccess.SaveDevice', device('e2e-ap-' + stamp, '127.0.0.33', 'AP', 'E2E-AP-M', { Dependency: true })],
-        ['PermDeviceAccess.SaveDevice', device('e2e-sa-' + stamp, '127.0.0.34', 'AP', 'E2E-AP-S')]);
+        ['PermDeviceAccess.SaveDevice', managedDevice('e2e-sw-' + stamp, '127.0.0.31', 'Switch', 'E2E-SW-24')],
+        ['PermDeviceAccess.SaveDevice', managedDevice('e2e-wc-' + stamp, '127.0.0.32', 'Wireless Controller', 'E2E-WC-1')],
+        ['PermDeviceAccess.SaveDevice', managedDevice('e2e-ap-' + stamp, '127.0.0.33', 'AP', 'E2E-AP-M', { Dependency: true })],
+        ['PermDeviceAccess.SaveDevice', managedDevice('e2e-sa-' + stamp, '127.0.0.34', 'AP', 'E2E-AP-S')]);
     const [sw, ctrl, ap, solo] = made.map(r => r[1]);
     seed(...[sw, ctrl, ap, solo].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]));
 
@@ -1274,9 +1278,7 @@ async function tasks(page) {
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
-    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-tabs-' + stamp, IP: '127.0.0.41', DevL1Class: 'Switch',
-        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.41', Managed: true, Identified: true,
-        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-tabs-' + stamp, '127.0.0.41', 'Switch', 'E2E-SW-8')]);
     // Four pings, one unanswered, and a port.
     seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
         ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'e2e-tabs-port', ifOperStatus: 1 }],
@@ -1329,9 +1331,7 @@ async function deviceTabs(page) {
 async function deviceServices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
-    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-svc-' + stamp, IP: '127.0.0.43', DevL1Class: 'Unified Switch',
-        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.43', Managed: true, Identified: true,
-        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-svc-' + stamp, '127.0.0.43', 'Unified Switch', 'E2E-SW-8', { ProductName: 'Switch' })]);
     seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
         ['WLSwitchSystemInfoAccess.Save', { DevId: sw._id, isSupport: true, SupportTelnet: true, TelnetStatus: true, SupportWeb: true, WebStatus: false, SupportLACP: true }],
         ['LACPLinkAggregationInfoEntityAccess.Save', { DevId: sw._id, PortIndex: 1, MasterPort: 3, PortList: '3,4', ActivePort: '3', PortState: true, MemberPorts: [3, 4] }]);
@@ -1510,9 +1510,7 @@ async function reports(page) {
 async function deviceLogs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
-    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-logs-' + stamp, IP: '127.0.0.51', DevL1Class: 'Switch',
-        Module: 'E2E-SW-8', ProductName: 'Switch', Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.51', Managed: true, Identified: true,
-        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-logs-' + stamp, '127.0.0.51', 'Switch', 'E2E-SW-8')]);
     const ago = minutes => ({ $date: Date.now() - minutes * 60000 });
     const oids = ['1.3.6.1.4.1.99999.0.' + stamp, '1.3.6.1.4.1.99999.1.' + stamp];
     const logs = ['e2e syslog ' + stamp, 'e2e syslog later ' + stamp];
@@ -1543,9 +1541,7 @@ async function deviceSensors(page) {
     const stamp = String(Date.now()).slice(-4);
     const oid = '1.3.6.1.4.1.99999.51.' + stamp;
     seed(['CustomDeviceIndentifyAccess.SaveCustomDevInfo', { OID: oid, Module: 'E2E-SNR', Vendor: 'e2e', DevL1Class: 'Switch', Sensors: [1, 2, 7] }]);
-    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-snr-' + stamp, IP: '127.0.0.51', DevL1Class: 'Switch',
-        Module: 'E2E-SNR', ProductName: 'Switch', Vendor: 'e2e', OID: oid, Managed: true, Identified: true, IsSupport: true, IsRO: false,
-        RunStatus: 0, PBSN: 'local' }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-snr-' + stamp, '127.0.0.51', 'Switch', 'E2E-SNR', { OID: oid })]);
     const ago = minutes => ({ $date: new Date(Date.now() - minutes * 60000).toISOString() });
     const times = [22 * 60, 12 * 60, 80];
     seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
@@ -1666,9 +1662,7 @@ async function taskSchedules(page) {
 async function deviceWireless(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
-    const device = (name, ip, l1, extra) => Object.assign({ DeviceName: name, IP: ip, DevL1Class: l1, Module: 'E2E-WL-' + ip.split('.').pop(),
-        ProductName: l1, Vendor: 'e2e', OID: '1.3.6.1.4.1.99999.' + ip.split('.').pop(), Managed: true, Identified: true,
-        IsSupport: true, IsRO: false, RunStatus: 0, PBSN: 'local' }, extra || {});
+    const device = (name, ip, l1, extra) => managedDevice(name, ip, l1, 'E2E-WL-' + ip.split('.').pop(), extra);
     const [[, ctrl], [, ap]] = seed(
         ['PermDeviceAccess.SaveDevice', device('e2e-wlc-' + stamp, '127.0.0.51', 'Wireless Controller')],
         ['PermDeviceAccess.SaveDevice', device('e2e-map-' + stamp, '127.0.0.52', 'AP', { Dependency: true })]);
