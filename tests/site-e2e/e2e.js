@@ -148,8 +148,9 @@ async function dashboards(page) {
         && status.some(r => r[0] === text('Global_DevL1Class_StandaloneAP') && Number(r[2]) >= 1), JSON.stringify(status));
     const top = list => page.$$eval('[id$=' + list + '_GridTopTenCPUOrRam] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ')));
     // The page is opened again once a merge period (10 s) has passed: a faster reload leaves the aborted loads of
-    // the page before queued behind the session.
-    for (let i = 0; i < 12 && !(await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap')); i++) {
+    // the page before queued behind the session. A merge may fall between the two lists' loads: both are awaited.
+    const merged = async () => (await top('DashTopTenCPU')).some(r => r.includes('e2e-dash-ap')) && (await top('DashTopTenRam')).some(r => r.includes('e2e-dash-ap'));
+    for (let i = 0; i < 12 && !(await merged()); i++) {
         await page.waitForTimeout(10000);
         await page.goto(base + '/Web/Dashboard/General.aspx');
     }
