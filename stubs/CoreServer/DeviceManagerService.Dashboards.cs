@@ -169,7 +169,8 @@ namespace CoreServer
 
         public DashboardInfo GetDashboardInfo(string userGroupId)
         {
-            List<Data.ProbeBase> probes = Data.ProbeBaseAccess.GetProbesBySNS(Data.ProbeBaseAccess.GetActivedSNs()) ?? new List<Data.ProbeBase>();
+            // Online as the probe pages see it (the Local Probe while this stand-in answers).
+            List<ProbeInfo> probes = (Data.ProbeBaseAccess.GetProbesBySNS(Data.ProbeBaseAccess.GetActivedSNs()) ?? new List<Data.ProbeBase>()).Select(CoreShared.Info).ToList();
             return new DashboardInfo { RunningProbe = probes.Count(p => p.Online), StoppingProbe = probes.Count(p => !p.Online) };
         }
 
