@@ -908,7 +908,7 @@ async function monitorPages(page) {
 
 // Monitor: the topology view on a probe, two switches linked port to port and a third device: the system
 // topology drawn, a node's tip, the create wizard around a centre switch (Analysis first with none chosen), an empty
-// name, rename and reload.
+// name, the description kept as typed, rename and reload.
 async function topology(page) {
     const [[adminGroup]] = seed(['UserGroupAccess.GetAdminGroupId']);
     seed(['ProbeBaseAccess.SaveProbe', { SN: 'e2e-topo-pb', Name: 'e2e-topo-probe', IP: '127.0.0.1', Active: true, Online: true }]);
@@ -971,6 +971,8 @@ async function topology(page) {
     await page.click('[id$=LbtnSaveTopo]');
     check('creating a topology with an empty name gets the page\'s message', (await closeMessage()) === text('Global_fieldRequired'));
     await page.fill('[id$=TxtTopoName]', 'e2e-topo');
+    await page.click('[id$=TxtTopoDec]');
+    await page.keyboard.type('e2e topology');
     await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnSaveTopo]')]);
     const made = await closeMessage();
     await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
@@ -978,6 +980,8 @@ async function topology(page) {
     check('the wizard creates the topology of the two switches, says so and draws it', made === text('Global_CreateMsg') && drawn.length === 2
         && drawn.includes('e2e-topo-sw1') && drawn.includes('e2e-topo-sw2') && await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).count() === 1,
         made + ' ' + JSON.stringify(drawn));
+    const topo = seed(['TopoCanvasAccess.GetTopoOfUsrGrpId', adminGroup])[0][0].find(t => t.Name === 'e2e-topo');
+    check('the wizard stores the topology\'s description exactly as typed', topo && topo.Description === 'e2e topology', JSON.stringify(topo && topo.Description));
 
     await page.locator('.cusTopoItem', { hasText: 'e2e-topo' }).locator('.itemAction').click();
     await page.click('[id$=LinkButton4]');
@@ -1303,10 +1307,11 @@ async function deviceTabs(page) {
     check('the device page saves a new SNMP community into the store', await notice() === saved
         && (snmp || '').startsWith('e2e-ro-' + stamp), (await notice()) + ' ' + snmp);
 
-    await page.fill('[id$=txtDescription]', 'e2e note ' + stamp);
+    await page.click('[id$=txtDescription]');
+    await page.keyboard.type('e2e note ' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSave]')]);
     const [[prop]] = seed(['DevAppendPropAccess.GetAppendPropById', sw._id]);
-    check('the device page saves a device note into the store', await notice() === saved && prop && prop.Memo === 'e2e note ' + stamp,
+    check('the device page stores a device note exactly as typed', await notice() === saved && prop && prop.Memo === 'e2e note ' + stamp,
         (await notice()) + ' ' + JSON.stringify(prop));
 
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);

@@ -40,6 +40,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.Common
             }
         }
 
+        /// <summary>
+        /// Pages are written without indentation: Mono's writer puts tabs before a multi-line box's text, which
+        /// the browser keeps in the box, so each save would store them before (or instead of) what was typed.
+        /// </summary>
+        protected override HtmlTextWriter CreateHtmlTextWriter(System.IO.TextWriter tw)
+        {
+            return new HtmlTextWriter(tw, string.Empty);
+        }
+
         protected override void InitializeCulture()
         {
             // Runs before controls are created. Without a language cookie the culture falls back

@@ -400,15 +400,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
         }
 
         /// <summary>
-        /// The page is written without indentation: Mono's writer puts tabs before a multi-line box's text, which
-        /// the browser keeps in the box, so each edit of a script would store them before its commands.
-        /// </summary>
-        protected override HtmlTextWriter CreateHtmlTextWriter(System.IO.TextWriter tw)
-        {
-            return new HtmlTextWriter(tw, string.Empty);
-        }
-
-        /// <summary>
         /// Deletes the chosen script: it is kept hidden, as the data layer leaves hidden scripts out.
         /// </summary>
         protected void LinkBtnDel_Click(object sender, EventArgs e)
