@@ -305,6 +305,7 @@ async function maintenance(page) {
     const unnamed = await closeMessage();
     check('ConfigComparison: saving with no file name gets the page\'s message', unnamed === text('FirmwareUpgrade__chooseOneFile'), unnamed);
     await page.fill('[id$=TbNewFilename]', 'e2e-c.cfg');
+    await page.fill('[id$=TbNewFileDesc]', 'e2e compared');
     await page.click('[id$=LbtnSaveSubmit]');
     const savedMsg = await closeMessage();
     await page.click('.leftSide a.button');
@@ -312,6 +313,8 @@ async function maintenance(page) {
     const files = await page.$$eval('#chooseFileDiv .fileName', f => f.map(x => x.textContent));
     check('ConfigComparison saves the edited side as a third file of the device and says so', savedMsg === text('Global_SaveMsg')
         && files.length === 3 && files.includes('e2e-c.cfg'), savedMsg + ' ' + JSON.stringify(files));
+    const described = (await gridRows(page, '#chooseFileDiv')).find(cells => cells[0] === 'e2e-c.cfg');
+    check('ConfigComparison\'s saved file shows the description given', described && described[4] === 'e2e compared', JSON.stringify(described));
 
     // The restore wizard: going on with no device chosen gets its message, and its device list stays.
     await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');

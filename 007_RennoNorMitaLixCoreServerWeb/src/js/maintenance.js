@@ -446,7 +446,7 @@ function saveComparedFile() {
     var isLeft = sessionStorage.getItem('compareSide') !== 'R';
     var text = paneLines(isLeft ? '#leftContent' : '#rightContent').join('\n') + '\n';
     var name = $('[id$=TbNewFilename]').val();
-    uploadToHandler(name ? new Blob([text], { type: 'text/plain' }) : null, name, { devId: compareDevId() }, function (answer) {
+    uploadToHandler(name ? new Blob([text], { type: 'text/plain' }) : null, name, { devId: compareDevId(), note: $('[id$=TbNewFileDesc]').val() }, function (answer) {
         if (answer.fileId) {
             $('[id$=HiddenNewFileId]').val(answer.fileId);
             subWindowHide();
