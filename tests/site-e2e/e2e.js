@@ -220,9 +220,9 @@ async function maintenance(page) {
     const [[, device]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-switch', IP: '127.0.0.1', OID: '1.3.6.1.4.1.32473.1.1',
         MAC: '00:11:22:33:44:22', ProductName: 'E2E Switch', Managed: true, Firmware: '1.0.0' }]);
     const devId = device._id;
-    const upload = async (name, text) => {
+    const upload = async (name, text, id) => {
         const response = await page.request.post(base + '/Web/Maintenance/FileUploadHandler.ashx',
-            { multipart: { devId: devId, file: { name: name, mimeType: 'text/plain', buffer: Buffer.from(text) } } });
+            { multipart: { devId: id || devId, file: { name: name, mimeType: 'text/plain', buffer: Buffer.from(text) } } });
         return ((await response.text()).match(/fileId:"([^"]*)"/) || [])[1];
     };
     const lid = await upload('e2e-a.cfg', 'hostname sw\ninterface 1\n speed auto\ninterface 2\n vlan 10\nend\n');
@@ -233,18 +233,22 @@ async function maintenance(page) {
         await page.click('.ui-dialog button').catch(() => {});
         return shown;
     };
-    const wizardDevice = win => page.locator(win + ' [id$=DevSelector1_GridDevs] tr', { hasText: 'e2e-switch' }).locator('input[type=checkbox]');
+    const wizardDevice = (win, name) => page.locator(win + ' [id$=DevSelector1_GridDevs] tr', { hasText: name || 'e2e-switch' }).locator('input[type=checkbox]');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    // A task wizard's last steps in its window: the task's name, confirm, submit; the page's message.
+    const wizardSubmit = async (win, name) => {
+        await page.fill(win + ' [id$=TxtTaskName]', name);
+        await post(win + ' [id$=btnShowConfrim]');
+        await post(win + ' [id$=LbtnSubmit]');
+        return closeMessage();
+    };
 
     // A backup task for the switch, listed in the history with the stand-in's answer (no device answered: failed).
     await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
     await post('[id$=HCfgBkItem]');
     await wizardDevice('#createBackup').check();
     await page.click('#createBackup [id$=LbtnSelDevNext]');
-    await page.fill('#createBackup [id$=TxtTaskName]', 'e2e-backup');
-    await post('#createBackup [id$=btnShowConfrim]');
-    await post('#createBackup [id$=LbtnSubmit]');
-    const created = await closeMessage();
+    const created = await wizardSubmit('#createBackup', 'e2e-backup');
     await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
     const backups = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-switch') && r.includes(text('Global_BackupRestore_Backup')));
     check('ConfigManagement creates a backup task and lists it with the stand-in\'s answer',
@@ -316,13 +320,25 @@ async function maintenance(page) {
     const described = (await gridRows(page, '#chooseFileDiv')).find(cells => cells[0] === 'e2e-c.cfg');
     check('ConfigComparison\'s saved file shows the description given', described && described[4] === 'e2e compared', JSON.stringify(described));
 
-    // The restore wizard: going on with no device chosen gets its message, and its device list stays.
+    // The restore wizard: going on with no device chosen gets its message, and its device list stays; a device ticked
+    // then (one of the same model with a stored file) gets its restore task, listed in the history.
+    const [[, restoreDev]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-restored', IP: '127.0.0.2', OID: '1.3.6.1.4.1.32473.1.1',
+        MAC: '00:11:22:33:44:23', ProductName: 'E2E Switch', Managed: true, Firmware: '1.0.0' }]);
+    await upload('e2e-r.cfg', 'hostname r\nend\n', restoreDev._id);
     await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
     await post('[id$=HCfgReItem]');
     await post('#createRestore [id$=LbtnSelDevNext]');
     const unchosen = await closeMessage();
     check('the restore wizard\'s Next with no device chosen gets its message and keeps its device list',
         unchosen === text('UCConfigRestore_chooseDeviceMsg') && await wizardDevice('#createRestore').count() === 1, unchosen);
+    await wizardDevice('#createRestore', 'e2e-restored').check();
+    await post('#createRestore [id$=LbtnSelDevNext]');
+    await page.locator('#restoreFiles a', { hasText: text('Global_Wizard_Next') }).click();
+    const wizardMade = await wizardSubmit('#createRestore', 'e2e-restore');
+    await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+    const wizardRestores = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-restored') && r.includes(text('Global_BackupRestore_Restore')));
+    check('after its message the restore wizard creates the restore task for the device ticked then, listed in the history',
+        wizardMade === text('Global_CreateMsg') && wizardRestores.length === 1, wizardMade + ' ' + JSON.stringify(wizardRestores));
 
     // A restore task from one stored file, listed in the history.
     await page.goto(base + '/Web/Maintenance/ConfigComparison.aspx?devId=' + devId + '&lid=' + lid + '&rid=' + rid);
@@ -343,10 +359,7 @@ async function maintenance(page) {
     await page.waitForFunction(() => document.querySelector('#firmwareUpgrade .firmwareFileName').textContent !== '', null, { timeout: 30000 }).catch(() => {});
     await wizardDevice('#firmwareUpgrade').check();
     await page.click('#firmwareUpgrade [id$=LbtnSelDevNext]');
-    await page.fill('#firmwareUpgrade [id$=TxtTaskName]', 'e2e-upgrade');
-    await post('#firmwareUpgrade [id$=btnShowConfrim]');
-    await post('#firmwareUpgrade [id$=LbtnSubmit]');
-    const upgraded = await closeMessage();
+    const upgraded = await wizardSubmit('#firmwareUpgrade', 'e2e-upgrade');
     await page.goto(base + '/Web/Maintenance/FirmwareManagement.aspx');
     const upgrades = (await rows('[id$=dvGrid]')).filter(r => r.includes('e2e-switch') && r.includes('e2e-fw-2.0.bin'));
     check('FirmwareManagement creates an upgrade task and lists it in the history', upgraded === text('Global_CreateMsg') && upgrades.length === 1,

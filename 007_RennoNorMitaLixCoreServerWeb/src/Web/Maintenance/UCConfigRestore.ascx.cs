@@ -49,6 +49,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             if (!ids.Any())
             {
                 ScriptManager.RegisterStartupScript(LbtnSelDevNext, LbtnSelDevNext.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("ShowMsg('{0}','','warn');", Messages.UCConfigRestore_chooseDeviceMsg), true);
+                // Bound again: the list's check boxes get their device ids back, which Mono does not keep across the postback.
+                DevSelector1.BindData();
                 return;
             }
             GridRestoreDevs.DataSource = client.GetPermDevicesByIds(ids) ?? new List<PermDevice>();
