@@ -276,6 +276,24 @@ function HideAllValidate() {
     $('.validateMsg').addClass('Hidden');
 }
 
+// The settings tab's Telnet and Web ports: the edit icon swaps the port for its box (the port kept in hfPrevValue);
+// leaving the box, once Submit passed it, swaps back and posts a changed port through the section's button.
+function controlPort(lblId, txtId, editing, img, btnId) {
+    var lbl = $('#' + lblId), txt = $('#' + txtId);
+    if (editing) {
+        $('[id$=hfPrevValue]').val(lbl.text());
+        lbl.add(img).hide();
+        txt.val(lbl.text()).prop('required', true).removeClass('Hidden').focus();
+        return;
+    }
+    txt.prop('required', false).addClass('Hidden');
+    lbl.add('#' + img).show();
+    if ($.trim(txt.val()) !== $('[id$=hfPrevValue]').val()) {
+        lbl.text($.trim(txt.val()));
+        DoPostBack(btnId);
+    }
+}
+
 function manualValidate(inputSel, msgSel) {
     var empty = $.trim($(inputSel).val()) === '';
     $(msgSel).addClass('Hidden');
