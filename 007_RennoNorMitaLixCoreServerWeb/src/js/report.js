@@ -112,7 +112,6 @@ window.showRepeatKind = window.showRepeatKind || function (list) {
 
 window.hideOtherMonth = window.hideOtherMonth || function () { };
 window.addDoneBtn = window.addDoneBtn || function () { };
-window.selectChange = window.selectChange || function () { };
 
 // Step 1: the name must not be taken by another report of this kind (ReportHandler's CheckReportName).
 function reportNameNext(btn) {
@@ -165,7 +164,12 @@ function reportDate(d) {
     return d.getFullYear() + '-' + two(d.getMonth() + 1) + '-' + two(d.getDate()) + ' ' + two(d.getHours()) + ':' + two(d.getMinutes());
 }
 
+// Step 3 of a report on devices: with no device chosen it stays, with the step's message.
 function selQuickDevsNext() {
+    if (!$('#selDevs .comSelector [id$=HiddenField1]').val()) {
+        ShowMsg($('#selDevs .chooseDevMsg').text(), null, 'warn');
+        return false;
+    }
     return true;
 }
 
@@ -215,48 +219,22 @@ function downloadReport() {
     return false;
 }
 
-// Device selection: the selector's hidden field holds the chosen rows, "id" each, or "id|port_port" where ports are
-// chosen (wired traffic).
+// Device selection (site.js): the selector's hidden field holds the chosen rows, "id" each, or "id|port_port" where
+// ports are chosen (wired traffic).
 window.setNodataColspan = window.setNodataColspan || function () { };
 
 window.setAllCheckedStatus = window.setAllCheckedStatus || function () { };
 
 window.ShowDropDownList = window.ShowDropDownList || function (listId, headId) { };
 
-function selectorValue(row, rowId) {
-    var ports = $(row).find('.portList input:checked').map(function () { return $(this).parent().attr('data-value') || this.value; }).get();
-    return ports.length ? rowId + '|' + ports.join('_') : rowId;
-}
-
-function selectorWrite(hidden, rowId, value) {
-    var list = hidden.val() ? hidden.val().split(',') : [];
-    list = $.grep(list, function (v) { return v.split('|')[0].split(';')[0] !== rowId; });
-    if (value) {
-        list.push(value);
-    }
-    hidden.val(list.join(','));
-    // Ports now chosen: the wizard's next step opens as btnNext2_Click/btnBackToThree_Click open it then.
-    if (hidden.val().split('|').length > 1 && hidden.val().split('|')[1].length > 0) {
+// Ports now chosen (selectorWrite): the wizard's next step opens as btnNext2_Click/btnBackToThree_Click open it then.
+function selectorWritten(value) {
+    if (value.split('|').length > 1 && value.split('|')[1].length > 0) {
         $('.finishBtn.bgBtnDis').removeClass('bgBtnDis').addClass('bgBtnB').each(function () {
             this.onclick = function () { changeWizard('rptName', 'quickTaskInfo', 'selDevs', 'taskConfirm', 4); return true; };
         });
     }
 }
-
-window.itemCheck = window.itemCheck || function (cb, rowId, hiddenId) {
-    var row = $(cb).closest('tr');
-    row.attr('data-id', rowId).attr('data-hidden', hiddenId);
-    selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
-};
-
-window.allCheck = window.allCheck || function (gridId) {
-    var on = $('#' + gridId + ' th input[type=checkbox]').is(':checked');
-    $('#' + gridId + ' td:first-child input[type=checkbox]').each(function () {
-        if (this.checked !== on) {
-            this.click();
-        }
-    });
-};
 
 window.dvc = window.dvc || {
     itemCheck: function (cb, hiddenId) {
@@ -268,12 +246,3 @@ window.dvc = window.dvc || {
         allCheck(gridId);
     }
 };
-
-$(document).on('change', '.portList input', function () {
-    var row = $(this).closest('tr');
-    var item = row.find('td:first-child input[type=checkbox]');
-    var rowId = row.attr('data-id');
-    if (item.is(':checked') && rowId) {
-        selectorWrite($('#' + row.attr('data-hidden')), rowId, selectorValue(row, rowId));
-    }
-});

@@ -12,6 +12,17 @@ function registerValidate() {
     }
 }
 
+// The client check before a postback: each shown input that the markup constrains (data-required, a pattern) holds a
+// valid value; the first that does not shows its message and the postback stops.
+function Submit() {
+    registerValidate();
+    var invalid = $('input[required], input[pattern]').filter(':visible:enabled').filter(function () { return !this.checkValidity(); });
+    if (invalid.length) {
+        invalid[0].reportValidity();
+    }
+    return invalid.length === 0;
+}
+
 // After the language list posted back: reload so every text comes in the new language.
 function changeLangAction() {
     window.location.href = window.location.href;
@@ -98,6 +109,62 @@ function chooseSingleDev(radio) {
     if (evt.attr('onclick')) {
         evt[0].click();
     }
+}
+
+// DevSelector where ports are chosen (CommonSelector without its default script; the report and sensor wizards): the
+// selector's hidden field holds the chosen rows, "id" each, or "id|port_port" with the ports ticked in the row's
+// CustomDropDownListCheckBox; a page's selectorWritten follows each change.
+function selectorValue(row, rowId) {
+    var ports = $(row).find('.portList input:checked').map(function () { return $(this).parent().attr('data-value') || this.value; }).get();
+    return ports.length ? rowId + '|' + ports.join('_') : rowId;
+}
+
+function selectorWrite(hidden, rowId, value) {
+    var list = hidden.val() ? hidden.val().split(',') : [];
+    list = $.grep(list, function (v) { return v.split('|')[0].split(';')[0] !== rowId; });
+    if (value) {
+        list.push(value);
+    }
+    hidden.val(list.join(','));
+    if (typeof selectorWritten === 'function') {
+        selectorWritten(hidden.val());
+    }
+}
+
+function itemCheck(cb, rowId, hiddenId) {
+    var row = $(cb).closest('tr');
+    row.attr('data-id', rowId).attr('data-hidden', hiddenId);
+    selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
+}
+
+function allCheck(gridId) {
+    var on = $('#' + gridId + ' th input[type=checkbox]').is(':checked');
+    $('#' + gridId + ' td:first-child input[type=checkbox]').each(function () {
+        if (this.checked !== on) {
+            this.click();
+        }
+    });
+}
+
+$(document).on('change', '.portList input', function () {
+    var row = $(this).closest('tr');
+    var item = row.find('td:first-child input[type=checkbox]');
+    var rowId = row.attr('data-id');
+    if (item.is(':checked') && rowId) {
+        selectorWrite($('#' + row.attr('data-hidden')), rowId, selectorValue(row, rowId));
+    }
+});
+
+// CustomDropDownListCheckBox: a ticked item changes its button's text as BindControl writes it (All first when every
+// item is ticked; cut to 11 characters, the whole in the tooltip).
+function selectChange(tag, controlId) {
+    var items = $('#' + controlId + ' .portList input');
+    var names = items.filter(':checked').map(function () { return $(this).next('label').text(); }).get();
+    if (names.length && names.length === items.length) {
+        names.unshift('All');
+    }
+    var text = names.join(',') || 'Choose Port';
+    $('#' + controlId + ' .dropDownBtn').text(text.length > 11 ? text.substring(0, 11) + '...' : text).attr('title', text.length > 11 ? text : '');
 }
 
 // The master page's calls to Master/MasterHandler.ashx.

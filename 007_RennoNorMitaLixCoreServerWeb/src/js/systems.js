@@ -367,11 +367,9 @@ function validateExistSensorName(link) {
     return ok;
 }
 
-function Submit() {
-    return true;
-}
-
+// The trap rule step's Next goes on whatever the rule boxes hold: only its Add checks them (Submit).
 function RemoveValidatorClassTrap() {
+    $('#divTrapOperate input').removeAttr('pattern required');
 }
 
 // A threshold level's inputs follow its on/off box.
@@ -380,7 +378,21 @@ function switchEventLevel(box) {
     row.find('input, select').not('.levelStatus input, input[type=hidden]').prop('disabled', !on);
 }
 
+// Port sensors (ControlFinishButton): Finish stops with the page's message while a chosen device has no port ticked
+// (the selection read at the click: GetSelectedDeviceIdAndPortIndex would leave such a device out).
 function checkPortIsSelected(value) {
+    whenLoaded(function () {
+        $('#divSensorSettingEdit .finishBtn').each(function () {
+            this.addEventListener('click', function (e) {
+                var ids = ($('.sensorDevices .comSelector [id$=HiddenField1]').val() || '').split(',');
+                if (ids.some(function (id) { return id && !id.split('|')[1]; })) {
+                    ShowMsg($('.txtSelectPort').text(), '', 'warn');
+                    e.stopPropagation();
+                    e.preventDefault();
+                }
+            }, true);
+        });
+    });
 }
 
 function setAllCheckedStatus(gridId) {
@@ -414,9 +426,6 @@ function ShowDropDownList(listId, buttonId) {
     });
 }
 
-function selectChange(tag, controlId) {
-}
-
 // The rule steps of trap and syslog profiles.
 function eventListBg() {
 }
@@ -427,7 +436,76 @@ function enableAddRule(addSelector, title, ruleSelector) {
 function setDefaultValue() {
 }
 
+// A rule's keywords are boxes in the label .keywordLabel3 of the rule step, joined by the AND or OR of its radios
+// (divTrapRadios, shown once there are two boxes) as EventHandle matches them: "[keyword]" for a text sensor,
+// "[name,"value"]" for a trap's binding variable. The joined value goes to the step's hfValue.
+function addKeywordBox(operateId, radiosId, labelClass, box) {
+    var label = $('#' + operateId + ' .' + labelClass).append(box);
+    $('#' + radiosId).toggleClass('Hidden', label.children().length < 2);
+    return false;
+}
+
 function addSyslogKeyword(operateId, radiosId, labelClass) {
+    return addKeywordBox(operateId, radiosId, labelClass, '<input type="text" class="keyword" />');
+}
+
+function keywordRelation(operateId) {
+    return ' ' + ($('#' + operateId + ' [name$=keywordRelation]:checked').next('label').text() || 'AND') + ' ';
+}
+
+function syslogKeywords(operateId, keywordSelector) {
+    return $('#' + operateId).find(keywordSelector).map(function () {
+        return $.trim(this.value) ? '[' + $.trim(this.value) + ']' : null;
+    }).get().join(keywordRelation(operateId));
+}
+
+function trapBindings(operateId) {
+    return $('#' + operateId + ' .bindingName').map(function () {
+        return $.trim(this.value) ? '[' + $.trim(this.value) + ',"' + $.trim($(this).next('.keyword').val()) + '"]' : null;
+    }).get().join(keywordRelation(operateId));
+}
+
+function checkedText(list) {
+    return $(list).find('input:checked').next('label').text();
+}
+
+// A rule that the rule grid already lists is refused: its row is marked and the Add does not post.
+function notInRuleList(cells) {
+    var same = $('#divTrapRuleList tr').filter(function () {
+        return $(this).children('td').map(function () { return $.trim($(this).text()); }).get().slice(0, -1).join('\n') === cells.join('\n');
+    });
+    same.addClass('repeatRule');
+    return same.length === 0;
+}
+
+// The grid's cells of the trap rule the step makes (btnAdd_Click): level, the generic type for V1, trap OID, binding
+// variable (for V1 linkDown, authenticationFailure and egpNeighborLoss only when matched by keyword) and match type.
+function checkTrapRepeat(operateId, row) {
+    var box = $('#' + operateId), v1 = box.find('[id$=pnlv1]').css('display') !== 'none', generic = box.find('[id$=ddlGenericType]').val();
+    var keyword = !v1 || !/^[245]$/.test(generic) || box.find('[id$=rblConditionType] input:checked').val() === 'Match Binding Keyword';
+    return notInRuleList([checkedText(box.find('[id$=rblEventLevelv1]'))].concat(v1 ? [box.find('[id$=ddlGenericType] option:selected').text()] : [],
+        [$.trim(box.find(v1 ? '[id$=txtTrapOIDv1]' : '[id$=txtTrapOIDv2]').val()), keyword ? trapBindings(operateId) : '', checkedText(box.find('[id$=rblMatchType]'))]));
+}
+
+function AddTrapRule(operateId, radiosId) {
+    $('#' + operateId + ' [id$=hfValue]').val(trapBindings(operateId));
+}
+
+// A custom text sensor's rule: level, keywords and match type.
+function checkSyslogRepeat(operateId, row, keywordSelector) {
+    var box = $('#' + operateId);
+    return notInRuleList([checkedText(box.find('[id$=rblEventLevelv1]')), syslogKeywords(operateId, keywordSelector), checkedText(box.find('[id$=rblMatchType]'))]);
+}
+
+// Its value is required: with no keyword the first box says so.
+function SyslogValidation(row, operateId, radiosId) {
+    var value = syslogKeywords(operateId, '.keyword'), first = $('#' + operateId + ' .keyword').first();
+    $('#' + operateId + ' [id$=hfValue]').val(value);
+    if (!value) {
+        first.prop('required', true)[0].reportValidity();
+        first.prop('required', false);
+    }
+    return !!value && Submit();
 }
 
 function ChangeGenericType(select) {
@@ -438,8 +516,13 @@ function ChangeGenericType(select) {
     });
 }
 
+// A binding variable: its name and value; a V1 linkDown/linkUp names the interface index, egpNeighborLoss the
+// neighbour's address (the variables EventHandle tests for those traps).
 function AddTrapKeyword(operateId, radiosId, genericSelector) {
-    return false;
+    var generic = genericSelector ? $(genericSelector).val() : '';
+    var box = $('<span class="bindingVariable"><input type="text" class="bindingName" /> <input type="text" class="keyword" /></span>');
+    box.find('.bindingName').val(generic === '2' || generic === '3' ? 'ifIndex' : generic === '5' ? 'egpNeighAddr' : '');
+    return addKeywordBox(operateId, radiosId, 'keywordLabel3', box);
 }
 
 // A custom sensor's test: SensorSettingHandler.ashx (getTaskResult) answers "completed|device&result;..." until all are done.

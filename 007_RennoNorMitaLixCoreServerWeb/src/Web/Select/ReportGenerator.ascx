@@ -41,6 +41,7 @@
     </div>
     <div id="selDevs" class="wizardStep Hidden">
         <p class="stepTitle"><asp:Label ID="Label2" runat="server" Text="<%$ Resources:Messages, Global_Wizard_ChooseDev %>" /></p>
+        <span class="Hidden chooseDevMsg"><%= Resources.Messages.Global_Wizard_ChooseDevNO1 %></span>
         <asp:UpdatePanel ID="UpdatePanel6" runat="server">
             <ContentTemplate><uc:DevSelector ID="DevSelector1" runat="server" /></ContentTemplate>
         </asp:UpdatePanel>

@@ -4,6 +4,7 @@
     <ContentTemplate>
         <asp:Panel ID="pnlGeneralInfo" runat="server" CssClass="sensorDevices">
             <sel:DevSelector ID="DevSelector1" runat="server" />
+            <span class="Hidden txtSelectPort"><%= Resources.Messages.SensorSetting_selectSPortMsg %></span>
         </asp:Panel>
     </ContentTemplate>
 </asp:UpdatePanel>
