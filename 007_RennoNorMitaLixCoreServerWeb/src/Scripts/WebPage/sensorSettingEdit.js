@@ -23,7 +23,6 @@ window.switchEventLevel = window.switchEventLevel || function (box) {
 window.setDefaultValue = window.setDefaultValue || function () { };
 window.checkPortIsSelected = window.checkPortIsSelected || function (value) { };
 window.RemoveValidatorClassTrap = window.RemoveValidatorClassTrap || function () { };
-window.Submit = window.Submit || function () { return true; };
 
 // The trap rule step: jQuery UI 1.14 has buttonset only as the controlgroup it became.
 $.fn.buttonset = $.fn.buttonset || function () { return this.controlgroup(); };

@@ -65,9 +65,9 @@
                         </asp:Panel>
                         <asp:Panel ID="pnlv2" runat="server">
                             <asp:Label ID="Label17" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TrapOID %>" />
-                            <asp:TextBox ID="txtTrapOIDv2" runat="server" />
+                            <asp:TextBox ID="txtTrapOIDv2" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" title="<%$ Resources:Messages, Global_OID %>" />
                         </asp:Panel>
-                        <div id="divTrapRadios">
+                        <div id="divTrapLevel">
                             <asp:Label ID="Label5" runat="server" Text="<%$ Resources:Messages, SensorSetting_Events %>" />
                             <asp:RadioButtonList ID="rblEventLevelv1" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal">
                                 <asp:ListItem Text="Critical" Selected="True" />
@@ -75,22 +75,22 @@
                                 <asp:ListItem Text="Info" />
                             </asp:RadioButtonList>
                         </div>
-                        <asp:Panel ID="pnlLink" runat="server">
+                        <asp:Panel ID="pnlLink" runat="server" style="display:none">
                             <asp:Label ID="Label6" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TriggerType %>" />
                             <asp:RadioButtonList ID="rblConditionType" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal">
                                 <asp:ListItem Value="Match Trap OID" Text="Match Trap OID" Selected="True" />
                                 <asp:ListItem Value="Match Binding Keyword" Text="Match Binding Keyword" />
                             </asp:RadioButtonList>
                         </asp:Panel>
-                        <asp:Panel ID="pnlEnterpriseSpecific" runat="server">
+                        <asp:Panel ID="pnlEnterpriseSpecific" runat="server" style="display:none">
                             <asp:Label ID="Label15" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TrapOID %>" />
-                            <asp:TextBox ID="txtTrapOIDv1" runat="server" />
+                            <asp:TextBox ID="txtTrapOIDv1" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" title="<%$ Resources:Messages, Global_OID %>" />
                         </asp:Panel>
                         <asp:Panel ID="pnlMatchBindingKeyword" runat="server">
                             <asp:Label ID="Label19" runat="server" Text="<%$ Resources:Messages, EventTrapControl_BindingVariable %>" />
                             <asp:Label ID="Label20" runat="server" CssClass="keywordLabel3" />
-                            <asp:RadioButton ID="RadioButton1" runat="server" GroupName="keywordRelation" Checked="true" Text="AND" />
-                            <asp:RadioButton ID="RadioButton2" runat="server" GroupName="keywordRelation" Text="OR" />
+                            <span id="divTrapRadios" class="Hidden"><asp:RadioButton ID="RadioButton1" runat="server" GroupName="keywordRelation" Checked="true" Text="AND" />
+                                <asp:RadioButton ID="RadioButton2" runat="server" GroupName="keywordRelation" Text="OR" /></span>
                             <asp:Label ID="Label3" runat="server" Text="<%$ Resources:Messages, SensorSetting_MatchType %>" />
                             <asp:RadioButtonList ID="rblMatchType" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal">
                                 <asp:ListItem Text="<%$ Resources:Messages, SensorSetting_Fullmatch %>" Selected="True" />

@@ -171,8 +171,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
-        /// Standard mode uses this schema. Customized mode uses a three-column one, and btnAdd
-        /// builds a table only when none exists.
+        /// Standard mode uses this schema. Customized mode uses its own, whose rules fill only the
+        /// level and match columns, and btnAdd builds a table only when none exists.
         /// </summary>
         private void InitRuleDataSource()
         {
@@ -191,6 +191,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             RuleDataSource = new DataTable();
             RuleDataSource.Columns.Add("Event", typeof(string));
+            // The grid binds every column, the hidden trap ones too.
+            RuleDataSource.Columns.Add("GenericType", typeof(string));
+            RuleDataSource.Columns.Add("TrapOID", typeof(string));
+            RuleDataSource.Columns.Add("BindingVariable", typeof(string));
             RuleDataSource.Columns.Add("MatchRule", typeof(string));
             RuleDataSource.Columns.Add("MatchType", typeof(string));
         }
@@ -440,10 +444,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     rule.GenericType = CommonMethods.ConvertStringToTrapGenericType(row.Cells[1].Text);
                 }
-                rule.MatchTrapOID = row.Cells[2].Text.Trim();
-                // Cell text is HTML-encoded when rendered, so quotes come back as &quot; and are
-                // restored here. No other entity is decoded.
-                rule.MatchBindingVariable = row.Cells[3].Text.Trim().Replace("&quot;","\"");
+                // Cell text is HTML-encoded when rendered, and an empty cell holds &nbsp;: both are
+                // decoded, so an empty value stays empty.
+                rule.MatchTrapOID = HttpUtility.HtmlDecode(row.Cells[2].Text).Trim();
+                rule.MatchBindingVariable = HttpUtility.HtmlDecode(row.Cells[3].Text).Trim();
                 // The match type is stored as its localized display text, so it is compared
                 // against the same resource string that wrote it.
                 rule.Wholeword = row.Cells[5].Text == Resources.Messages.SensorSetting_Fullmatch ? true : false;

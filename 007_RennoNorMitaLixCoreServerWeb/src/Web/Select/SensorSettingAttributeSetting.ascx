@@ -2,7 +2,7 @@
 <ul class="formList sensorAttributes">
     <li>
         <asp:Label ID="Label2" runat="server" Text="<%$ Resources:Messages, SensorSetting_ParameterNamex %>" />
-        <asp:TextBox ID="txtPara" runat="server" CssClass="sensorPara" />
+        <asp:TextBox ID="txtPara" runat="server" CssClass="sensorPara" data-required="true" />
     </li>
     <asp:Panel ID="pnlSNMP" runat="server">
         <li>
@@ -21,7 +21,7 @@
         </li>
         <li>
             <asp:Label ID="Label1" runat="server" Text="<%$ Resources:Messages, SensorSetting_Portx %>" />
-            <asp:TextBox ID="txtPort" runat="server" />
+            <asp:TextBox ID="txtPort" runat="server" pattern="[0-9]{1,5}" title="<%$ Resources:Messages, Global_Number %>" />
             <asp:Label ID="Label7" runat="server" />
         </li>
         <li>
