@@ -758,6 +758,104 @@ async function sensorSettings(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 39: the wizard's client checks and rule steps. A trap rule with a binding variable (V2c) is saved with an empty
+// OID and shown again, its repeat refused; a custom SNMP text sensor takes a keyword rule; a CPU threshold that is no
+// number stops its step; a port traffic profile is saved with the ticked port of a switch, after Finish with the switch
+// and no port was stopped.
+async function sensorRules(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-rules-' + stamp, IP: '127.0.0.1', OID: '1.3.6.1.4.1.32473.1.1',
+        ProductName: 'E2E Switch', Managed: true, Identified: true }]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
+        ...[1, 2].map(n => ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: n, ifName: 'e2e-rules-port-' + n, ifOperStatus: 1 }]));
+    const dialog = page.locator('#divSensorSettingEdit');
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const next = '#divSensorSettingEdit [id$=lbtnNext]', add = '#divSensorSettingEdit [id$=EventSettingTrap_btnAdd]';
+    const step = async () => (await dialog.locator('.wizardStepTitle').innerText()).trim();
+    const rules = async () => (await gridRows(page, '#divSensorSettingEdit [id$=gvRule]')).map(r => r.slice(0, -1).join('|'));
+    const create = async (type, name) => {
+        await page.goto(base + '/Web/Systems/SensorSettings.aspx?SensorType=' + type);
+        await post('[id$=btnCreateProfile]');
+        await dialog.locator('.sensorName').fill(name);
+        await post(next);
+    };
+    const finish = async () => {
+        const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
+        await page.click(next);
+        await reloaded;
+        await page.waitForLoadState('load');
+    };
+    const profileId = name => seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.Name === name)._id;
+
+    const trap = 'e2e trap rule ' + stamp;
+    await create('Sensor_Trap', trap);
+    await post('#divSensorSettingEdit [id$=rblVersion] label:text-is("V2c/V3")');
+    const binding = async () => {
+        await page.click('#divSensorSettingEdit [id$=lbtnBindingVariable]');
+        await dialog.locator('.bindingName').fill('ifDescr');
+        await dialog.locator('.bindingVariable .keyword').fill('port 3');
+    };
+    await binding();
+    await post(add);
+    await binding();
+    await page.click(add);
+    const refused = await dialog.locator('tr.repeatRule').count() === 1 && (await rules()).length === 1;
+    await post(next);
+    await finish();
+    await page.goto(base + '/Web/Systems/SensorSettings.aspx?SensorType=Sensor_Trap');
+    await post('[id$=gvList] tr:has-text("' + trap + '") .profileEdit');
+    await post(next);
+    const shown = await rules();
+    await post(next);
+    await finish();
+    const [[[stored]]] = seed(['EventSettingTrapAccess.GetEventSettings', profileId(trap)]);
+    check('a trap rule with a binding variable is saved, shown again and saved unchanged; the same rule again is refused',
+        refused && shown.join() === 'Critical||[ifDescr,"port 3"]|' + text('SensorSetting_Fullmatch')
+        && JSON.stringify(stored.RuleList.map(r => [r.MatchTrapOID, r.MatchBindingVariable])) === '[["","[ifDescr,\\"port 3\\"]"]]',
+        refused + ' ' + JSON.stringify(shown) + ' ' + JSON.stringify(stored.RuleList));
+
+    await create('Sensor_SNMP', 'e2e text sensor ' + stamp);
+    await dialog.locator('.sensorPara').fill('sysDescr');
+    await dialog.locator('[id$=txtOid]').fill('1.3.6.1.2.1.1.1.0');
+    await post('#divSensorSettingEdit [id$=rbtnValueType] label:text-is("String")');
+    await post(next);
+    await dialog.locator('.keyword').first().fill('e2e-up');
+    await post(add);
+    const textRules = await rules();
+    await post(next);
+    check('a custom text sensor\'s rule takes the keyword added and the wizard goes on', textRules.join() === 'Critical|[e2e-up]|' + text('SensorSetting_Fullmatch')
+        && (await step()).startsWith('4.'), JSON.stringify(textRules) + ' ' + await step());
+
+    await create('Sensor_CPULoadPercent', 'e2e threshold ' + stamp);
+    const critical = dialog.locator('tr.eventLevel').first();
+    await critical.locator('.levelStatus input').check();
+    await critical.locator('.levelValue').fill('ninety');
+    await page.click(next);
+    await page.waitForTimeout(1000);
+    check('a threshold that is not a number stops the rule step', (await step()).startsWith('2.')
+        && !await critical.locator('.levelValue').evaluate(input => input.validity.valid), await step());
+
+    const traffic = 'e2e port traffic ' + stamp;
+    await create('Sensor_PortTraffic', traffic);
+    await critical.locator('.levelStatus input').check();
+    await critical.locator('.levelValue').fill('90');
+    await post(next);
+    const row = dialog.locator('[id$=SelectorGrid] tr', { hasText: 'e2e-rules-' + stamp });
+    await row.locator('td:first-child input[type=checkbox]').check();
+    await page.click(next);
+    const noPort = await page.waitForFunction(t => $('#noticeBox [id$=Label4]:visible').text() === t, text('SensorSetting_selectSPortMsg'), { timeout: 15000 })
+        .then(() => true, () => false);
+    await row.locator('.portList label:text-is("e2e-rules-port-2")').click();
+    const button = (await row.locator('.dropDownBtn').innerText()).trim();
+    await finish();
+    const relations = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(traffic), group])[0][0];
+    check('a port traffic profile is saved with the switch\'s ticked port, after Finish without a port was stopped', noPort
+        && button === 'e2e-rules-p...' && JSON.stringify(relations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [2]]]),
+        noPort + ' ' + button + ' ' + JSON.stringify(relations));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // ---- Monitor: EventView, MonitorLogs, InterfaceView (MAC locator), PingTools ----
 // Two devices with an event of each level, a few traps and syslog entries and ports with MACs, all put into the
 // store by the check; then each page's job as a user does it, and PingTools' message for a malformed IP.
@@ -1334,7 +1432,8 @@ async function deviceServices(page) {
     const stamp = String(Date.now()).slice(-4);
     const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-svc-' + stamp, '127.0.0.43', 'Unified Switch', 'E2E-SW-8', { ProductName: 'Switch' })]);
     seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }],
-        ['WLSwitchSystemInfoAccess.Save', { DevId: sw._id, isSupport: true, SupportTelnet: true, TelnetStatus: true, SupportWeb: true, WebStatus: false, SupportLACP: true }],
+        ['WLSwitchSystemInfoAccess.Save', { DevId: sw._id, isSupport: true, SupportTelnet: true, TelnetStatus: true, SupportTelnetPort: true, TelnetPort: 23,
+            SupportWeb: true, WebStatus: false, SupportLACP: true }],
         ['LACPLinkAggregationInfoEntityAccess.Save', { DevId: sw._id, PortIndex: 1, MasterPort: 3, PortList: '3,4', ActivePort: '3', PortState: true, MemberPorts: [3, 4] }]);
 
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
@@ -1355,6 +1454,19 @@ async function deviceServices(page) {
     }
     check('turning Telnet off and Web on reaches the stand-in and shows its answer', answered.join() === 'true,true',
         JSON.stringify(answered) + ' ' + await page.textContent('#noticeBox').catch(() => ''));
+
+    // Issue 39: the Telnet port is edited in place; a port that is not a number keeps its box open.
+    await page.click('[id$=imgTelnetPort]');
+    await page.fill('[id$=txtTelnetPort]', 'port-x');
+    await page.click('[id$=lblWebStatus]');
+    const kept = await page.isVisible('[id$=txtTelnetPort]');
+    await page.fill('[id$=txtTelnetPort]', '2323');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lblWebStatus]')]);
+    const portAnswered = await failedTaskShown(page);
+    const [[taskIds]] = seed(['DevTaskRelationAccess.GetTaskIDList', sw._id]);
+    const paras = taskIds.map(id => seed(['DevTaskRelationAccess.GetTaskParaDicByTaskId', id])[0][0][sw._id]);
+    check('a changed Telnet port reaches the stand-in and its answer shows; one that is not a number is kept for editing',
+        kept && portAnswered && paras.includes('2323'), kept + ' ' + portAnswered + ' ' + JSON.stringify(paras));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
@@ -1496,6 +1608,20 @@ async function reports(page) {
     await page.goto(url);
     await kind('TopN');
     check('a deleted report leaves the list', await row().count() === 0);
+
+    // Issue 39: a report on devices stays at its device step while none is chosen.
+    await kind('Syslog');
+    await post('[id$=LbtnShowReportWizard]');
+    await page.fill('#reportLayer .reportName', 'e2e no device');
+    await page.click('[id$=LbtnOneNext]');
+    await page.waitForSelector('#quickTaskInfo:not(.Hidden)');
+    await post('[id$=btnNext2]');
+    await page.click('[id$=btnNext3]');
+    const stopped = await page.waitForFunction(t => $('#noticeBox [id$=Label9]:visible').text() === t, text('Global_Wizard_ChooseDevNO1'), { timeout: 15000 })
+        .then(() => true, () => false);
+    check('the report wizard stays at its device step with its message while no device is chosen', stopped && await page.isVisible('#selDevs'),
+        await page.textContent('#noticeBox').catch(() => ''));
+    await page.goto(url);
 
     await kind('WireTraffic');
     const refusal = await define('e2e wired traffic').catch(e => e.message);
@@ -1771,6 +1897,7 @@ async function deviceWireless(page) {
         await customDashboards(page);
         await users(page);
         await sensorSettings(page);
+        await sensorRules(page);
         await monitorPages(page);
         await topology(page);
         await panelViews(page);
