@@ -134,7 +134,7 @@ function showEventDetail(title) {
     $('#divEventLog').removeClass('Hidden').dialog({ modal: true, title: title, width: 600 });
 }
 
-// A chart of the BaseChartControl: Flot series as the code serialises them.
+// A chart of the BaseChartControl: Flot series as the code serialises them, as a pie for the pie chart types.
 function draw(data, options) {
     try {
         var o = typeof options === 'string' ? JSON.parse(options) : options;
@@ -146,7 +146,8 @@ function draw(data, options) {
         });
         $('#' + o.DivId).css({ width: o.Width || '100%', height: o.Height || 200 });
         // Samples over time (the sensor tab) give a time format for their x axis.
-        $.plot('#' + o.DivId, series, o.Timeformat ? { xaxis: { mode: 'time', timeBase: 'milliseconds', timeformat: o.Timeformat } } : {});
+        $.plot('#' + o.DivId, series, /^Pie/.test(o.ChartType) ? { series: { pie: { show: true } } }
+            : o.Timeformat ? { xaxis: { mode: 'time', timeBase: 'milliseconds', timeformat: o.Timeformat } } : {});
     } catch (e) {
     }
 }

@@ -4,6 +4,8 @@
     <script type="text/javascript" src="<%= ResolveUrl("~/js/device.js") %>"></script>
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="CoreWebContent" runat="server">
+    <%-- Flot's pie plugin, after Flot (the master loads it in the body), for the overview's availability pie. --%>
+    <script type="text/javascript" src="<%= ResolveUrl("~/lib/flot/jquery.flot.pie.js") %>"></script>
     <asp:UpdatePanel ID="UpdatePanel11" runat="server">
         <ContentTemplate>
             <div class="deviceHeader">

@@ -123,7 +123,7 @@
         <ContentTemplate>
             <div class="infoPart">
                 <asp:Label ID="lblChartTitle" runat="server" CssClass="partTitle" Text="<%$ Resources:Messages, DevicePageOverviewTab1_LatestAvaliable %>" />
-                <uc:BaseChartControl ID="BaseChartControl1" runat="server" />
+                <uc:BaseChartControl ID="BaseChartControl1" runat="server" ChartType="PieOne" />
                 <asp:Label ID="lblNoData" runat="server" Text="<%$ Resources:Messages, Global_NoData %>" />
             </div>
             <div class="infoPart">
