@@ -263,6 +263,19 @@ function subWindowShow(id, title) {
         close: function () { $(this).addClass('Hidden'); } });
 }
 
+// The page posts back whole: a dialog whose list posted back (a radio chosen in the AP's detail) opens again.
+window.addEventListener('pagehide', function () {
+    var open = $(document.getElementsByName($('#__EVENTTARGET').val() || '')).closest('.ui-dialog-content');
+    sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
+});
+document.addEventListener('DOMContentLoaded', function () {
+    var open = JSON.parse(sessionStorage.getItem('subWindow') || 'null');
+    sessionStorage.removeItem('subWindow');
+    if (open) {
+        subWindowShow(open.id, open.title);
+    }
+});
+
 // The device page's dialogs pause the page's refresh timer while open; this page has none.
 function stopTimer() { }
 function startTimer() { }

@@ -21,9 +21,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
-        /// Not persisted. It holds only what InitView set during the current request.
+        /// Kept in ViewState so that choosing another radio asks for the status on the same switch.
         /// </summary>
-        private string switchID;
+        private string switchID
+        {
+            get { return ViewState["switchID"] as string; }
+            set { ViewState["switchID"] = value; }
+        }
         DeviceManagerClient client = DataPool.DevClient;
 
         protected override void OnLoad(EventArgs e)
