@@ -270,7 +270,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 // the button IDs below.
                 eventArg = eventArg.Replace("$", "_");
                 List<string> jsList = new List<string>() { SearchCtlDevEvt.SearchBtnID, LbtnSearch.ClientID, SearchCtlDevEvt.ClearBtnID, 
-                    LbtnAdvanceClose.ClientID, LbtnClose.ClientID};
+                    LbtnAdvanceClose.ClientID, LbtnClose.ClientID, LbtnClear.ClientID};
                 // Postbacks from any other control, such as paging or sorting, leave
                 // ViewState["search"] unchanged, so the last search mode carries over.
                 if (jsList.Contains(eventArg))
