@@ -102,10 +102,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
 
             if (!result.Any())
             {
-                // Placeholder so the dropdown still shows text; it has no PBSN and is only added
-                // when the list is otherwise empty.
+                // Placeholder so the dropdown still shows text; its PBSN is empty and it is only
+                // added when the list is otherwise empty.
                 ProbeInfo probe = new ProbeInfo();
                 probe.Name = "No probe exists";
+                probe.PBSN = string.Empty;
                 result.Add(probe);
             }
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="../../Monitor/PingTools.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.PingTools" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="../../Monitor/PingTools.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.PingTools" Title="<%$ Resources:Messages, Site_PingTools_title %>" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
     <script src="<%= ResolveUrl("~/js/monitor.js") %>" type="text/javascript"></script>
 </asp:Content>
