@@ -536,7 +536,7 @@ function addWidgetPortlet(w, column) {
     }).appendTo(head);
     var bar = $('<div class="portletBar"></div>').appendTo(portlet);
     var span = $('<select class="wdgSpan"></select>').appendTo(bar);
-    $.each(['D1', 'D7', 'M1', 'M3', 'M6', 'Y1'], function (i, v) { $('<option></option>').val(v).text(v).appendTo(span); });
+    $.each(['D1', 'D7', 'M1', 'M3', 'M6', 'Y1'], function (i, v) { $('<option></option>').val(i + 1).text(v).appendTo(span); });
     var style = $('<select class="wdgStyle"></select>').appendTo(bar);
     $('<option value="Chart"></option>').text(cusText('textChart')).appendTo(style);
     $('<option value="Table"></option>').text(cusText('textTable')).appendTo(style);
