@@ -757,7 +757,7 @@ namespace CoreServer
                 t.UsrGrpId = string.IsNullOrEmpty(t.UsrGrpId) && ctx != null ? ctx.CurrentUserGroupId : t.UsrGrpId;
                 t.Creator = string.IsNullOrEmpty(t.Creator) && ctx != null ? ctx.UserId : t.Creator;
                 Data.MongoDBOP.DBInsert(Tasks, t);
-                Data.SystemLogAccess.WriteLog("Create task", ctx == null ? null : ctx.UserName, t.TaskName, string.Empty, Data.LogSource.Task);
+                Data.SystemLogAccess.WriteLog(Data.Constant.LogAction_Create, ctx == null ? null : ctx.UserName, t.TaskName, string.Empty, Data.LogSource.Task);
                 return t;
             }
 
