@@ -509,6 +509,19 @@ async function customDashboards(page) {
     const order = await page.$$eval('#right .widget .wdgName', names => names.map(n => n.textContent));
     check('the widgets keep the order they are dragged into after a reload', order.join() === 'e2e-order-2,e2e-order-1', order.join());
 
+    // Issue 40: a CPU widget on its device's half-hour readings, over a day, as chart and as table.
+    seed(['WidgetAccess.Save', { DashId: dashId, Name: 'e2e-cpu', DataKind: 1, DevId: dev._id }],
+        ['Snr_CPULoadPercent_HalfHour', ...[90, 60].map((m, i) => ({ _id: 'e2e-cpu-' + i, DevId: dev._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
+            CPULoadPercentAvg: 40 + i, MergeMode: 0 }))]);
+    await page.reload();
+    const cpuWidget = page.locator('.cusDashboard .widget', { hasText: 'e2e-cpu' });
+    const points = await cpuWidget.locator('.chartPlaceholder[data-points="2"]').waitFor({ timeout: 15000 }).then(() => true, () => false);
+    await cpuWidget.locator('.wdgStyle').selectOption('Table');
+    await cpuWidget.locator('.wdgBody table').waitFor({ timeout: 15000 }).catch(() => {});
+    const cpuRows = await cpuWidget.locator('.wdgBody td:nth-child(2)').allTextContents();
+    check('a CPU widget shows its device\'s readings of the day as chart and as table', points && cpuRows.join() === '40,41',
+        (await cpuWidget.locator('.wdgBody').textContent()) + ' ' + JSON.stringify(cpuRows));
+
     await page.click('[id$=LinkBtnRenameGroup]');
     await page.fill('[id$=TxtUpdName]', 'e2e-board-2');
     await page.click('#renameDash .saveBtn');
@@ -810,6 +823,10 @@ async function monitorPages(page) {
     const levels = await page.$$eval('[id$=GridDevEvt] img[id$=ImgEvent]', imgs => imgs.map(i => i.title));
     check('EventView filters the events by level', rows.length >= 2 && levels.length === rows.length && levels.every(l => l === text('Global_Event_Critical'))
         && events.filter(e => e.level === 3).every(e => rows.some(cells => cells.includes(e.detail))), JSON.stringify(levels));
+    await Promise.all([page.waitForNavigation(), page.click('#advanceSearch [id$=DevEventCtrl_LbtnClear]')]);
+    rows = await rowsOf('[id$=GridDevEvt]');
+    check('Clear lists the events of every level again', events.every(e => rows.some(cells => cells.includes(e.detail)))
+        && await page.inputValue('[id$=DDlistEvt]') === 'All', JSON.stringify(rows.slice(0, 8)));
 
     await page.goto(base + '/Web/Monitor/EventView.aspx?did=' + devices[1]._id);
     await page.locator('[id$=GridDevEvt] tr', { hasText: events[3].detail }).waitFor().catch(() => {});
@@ -885,6 +902,15 @@ async function monitorPages(page) {
     await page.waitForSelector('#connectedMacDialog:not(.Hidden)').catch(() => {});
     const macs = await rowsOf('#connectedMacDialog [id$=gvList]');
     check('its MAC pop-up shows the connected MACs', await page.isVisible('#connectedMacDialog') && macs.length === 2, JSON.stringify(macs));
+
+    // PingTools on a store without the Local Probe (taken out, then put back): its disabled list with the placeholder.
+    const [[probes]] = seed(['ProbeBaseAccess.GetProbesBySNS', ['local']]);
+    seed(...probes.map(p => ['ProbeBaseAccess.UpdateProbe', Object.assign({}, p, { SN: 'e2e-away', Active: false })]));
+    await page.goto(base + '/Web/Monitor/PingTools.aspx');
+    const noProbe = await page.$eval('[id$=DDListProbe]', list => [list.classList.contains('aspNetDisabled'), ...Array.from(list.options).map(o => o.text)]).catch(e => [e.message]);
+    seed(...probes.map(p => ['ProbeBaseAccess.UpdateProbe', p]));
+    check('PingTools without a probe shows its title and its disabled list with the placeholder', await page.title() === text('Site_PingTools_title')
+        && noProbe.join() === 'true,No probe exists', page.url() + ' ' + JSON.stringify(noProbe));
 
     // PingTools through the Local Probe as the initialiser makes it (the stand-in reports it online): the stand-in's
     // answer (no device answered: every reply timed out); a malformed IP.
@@ -1273,6 +1299,8 @@ async function tasks(page) {
     check('TaskManagement.aspx?DeviceID= lists only that device\'s tasks', ofDevice.length === 1 && ofDevice[0].includes('e2e-script-task'), JSON.stringify(ofDevice));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    const logged = (await gridRows(page, '[id$=GridSlog]')).find(cells => cells[1] === text('LogSource_Task') && cells[4] === 'e2e-script-task');
+    check('System Log shows the task\'s creation as Create', logged !== undefined && logged[3] === 'Create', JSON.stringify(logged));
 }
 
 // Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab.
@@ -1292,9 +1320,10 @@ async function deviceTabs(page) {
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
     const pie = await page.waitForFunction(() => {
         const plot = $('[id$=BaseChartControl1_placeholder]').data('plot');
-        return plot && $('[id$=gvTrafficList] td:contains("e2e-tabs-port")').length === 1 && plot.getData().map(s => s.data[0][1]).join();
+        // The pie plugin gives each slice its share.
+        return plot && $('[id$=gvTrafficList] td:contains("e2e-tabs-port")').length === 1 && plot.getData().map(s => s.data[0][1] + ':' + s.percent + '%').join();
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
-    check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3,1',
+    check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
     await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
@@ -1670,7 +1699,8 @@ async function deviceWireless(page) {
     seed(...[ctrl, ap].map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
         ['WLSwitchSystemInfoAccess.Save', { DevId: ctrl._id, MaxMngAPCount: 8 }],
         ['APManageRealtionAccess.Save', { APId: ap._id, APMac: '00:00:5e:00:53:52', SwitchId: ctrl._id, DirectlyMng: true, Mnged: true, MngStatus: 'Managed' }],
-        ['ManagedAPRadioStatusInfoEntityAccess.Save', { SwitchId: ctrl._id, ApId: ap._id, ManagedAPMacAddress: '00:00:5E:00:53:52', RadioInterface: '1', RadioChannel: 6 }],
+        ...[['1', 6], ['2', 11]].map(([radio, channel]) => ['ManagedAPRadioStatusInfoEntityAccess.Save',
+            { SwitchId: ctrl._id, ApId: ap._id, ManagedAPMacAddress: '00:00:5E:00:53:52', RadioInterface: radio, RadioChannel: channel }]),
         ['ApDiscoverIPConfigInfoEntityAccess.Save', { DeviceId: ctrl._id, IPPollMode: true, ApDiscoverIPConfigList: [{ PollIpAddress: '127.0.0.60' }] }]);
 
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
@@ -1696,6 +1726,12 @@ async function deviceWireless(page) {
         .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
     check('the managed AP\'s detail shows its device fields and its radio', await page.isVisible('#divApDetailInfo')
         && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
+    // Issue 40: the AP's second radio chosen in the detail.
+    await page.selectOption('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_ddlRadio]', '2');
+    const channel = await page.waitForFunction(() => $('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_lblChannel]').text() === '11', null, { timeout: 15000 })
+        .then(() => true, () => false);
+    check('choosing the AP\'s second radio shows its values in the detail', channel && await page.isVisible('#divApDetailInfo'),
+        await page.textContent('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_lblChannel]').catch(() => ''));
 
     await page.click('[id$=imgIP]');
     const ips = ((await page.textContent('[id$=gvIPList]').catch(() => '')) || '').trim();
