@@ -134,7 +134,7 @@ function showEventDetail(title) {
     $('#divEventLog').removeClass('Hidden').dialog({ modal: true, title: title, width: 600 });
 }
 
-// A chart of the BaseChartControl: Flot series as the code serialises them.
+// A chart of the BaseChartControl: Flot series as the code serialises them, as a pie for the pie chart types.
 function draw(data, options) {
     try {
         var o = typeof options === 'string' ? JSON.parse(options) : options;
@@ -146,7 +146,8 @@ function draw(data, options) {
         });
         $('#' + o.DivId).css({ width: o.Width || '100%', height: o.Height || 200 });
         // Samples over time (the sensor tab) give a time format for their x axis.
-        $.plot('#' + o.DivId, series, o.Timeformat ? { xaxis: { mode: 'time', timeBase: 'milliseconds', timeformat: o.Timeformat } } : {});
+        $.plot('#' + o.DivId, series, /^Pie/.test(o.ChartType) ? { series: { pie: { show: true } } }
+            : o.Timeformat ? { xaxis: { mode: 'time', timeBase: 'milliseconds', timeformat: o.Timeformat } } : {});
     } catch (e) {
     }
 }
@@ -261,6 +262,19 @@ function subWindowShow(id, title) {
     $('#' + id).removeClass('Hidden').dialog({ title: title || '', modal: false, width: 'auto', appendTo: $('form').first(),
         close: function () { $(this).addClass('Hidden'); } });
 }
+
+// The page posts back whole: a dialog whose list posted back (a radio chosen in the AP's detail) opens again.
+window.addEventListener('pagehide', function () {
+    var open = $(document.getElementsByName($('#__EVENTTARGET').val() || '')).closest('.ui-dialog-content');
+    sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
+});
+document.addEventListener('DOMContentLoaded', function () {
+    var open = JSON.parse(sessionStorage.getItem('subWindow') || 'null');
+    sessionStorage.removeItem('subWindow');
+    if (open) {
+        subWindowShow(open.id, open.title);
+    }
+});
 
 // The device page's dialogs pause the page's refresh timer while open; this page has none.
 function stopTimer() { }
