@@ -682,6 +682,14 @@ async function users(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// The sensor profile wizard's Finish saves, then the page posts back the list's reload link.
+async function finishSensorWizard(page) {
+    const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
+    await page.click('#divSensorSettingEdit [id$=lbtnNext]');
+    await reloaded;
+    await page.waitForLoadState('load');
+}
+
 // ---- Sensor settings (issue 24): SensorSettings.aspx, SensorSettingHandler.ashx ----
 // A CPU event profile with a critical threshold is created and applied to a switch, edited (the new threshold shows
 // when reopened) and deleted; an empty name and a second profile of the same name are refused; trap and syslog
@@ -697,12 +705,8 @@ async function sensorSettings(page) {
     const dialog = page.locator('#divSensorSettingEdit');
     const post = async selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
     const critical = () => dialog.locator('tr.eventLevel').first();
-    // Finish saves, then the page posts back the list's reload link.
     const finish = async () => {
-        const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
-        await page.click('#divSensorSettingEdit [id$=lbtnNext]');
-        await reloaded;
-        await page.waitForLoadState('load');
+        await finishSensorWizard(page);
         await page.goto(url);
     };
     const row = () => page.locator('[id$=gvList] tr', { hasText: name });
@@ -809,12 +813,6 @@ async function sensorRules(page) {
         await dialog.locator('.sensorName').fill(name);
         await post(next);
     };
-    const finish = async () => {
-        const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
-        await page.click(next);
-        await reloaded;
-        await page.waitForLoadState('load');
-    };
     const profileId = name => seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.Name === name)._id;
 
     const trap = 'e2e trap rule ' + stamp;
@@ -831,13 +829,13 @@ async function sensorRules(page) {
     await page.click(add);
     const refused = await dialog.locator('tr.repeatRule').count() === 1 && (await rules()).length === 1;
     await post(next);
-    await finish();
+    await finishSensorWizard(page);
     await page.goto(base + '/Web/Systems/SensorSettings.aspx?SensorType=Sensor_Trap');
     await post('[id$=gvList] tr:has-text("' + trap + '") .profileEdit');
     await post(next);
     const shown = await rules();
     await post(next);
-    await finish();
+    await finishSensorWizard(page);
     const [[[stored]]] = seed(['EventSettingTrapAccess.GetEventSettings', profileId(trap)]);
     check('a trap rule with a binding variable is saved, shown again and saved unchanged; the same rule again is refused',
         refused && shown.join() === 'Critical||[ifDescr,"port 3"]|' + text('SensorSetting_Fullmatch')
@@ -877,7 +875,7 @@ async function sensorRules(page) {
         .then(() => true, () => false);
     await row.locator('.portList label:text-is("e2e-rules-port-2")').click();
     const button = (await row.locator('.dropDownBtn').innerText()).trim();
-    await finish();
+    await finishSensorWizard(page);
     const relations = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(traffic), group])[0][0];
     check('a port traffic profile is saved with the switch\'s ticked port, after Finish without a port was stopped', noPort
         && button === 'e2e-rules-p...' && JSON.stringify(relations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [2]]]),

@@ -15,7 +15,6 @@ function registerValidate() {
 // The client check before a postback: each shown input that the markup constrains (data-required, a pattern) holds a
 // valid value; the first that does not shows its message and the postback stops.
 function Submit() {
-    registerValidate();
     var invalid = $('input[required], input[pattern]').filter(':visible:enabled').filter(function () { return !this.checkValidity(); });
     if (invalid.length) {
         invalid[0].reportValidity();
@@ -115,7 +114,7 @@ function chooseSingleDev(radio) {
 // selector's hidden field holds the chosen rows, "id" each, or "id|port_port" with the ports ticked in the row's
 // CustomDropDownListCheckBox; a page's selectorWritten follows each change.
 function selectorValue(row, rowId) {
-    var ports = $(row).find('.portList input:checked').map(function () { return $(this).parent().attr('data-value') || this.value; }).get();
+    var ports = $(row).find('.portList input:checked').map(function () { return this.value; }).get();
     return ports.length ? rowId + '|' + ports.join('_') : rowId;
 }
 
