@@ -580,7 +580,10 @@ async function users(page) {
         return ((await p.textContent('#pageMsg').catch(() => null)) || '').trim();
     };
 
+    // The page's own list load is awaited first, so that it cannot draw the list again over the sorted one.
+    const loaded = page.waitForResponse(r => (r.request().postData() || '').includes('getAllWorkspaces'));
     await page.goto(base + '/Web/Systems/UserPage.aspx');
+    await loaded;
     await page.click('#newWorkspace');
     await page.fill('#wkName', 'e2e-ws');
     await page.fill('#wkDevs', device._id);
