@@ -1862,6 +1862,8 @@ async function deviceWireless(page) {
     await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + ctrl._id);
     await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnManagedAP]')]);
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnEdit]')]);
+    await page.click('[id$=gvManagedAPList] th input[type=checkbox]');
+    check('the managed-AP list\'s all box chooses its AP', await page.inputValue('[id$=hfSelectedDev]') === '00:00:5e:00:53:52');
     await page.click('[id$=btnSaveAndApply]');
     const applied = await failedTaskShown(page);
     const relisted = ((await page.textContent('[id$=gvManagedAPList]').catch(() => '')) || '');

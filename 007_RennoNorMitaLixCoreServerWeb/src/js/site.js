@@ -136,14 +136,15 @@ function itemCheck(cb, rowId, hiddenId) {
     selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
 }
 
-function allCheck(gridId) {
+// device.js, loaded before this file, keeps its own allCheck (the managed-AP list's).
+window.allCheck = window.allCheck || function (gridId) {
     var on = $('#' + gridId + ' th input[type=checkbox]').is(':checked');
     $('#' + gridId + ' td:first-child input[type=checkbox]').each(function () {
         if (this.checked !== on) {
             this.click();
         }
     });
-}
+};
 
 $(document).on('change', '.portList input', function () {
     var row = $(this).closest('tr');
