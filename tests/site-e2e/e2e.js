@@ -876,6 +876,7 @@ async function sensorRules(page) {
     await page.click(next);
     const noPort = await page.waitForFunction(t => $('#noticeBox [id$=Label4]:visible').text() === t, text('SensorSetting_selectSPortMsg'), { timeout: 15000 })
         .then(() => true, () => false);
+    await row.locator('.dropDownBtn').click();
     await row.locator('.portList label:text-is("e2e-rules-port-2")').click();
     const button = (await row.locator('.dropDownBtn').innerText()).trim();
     await finishSensorWizard(page);
@@ -883,6 +884,97 @@ async function sensorRules(page) {
     check('a port traffic profile is saved with the switch\'s ticked port, after Finish without a port was stopped', noPort
         && button === 'e2e-rules-p...' && JSON.stringify(relations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [2]]]),
         noPort + ' ' + button + ' ' + JSON.stringify(relations));
+
+    // Issue 44: the port list opens from its button and its All box ticks every port, with which the profile is saved.
+    const allPorts = 'e2e all ports ' + stamp;
+    await create('Sensor_PortTraffic', allPorts);
+    await critical.locator('.levelStatus input').check();
+    await critical.locator('.levelValue').fill('90');
+    await post(next);
+    await row.locator('td:first-child input[type=checkbox]').check();
+    const closed = !await row.locator('.portList').isVisible();
+    await row.locator('.dropDownBtn').click();
+    await row.locator('.ddlCheckBoxList input[id$=all1]').check();
+    const allButton = (await row.locator('.dropDownBtn').innerText()).trim();
+    await finishSensorWizard(page);
+    const allRelations = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(allPorts), group])[0][0];
+    check('the port list opens from its button; its All box ticks every port, and the profile is saved with them', closed
+        && allButton === 'All,e2e-rul...' && JSON.stringify(allRelations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [1, 2]]]),
+        closed + ' ' + allButton + ' ' + JSON.stringify(allRelations));
+
+    // Issue 44: V1 trap rules take the binding variables given and only the OID typed for them; a rule repeated after
+    // the profile is reopened is refused; at fifty rules the add area takes no more, and after a delete it does again.
+    const v1 = 'e2e v1 trap ' + stamp;
+    const reopen = async (type, name, steps) => {
+        await page.goto(base + '/Web/Systems/SensorSettings.aspx?SensorType=' + type);
+        await post('[id$=gvList] tr:has-text("' + name + '") .profileEdit');
+        for (let n = 0; n < steps; n++) {
+            await post(next);
+        }
+    };
+    const bindV1 = async value => {
+        const shown = await dialog.locator('[id$=lbtnBindingVariable]').isVisible();
+        await page.click('#divSensorSettingEdit [id$=lbtnBindingVariable]');
+        await dialog.locator('.bindingName').fill('sysName');
+        await dialog.locator('.bindingVariable .keyword').fill(value);
+        return shown;
+    };
+    await create('Sensor_Trap', v1);
+    await dialog.locator('[id$=ddlGenericType]').selectOption('6');
+    await dialog.locator('[id$=txtTrapOIDv1]').fill('1.3.6.1.4.1.32473.7');
+    await post(add);
+    const bindingShown = await bindV1('e2e');
+    await post(add);
+    await post(next);
+    await finishSensorWizard(page);
+    const [[[setting]]] = seed(['EventSettingTrapAccess.GetEventSettings', profileId(v1)]);
+    const v1Rules = setting.RuleList.map(r => [r.GenericType, r.MatchTrapOID, r.MatchBindingVariable]);
+    check('a V1 coldStart rule is saved with the binding variable given', bindingShown && setting.Version === 0
+        && JSON.stringify(v1Rules[1]) === JSON.stringify([0, '', '[sysName,"e2e"]']), bindingShown + ' ' + JSON.stringify(setting));
+    check('a V1 rule added after an enterpriseSpecific one is saved without that rule\'s OID',
+        JSON.stringify(v1Rules.map(r => r[1])) === JSON.stringify(['1.3.6.1.4.1.32473.7', '']), JSON.stringify(v1Rules));
+
+    setting.RuleList = setting.RuleList.concat(Array.from({ length: 47 }, (x, n) => Object.assign({}, setting.RuleList[0], { MatchTrapOID: '1.3.6.1.4.1.32473.8.' + n })));
+    seed(['EventSettingTrapAccess.UpdateAsync', setting]);
+    await reopen('Sensor_Trap', v1, 1);
+    await bindV1('e2e');
+    await page.click(add);
+    const repeated = await dialog.locator('tr.repeatRule').count() === 1 && (await rules()).length === 49;
+    check('a V1 rule repeated after the profile is reopened is refused', repeated, JSON.stringify((await rules()).slice(0, 2)));
+
+    const taking = async () => page.locator(add).evaluate(a => getComputedStyle(a).pointerEvents !== 'none');
+    await dialog.locator('.bindingVariable .keyword').fill('e2e-50');
+    await post(add);
+    const full = [(await rules()).length, await taking()];
+    await post('#divSensorSettingEdit [id$=gvRule] tr:nth-child(2) [id$=ibtnDelete]');
+    check('at fifty rules the rule step takes no more, and takes them again once one is deleted',
+        full.join() === '50,false' && (await rules()).length === 49 && await taking(), full.join());
+
+    // Issue 44: a text sensor's keyword holding HTML's special characters is kept as typed through two saves; Add with
+    // no keyword asks for one until it is typed.
+    const keyword = 'e2e keyword ' + stamp;
+    await create('Sensor_SNMP', keyword);
+    await dialog.locator('.sensorPara').fill('sysLocation');
+    await dialog.locator('[id$=txtOid]').fill('1.3.6.1.2.1.1.6.0');
+    await post('#divSensorSettingEdit [id$=rbtnValueType] label:text-is("String")');
+    await post(next);
+    await page.click(add);
+    await page.waitForTimeout(500);
+    const asked = await dialog.locator('.keyword').first().evaluate(input => input.required && !input.validity.valid);
+    await dialog.locator('.keyword').first().fill('R&D "lab"');
+    await post(add);
+    for (const steps of [0, 2]) {
+        if (steps) {
+            await reopen('Sensor_SNMP', keyword, steps);
+        }
+        await post(next);
+        await post(next);
+        await finishSensorWizard(page);
+    }
+    await reopen('Sensor_SNMP', keyword, 2);
+    const kept = await rules();
+    check('a text sensor\'s keyword R&D "lab" is kept as typed through two saves; Add without a keyword asks for one',
+        asked && kept.join() === 'Critical|[R&D "lab"]|' + text('SensorSetting_Fullmatch'), asked + ' ' + JSON.stringify(kept));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -1511,6 +1603,11 @@ async function deviceServices(page) {
     await page.fill('[id$=txtTelnetPort]', 'port-x');
     await page.click('[id$=lblWebStatus]');
     const kept = await page.isVisible('[id$=txtTelnetPort]');
+    // Issue 44: a port above 65535 is stopped as one that is not a number.
+    await page.fill('[id$=txtTelnetPort]', '70000');
+    await page.click('[id$=lblWebStatus]');
+    check('a Telnet port above 65535 keeps its box open for editing', await page.isVisible('[id$=txtTelnetPort]')
+        && await page.$eval('[id$=txtTelnetPort]', input => input.validity.patternMismatch));
     await page.fill('[id$=txtTelnetPort]', '2323');
     await Promise.all([page.waitForNavigation(), page.click('[id$=lblWebStatus]')]);
     const portAnswered = await failedTaskShown(page);
@@ -1565,7 +1662,9 @@ async function reports(page) {
     async function tab(results) {
         await post(results ? '[id$=LbtnSyslog]' : '[id$=LbtnTrapLog]');
     }
-    // The wizard: name, schedule (run once now, or daily), both switches (wired traffic: port 1 of each), confirmation.
+    // The wizard: name, schedule (run once now, or daily), both switches (wired traffic: port 1 of each), confirmation;
+    // how its Next looks before a device is chosen.
+    let nextLook = '';
     async function define(name, repeat) {
         await post('[id$=LbtnShowReportWizard]');
         await page.waitForSelector('#reportLayer:not(.Hidden) #rptName:not(.Hidden)');
@@ -1581,10 +1680,12 @@ async function reports(page) {
         }
         await post('[id$=btnNext2]');
         await page.waitForSelector('#selDevs:not(.Hidden)');
+        nextLook = await page.$eval('[id$=btnNext3]', a => getComputedStyle(a).pointerEvents + ' ' + getComputedStyle(a).color);
         for (const [id, deviceName] of devices) {
             const row = page.locator('#selDevs tr', { hasText: deviceName });
             await row.locator('td:first-child input[type=checkbox]').check();
             if (await row.locator('.portList input').count() > 0) {
+                await row.locator('.dropDownBtn').click();
                 await row.locator('.portList input').first().check();
             }
         }
@@ -1609,9 +1710,11 @@ async function reports(page) {
 
     await kind('WireTraffic');
     await define('e2e wired traffic');
+    const wiredNext = nextLook;
     const wired = await openResult('e2e wired traffic');
-    check('a wired-traffic report run now shows each chosen port\'s traffic totals',
-        /e2e-switch-1[^]*3000[^]*800[^]*3800/.test(wired.body) && /e2e-switch-2[^]*7000[^]*900[^]*7900/.test(wired.body), wired.body.slice(0, 400));
+    check('a wired-traffic report run now shows each chosen port\'s traffic totals; its Next looks disabled before a port is chosen',
+        /e2e-switch-1[^]*3000[^]*800[^]*3800/.test(wired.body) && /e2e-switch-2[^]*7000[^]*900[^]*7900/.test(wired.body)
+        && wiredNext === 'none rgb(170, 170, 170)', wiredNext + ' ' + wired.body.slice(0, 400));
 
     await kind('Syslog');
     await define('e2e syslog');

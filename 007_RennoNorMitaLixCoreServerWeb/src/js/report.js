@@ -225,8 +225,6 @@ window.setNodataColspan = window.setNodataColspan || function () { };
 
 window.setAllCheckedStatus = window.setAllCheckedStatus || function () { };
 
-window.ShowDropDownList = window.ShowDropDownList || function (listId, headId) { };
-
 // Ports now chosen (selectorWrite): the wizard's next step opens as btnNext2_Click/btnBackToThree_Click open it then.
 function selectorWritten(value) {
     if (value.split('|').length > 1 && value.split('|')[1].length > 0) {

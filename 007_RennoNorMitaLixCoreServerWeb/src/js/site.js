@@ -155,17 +155,31 @@ $(document).on('change', '.portList input', function () {
     }
 });
 
-// CustomDropDownListCheckBox: a ticked item changes its button's text as BindControl writes it (All first when every
+// CustomDropDownListCheckBox: the list opens under its button.
+function ShowDropDownList(listId, buttonId) {
+    $('#' + buttonId).off('click.ddl').on('click.ddl', function () { $('#' + listId).toggleClass('Hidden'); return false; });
+}
+
+// A ticked item changes its button's text as BindControl writes it (All first, and the All box ticked, when every
 // item is ticked; cut to 11 characters, the whole in the tooltip).
 function selectChange(tag, controlId) {
     var items = $('#' + controlId + ' .portList input');
     var names = items.filter(':checked').map(function () { return $(this).next('label').text(); }).get();
-    if (names.length && names.length === items.length) {
+    var all = names.length > 0 && names.length === items.length;
+    $('#' + controlId + ' [id$=all1]').prop('checked', all);
+    if (all) {
         names.unshift('All');
     }
     var text = names.join(',') || 'Choose Port';
     $('#' + controlId + ' .dropDownBtn').text(text.length > 11 ? text.substring(0, 11) + '...' : text).attr('title', text.length > 11 ? text : '');
 }
+
+// Its All box ticks or clears every item, each recorded as its own tick is.
+$(document).on('click', '.ddlCheckBox [id$=all1]', function () {
+    var box = $(this).closest('.ddlCheckBox');
+    box.find('.portList input').prop('checked', this.checked).trigger('change');
+    selectChange(null, box.attr('id'));
+});
 
 // The master page's calls to Master/MasterHandler.ashx.
 function masterHandler(method, data, done) {

@@ -67,10 +67,15 @@ function setNodataColspan(id) {
 function fixGridHeader(id) {
 }
 
-// The binding-variable rules of a trap OID map: no more once the limit is reached.
-function disableAddRule() {
+// The binding-variable rules of a trap OID map: no more once the limit is reached. A sensor profile's rule step
+// (EventSettingTrapControl) names its add area's title: the area takes no rule at the fifty-rule limit.
+function disableAddRule(addSelector) {
     whenLoaded(function () {
-        $('.trapMap .addRule').addClass('Hidden');
+        if (addSelector) {
+            $(addSelector).parent().addClass('disabled');
+        } else {
+            $('.trapMap .addRule').addClass('Hidden');
+        }
     });
 }
 
@@ -419,18 +424,15 @@ window.dvc = {
     }
 };
 
-// CustomDropDownListCheckBox: the list opens under its button.
-function ShowDropDownList(listId, buttonId) {
-    whenLoaded(function () {
-        $('#' + buttonId).off('click.ddl').on('click.ddl', function () { $('#' + listId).toggleClass('Hidden'); return false; });
-    });
-}
-
 // The rule steps of trap and syslog profiles.
 function eventListBg() {
 }
 
+// Below the fifty-rule limit the add area takes rules again (a deleted rule makes room).
 function enableAddRule(addSelector, title, ruleSelector) {
+    whenLoaded(function () {
+        $(addSelector).parent().removeClass('disabled');
+    });
 }
 
 function setDefaultValue() {
@@ -478,11 +480,17 @@ function notInRuleList(cells) {
     return same.length === 0;
 }
 
+// A V1 rule takes binding variables (btnAdd_Click) but for linkDown, authenticationFailure and egpNeighborLoss
+// matched by the trap OID.
+function v1TakesBindings(box) {
+    return !/^[245]$/.test(box.find('[id$=ddlGenericType]').val()) || box.find('[id$=rblConditionType] input:checked').val() === 'Match Binding Keyword';
+}
+
 // The grid's cells of the trap rule the step makes (btnAdd_Click): level, the generic type for V1, trap OID, binding
-// variable (for V1 linkDown, authenticationFailure and egpNeighborLoss only when matched by keyword) and match type.
+// variable and match type.
 function checkTrapRepeat(operateId, row) {
-    var box = $('#' + operateId), v1 = box.find('[id$=pnlv1]').css('display') !== 'none', generic = box.find('[id$=ddlGenericType]').val();
-    var keyword = !v1 || !/^[245]$/.test(generic) || box.find('[id$=rblConditionType] input:checked').val() === 'Match Binding Keyword';
+    var box = $('#' + operateId), v1 = box.find('[id$=pnlv1]').css('display') !== 'none';
+    var keyword = !v1 || v1TakesBindings(box);
     return notInRuleList([checkedText(box.find('[id$=rblEventLevelv1]'))].concat(v1 ? [box.find('[id$=ddlGenericType] option:selected').text()] : [],
         [$.trim(box.find(v1 ? '[id$=txtTrapOIDv1]' : '[id$=txtTrapOIDv2]').val()), keyword ? trapBindings(operateId) : '', checkedText(box.find('[id$=rblMatchType]'))]));
 }
@@ -497,22 +505,23 @@ function checkSyslogRepeat(operateId, row, keywordSelector) {
     return notInRuleList([checkedText(box.find('[id$=rblEventLevelv1]')), syslogKeywords(operateId, keywordSelector), checkedText(box.find('[id$=rblMatchType]'))]);
 }
 
-// Its value is required: with no keyword the first box says so.
+// Its value is required: with no keyword the first box says so until a keyword is typed.
 function SyslogValidation(row, operateId, radiosId) {
     var value = syslogKeywords(operateId, '.keyword'), first = $('#' + operateId + ' .keyword').first();
     $('#' + operateId + ' [id$=hfValue]').val(value);
     if (!value) {
-        first.prop('required', true)[0].reportValidity();
-        first.prop('required', false);
+        first.prop('required', true).one('input', function () { $(this).prop('required', false); })[0].reportValidity();
     }
     return !!value && Submit();
 }
 
+// A V1 rule's inputs for the generic type chosen (and its trigger type): link condition, enterprise OID, binding variables.
 function ChangeGenericType(select) {
     whenLoaded(function () {
         var value = $(select).val(), box = $(select).closest('#divTrapOperate');
         box.find('[id$=pnlLink]').css('display', value === '2' || value === '3' || value === '5' ? 'block' : 'none');
         box.find('[id$=pnlEnterpriseSpecific]').css('display', value === '6' ? 'block' : 'none');
+        box.find('[id$=pnlMatchBindingKeyword]').css('display', v1TakesBindings(box) ? 'block' : 'none');
     });
 }
 

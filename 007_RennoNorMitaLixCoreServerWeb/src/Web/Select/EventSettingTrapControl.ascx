@@ -54,13 +54,13 @@
                         <asp:Panel ID="pnlv1" runat="server">
                             <asp:Label ID="Label4" runat="server" Text="<%$ Resources:Messages, EventTrapControl_GenericType %>" />
                             <asp:DropDownList ID="ddlGenericType" runat="server" onchange="ChangeGenericType(this);">
-                                <asp:ListItem Value="0" Text="coldStart" />
-                                <asp:ListItem Value="1" Text="warmStart" />
-                                <asp:ListItem Value="2" Text="linkDown" />
-                                <asp:ListItem Value="3" Text="linkUp" />
-                                <asp:ListItem Value="4" Text="authenticationFailure" />
-                                <asp:ListItem Value="5" Text="egpNeighborLoss" />
-                                <asp:ListItem Value="6" Text="enterpriseSpecific" />
+                                <asp:ListItem Value="0" Text="<%$ Resources:Messages, EventTrapControl_GT_coldStart %>" />
+                                <asp:ListItem Value="1" Text="<%$ Resources:Messages, EventTrapControl_GT_warmStart %>" />
+                                <asp:ListItem Value="2" Text="<%$ Resources:Messages, EventTrapControl_GT_linkDown %>" />
+                                <asp:ListItem Value="3" Text="<%$ Resources:Messages, EventTrapControl_GT_linkUp %>" />
+                                <asp:ListItem Value="4" Text="<%$ Resources:Messages, EventTrapControl_GT_authenticationF %>" />
+                                <asp:ListItem Value="5" Text="<%$ Resources:Messages, EventTrapControl_GT_egpNeighborLoss %>" />
+                                <asp:ListItem Value="6" Text="<%$ Resources:Messages, EventTrapControl_GT_enterpriseSpecific %>" />
                             </asp:DropDownList>
                         </asp:Panel>
                         <asp:Panel ID="pnlv2" runat="server">
@@ -77,7 +77,7 @@
                         </div>
                         <asp:Panel ID="pnlLink" runat="server" style="display:none">
                             <asp:Label ID="Label6" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TriggerType %>" />
-                            <asp:RadioButtonList ID="rblConditionType" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal">
+                            <asp:RadioButtonList ID="rblConditionType" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal" onclick="ChangeGenericType('#divTrapOperate select');">
                                 <asp:ListItem Value="Match Trap OID" Text="Match Trap OID" Selected="True" />
                                 <asp:ListItem Value="Match Binding Keyword" Text="Match Binding Keyword" />
                             </asp:RadioButtonList>

@@ -100,6 +100,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             // grid's version column for the current selection.
             rblVersion_SelectedIndexChanged(null, null);
             ddlGenericType.SelectedIndex = 0;
+            txtTrapOIDv1.Text = string.Empty;
             rblEventLevelv1.SelectedIndex = 0;
             if (isInitRuleList)
             {
@@ -624,7 +625,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     sr.EventLevelStatus = true;
                     sr.SensorField = sensorField;
 
-                    sr.SettingValue = row.Cells[4].Text.Trim();
+                    // The cell holds the keyword HTML-encoded, as the trap rules' cells are.
+                    sr.SettingValue = HttpUtility.HtmlDecode(row.Cells[4].Text).Trim();
                     sr.Expression = row.Cells[5].Text.Trim() == Resources.Messages.SensorSetting_Fullmatch ? CompareExpressionType.Equal : CompareExpressionType.Like;
                     sr.ValueType = EventValueType.String;
                     sensorProfileInfo.EventSettingInfo.Add(sr);
