@@ -1130,6 +1130,15 @@ async function topology(page) {
     await Promise.all([page.waitForNavigation(), page.click('[id$=renameSave]')]);
     await page.reload();
     check('the renamed topology is saved (it is listed after a reload)', await page.locator('.cusTopoItem .topoNameEc', { hasText: /^e2e-topo-renamed$/ }).count() === 1);
+
+    // Issue 46: the system tree's root and a device each open their view, under their name.
+    const opened = [];
+    for (const item of [text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']) {
+        await Promise.all([page.waitForNavigation(), page.locator('.sysTopoTree a', { hasText: new RegExp('^' + item + '$') }).click()]);
+        opened.push(/Monitor_TopoView\.aspx/.test(page.url()) ? await page.textContent('[id$=topoChartTitle]') : page.url());
+    }
+    check('the system tree\'s root and a device each open their view under their name', JSON.stringify(opened)
+        === JSON.stringify([text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']), JSON.stringify(opened));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 

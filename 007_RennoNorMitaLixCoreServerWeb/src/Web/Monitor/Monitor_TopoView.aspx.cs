@@ -544,6 +544,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
 
         protected void SysTopoTree_SelectedNodeChanged(object sender, EventArgs e)
         {
+            // Unselecting the node below raises this event again (Mono), with no node selected.
+            if (SysTopoTree.SelectedNode == null)
+            {
+                return;
+            }
             ScriptManager.RegisterStartupScript(this, this.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("ChgSysTopoItem('{0}','{1}');", HttpUtility.JavaScriptStringEncode(SysTopoTree.SelectedValue), HttpUtility.JavaScriptStringEncode(SysTopoTree.SelectedNode.Text)), true);
             this.SysTopoTree.SelectedNode.Selected = false;
         }
