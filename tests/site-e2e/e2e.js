@@ -383,6 +383,12 @@ async function systemSettings(page) {
         };
         const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
         const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        // Issue 46: Trap tools opened after a dialog left open on a Maintenance page (the backup wizard).
+        await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+        await Promise.all([page.waitForNavigation(), page.click('[id$=HCfgBkItem]')]);
+        const errors = [];
+        const onError = e => errors.push(e.message);
+        page.on('pageerror', onError);
         const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
         await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_TrapMap_title') }) }).hover();
         await Promise.all([page.waitForNavigation(), menu.first().click()]);
@@ -395,6 +401,8 @@ async function systemSettings(page) {
         await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
         await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
         const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        page.off('pageerror', onError);
+        check('Trap tools, opened after a Maintenance page\'s dialog, adds an OID rule with no script error', ruleShown && errors.length === 0, errors.join(' | '));
         await saveTrapMap();
         await page.fill('.searchText', oid);
         await Promise.all([page.waitForNavigation(), page.click('.searchBar [id$=LbtnSearch]')]);

@@ -266,12 +266,12 @@ function subWindowShow(id, title) {
 // The page posts back whole: a dialog whose list posted back (a radio chosen in the AP's detail) opens again.
 window.addEventListener('pagehide', function () {
     var open = $(document.getElementsByName($('#__EVENTTARGET').val() || '')).closest('.ui-dialog-content');
-    sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
+    sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ path: location.pathname, id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
 });
 document.addEventListener('DOMContentLoaded', function () {
     var open = JSON.parse(sessionStorage.getItem('subWindow') || 'null');
     sessionStorage.removeItem('subWindow');
-    if (open) {
+    if (open && open.path === location.pathname) {
         subWindowShow(open.id, open.title);
     }
 });

@@ -44,7 +44,7 @@ window.subWindowShow = window.subWindowShow || function (id, title) {
     var win = $('#' + id).removeClass('Hidden');
     win.children('.subWindowTitle').remove();
     win.prepend($('<div class="subWindowTitle"></div>').text(title || ''));
-    sessionStorage.setItem('subWindow', location.pathname + '|' + id + '|' + (title || ''));
+    sessionStorage.setItem('subWindow', JSON.stringify({ path: location.pathname, id: id, title: title || '' }));
 };
 
 window.subWindowHide = window.subWindowHide || function () {
@@ -53,18 +53,23 @@ window.subWindowHide = window.subWindowHide || function () {
     sessionStorage.removeItem('wizardStep');
 };
 
+// The dialog kept open, as the System and device pages keep theirs: { path, id, title }.
+function savedSubWindow() {
+    return JSON.parse(sessionStorage.getItem('subWindow') || 'null') || {};
+}
+
 function openSubWindow() {
-    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
-    return saved[0] === location.pathname ? $('#' + saved[1]) : $();
+    var saved = savedSubWindow();
+    return saved.path === location.pathname ? $('#' + saved.id) : $();
 }
 
 // Shows step n (from 1) of the wizard whose step divs are named; the window that was open opens again.
 function changeWizard() {
     var ids = Array.prototype.slice.call(arguments, 0, arguments.length - 1);
     var step = arguments[arguments.length - 1];
-    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
-    if (saved[0] === location.pathname && $('#' + saved[1]).hasClass('Hidden')) {
-        subWindowShow(saved[1], saved[2]);
+    var saved = savedSubWindow();
+    if (saved.path === location.pathname && $('#' + saved.id).hasClass('Hidden')) {
+        subWindowShow(saved.id, saved.title);
     }
     var win = openSubWindow();
     $.each(ids, function (i, id) {
@@ -76,9 +81,9 @@ function changeWizard() {
 $(function () {
     var win = openSubWindow();
     if (win.length && win.hasClass('Hidden')) {
-        var saved = sessionStorage.getItem('subWindow').split('|');
+        var saved = savedSubWindow();
         var step = JSON.parse(sessionStorage.getItem('wizardStep') || 'null');
-        subWindowShow(saved[1], saved[2]);
+        subWindowShow(saved.id, saved.title);
         if (step) {
             changeWizard.apply(null, step);
         }
