@@ -163,6 +163,14 @@ async function dashboards(page) {
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
+    // Issue 46: the critical-event list (real time) is refreshed by its timer with events put in after the page opened.
+    await page.evaluate(() => { window.e2eSamePage = true; });
+    seed(...[1, 2].map(() => ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }]));
+    const critRows = () => page.$$eval('[id$=DashTopTenCritCount1_GridTopTenCritCount] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim()).join('|')));
+    const refreshed = await page.waitForFunction(() => $('[id$=DashTopTenCritCount1_GridTopTenCritCount] tr').toArray()
+        .some(tr => $(tr).text().includes('e2e-dash-switch') && $(tr).find('td').last().text().trim() === '3'), null, { timeout: 45000 }).then(() => true, () => false);
+    check('the real-time critical-event list shows events put in after the page opened, without a reload', refreshed
+        && await page.evaluate(() => window.e2eSamePage === true), JSON.stringify(await critRows()));
 
     await Promise.all([page.waitForResponse(r => /RealDash\.ashx/.test(r.url()) && /saveDashSort/.test(r.request().postData() || '')),
         page.evaluate(() => { $('#left').prepend($('#p_probe')); dashDrapUpdate(); })]);

@@ -180,17 +180,44 @@ function clearEvtTimeout() {
     dashTimer('evt', null);
 }
 
-// The other portlets are refreshed by their own refresh button (a postback); their timers ask nothing.
-function setProbeTimeout() { }
-function clearProbeTimeout() { }
-function setCritTimeout() { }
-function clearCritTimeout() { }
-function setAPSmyTimeout() { }
-function setAuthTimeout() { }
-function setProtocalTimeout() { }
-function clearProtocalTimeout() { }
-function setSSIDTimeout() { }
-function setWlRelationTimeout() { }
+// The other real-time portlets, by their timer's name: their refresh button's handler binds them again and sets the
+// timer again.
+var dashRefreshed = { probe: 'p_probe', crit: 'p_topCrit', apSmy: 'p_apSmy', auth: 'p_auth', protocal: 'p_protocal', ssid: 'p_ssid', wlRelation: 'p_wlsRelation' };
+
+// When the timer ends, the portlet's refresh button is posted in the background, as its update panel did: the portlet
+// and the page's state fields are taken from the answer, and the answer's startup scripts (the portlet's chart, its
+// timer set again) run.
+function dashRefresh(name) {
+    dashTimer(name, function () {
+        var form = $('form').first();
+        var portlet = $('#' + dashRefreshed[name]);
+        var target = (portlet.find('.refresh').attr('href') || '').match(/__doPostBack\('([^']*)'/);
+        if (!target) {
+            return;
+        }
+        var data = $.grep(form.serializeArray(), function (f) { return f.name !== '__EVENTTARGET' && f.name !== '__EVENTARGUMENT'; });
+        data.push({ name: '__EVENTTARGET', value: target[1] }, { name: '__EVENTARGUMENT', value: '' });
+        $.ajax({ url: form.attr('action'), type: 'POST', data: $.param(data), dataType: 'text' }).done(function (html) {
+            var answer = $(new DOMParser().parseFromString(html, 'text/html'));
+            portlet.html(answer.find('#' + portlet.attr('id')).html());
+            answer.find('form input[type=hidden][id^=__]').each(function () {
+                $('#' + this.id).val(this.value);
+            });
+            $.globalEval(answer.find('form script:not([src])').last().text());
+        });
+    });
+}
+
+function setProbeTimeout() { dashRefresh('probe'); }
+function clearProbeTimeout() { dashTimer('probe', null); }
+function setCritTimeout() { dashRefresh('crit'); }
+function clearCritTimeout() { dashTimer('crit', null); }
+function setAPSmyTimeout() { dashRefresh('apSmy'); }
+function setAuthTimeout() { dashRefresh('auth'); }
+function setProtocalTimeout() { dashRefresh('protocal'); }
+function clearProtocalTimeout() { dashTimer('protocal', null); }
+function setSSIDTimeout() { dashRefresh('ssid'); }
+function setWlRelationTimeout() { dashRefresh('wlRelation'); }
 
 // The grids keep their header row in place by CSS; nothing to do here.
 function fixGridHeader(id) { }
@@ -262,6 +289,13 @@ $(function () {
         if ($('#p_evtSmy .chartPlaceholder').length) {
             setEvtTimeout();
         }
+        // So do the portlets refreshed by their button, unless their time span is a past one.
+        $.each(dashRefreshed, function (name, id) {
+            var span = $('#' + id + ' .portletBar select').first();
+            if ($('#' + id + ' .refresh').length && (!span.length || span.val() === 'RT')) {
+                dashRefresh(name);
+            }
+        });
     }
 });
 
