@@ -1699,6 +1699,30 @@ async function reports(page) {
         await page.textContent('#noticeBox').catch(() => ''));
     await page.goto(url);
 
+    // Issue 46: the inventory wizard's repeat schedule: the weekly day boxes, then a specific day's box in its calendar.
+    const errors = [];
+    const onError = e => errors.push(e.message);
+    page.on('pageerror', onError);
+    await kind('Inventory');
+    await post('[id$=LbtnShowReportWizard]');
+    await page.fill('#reportLayer .reportName', 'e2e schedule');
+    await page.click('[id$=LbtnOneNext]');
+    await page.waitForSelector('#quickTaskInfo:not(.Hidden)');
+    await page.check('[id$=ITS_RbtnRepeat]');
+    const repeat = '[id$=ITS_MultiTimeSetting1_DownListRepeatSel]';
+    await page.selectOption(repeat, 'Weekly');
+    await page.check('[id$=CkBoxListWeek_0]');
+    await page.check('[id$=CkBoxListWeek_2]');
+    await Promise.all([page.waitForNavigation(), page.selectOption(repeat, 'Specific')]).catch(() => {});
+    const day = page.locator('#quickTaskInfo .repeat_Specific input[type=checkbox]').first();
+    const ticked = await day.check({ timeout: 10000 }).then(() => day.getAttribute('id'), () => null);
+    const days = await page.inputValue('[id$=ITS_MultiTimeSetting1_TxtDates]');
+    page.off('pageerror', onError);
+    check('the inventory wizard keeps a weekly schedule\'s day boxes and writes a specific day ticked in its calendar, with no script error',
+        errors.length === 0 && ticked !== null && days === ticked && await page.isChecked('[id$=CkBoxListWeek_0]') && await page.isChecked('[id$=CkBoxListWeek_2]'),
+        days + ' ' + errors.join(' | '));
+    await page.goto(url);
+
     await kind('WireTraffic');
     const refusal = await define('e2e wired traffic').catch(e => e.message);
     check('a second report with a taken name gets the page\'s refusal', refusal === text('Global_ExistNameMsg'), refusal);

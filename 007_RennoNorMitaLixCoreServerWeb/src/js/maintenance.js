@@ -585,12 +585,6 @@ function downScriptTxt(hfNameId, name, hfFileId, content, btnId) {
     DoPostBack(btnId);
 }
 
-function changePwdDisplayMode(pwdId, textId, img) {
-    var pwd = $('#' + pwdId), txt = $('#' + textId);
-    txt.val(pwd.val()).toggle();
-    pwd.toggle();
-}
-
 // Required inputs (data-required) of a part of the page: an empty one gets the page's message.
 function checkRequired(containerId) {
     var empty = $('#' + containerId + ' [data-required]').filter(function () { return !$.trim($(this).val()); });
@@ -656,16 +650,6 @@ function profileDevsNext() {
     return false;
 }
 
-function checkboxClick(cb) {
-    var box = $(cb).closest('.repeatSpecific').find('input[type=text]').first();
-    var dates = box.val().split(';').filter(function (d) { return /\d/.test(d); });
-    dates = dates.filter(function (d) { return d !== cb.id; });
-    if (cb.checked) {
-        dates.push(cb.id);
-    }
-    box.val(dates.join(';'));
-}
-
 function leftBarControl() { }
 
 function disableAction() { }
@@ -707,37 +691,3 @@ function BackToProfile(oid, divId) {
 function showSaveContent(cb) {
     $('.profileContent').toggleClass('Hidden', !$(cb).prop('checked'));
 }
-
-// A profile module's editor (TemplateHandler): the functions it queues run once the page is ready.
-function initPage(divId, oid, xml, portCount, subPages, functions) {
-    $.each(JSON.parse(functions || '[]'), function (i, f) {
-        new Function(f)();
-    });
-}
-
-// The values of a profile's XML in the editor's fields: a field "<group>_<item>_PageData" shows element <item>.
-function showData(divId, xml, isResult, isEdit) {
-    var doc;
-    try {
-        doc = $.parseXML(xml);
-    } catch (e) {
-        return;
-    }
-    $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
-        var node = $(doc).find(this.name.split('_')[1]).first();
-        if (node.length) {
-            $(this).val(node.text());
-        }
-    });
-}
-
-function setReadOnlyToControl(divId) {
-    $('#' + divId).find('input, select, textarea').prop('disabled', true);
-}
-
-function resetProfile(divId, oid, xml) {
-    $('#' + divId).find('input[type=text], textarea').val('');
-    return false;
-}
-
-function getNewScript(name) { }

@@ -100,6 +100,81 @@ function checkIPControl(controls) {
     return valid;
 }
 
+// The schedule and task controls of the report and Maintenance wizards and of task management (MultiTimeSetting,
+// TaskConfigInfoControl, TemplateHandler), on each page that shows them.
+
+// MultiTimeSetting in a TimeSchedule: the calendar of specific days has its day boxes only as the server draws it for
+// that kind, so choosing Specific posts back the control's LbtnPostBack (which opens the calendar on today); once the
+// page is back, each schedule shows the kind chosen.
+$(document).on('change', '.repeatSetting .repeatSel', function () {
+    var box = $(this).closest('.repeatSetting');
+    if ($(this).val() === 'Specific' && !box.find('.repeat_Specific input[type=checkbox]').length) {
+        box.find('[id$=LbtnPostBack]')[0].click();
+    }
+});
+
+$(function () {
+    $('.repeatSetting').each(function () {
+        showTimeSchedule(this, !$(this).closest('.timeSchedule').find('input[id$=RbtnRepeat]').prop('checked'));
+        showRepeatKind($(this).find('.repeatSel'));
+    });
+});
+
+// A day box of the calendar adds its day (its id, "yyyy.MM.dd") to the kind's days box, or takes it out.
+function checkboxClick(cb) {
+    var box = $(cb).closest('.repeat_Specific').find('input[type=text]').first();
+    var dates = box.val().split(';').filter(function (d) { return /\d/.test(d); });
+    dates = dates.filter(function (d) { return d !== cb.id; });
+    if (cb.checked) {
+        dates.push(cb.id);
+    }
+    box.val(dates.join(';'));
+}
+
+// TaskConfigInfoControl: a device's CLI password shown as text, or hidden again.
+function changePwdDisplayMode(pwdId, textId, img) {
+    var pwd = $('#' + pwdId), txt = $('#' + textId);
+    txt.val(pwd.val()).toggle();
+    pwd.toggle();
+}
+
+// A profile module's own script, which its ConfigJS template names, beside the module's form (template/html).
+function getNewScript(name) {
+    $.ajax({ url: siteRoot + 'template/js/' + name + '.js', dataType: 'script', async: false });
+}
+
+// A profile module's editor (TemplateHandler): the functions it queues run once the page is ready.
+function initPage(divId, oid, xml, portCount, subPages, functions) {
+    $.each(JSON.parse(functions || '[]'), function (i, f) {
+        new Function(f)();
+    });
+}
+
+// The values of a profile's XML in the editor's fields: a field "<group>_<item>_PageData" shows element <item>.
+function showData(divId, xml, isResult, isEdit) {
+    var doc;
+    try {
+        doc = $.parseXML(xml);
+    } catch (e) {
+        return;
+    }
+    $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
+        var node = $(doc).find(this.name.split('_')[1]).first();
+        if (node.length) {
+            $(this).val(node.text());
+        }
+    });
+}
+
+function setReadOnlyToControl(divId) {
+    $('#' + divId).find('input, select, textarea').prop('disabled', true);
+}
+
+function resetProfile(divId, oid, xml) {
+    $('#' + divId).find('input[type=text], textarea').val('');
+    return false;
+}
+
 // SingleDevSelect: the chosen device's id goes to its HFSelectedDevId, then the host's RadioClickEvt script runs.
 function chooseSingleDev(radio) {
     var box = $(radio).closest('.singleDevSelect');
