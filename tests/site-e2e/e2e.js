@@ -163,6 +163,14 @@ async function dashboards(page) {
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
+    // Issue 46: the critical-event list (real time) is refreshed by its timer with events put in after the page opened.
+    await page.evaluate(() => { window.e2eSamePage = true; });
+    seed(...[1, 2].map(() => ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }]));
+    const critRows = () => page.$$eval('[id$=DashTopTenCritCount1_GridTopTenCritCount] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim()).join('|')));
+    const refreshed = await page.waitForFunction(() => $('[id$=DashTopTenCritCount1_GridTopTenCritCount] tr').toArray()
+        .some(tr => $(tr).text().includes('e2e-dash-switch') && $(tr).find('td').last().text().trim() === '3'), null, { timeout: 45000 }).then(() => true, () => false);
+    check('the real-time critical-event list shows events put in after the page opened, without a reload', refreshed
+        && await page.evaluate(() => window.e2eSamePage === true), JSON.stringify(await critRows()));
 
     await Promise.all([page.waitForResponse(r => /RealDash\.ashx/.test(r.url()) && /saveDashSort/.test(r.request().postData() || '')),
         page.evaluate(() => { $('#left').prepend($('#p_probe')); dashDrapUpdate(); })]);
@@ -383,6 +391,12 @@ async function systemSettings(page) {
         };
         const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
         const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
+        // Issue 46: Trap tools opened after a dialog left open on a Maintenance page (the backup wizard).
+        await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
+        await Promise.all([page.waitForNavigation(), page.click('[id$=HCfgBkItem]')]);
+        const errors = [];
+        const onError = e => errors.push(e.message);
+        page.on('pageerror', onError);
         const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
         await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_TrapMap_title') }) }).hover();
         await Promise.all([page.waitForNavigation(), menu.first().click()]);
@@ -395,6 +409,8 @@ async function systemSettings(page) {
         await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
         await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
         const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
+        page.off('pageerror', onError);
+        check('Trap tools, opened after a Maintenance page\'s dialog, adds an OID rule with no script error', ruleShown && errors.length === 0, errors.join(' | '));
         await saveTrapMap();
         await page.fill('.searchText', oid);
         await Promise.all([page.waitForNavigation(), page.click('.searchBar [id$=LbtnSearch]')]);
@@ -1222,6 +1238,15 @@ async function topology(page) {
     await Promise.all([page.waitForNavigation(), page.click('[id$=renameSave]')]);
     await page.reload();
     check('the renamed topology is saved (it is listed after a reload)', await page.locator('.cusTopoItem .topoNameEc', { hasText: /^e2e-topo-renamed$/ }).count() === 1);
+
+    // Issue 46: the system tree's root and a device each open their view, under their name.
+    const opened = [];
+    for (const item of [text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']) {
+        await Promise.all([page.waitForNavigation(), page.locator('.sysTopoTree a', { hasText: new RegExp('^' + item + '$') }).click()]);
+        opened.push(/Monitor_TopoView\.aspx/.test(page.url()) ? await page.textContent('[id$=topoChartTitle]') : page.url());
+    }
+    check('the system tree\'s root and a device each open their view under their name', JSON.stringify(opened)
+        === JSON.stringify([text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']), JSON.stringify(opened));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -1775,6 +1800,30 @@ async function reports(page) {
         .then(() => true, () => false);
     check('the report wizard stays at its device step with its message while no device is chosen', stopped && await page.isVisible('#selDevs'),
         await page.textContent('#noticeBox').catch(() => ''));
+    await page.goto(url);
+
+    // Issue 46: the inventory wizard's repeat schedule: the weekly day boxes, then a specific day's box in its calendar.
+    const errors = [];
+    const onError = e => errors.push(e.message);
+    page.on('pageerror', onError);
+    await kind('Inventory');
+    await post('[id$=LbtnShowReportWizard]');
+    await page.fill('#reportLayer .reportName', 'e2e schedule');
+    await page.click('[id$=LbtnOneNext]');
+    await page.waitForSelector('#quickTaskInfo:not(.Hidden)');
+    await page.check('[id$=ITS_RbtnRepeat]');
+    const repeat = '[id$=ITS_MultiTimeSetting1_DownListRepeatSel]';
+    await page.selectOption(repeat, 'Weekly');
+    await page.check('[id$=CkBoxListWeek_0]');
+    await page.check('[id$=CkBoxListWeek_2]');
+    await Promise.all([page.waitForNavigation(), page.selectOption(repeat, 'Specific')]).catch(() => {});
+    const day = page.locator('#quickTaskInfo .repeat_Specific input[type=checkbox]').first();
+    const ticked = await day.check({ timeout: 10000 }).then(() => day.getAttribute('id'), () => null);
+    const days = await page.inputValue('[id$=ITS_MultiTimeSetting1_TxtDates]');
+    page.off('pageerror', onError);
+    check('the inventory wizard keeps a weekly schedule\'s day boxes and writes a specific day ticked in its calendar, with no script error',
+        errors.length === 0 && ticked !== null && days === ticked && await page.isChecked('[id$=CkBoxListWeek_0]') && await page.isChecked('[id$=CkBoxListWeek_2]'),
+        days + ' ' + errors.join(' | '));
     await page.goto(url);
 
     await kind('WireTraffic');

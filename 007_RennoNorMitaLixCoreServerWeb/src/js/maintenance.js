@@ -44,7 +44,7 @@ window.subWindowShow = window.subWindowShow || function (id, title) {
     var win = $('#' + id).removeClass('Hidden');
     win.children('.subWindowTitle').remove();
     win.prepend($('<div class="subWindowTitle"></div>').text(title || ''));
-    sessionStorage.setItem('subWindow', location.pathname + '|' + id + '|' + (title || ''));
+    sessionStorage.setItem('subWindow', JSON.stringify({ path: location.pathname, id: id, title: title || '' }));
 };
 
 window.subWindowHide = window.subWindowHide || function () {
@@ -53,18 +53,23 @@ window.subWindowHide = window.subWindowHide || function () {
     sessionStorage.removeItem('wizardStep');
 };
 
+// The dialog kept open, as the System and device pages keep theirs: { path, id, title }.
+function savedSubWindow() {
+    return JSON.parse(sessionStorage.getItem('subWindow') || 'null') || {};
+}
+
 function openSubWindow() {
-    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
-    return saved[0] === location.pathname ? $('#' + saved[1]) : $();
+    var saved = savedSubWindow();
+    return saved.path === location.pathname ? $('#' + saved.id) : $();
 }
 
 // Shows step n (from 1) of the wizard whose step divs are named; the window that was open opens again.
 function changeWizard() {
     var ids = Array.prototype.slice.call(arguments, 0, arguments.length - 1);
     var step = arguments[arguments.length - 1];
-    var saved = (sessionStorage.getItem('subWindow') || '').split('|');
-    if (saved[0] === location.pathname && $('#' + saved[1]).hasClass('Hidden')) {
-        subWindowShow(saved[1], saved[2]);
+    var saved = savedSubWindow();
+    if (saved.path === location.pathname && $('#' + saved.id).hasClass('Hidden')) {
+        subWindowShow(saved.id, saved.title);
     }
     var win = openSubWindow();
     $.each(ids, function (i, id) {
@@ -76,9 +81,9 @@ function changeWizard() {
 $(function () {
     var win = openSubWindow();
     if (win.length && win.hasClass('Hidden')) {
-        var saved = sessionStorage.getItem('subWindow').split('|');
+        var saved = savedSubWindow();
         var step = JSON.parse(sessionStorage.getItem('wizardStep') || 'null');
-        subWindowShow(saved[1], saved[2]);
+        subWindowShow(saved.id, saved.title);
         if (step) {
             changeWizard.apply(null, step);
         }
@@ -580,12 +585,6 @@ function downScriptTxt(hfNameId, name, hfFileId, content, btnId) {
     DoPostBack(btnId);
 }
 
-function changePwdDisplayMode(pwdId, textId, img) {
-    var pwd = $('#' + pwdId), txt = $('#' + textId);
-    txt.val(pwd.val()).toggle();
-    pwd.toggle();
-}
-
 // Required inputs (data-required) of a part of the page: an empty one gets the page's message.
 function checkRequired(containerId) {
     var empty = $('#' + containerId + ' [data-required]').filter(function () { return !$.trim($(this).val()); });
@@ -651,16 +650,6 @@ function profileDevsNext() {
     return false;
 }
 
-function checkboxClick(cb) {
-    var box = $(cb).closest('.repeatSpecific').find('input[type=text]').first();
-    var dates = box.val().split(';').filter(function (d) { return /\d/.test(d); });
-    dates = dates.filter(function (d) { return d !== cb.id; });
-    if (cb.checked) {
-        dates.push(cb.id);
-    }
-    box.val(dates.join(';'));
-}
-
 function leftBarControl() { }
 
 function disableAction() { }
@@ -702,37 +691,3 @@ function BackToProfile(oid, divId) {
 function showSaveContent(cb) {
     $('.profileContent').toggleClass('Hidden', !$(cb).prop('checked'));
 }
-
-// A profile module's editor (TemplateHandler): the functions it queues run once the page is ready.
-function initPage(divId, oid, xml, portCount, subPages, functions) {
-    $.each(JSON.parse(functions || '[]'), function (i, f) {
-        new Function(f)();
-    });
-}
-
-// The values of a profile's XML in the editor's fields: a field "<group>_<item>_PageData" shows element <item>.
-function showData(divId, xml, isResult, isEdit) {
-    var doc;
-    try {
-        doc = $.parseXML(xml);
-    } catch (e) {
-        return;
-    }
-    $('#' + divId).find('input[name], select[name], textarea[name]').each(function () {
-        var node = $(doc).find(this.name.split('_')[1]).first();
-        if (node.length) {
-            $(this).val(node.text());
-        }
-    });
-}
-
-function setReadOnlyToControl(divId) {
-    $('#' + divId).find('input, select, textarea').prop('disabled', true);
-}
-
-function resetProfile(divId, oid, xml) {
-    $('#' + divId).find('input[type=text], textarea').val('');
-    return false;
-}
-
-function getNewScript(name) { }
