@@ -491,7 +491,7 @@ namespace CoreServer
             {
                 t.State = TaskShared.EnumAs<Data.TaskState>(state);
                 Data.MongoDBOP.DBSave(TaskShared.Tasks, t);
-                Data.SystemLogAccess.WriteLog(state == TaskState.Pause ? "Pause task" : "Activate task", ctx == null ? null : ctx.UserName, t.TaskName, string.Empty, Data.LogSource.Task);
+                Data.SystemLogAccess.WriteLog(state == TaskState.Pause ? Data.Constant.LogAction_Pause : Data.Constant.LogAction_Activate, ctx == null ? null : ctx.UserName, t.TaskName, string.Empty, Data.LogSource.Task);
             }
         }
 

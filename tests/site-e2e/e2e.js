@@ -1831,7 +1831,11 @@ async function taskSchedules(page) {
     const resumed = await toggle(text('TaskView_ACTIVE'));
     check('TaskManagement resumes the task', resumed && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
 
+    // Issue 45: System Log names the pause and the activation.
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    const actions = (await gridRows(page, '[id$=GridSlog]')).filter(cells => cells[4] === 'e2e-weekly-task').map(cells => cells[3]);
+    check('System Log shows the task\'s pause and activation as Pause and Activate', actions.includes(text('SystemLog_action_Pause'))
+        && actions.includes(text('SystemLog_action_Activate')), JSON.stringify(actions));
 }
 
 // ---- The device page's wireless tab (issue 16): DevicePageWirelessTab with ManagedAPSummaryControl and the
