@@ -1402,6 +1402,8 @@ async function tasks(page) {
     await page.waitForSelector('#applyDeviceDiv:not(.Hidden)');
     const taskDevs = await page.$$eval('[id$=gvList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
     check('TaskManagement shows the devices of a task', devs.every(d => taskDevs.some(r => r.includes(d.DeviceName))), JSON.stringify(taskDevs));
+    check('the current-task list behind the devices dialog still lists the task with its Pause link',
+        await taskRow('e2e-script-task').locator('.taskStateAction').count() === 1);
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     await post('[id$=LbtnHistory]');
     await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTaskLog] tr', { hasText: 'e2e-script-task' }).locator('.taskResult').click()]);

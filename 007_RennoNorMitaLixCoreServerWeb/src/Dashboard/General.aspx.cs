@@ -569,8 +569,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
 
             if (row.RowType == DataControlRowType.DataRow)
             {
-                // Rows are rebound on every refresh, so they are kept out of view state.
-                row.EnableViewState = false;
                 var item = row.DataItem as CorePerformance;
                 var tStamp = item.ExecTime;
 

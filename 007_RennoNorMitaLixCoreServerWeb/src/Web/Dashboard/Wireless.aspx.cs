@@ -477,9 +477,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             // are never dereferenced. Rows with an empty DevId are left as bound.
             if (gvr.RowType == DataControlRowType.DataRow && !string.IsNullOrEmpty(wls.DevId))
             {
-                // Row content is rebuilt on every bind, so it is kept out of view state.
-                gvr.EnableViewState = false;
-
                 var lnlb = gvr.FindControl("HlinkDev") as HyperLink;
                 var lnlbip = gvr.FindControl("HlinkIP") as HyperLink;
                 var ln_ApCount = gvr.FindControl("HlinkMgrAPCount") as HyperLink;

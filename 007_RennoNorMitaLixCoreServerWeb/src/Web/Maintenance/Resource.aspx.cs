@@ -301,7 +301,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             GridViewRow row = e.Row;
             if (row.RowType == DataControlRowType.DataRow)
             {
-                row.EnableViewState = false;
                 ProfileTemplateView prf = row.DataItem as ProfileTemplateView;
                 if (!string.IsNullOrEmpty(prf.Name))
                 {

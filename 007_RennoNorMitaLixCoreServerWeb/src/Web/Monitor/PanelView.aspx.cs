@@ -386,9 +386,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             var row = e.Row;
             if (row.RowType == DataControlRowType.DataRow)
             {
-                // The grid is rebound from the service on each sort, so row view state is not
-                // kept.
-                row.EnableViewState = false;
                 var info = row.DataItem as PortLinkInfo;
                 var LabToPort = row.FindControl("LabToPort") as Label;
                 // Columns are addressed by index; reordering columns in the markup changes which

@@ -36,9 +36,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             if (e.Row.RowType == DataControlRowType.DataRow||e.Row.RowType==DataControlRowType.Separator)
             {
-                // Row view state is off, so values written here survive a postback only if the
-                // grid is bound again.
-                e.Row.EnableViewState = false;
                 ClientInfo clientInfo = e.Row.DataItem as ClientInfo;
                 // The AP link is filled only for these device classes. RowCreated hides cell 3 for
                 // all others.

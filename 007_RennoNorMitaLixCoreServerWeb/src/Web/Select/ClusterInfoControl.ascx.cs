@@ -41,9 +41,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                // Rows keep no view state, so the links exist only when the grid is bound in the
-                // current request.
-                e.Row.EnableViewState = false;
                 var srcData = e.Row.DataItem as ClusterDevice;
                 var devHpl = e.Row.FindControl("hlDeviceName") as HyperLink;
                 var ipHpl = e.Row.FindControl("hlIP") as HyperLink;

@@ -715,9 +715,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                // Rows keep no view state of their own; each change rebinds them from the list
-                // held in ViewState.
-                e.Row.EnableViewState = false;
                 ApDiscoveryVlanConfigEntity o = (ApDiscoveryVlanConfigEntity)e.Row.DataItem;
                 // VLAN 1 is labelled "1-default". Other IDs are HTML-encoded because cell Text is
                 // written to the page as it stands.

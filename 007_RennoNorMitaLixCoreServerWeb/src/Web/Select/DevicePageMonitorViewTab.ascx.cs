@@ -49,8 +49,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                // Row view state is not needed because rows are rebuilt on every bind.
-                e.Row.EnableViewState = false;
                 CanvasView view = (CanvasView)e.Row.DataItem;
 
                 HyperLink hlViewName = e.Row.FindControl("hlViewName") as HyperLink;

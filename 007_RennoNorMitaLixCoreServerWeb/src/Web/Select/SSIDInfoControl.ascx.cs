@@ -38,9 +38,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             // stay unchanged.
             if ((e.Row.RowType == DataControlRowType.DataRow || e.Row.RowType == DataControlRowType.Separator))
             {
-                // Rows are rebuilt on each bind, so they keep no view state.
-                e.Row.EnableViewState = false;
-
                 var item = e.Row.DataItem as WirelessSSIDInfoEntity;
                 if (item != null)
                 {

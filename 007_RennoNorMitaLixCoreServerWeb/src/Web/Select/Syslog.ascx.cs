@@ -254,10 +254,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
             if (row.RowType == DataControlRowType.DataRow)
             {
-                // Data rows keep no view state, so their contents are not carried across
-                // postbacks.
-                row.EnableViewState = false;
-
                 // DataItem must be a SysLog; any other type leaves sl null and the next line
                 // throws.
                 SysLog sl = row.DataItem as SysLog;

@@ -296,9 +296,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             }
             else if (curRow.RowType == DataControlRowType.DataRow)
             {
-                // Row view state is turned off; ticks are tracked on the client through the two
-                // hidden id fields.
-                curRow.EnableViewState = false;
+                // Ticks are tracked on the client through the two hidden id fields.
                 RecurrentTaskView task = curRow.DataItem as RecurrentTaskView;
                 
                 string taskId = task._id;

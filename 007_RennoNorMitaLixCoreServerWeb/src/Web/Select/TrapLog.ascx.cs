@@ -237,8 +237,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             GridViewRow gvRow = e.Row;
             if (gvRow.RowType == DataControlRowType.DataRow)
             {
-                gvRow.EnableViewState = false;
-
                 DeviceManager.TrapLog trap = gvRow.DataItem as DeviceManager.TrapLog;
 
                 if (!string.IsNullOrEmpty(trap.IP))
