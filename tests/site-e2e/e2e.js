@@ -1882,6 +1882,8 @@ async function deviceWireless(page) {
         .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
     check('the managed AP\'s detail shows its device fields and its radio', await page.isVisible('#divApDetailInfo')
         && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
+    const title = await page.textContent('.ui-dialog:has(#divApDetailInfo) .ui-dialog-title').catch(() => '');
+    check('the managed AP\'s detail is titled with the site\'s device-detail text', title === text('Global_Link_DeviceDetail'), title);
     // Issue 40: the AP's second radio chosen in the detail.
     await page.selectOption('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_ddlRadio]', '2');
     const channel = await page.waitForFunction(() => $('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_lblChannel]').text() === '11', null, { timeout: 15000 })

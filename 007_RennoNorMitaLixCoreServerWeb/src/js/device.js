@@ -226,6 +226,8 @@ function showMoreMsg(html, cell) {
    ClusterInfoControl, DevicePageDiscoverSettingTab (AP discovery by IP and VLAN), DevicePageManagedAPTab */
 
 window.DUI = window.DUI || { lang: { Global: {} } };
+// The managed-AP detail's title (ManagedAPSummaryControl names it DUI.lang.Global.DetailInfo), read from the page.
+Object.defineProperty(DUI.lang.Global, 'DetailInfo', { get: function () { return $('.txtDetailInfo').first().text(); }, configurable: true });
 
 // A read-only device: the wireless tab's edit buttons go.
 function hideEditDeviceInfoButton() {

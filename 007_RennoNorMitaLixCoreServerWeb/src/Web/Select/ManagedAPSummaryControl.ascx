@@ -92,6 +92,7 @@
         </div>
     </ContentTemplate>
 </asp:UpdatePanel>
+<span class="Hidden txtDetailInfo"><%= Resources.Messages.Global_Link_DeviceDetail %></span>
 <div id="divApDetailInfo" class="subWindow Hidden">
     <asp:UpdatePanel ID="UpdatePanel3" runat="server">
         <ContentTemplate>
