@@ -1424,7 +1424,8 @@ async function tasks(page) {
     check('System Log shows the task\'s creation as Create', logged !== undefined && logged[3] === 'Create', JSON.stringify(logged));
 }
 
-// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab.
+// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab;
+// the sections' Edit and Cancel (issue 45).
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1446,6 +1447,11 @@ async function deviceTabs(page) {
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
     check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
+    // A section's boxes take input and its Save shows after its Edit only.
+    const snmpEditing = async () => [await page.getAttribute('[id$=txtRO]', 'readonly') === null, await page.isVisible('[id$=btnSNMPSave]')].join();
+    const before = await snmpEditing();
+    await page.click('#divSNMP img.editImg');
+    const editing = await snmpEditing();
     await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
     const [[infos]] = seed(['SwitchSystemInfoAccess.GetSystemInfoDic', [sw._id]]);
@@ -1453,6 +1459,7 @@ async function deviceTabs(page) {
     check('the device page saves a new SNMP community into the store', await notice() === saved
         && (snmp || '').startsWith('e2e-ro-' + stamp), (await notice()) + ' ' + snmp);
 
+    await page.click('#divCommentsInfo img.editImg');
     await page.click('[id$=txtDescription]');
     await page.keyboard.type('e2e note ' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSave]')]);
@@ -1465,6 +1472,12 @@ async function deviceTabs(page) {
         && document.querySelector('[id$=txtDescription]').value === 'e2e note ' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
     check('after a reload the device page shows the saved SNMP community and note again', shown,
         (await page.inputValue('[id$=txtRO]')) + ' / ' + (await page.inputValue('[id$=txtDescription]')));
+    await page.click('#divSNMP img.editImg');
+    await page.fill('[id$=txtRO]', 'e2e-cancelled');
+    await page.click('[id$=btnSNMPCancel]');
+    const cancelled = await page.waitForFunction(s => document.querySelector('[id$=txtRO]').value === 'e2e-ro-' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
+    check('an overview section takes input after its Edit; its Cancel shows the stored value again, read-only', before === 'false,false'
+        && editing === 'true,true' && cancelled && await snmpEditing() === 'false,false', before + ' ' + editing + ' ' + await page.inputValue('[id$=txtRO]'));
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
     const telnet = ((await page.textContent('[id$=lblTelnetStatus]').catch(() => '')) || '').trim();

@@ -83,8 +83,17 @@ function showRebootPrompt(rebootId) {
     });
 }
 
-// The overview's sections are shown read-only; their edit state lives in the hidden fields.
-function editDeviceComments() { }
+// An overview section (divDevInfo, divSNMP, divSystem, divCommentsInfo) is edited while its hidden field says True (its
+// edit icon sets it): its boxes take input and its Save and Cancel show; otherwise (Cancel, a save) its values show
+// read-only, with the icon.
+function editDeviceComments(hiddenId, sectionId) {
+    var editing = $('#' + hiddenId).val() === 'True';
+    var section = $('#' + sectionId);
+    section.find('input[type=text], input[type=password], textarea').prop('readOnly', !editing);
+    section.find('select').prop('disabled', !editing);
+    section.find('a.button').toggle(editing);
+    section.children('img.editImg').toggleClass('Hidden', editing);
+}
 // A section's fields (ids: a JSON array) get the device's stored values of that section, in that order (a value not
 // stored leaves its field as it is; DeviceViewHandler.ashx?method=getCommentsValue): on load, on cancel and after a save.
 function setCommentsValueOnload(ids, did, devL1Class, type) {

@@ -59,6 +59,8 @@
     <div id="divSNMPInfo" runat="server" class="infoPart">
         <div id="divSNMP">
         <asp:Label ID="Label26" runat="server" CssClass="partTitle" Text="<%$ Resources:Messages, DevicePageOverviewTab1_SNMPInfo %>" />
+        <img class="editImg" src="<%= ResolveUrl("~/Images/edit.png") %>" alt="<%= Resources.Messages.Global_Edit %>" title="<%= Resources.Messages.Global_Edit %>"
+            onclick="$('#<%= hfSNMP.ClientID %>').val('True');editDeviceComments('<%= hfSNMP.ClientID %>','divSNMP');" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate><asp:HiddenField ID="hfSNMP" runat="server" /></ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel4" runat="server">
             <ContentTemplate>
@@ -78,6 +80,8 @@
     <div id="divSysInfo" runat="server" class="infoPart">
         <div id="divSystem">
         <asp:Label ID="Label27" runat="server" CssClass="partTitle" Text="<%$ Resources:Messages, DevicePageOverviewTab1_sysInfo %>" />
+        <img class="editImg" src="<%= ResolveUrl("~/Images/edit.png") %>" alt="<%= Resources.Messages.Global_Edit %>" title="<%= Resources.Messages.Global_Edit %>"
+            onclick="$('#<%= hfSystem.ClientID %>').val('True');editDeviceComments('<%= hfSystem.ClientID %>','divSystem');" />
         <asp:UpdatePanel ID="UpdatePanel10" runat="server"><ContentTemplate><asp:HiddenField ID="hfSystem" runat="server" /></ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel11" runat="server">
             <ContentTemplate>
@@ -102,6 +106,8 @@
     <div id="divAddInfo" runat="server" class="infoPart">
         <div id="divCommentsInfo">
         <asp:Label ID="lblInfoTitle" runat="server" CssClass="partTitle" Text="<%$ Resources:Messages, DevicePageOverviewTab1_AdditionInfo %>" />
+        <img class="editImg" src="<%= ResolveUrl("~/Images/edit.png") %>" alt="<%= Resources.Messages.Global_Edit %>" title="<%= Resources.Messages.Global_Edit %>"
+            onclick="$('#<%= hfEdit.ClientID %>').val('True');editDeviceComments('<%= hfEdit.ClientID %>','divCommentsInfo');" />
         <asp:UpdatePanel ID="UpdatePanel5" runat="server"><ContentTemplate><asp:HiddenField ID="hfEdit" runat="server" /></ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel6" runat="server">
             <ContentTemplate>
