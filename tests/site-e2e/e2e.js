@@ -1425,7 +1425,7 @@ async function tasks(page) {
 }
 
 // Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab;
-// the sections' Edit and Cancel (issue 45).
+// its task list's advanced search and the sections' Edit and Cancel (issue 45).
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1447,6 +1447,8 @@ async function deviceTabs(page) {
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
     check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
+    await page.click('[id$=TaskView1_scppid] a.button');
+    check('the device page\'s task list opens its advanced search', await page.isVisible('#advanceTaskSearch'));
     // A section's boxes take input and its Save shows after its Edit only.
     const snmpEditing = async () => [await page.getAttribute('[id$=txtRO]', 'readonly') === null, await page.isVisible('[id$=btnSNMPSave]')].join();
     const before = await snmpEditing();
@@ -1492,7 +1494,8 @@ async function deviceTabs(page) {
 }
 
 // Issue 32: the settings tab's service switches and the overview's LACP panel, on a unified switch whose system
-// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group.
+// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group; issue 45:
+// the page's tabs without a script error.
 async function deviceServices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1533,6 +1536,18 @@ async function deviceServices(page) {
     const paras = taskIds.map(id => seed(['DevTaskRelationAccess.GetTaskParaDicByTaskId', id])[0][0][sw._id]);
     check('a changed Telnet port reaches the stand-in and its answer shows; one that is not a number is kept for editing',
         kept && portAnswered && paras.includes('2323'), kept + ' ' + portAnswered + ' ' + JSON.stringify(paras));
+
+    // Issue 45: each tab opens, and is left, without a script error; the settings tab opens from the sensor tab.
+    const errors = [];
+    const onError = e => errors.push(e.message);
+    page.on('pageerror', onError);
+    for (const tab of ['lbtnSensors', 'lbtnLogs', 'lbtnManagedAP', 'lbtnRelatedViews', 'lbtnOverview', 'lbtnSensors']) {
+        await Promise.all([page.waitForNavigation(), page.click('[id$=' + tab + ']')]);
+    }
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]).catch(() => {});
+    check('the settings tab opens from the sensor tab', /selectedTitle/.test(await page.getAttribute('[id$=ibtnSetting]', 'class')));
+    page.off('pageerror', onError);
+    check('no tab of the device page raises a script error', errors.length === 0, JSON.stringify(errors));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
@@ -1784,6 +1799,35 @@ async function deviceSensors(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 45: the initialiser's CPU profile, applied to one of two switches of a library model with the CPU sensor, opens from
+// the sensor tab of that switch and is applied to the other one through its steps, as on Sensor settings.
+async function deviceSensorProfile(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const devs = [1, 2].map(n => seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-profile-' + stamp + '-' + n, IP: '127.0.0.1',
+        OID: '1.3.6.1.4.1.32473.1.1', ProductName: 'E2E Switch', Managed: true, Identified: true, IsSupport: true, IsRO: false }])[0][1]);
+    const profile = seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.SensorType === 1 && p.IsDefaultProfile);
+    seed(...devs.map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
+        ['DevSorPolRelationAccess.SaveRelation', { DeviceID: devs[0]._id, ProfileID: profile._id, UsrGrpId: group }]);
+    const dialog = page.locator('#divSensorSettingEdit');
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + devs[0]._id);
+    await post('[id$=lbtnSensors]');
+    await post('[id$=dlProfile] a >> text=' + profile.Name);
+    const opened = await dialog.isVisible();
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await post('#divSensorSettingEdit .comSelector [id$=LbtnAll]');
+    await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + devs[1]._id + '"]').check();
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    const applied = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profile._id, group])[0][0].map(r => r.DeviceID);
+    check('a profile applied to a switch opens from its sensor tab and is applied to a second switch through its steps',
+        opened && devs.every(d => applied.includes(d._id)), opened + ' ' + JSON.stringify(applied));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
 // a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
 async function taskSchedules(page) {
@@ -1988,6 +2032,7 @@ async function deviceWireless(page) {
         await reports(page);
         await deviceLogs(page);
         await deviceSensors(page);
+        await deviceSensorProfile(page);
         await taskSchedules(page);
         await deviceWireless(page);
         await wirelessBoard(page);

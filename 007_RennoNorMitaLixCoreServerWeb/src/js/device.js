@@ -32,9 +32,10 @@ function stopPP(e) {
     }
 }
 
-window.ShowMsg = window.ShowMsg || function (msg) {
+// The page's messages in the notice box (systems.js, loaded before this file, has its own for Sensor settings).
+function ShowMsg(msg) {
     showPageErrorMsg(msg);
-};
+}
 
 // Read-only users keep the page but lose its commands.
 function pageAccessChecked(readOnly) {
@@ -274,9 +275,16 @@ function subWindowShow(id, title) {
         close: function () { $(this).addClass('Hidden'); } });
 }
 
-// The page posts back whole: a dialog whose list posted back (a radio chosen in the AP's detail) opens again.
+// The dialogs close (a dialog's own Cancel, as the sensor profile dialog's).
+function subWindowHide() {
+    $('.subWindow.ui-dialog-content').dialog('close');
+}
+
+// The page posts back whole: a dialog from which it posted back (a radio chosen in the AP's detail, a link or button of
+// the sensor profile dialog) opens again.
 window.addEventListener('pagehide', function () {
-    var open = $(document.getElementsByName($('#__EVENTTARGET').val() || '')).closest('.ui-dialog-content');
+    var target = $('#__EVENTTARGET').val() || '';
+    var open = $(document.getElementsByName(target)).add(document.getElementById(target.replace(/\$/g, '_'))).closest('.ui-dialog-content');
     sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
 });
 document.addEventListener('DOMContentLoaded', function () {

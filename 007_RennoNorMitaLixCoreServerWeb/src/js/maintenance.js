@@ -133,14 +133,15 @@ dvc.allCheck = dvc.allCheck || function (gridId, hiddenId, highLight, clickActio
     }
 };
 
-function itemCheck(el, id, hiddenId) {
+// Where the page has an itemCheck or allCheck already (site.js's; on the device page device.js's allCheck), it is kept.
+window.itemCheck = window.itemCheck || function (el, id, hiddenId) {
     checkId(hiddenId, id, checkBoxInput(el).checked);
-}
+};
 
-function allCheck(gridId) {
+window.allCheck = window.allCheck || function (gridId) {
     var all = document.querySelector('#' + gridId + ' th input[type=checkbox]');
     $('#' + gridId + ' td input[type=checkbox]').prop('checked', all.checked).trigger('click').prop('checked', all.checked);
-}
+};
 
 window.setNodataColspan = window.setNodataColspan || function () { };
 window.setAllCheckedStatus = window.setAllCheckedStatus || function (gridId) {

@@ -4,12 +4,14 @@
 // The site's root, from this script's own address (~/js/site.js).
 var siteRoot = document.currentScript.src.replace(/js\/site\.js.*$/, '');
 
-// Client checks of the page's inputs; the master registers it on every page but the dashboards.
+// Client checks of the page's inputs; the master registers it on every page but the dashboards. They are the site's
+// own (Submit), not the browser's: a required box of a hidden part would stop every submit button of the page.
 function registerValidate() {
     var inputs = document.querySelectorAll('input[data-required]');
     for (var i = 0; i < inputs.length; i++) {
         inputs[i].required = true;
     }
+    $('form').prop('noValidate', true);
 }
 
 // The client check before a postback: each shown input that the markup constrains (data-required, a pattern) holds a

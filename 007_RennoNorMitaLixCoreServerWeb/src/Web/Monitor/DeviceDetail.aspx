@@ -1,9 +1,16 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/DviewCoreWeb.Master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="../../Monitor/DeviceDetail.aspx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Monitor.DeviceDetail" %>
 <%@ Register TagPrefix="cw" Namespace="RennoNor.MitaLix.CoreServerWeb.Common" Assembly="RennoNor.MitaLix.CoreServerWeb" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+    <%-- systems.js: the steps of the sensor tab's profile dialog, as on Sensor settings; device.js, after it, keeps its
+         own functions of the same names. --%>
+    <script type="text/javascript" src="<%= ResolveUrl("~/js/systems.js") %>"></script>
     <script type="text/javascript" src="<%= ResolveUrl("~/js/device.js") %>"></script>
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="CoreWebContent" runat="server">
+    <%-- After the master's jQuery and jQuery UI: maintenance.js, the overview's task list as on Task management; the
+         sensor profile dialog's buttonset (uiButtonset of systems.js). --%>
+    <script type="text/javascript" src="<%= ResolveUrl("~/js/maintenance.js") %>"></script>
+    <script type="text/javascript">uiButtonset();</script>
     <%-- Flot's pie plugin, after Flot (the master loads it in the body), for the overview's availability pie. --%>
     <script type="text/javascript" src="<%= ResolveUrl("~/lib/flot/jquery.flot.pie.js") %>"></script>
     <asp:UpdatePanel ID="UpdatePanel11" runat="server">

@@ -76,10 +76,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             InitGridList();
             // Registered on every load, including partial postbacks, so the left bar, the
             // time-window picker and the fixed grid header are wired up again after each
-            // UpdatePanel refresh.
+            // UpdatePanel refresh; the profile dialog's name check knows its sensor type (SetSensorType, as
+            // on Sensor settings).
             string script = string.Format("leftBarControl('sensorLeft','sensorRight',$('#leftBarConBtn a')[0],'1');" +
                 "controlTimeByTimeWindow('{0}', '{1}', '{2}');" +
-                "fixGridHeader('{3}');", ddlTimeRange.ClientID, txtStartDate.ClientID, txtEndDate.ClientID, divSensorData.ClientID);
+                "fixGridHeader('{3}');SetSensorType('{4}');", ddlTimeRange.ClientID, txtStartDate.ClientID, txtEndDate.ClientID, divSensorData.ClientID,
+                sensorBaseInfo);
             ScriptManager.RegisterStartupScript(Page, Page.GetType(), CommonMethods.GetUniqueScriptName(), script, true);
         }
 
@@ -137,8 +139,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             SensorSettingEdit1.SensorProfileInfo = client.GetEventProfileInfoById(profileId);
             SensorSettingEdit1.InitView(ModeType.View);
             // stopTimer and startTimer are passed to the dialog so the page's refresh timer pauses
-            // while the profile is open.
-            ScriptManager.RegisterClientScriptBlock(UpdatePanel1, UpdatePanel1.GetType(), Resources.Messages.InventoryList_Apply, "<script>subWindowShow('divSensorSettingEdit','" + client.GetSensorTypeName(sensorBaseInfo, Preferences.LoadLanguageFromCookie()) + " " + Resources.Messages.DevicePageManagedAPTab_Profile + "',stopTimer, startTimer);</script>", false);
+            // while the profile is open. A startup script: every postback draws the whole page, and a
+            // script block would run before the dialog's markup.
+            ScriptManager.RegisterStartupScript(UpdatePanel1, UpdatePanel1.GetType(), Resources.Messages.InventoryList_Apply, "<script>subWindowShow('divSensorSettingEdit','" + client.GetSensorTypeName(sensorBaseInfo, Preferences.LoadLanguageFromCookie()) + " " + Resources.Messages.DevicePageManagedAPTab_Profile + "',stopTimer, startTimer);</script>", false);
         }
         protected void SearchSensorProfile_Search(object sender, EventArgs e)
         {
