@@ -1519,6 +1519,8 @@ async function tasks(page) {
     await page.waitForSelector('#applyDeviceDiv:not(.Hidden)');
     const taskDevs = await page.$$eval('[id$=gvList] tr', trs => trs.map(tr => tr.textContent.replace(/\s+/g, ' ').trim()));
     check('TaskManagement shows the devices of a task', devs.every(d => taskDevs.some(r => r.includes(d.DeviceName))), JSON.stringify(taskDevs));
+    check('the current-task list behind the devices dialog still lists the task with its Pause link',
+        await taskRow('e2e-script-task').locator('.taskStateAction').count() === 1);
     await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
     await post('[id$=LbtnHistory]');
     await Promise.all([page.waitForNavigation(), page.locator('[id$=GridTaskLog] tr', { hasText: 'e2e-script-task' }).locator('.taskResult').click()]);
@@ -1539,7 +1541,8 @@ async function tasks(page) {
     check('System Log shows the task\'s creation as Create', logged !== undefined && logged[3] === 'Create', JSON.stringify(logged));
 }
 
-// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab.
+// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab;
+// its task list's advanced search and the sections' Edit and Cancel (issue 45).
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1561,6 +1564,13 @@ async function deviceTabs(page) {
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
     check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
+    await page.click('[id$=TaskView1_scppid] a.button');
+    check('the device page\'s task list opens its advanced search', await page.isVisible('#advanceTaskSearch'));
+    // A section's boxes take input and its Save shows after its Edit only.
+    const snmpEditing = async () => [await page.getAttribute('[id$=txtRO]', 'readonly') === null, await page.isVisible('[id$=btnSNMPSave]')].join();
+    const before = await snmpEditing();
+    await page.click('#divSNMP img.editImg');
+    const editing = await snmpEditing();
     await page.fill('[id$=txtRO]', 'e2e-ro-' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSNMPSave]')]);
     const [[infos]] = seed(['SwitchSystemInfoAccess.GetSystemInfoDic', [sw._id]]);
@@ -1568,6 +1578,7 @@ async function deviceTabs(page) {
     check('the device page saves a new SNMP community into the store', await notice() === saved
         && (snmp || '').startsWith('e2e-ro-' + stamp), (await notice()) + ' ' + snmp);
 
+    await page.click('#divCommentsInfo img.editImg');
     await page.click('[id$=txtDescription]');
     await page.keyboard.type('e2e note ' + stamp);
     await Promise.all([page.waitForNavigation(), page.click('[id$=btnSave]')]);
@@ -1580,6 +1591,12 @@ async function deviceTabs(page) {
         && document.querySelector('[id$=txtDescription]').value === 'e2e note ' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
     check('after a reload the device page shows the saved SNMP community and note again', shown,
         (await page.inputValue('[id$=txtRO]')) + ' / ' + (await page.inputValue('[id$=txtDescription]')));
+    await page.click('#divSNMP img.editImg');
+    await page.fill('[id$=txtRO]', 'e2e-cancelled');
+    await page.click('[id$=btnSNMPCancel]');
+    const cancelled = await page.waitForFunction(s => document.querySelector('[id$=txtRO]').value === 'e2e-ro-' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
+    check('an overview section takes input after its Edit; its Cancel shows the stored value again, read-only', before === 'false,false'
+        && editing === 'true,true' && cancelled && await snmpEditing() === 'false,false', before + ' ' + editing + ' ' + await page.inputValue('[id$=txtRO]'));
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
     const telnet = ((await page.textContent('[id$=lblTelnetStatus]').catch(() => '')) || '').trim();
@@ -1594,7 +1611,8 @@ async function deviceTabs(page) {
 }
 
 // Issue 32: the settings tab's service switches and the overview's LACP panel, on a unified switch whose system
-// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group.
+// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group; issue 45:
+// the page's tabs without a script error.
 async function deviceServices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1640,6 +1658,18 @@ async function deviceServices(page) {
     const paras = taskIds.map(id => seed(['DevTaskRelationAccess.GetTaskParaDicByTaskId', id])[0][0][sw._id]);
     check('a changed Telnet port reaches the stand-in and its answer shows; one that is not a number is kept for editing',
         kept && portAnswered && paras.includes('2323'), kept + ' ' + portAnswered + ' ' + JSON.stringify(paras));
+
+    // Issue 45: each tab opens, and is left, without a script error; the settings tab opens from the sensor tab.
+    const errors = [];
+    const onError = e => errors.push(e.message);
+    page.on('pageerror', onError);
+    for (const tab of ['lbtnSensors', 'lbtnLogs', 'lbtnManagedAP', 'lbtnRelatedViews', 'lbtnOverview', 'lbtnSensors']) {
+        await Promise.all([page.waitForNavigation(), page.click('[id$=' + tab + ']')]);
+    }
+    await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]).catch(() => {});
+    check('the settings tab opens from the sensor tab', /selectedTitle/.test(await page.getAttribute('[id$=ibtnSetting]', 'class')));
+    page.off('pageerror', onError);
+    check('no tab of the device page raises a script error', errors.length === 0, JSON.stringify(errors));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
@@ -1921,6 +1951,35 @@ async function deviceSensors(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 45: the initialiser's CPU profile, applied to one of two switches of a library model with the CPU sensor, opens from
+// the sensor tab of that switch and is applied to the other one through its steps, as on Sensor settings.
+async function deviceSensorProfile(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const devs = [1, 2].map(n => seed(['PermDeviceAccess.SaveDevice', { DeviceName: 'e2e-profile-' + stamp + '-' + n, IP: '127.0.0.1',
+        OID: '1.3.6.1.4.1.32473.1.1', ProductName: 'E2E Switch', Managed: true, Identified: true, IsSupport: true, IsRO: false }])[0][1]);
+    const profile = seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.SensorType === 1 && p.IsDefaultProfile);
+    seed(...devs.map(d => ['DevUsrGrpRelationAccess.Save', { DevId: d._id, UsrGrpId: group }]),
+        ['DevSorPolRelationAccess.SaveRelation', { DeviceID: devs[0]._id, ProfileID: profile._id, UsrGrpId: group }]);
+    const dialog = page.locator('#divSensorSettingEdit');
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + devs[0]._id);
+    await post('[id$=lbtnSensors]');
+    await post('[id$=dlProfile] a >> text=' + profile.Name);
+    const opened = await dialog.isVisible();
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    await post('#divSensorSettingEdit .comSelector [id$=LbtnAll]');
+    await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + devs[1]._id + '"]').check();
+    await post('#divSensorSettingEdit [id$=lbtnNext]');
+    const applied = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profile._id, group])[0][0].map(r => r.DeviceID);
+    check('a profile applied to a switch opens from its sensor tab and is applied to a second switch through its steps',
+        opened && devs.every(d => applied.includes(d._id)), opened + ' ' + JSON.stringify(applied));
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
 // a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
 async function taskSchedules(page) {
@@ -1983,7 +2042,11 @@ async function taskSchedules(page) {
     const resumed = await toggle(text('TaskView_ACTIVE'));
     check('TaskManagement resumes the task', resumed && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
 
+    // Issue 45: System Log names the pause and the activation.
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
+    const actions = (await gridRows(page, '[id$=GridSlog]')).filter(cells => cells[4] === 'e2e-weekly-task').map(cells => cells[3]);
+    check('System Log shows the task\'s pause and activation as Pause and Activate', actions.includes(text('SystemLog_action_Pause'))
+        && actions.includes(text('SystemLog_action_Activate')), JSON.stringify(actions));
 }
 
 // ---- The device page's wireless tab (issue 16): DevicePageWirelessTab with ManagedAPSummaryControl and the
@@ -2028,6 +2091,8 @@ async function deviceWireless(page) {
         .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
     check('the managed AP\'s detail shows its device fields and its radio', await page.isVisible('#divApDetailInfo')
         && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
+    const title = await page.textContent('.ui-dialog:has(#divApDetailInfo) .ui-dialog-title').catch(() => '');
+    check('the managed AP\'s detail is titled with the site\'s device-detail text', title === text('Global_Link_DeviceDetail'), title);
     // Issue 40: the AP's second radio chosen in the detail.
     await page.selectOption('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_ddlRadio]', '2');
     const channel = await page.waitForFunction(() => $('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_lblChannel]').text() === '11', null, { timeout: 15000 })
@@ -2119,6 +2184,7 @@ async function deviceWireless(page) {
         await reports(page);
         await deviceLogs(page);
         await deviceSensors(page);
+        await deviceSensorProfile(page);
         await taskSchedules(page);
         await deviceWireless(page);
         await wirelessBoard(page);

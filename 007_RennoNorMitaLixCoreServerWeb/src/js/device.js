@@ -32,9 +32,10 @@ function stopPP(e) {
     }
 }
 
-window.ShowMsg = window.ShowMsg || function (msg) {
+// The page's messages in the notice box (systems.js, loaded before this file, has its own for Sensor settings).
+function ShowMsg(msg) {
     showPageErrorMsg(msg);
-};
+}
 
 // Read-only users keep the page but lose its commands.
 function pageAccessChecked(readOnly) {
@@ -83,8 +84,17 @@ function showRebootPrompt(rebootId) {
     });
 }
 
-// The overview's sections are shown read-only; their edit state lives in the hidden fields.
-function editDeviceComments() { }
+// An overview section (divDevInfo, divSNMP, divSystem, divCommentsInfo) is edited while its hidden field says True (its
+// edit icon sets it): its boxes take input and its Save and Cancel show; otherwise (Cancel, a save) its values show
+// read-only, with the icon.
+function editDeviceComments(hiddenId, sectionId) {
+    var editing = $('#' + hiddenId).val() === 'True';
+    var section = $('#' + sectionId);
+    section.find('input[type=text], input[type=password], textarea').prop('readOnly', !editing);
+    section.find('select').prop('disabled', !editing);
+    section.find('a.button').toggle(editing);
+    section.children('img.editImg').toggleClass('Hidden', editing);
+}
 // A section's fields (ids: a JSON array) get the device's stored values of that section, in that order (a value not
 // stored leaves its field as it is; DeviceViewHandler.ashx?method=getCommentsValue): on load, on cancel and after a save.
 function setCommentsValueOnload(ids, did, devL1Class, type) {
@@ -226,6 +236,8 @@ function showMoreMsg(html, cell) {
    ClusterInfoControl, DevicePageDiscoverSettingTab (AP discovery by IP and VLAN), DevicePageManagedAPTab */
 
 window.DUI = window.DUI || { lang: { Global: {} } };
+// The managed-AP detail's title (ManagedAPSummaryControl names it DUI.lang.Global.DetailInfo), read from the page.
+Object.defineProperty(DUI.lang.Global, 'DetailInfo', { get: function () { return $('.txtDetailInfo').first().text(); }, configurable: true });
 
 // A read-only device: the wireless tab's edit buttons go.
 function hideEditDeviceInfoButton() {
@@ -263,9 +275,16 @@ function subWindowShow(id, title) {
         close: function () { $(this).addClass('Hidden'); } });
 }
 
-// The page posts back whole: a dialog whose list posted back (a radio chosen in the AP's detail) opens again.
+// The dialogs close (a dialog's own Cancel, as the sensor profile dialog's).
+function subWindowHide() {
+    $('.subWindow.ui-dialog-content').dialog('close');
+}
+
+// The page posts back whole: a dialog from which it posted back (a radio chosen in the AP's detail, a link or button of
+// the sensor profile dialog) opens again.
 window.addEventListener('pagehide', function () {
-    var open = $(document.getElementsByName($('#__EVENTTARGET').val() || '')).closest('.ui-dialog-content');
+    var target = $('#__EVENTTARGET').val() || '';
+    var open = $(document.getElementsByName(target)).add(document.getElementById(target.replace(/\$/g, '_'))).closest('.ui-dialog-content');
     sessionStorage.setItem('subWindow', open.length ? JSON.stringify({ path: location.pathname, id: open[0].id, title: open.dialog('option', 'title') }) : 'null');
 });
 document.addEventListener('DOMContentLoaded', function () {
