@@ -1952,7 +1952,8 @@ async function deviceSensors(page) {
 }
 
 // Issue 45: the initialiser's CPU profile, applied to one of two switches of a library model with the CPU sensor, opens from
-// the sensor tab of that switch and is applied to the other one through its steps, as on Sensor settings.
+// the sensor tab of that switch and is applied to the other one through its steps (the device list's all box), as on
+// Sensor settings.
 async function deviceSensorProfile(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1971,10 +1972,12 @@ async function deviceSensorProfile(page) {
     await post('#divSensorSettingEdit [id$=lbtnNext]');
     await post('#divSensorSettingEdit [id$=lbtnNext]');
     await post('#divSensorSettingEdit .comSelector [id$=LbtnAll]');
-    await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + devs[1]._id + '"]').check();
+    await dialog.locator('.searchText').fill('e2e-profile-' + stamp);
+    await post('#divSensorSettingEdit .searchBar [id$=LbtnSearch]');
+    await dialog.locator('[id$=SelectorGrid] th input[type=checkbox]').check();
     await post('#divSensorSettingEdit [id$=lbtnNext]');
     const applied = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profile._id, group])[0][0].map(r => r.DeviceID);
-    check('a profile applied to a switch opens from its sensor tab and is applied to a second switch through its steps',
+    check('a profile applied to a switch opens from its sensor tab and is applied to a second switch through its steps (the list\'s all box)',
         opened && devs.every(d => applied.includes(d._id)), opened + ' ' + JSON.stringify(applied));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');

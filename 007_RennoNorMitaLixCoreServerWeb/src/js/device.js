@@ -250,7 +250,12 @@ function keepCheckedValues(gridId, hiddenId) {
     $('#' + hiddenId).val(values.join(','));
 }
 
+// The managed-AP list's all box; a device selector's (allCheck(gridId, true): the sensor profile dialog's devices) is
+// site.js's.
 function allCheck(box, gridId, hiddenId, highlight, callback) {
+    if (typeof box === 'string') {
+        return selectorAllCheck(box);
+    }
     $('#' + gridId + ' td input[type=checkbox]').prop('checked', box.checked);
     keepCheckedValues(gridId, hiddenId);
     if (typeof callback === 'function') {

@@ -138,16 +138,6 @@ dvc.allCheck = dvc.allCheck || function (gridId, hiddenId, highLight, clickActio
     }
 };
 
-// Where the page has an itemCheck or allCheck already (site.js's; on the device page device.js's allCheck), it is kept.
-window.itemCheck = window.itemCheck || function (el, id, hiddenId) {
-    checkId(hiddenId, id, checkBoxInput(el).checked);
-};
-
-window.allCheck = window.allCheck || function (gridId) {
-    var all = document.querySelector('#' + gridId + ' th input[type=checkbox]');
-    $('#' + gridId + ' td input[type=checkbox]').prop('checked', all.checked).trigger('click').prop('checked', all.checked);
-};
-
 window.setNodataColspan = window.setNodataColspan || function () { };
 window.setAllCheckedStatus = window.setAllCheckedStatus || function (gridId) {
     var boxes = $('#' + gridId + ' td input[type=checkbox]');

@@ -213,15 +213,17 @@ function itemCheck(cb, rowId, hiddenId) {
     selectorWrite($('#' + hiddenId), rowId, $(cb).find('input').addBack('input').is(':checked') ? selectorValue(row, rowId) : null);
 }
 
-// device.js, loaded before this file, keeps its own allCheck (the managed-AP list's).
-window.allCheck = window.allCheck || function (gridId) {
+// A selector's all box ticks or clears each row as its own box would. device.js, loaded before this file, keeps its own
+// allCheck (the managed-AP list's), which hands a selector's call on to this one.
+function selectorAllCheck(gridId) {
     var on = $('#' + gridId + ' th input[type=checkbox]').is(':checked');
     $('#' + gridId + ' td:first-child input[type=checkbox]').each(function () {
         if (this.checked !== on) {
             this.click();
         }
     });
-};
+}
+window.allCheck = window.allCheck || selectorAllCheck;
 
 $(document).on('change', '.portList input', function () {
     var row = $(this).closest('tr');
