@@ -76,6 +76,17 @@ async function exportedCsv(page, link) {
     return fs.readFileSync(await download.path(), 'utf8').split(/\r?\n/).filter(line => line.trim());
 }
 
+// The script errors a page raises from now on; the function returned stops listening and gives them.
+function collectScriptErrors(page) {
+    const errors = [];
+    const onError = e => errors.push(e.message);
+    page.on('pageerror', onError);
+    return () => {
+        page.off('pageerror', onError);
+        return errors;
+    };
+}
+
 // The Local Probe: the initialiser makes it only on a machine with a network card; a check makes it where none is.
 function localProbe() {
     if (seed(['ProbeBaseAccess.GetProbesBySNS', ['local']])[0][0].length === 0) {
@@ -394,9 +405,7 @@ async function systemSettings(page) {
         // Issue 46: Trap tools opened after a dialog left open on a Maintenance page (the backup wizard).
         await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
         await Promise.all([page.waitForNavigation(), page.click('[id$=HCfgBkItem]')]);
-        const errors = [];
-        const onError = e => errors.push(e.message);
-        page.on('pageerror', onError);
+        const scriptErrors = collectScriptErrors(page);
         const menu = page.locator('.menu a', { hasText: text('Site_TrapMap_title') });
         await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_TrapMap_title') }) }).hover();
         await Promise.all([page.waitForNavigation(), menu.first().click()]);
@@ -409,7 +418,7 @@ async function systemSettings(page) {
         await dialog.locator('[id$=TxtBindingVaribaleValueDesc]').fill('link down');
         await Promise.all([page.waitForNavigation(), dialog.locator('.addRule').click()]);
         const ruleShown = await page.locator('#divTrapMap [id$=GridBindingVariable]', { hasText: 'link down' }).count() === 1;
-        page.off('pageerror', onError);
+        const errors = scriptErrors();
         check('Trap tools, opened after a Maintenance page\'s dialog, adds an OID rule with no script error', ruleShown && errors.length === 0, errors.join(' | '));
         await saveTrapMap();
         await page.fill('.searchText', oid);
@@ -882,11 +891,19 @@ async function sensorRules(page) {
     check('a threshold that is not a number stops the rule step', (await step()).startsWith('2.')
         && !await critical.locator('.levelValue').evaluate(input => input.validity.valid), await step());
 
+    // A port traffic profile with a critical threshold, at its devices step.
+    const trafficProfile = async name => {
+        await create('Sensor_PortTraffic', name);
+        await critical.locator('.levelStatus input').check();
+        await critical.locator('.levelValue').fill('90');
+        await post(next);
+    };
+    // The devices and ports a profile is saved with; the text of the switch's port button.
+    const savedPorts = name => JSON.stringify(seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(name), group])[0][0]
+        .map(r => [r.DeviceID, r.PortIndex]));
+    const portButton = async () => (await row.locator('.dropDownBtn').innerText()).trim();
     const traffic = 'e2e port traffic ' + stamp;
-    await create('Sensor_PortTraffic', traffic);
-    await critical.locator('.levelStatus input').check();
-    await critical.locator('.levelValue').fill('90');
-    await post(next);
+    await trafficProfile(traffic);
     const row = dialog.locator('[id$=SelectorGrid] tr', { hasText: 'e2e-rules-' + stamp });
     await row.locator('td:first-child input[type=checkbox]').check();
     await page.click(next);
@@ -894,29 +911,24 @@ async function sensorRules(page) {
         .then(() => true, () => false);
     await row.locator('.dropDownBtn').click();
     await row.locator('.portList label:text-is("e2e-rules-port-2")').click();
-    const button = (await row.locator('.dropDownBtn').innerText()).trim();
+    const button = await portButton();
     await finishSensorWizard(page);
-    const relations = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(traffic), group])[0][0];
+    const relations = savedPorts(traffic);
     check('a port traffic profile is saved with the switch\'s ticked port, after Finish without a port was stopped', noPort
-        && button === 'e2e-rules-p...' && JSON.stringify(relations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [2]]]),
-        noPort + ' ' + button + ' ' + JSON.stringify(relations));
+        && button === 'e2e-rules-p...' && relations === JSON.stringify([[sw._id, [2]]]), noPort + ' ' + button + ' ' + relations);
 
     // Issue 44: the port list opens from its button and its All box ticks every port, with which the profile is saved.
     const allPorts = 'e2e all ports ' + stamp;
-    await create('Sensor_PortTraffic', allPorts);
-    await critical.locator('.levelStatus input').check();
-    await critical.locator('.levelValue').fill('90');
-    await post(next);
+    await trafficProfile(allPorts);
     await row.locator('td:first-child input[type=checkbox]').check();
     const closed = !await row.locator('.portList').isVisible();
     await row.locator('.dropDownBtn').click();
     await row.locator('.ddlCheckBoxList input[id$=all1]').check();
-    const allButton = (await row.locator('.dropDownBtn').innerText()).trim();
+    const allButton = await portButton();
     await finishSensorWizard(page);
-    const allRelations = seed(['DevSorPolRelationAccess.GetRelatonsByProfileId', profileId(allPorts), group])[0][0];
+    const allRelations = savedPorts(allPorts);
     check('the port list opens from its button; its All box ticks every port, and the profile is saved with them', closed
-        && allButton === 'All,e2e-rul...' && JSON.stringify(allRelations.map(r => [r.DeviceID, r.PortIndex])) === JSON.stringify([[sw._id, [1, 2]]]),
-        closed + ' ' + allButton + ' ' + JSON.stringify(allRelations));
+        && allButton === 'All,e2e-rul...' && allRelations === JSON.stringify([[sw._id, [1, 2]]]), closed + ' ' + allButton + ' ' + allRelations);
 
     // Issue 44: V1 trap rules take the binding variables given and only the OID typed for them; a rule repeated after
     // the profile is reopened is refused; at fifty rules the add area takes no more, and after a delete it does again.
@@ -1660,15 +1672,13 @@ async function deviceServices(page) {
         kept && portAnswered && paras.includes('2323'), kept + ' ' + portAnswered + ' ' + JSON.stringify(paras));
 
     // Issue 45: each tab opens, and is left, without a script error; the settings tab opens from the sensor tab.
-    const errors = [];
-    const onError = e => errors.push(e.message);
-    page.on('pageerror', onError);
+    const scriptErrors = collectScriptErrors(page);
     for (const tab of ['lbtnSensors', 'lbtnLogs', 'lbtnManagedAP', 'lbtnRelatedViews', 'lbtnOverview', 'lbtnSensors']) {
         await Promise.all([page.waitForNavigation(), page.click('[id$=' + tab + ']')]);
     }
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]).catch(() => {});
     check('the settings tab opens from the sensor tab', /selectedTitle/.test(await page.getAttribute('[id$=ibtnSetting]', 'class')));
-    page.off('pageerror', onError);
+    const errors = scriptErrors();
     check('no tab of the device page raises a script error', errors.length === 0, JSON.stringify(errors));
 
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
@@ -1833,9 +1843,7 @@ async function reports(page) {
     await page.goto(url);
 
     // Issue 46: the inventory wizard's repeat schedule: the weekly day boxes, then a specific day's box in its calendar.
-    const errors = [];
-    const onError = e => errors.push(e.message);
-    page.on('pageerror', onError);
+    const scriptErrors = collectScriptErrors(page);
     await kind('Inventory');
     await post('[id$=LbtnShowReportWizard]');
     await page.fill('#reportLayer .reportName', 'e2e schedule');
@@ -1850,7 +1858,7 @@ async function reports(page) {
     const day = page.locator('#quickTaskInfo .repeat_Specific input[type=checkbox]').first();
     const ticked = await day.check({ timeout: 10000 }).then(() => day.getAttribute('id'), () => null);
     const days = await page.inputValue('[id$=ITS_MultiTimeSetting1_TxtDates]');
-    page.off('pageerror', onError);
+    const errors = scriptErrors();
     check('the inventory wizard keeps a weekly schedule\'s day boxes and writes a specific day ticked in its calendar, with no script error',
         errors.length === 0 && ticked !== null && days === ticked && await page.isChecked('[id$=CkBoxListWeek_0]') && await page.isChecked('[id$=CkBoxListWeek_2]'),
         days + ' ' + errors.join(' | '));

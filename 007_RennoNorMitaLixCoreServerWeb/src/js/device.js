@@ -92,7 +92,7 @@ function editDeviceComments(hiddenId, sectionId) {
     var section = $('#' + sectionId);
     section.find('input[type=text], input[type=password], textarea').prop('readOnly', !editing);
     section.find('select').prop('disabled', !editing);
-    section.find('a.button').toggle(editing);
+    section.find('a.button').toggleClass('Hidden', !editing);
     section.children('img.editImg').toggleClass('Hidden', editing);
 }
 // A section's fields (ids: a JSON array) get the device's stored values of that section, in that order (a value not
