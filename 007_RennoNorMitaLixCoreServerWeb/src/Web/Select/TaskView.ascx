@@ -7,7 +7,7 @@
     <ContentTemplate>
         <div class="listBar">
             <span id="scppid" runat="server">
-                <sel:SearchControl ID="SearchCtrlPeriod" runat="server" />
+                <sel:SearchControl ID="SearchCtrlPeriod" runat="server" OnSearch="Search_Click" />
                 <a href="#" class="button" onclick="toggleAdvSearchDiv('advanceTaskSearch');return false;"><asp:Literal ID="LitAdv" runat="server" Text="<%$ Resources:Messages, Global_AdvancedSearch %>" /></a>
             </span>
             <asp:Label ID="LabTaskCount" runat="server" CssClass="taskCount" />
@@ -51,7 +51,8 @@
                 <asp:BoundField DataField="State" SortExpression="State" HeaderText="<%$ Resources:Messages, Global_DHeader_Status %>" ItemStyle-CssClass="taskState" />
                 <asp:BoundField DataField="CreateTime" SortExpression="CreateTime" DataFormatString="{0:yyyy-MM-dd HH:mm:ss}" HeaderText="<%$ Resources:Messages, TaskView_createTime %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:Messages, TaskView_targetDev %>" SortExpression="DeviceCount">
-                    <ItemTemplate><a href="#" class="taskDevs" onclick="showApplyDevices('<%# Eval("_id") %>');return false;"><asp:Label ID="LbtnDevCount" runat="server" /></a></ItemTemplate>
+                    <%-- A link to the task's devices where the page lists them (Task management); no link on a device page (DevID). --%>
+                    <ItemTemplate><a class="taskDevs"<%# DevID != null ? "" : " href=\"#\" onclick=\"showApplyDevices('" + Eval("_id") + "');return false;\"" %>><asp:Label ID="LbtnDevCount" runat="server" /></a></ItemTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="Creator" SortExpression="Creator" HeaderText="<%$ Resources:Messages, TaskView_createBy %>" />
                 <asp:BoundField DataField="Kind" SortExpression="Kind" HeaderText="<%$ Resources:Messages, TaskView_function %>" />

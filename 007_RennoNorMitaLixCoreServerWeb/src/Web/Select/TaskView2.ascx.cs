@@ -51,13 +51,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
             this.SetSearchConditional();
 
-            // The pager target is set on every request, because the pager only binds here on first
-            // load; later binds come from the sort, search and reset handlers.
+            // The list is bound from the store on every request (its page kept), so each row shows its
+            // task's stored state after a postback; the sort, search and reset handlers bind it again.
             this.CommonPagerPeriod.Target = this.GridPeriodTask;
-            if (!IsPostBack)
-            {
-                this.CommonPagerPeriod.DataBind();
-            }
+            this.CommonPagerPeriod.DataBind();
             // Runs on each load, including partial postbacks, so the client fix-up of the grid
             // happens again after every UpdatePanel refresh.
             ScriptManager.RegisterStartupScript(UpdatePanelPeriod, UpdatePanelPeriod.GetType(), CommonMethods.GetUniqueScriptName(),
