@@ -472,7 +472,14 @@ function toggleAdvSearchDiv(id) {
     $('#' + id).toggleClass('Hidden');
 }
 
-function resetSearchFieldsValue() { }
+// A tab switch of Task management (TabChange_Click): the advanced searches' fields return to their defaults (empty
+// boxes, the lists' first item, All) and the advanced search closes, as on the monitor pages.
+function resetSearchFieldsValue() {
+    $('.advanceSearch input[type=text]').val('');
+    $('.advanceSearch select').prop('selectedIndex', 0);
+    setSearchDefault(true);
+    showPostBackAdvSearch();
+}
 
 function fixGridHeader(id) { }
 
@@ -659,7 +666,13 @@ function scriptCommandLineAdjust() { }
 
 function setOtherHeight() { }
 
-function updateResProfileCount(label, count) { }
+// ProfileTask: the module's stored-profile count on the Resources list after the edited stored profile is deleted;
+// New passes 0 while the wizard still lists stored profiles (storeProfile), which leaves the count.
+function updateResProfileCount(label, count) {
+    if (+count || !$('[id$=storeProfile]').length) {
+        $('.storedCount[data-label="' + label + '"]').text(count);
+    }
+}
 
 // ProfileTask: a stored profile to edit or delete (posted back through its hidden buttons).
 function storeProfileAction(hfId, pid, btnId) {

@@ -89,7 +89,7 @@
                             <Columns>
                                 <asp:BoundField DataField="Name" HeaderText="<%$ Resources:Messages, Global_Name %>" />
                                 <asp:TemplateField HeaderText="<%$ Resources:Messages, BatchConfig_StoredSetting %>">
-                                    <ItemTemplate><asp:Label ID="LabSuit" runat="server" /> <asp:Label ID="LabStored" runat="server" CssClass="storedCount" /></ItemTemplate>
+                                    <ItemTemplate><asp:Label ID="LabSuit" runat="server" /> <asp:Label ID="LabStored" runat="server" CssClass="storedCount" data-label='<%# Eval("Label") %>' /></ItemTemplate>
                                 </asp:TemplateField>
                                 <asp:TemplateField>
                                     <ItemTemplate><a href="#" class="profileTaskLink" onclick='<%# "showTaskWizard(\"profile|" + Eval("Label") + "\");return false;" %>'><%# GetGlobalResourceObject("Messages", "BatchConfig_CreateTask") %></a></ItemTemplate>
