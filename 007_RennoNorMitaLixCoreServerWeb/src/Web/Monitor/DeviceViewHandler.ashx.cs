@@ -142,7 +142,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                     var dev = DataPool.DevClient.GetDeviceById(did);
                     if (dev != null)
                     {
-                        values.AddRange(new[] { dev.DeviceName, dev.Location, dev.Contact });
+                        // An unset location or contact empties its box.
+                        values.AddRange(new[] { dev.DeviceName, dev.Location ?? string.Empty, dev.Contact ?? string.Empty });
                     }
                     break;
                 case "Additional":
