@@ -14,7 +14,7 @@ function dashTimer(name, fn) {
 }
 
 // The series the code serialises ({label, data: [[x, y], ...], color}) as Flot draws them, by the chart type
-// of ChartOptionsEntity. Flot is served without its pie plugin: a pie is drawn as one bar per slice, the slice's
+// of ChartOptionsEntity. A pie (Flot's pie plugin, which the master loads) has a slice per series, the slice's
 // value beside its label in the legend.
 function dashPlot(div, series, opts) {
     if (!div.length) {
@@ -29,8 +29,7 @@ function dashPlot(div, series, opts) {
             var value = number(s.data && s.data[0] ? s.data[0][1] : 0);
             return { label: s.label + ' (' + value + ')', color: s.color, data: [[i, value]] };
         });
-        options.series = { bars: { show: true, barWidth: 0.6, align: 'center' } };
-        options.xaxis.ticks = $.map(series, function (s, i) { return [[i, s.label]]; });
+        options.series = { pie: { show: true } };
     } else {
         data = $.map(series, function (s) {
             return { label: s.label, color: s.color, data: $.map(s.data || [], function (p) { return [[number(p[0]), number(p[1])]]; }) };

@@ -11,8 +11,6 @@
          sensor profile dialog's buttonset (uiButtonset of systems.js). --%>
     <script type="text/javascript" src="<%= ResolveUrl("~/js/maintenance.js") %>"></script>
     <script type="text/javascript">uiButtonset();</script>
-    <%-- Flot's pie plugin, after Flot (the master loads it in the body), for the overview's availability pie. --%>
-    <script type="text/javascript" src="<%= ResolveUrl("~/lib/flot/jquery.flot.pie.js") %>"></script>
     <asp:UpdatePanel ID="UpdatePanel11" runat="server">
         <ContentTemplate>
             <div class="deviceHeader">
