@@ -115,14 +115,15 @@ function showProbeTipStep2() { showTipDiv('probeTip'); }
 function showCloundTipStep2() { showTipDiv('cloundTip'); }
 function showCoreTipStep2() { showTipDiv('coreTip'); }
 
-// Draws the topology chosen last (the system one unless a customised one was chosen).
+// Draws the topology chosen last (the system one unless a customised one was chosen; of the system tree, the root
+// or a device's part).
 function topoRightFresh() {
     var cur = topoCurrent();
     $('[id$=topoChartTitle]').text(cur.name || $('[id$=Label16]').text());
     $('.cusTopoItem').removeClass('currentItem').filter(function () {
         return cur.type === 'cus' && $(this).find('.lblTopoId').text() === cur.id;
     }).addClass('currentItem');
-    topoHandler(cur.type === 'cus' ? { method: 'cus', id: cur.id } : { method: 'sys' }, drawTopo);
+    topoHandler({ method: cur.type, id: cur.id }, drawTopo);
 }
 
 function ChgSysTopoItem(id, text) {

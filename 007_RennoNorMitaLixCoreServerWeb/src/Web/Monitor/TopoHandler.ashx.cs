@@ -10,7 +10,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
 {
     /// <summary>
     /// What the topology view's drawing script draws (js/monitor.js): the nodes of the system topology or of a
-    /// customised one, with the images TopoHelper names, and the links between them (method=sys|cus);
+    /// customised one, with the images TopoHelper names, and the links between them (method=sys|cus; sys with the id of
+    /// a device of the system tree: that device, the devices its links reach and those links);
     /// method=save keeps a customised topology's new name and description.
     /// </summary>
     public class TopoHandler : IHttpHandler, IRequiresSessionState
@@ -30,7 +31,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             object result = null;
             if (method == "sys")
             {
-                result = GetSysTopo();
+                result = GetSysTopo(id);
             }
             else if (method == "cus")
             {
@@ -50,7 +51,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             context.Response.Write(new JavaScriptSerializer().Serialize(result));
         }
 
-        private object GetSysTopo()
+        private object GetSysTopo(string id)
         {
             var nodes = new List<object>();
             var lines = new List<object>();
@@ -60,6 +61,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 return new { nodes, lines };
             }
             Dictionary<string, TopoDevice> devices = GroupDevices();
+            if (id != null && devices.ContainsKey(id))
+            {
+                int total;
+                List<string> ids = new[] { id }.Concat((client.SearchPortLinkInfo(out total, -1, -1, id, CommonMethods.UserGroupID, null) ?? new List<PortLinkInfo>())
+                    .Select(p => p.RemoteDevId).Where(r => r != null && r != id && devices.ContainsKey(r))).Distinct().ToList();
+                nodes.AddRange(ids.Select(devId => DeviceNode(devId, devices)));
+                lines.AddRange(DeviceLines(ids, new List<string> { id }));
+                return new { nodes, lines };
+            }
             nodes.Add(new { id = root.Id, type = "core", name = root.Name, ip = root.IP, img = TopoHelper.GetViewPic() });
             foreach (TreeNodeData probe in root.Children ?? new List<TreeNodeData>())
             {
@@ -109,13 +119,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
         }
 
         /// <summary>
-        /// The links among the devices, once each, described by the ports at their two ends.
+        /// The links among the devices (those of the devices of from, when given), once each, described by the ports at
+        /// their two ends.
         /// </summary>
-        private List<object> DeviceLines(List<string> ids)
+        private List<object> DeviceLines(List<string> ids, List<string> from = null)
         {
             var lines = new List<object>();
             var seen = new HashSet<string>();
-            foreach (string devId in ids)
+            foreach (string devId in from ?? ids)
             {
                 int total;
                 foreach (PortLinkInfo p in client.SearchPortLinkInfo(out total, -1, -1, devId, CommonMethods.UserGroupID, null) ?? new List<PortLinkInfo>())
