@@ -171,6 +171,13 @@ async function dashboards(page) {
         && ram.some(r => r.includes('e2e-dash-switch') && r.includes('40')), JSON.stringify(cpu.slice(0, 3).concat(ram.slice(0, 3))));
     const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
     check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
+    // Issue 50: drawn as a pie, each slice with its label and the code's colour.
+    const slices = await page.evaluate(() => {
+        const plot = $('#p_evtSmy .chartPlaceholder').data('plot');
+        return plot && (plot.getOptions().series.pie || {}).show ? plot.getData().map(s => s.label + ':' + Math.round(s.percent) + '%:' + s.color) : [];
+    });
+    check('the event summary portlet is drawn as a pie with its slices\' labels and colours', [text('Global_Event_Critical') + ' (2):67%:#',
+        text('Global_Event_Warning') + ' (1):33%:#'].every(slice => slices.some(s => s.startsWith(slice))), JSON.stringify(slices));
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
@@ -1259,6 +1266,12 @@ async function topology(page) {
     }
     check('the system tree\'s root and a device each open their view under their name', JSON.stringify(opened)
         === JSON.stringify([text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']), JSON.stringify(opened));
+    // Issue 50: the device's view is its own part: itself, the switch its link reaches and that link.
+    await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
+    const part = (await nodeNames()).sort();
+    const partLines = await page.$$eval('#topoCanvas .topoLine text', els => els.map(e => e.textContent));
+    check('a device of the system tree draws itself, the switch its link reaches and that link', JSON.stringify(part) === JSON.stringify(['e2e-topo-sw1', 'e2e-topo-sw2'])
+        && partLines.length === 1 && partLines[0].includes('e2e-ge1'), JSON.stringify(part) + ' ' + JSON.stringify(partLines));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -1456,6 +1469,14 @@ function taskNextRun(page, name) {
     return page.locator('[id$=GridPeriodTask] tr', { hasText: name }).locator('td').nth(8).textContent().then(t => t.trim(), () => '');
 }
 
+// A task as the collector keeps it (a one-time configuration backup; state 0 Active, 1 Pause) on the devices given.
+function seededTask(name, group, state, devIds) {
+    const [[id]] = seed(['Helper.GetMongoId']);
+    seed(['Tsk_TaskInfo', { _id: id, TaskName: name, CreateTime: { $date: new Date().toISOString() }, State: state, TaskEffect: 1, Kind: 4, UsrGrpId: group }],
+        ...devIds.map(devId => ['DevTaskRelationAccess.SaveRelation', { TaskID: id, DeviceID: devId }]));
+    return id;
+}
+
 async function tasks(page) {
     const devs = taskSwitches('e2e-task-switch-');
     const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
@@ -1564,6 +1585,7 @@ async function deviceTabs(page) {
         ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'e2e-tabs-port', ifOperStatus: 1 }],
         ['SensorEntityAccess.SaveSensor', [1, 2, 3, 4].map(m => ({ _t: 'PingSensor', DevId: sw._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
             ResponseTime: m === 4 ? -1 : 2, IsEffective: true })), 3]);
+    seededTask('e2e-tabs-task-' + stamp, group, 0, [sw._id]);
     const notice = () => page.textContent('#noticeBox [id$=Label9]').catch(() => '');
     const saved = text('Global_SaveMsg') + '!';
 
@@ -1576,6 +1598,10 @@ async function deviceTabs(page) {
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
     check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
+    // Issue 50: the page has no list of a task's devices: the count is no link.
+    const taskDevs = page.locator('[id$=TaskView1_GridPeriodTask] tr', { hasText: 'e2e-tabs-task-' + stamp }).locator('.taskDevs');
+    const countLink = await taskDevs.evaluate(a => a.textContent.trim() + (a.hasAttribute('href') || a.hasAttribute('onclick') ? ' link' : '')).catch(e => e.message);
+    check('the device page\'s task list shows a task\'s device count, not as a link', countLink === '1', countLink);
     await page.click('[id$=TaskView1_scppid] a.button');
     check('the device page\'s task list opens its advanced search', await page.isVisible('#advanceTaskSearch'));
     // A section's boxes take input and its Save shows after its Edit only.
@@ -1609,6 +1635,22 @@ async function deviceTabs(page) {
     const cancelled = await page.waitForFunction(s => document.querySelector('[id$=txtRO]').value === 'e2e-ro-' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
     check('an overview section takes input after its Edit; its Cancel shows the stored value again, read-only', before === 'false,false'
         && editing === 'true,true' && cancelled && await snmpEditing() === 'false,false', before + ' ' + editing + ' ' + await page.inputValue('[id$=txtRO]'));
+    // Issue 50: the System section's Cancel, and a save that no device answers, show the stored location and contact: none.
+    const typeSystem = async () => {
+        await page.click('#divSystem img.editImg');
+        await page.fill('[id$=txtSysLocation]', 'e2e-typed-location');
+        await page.fill('[id$=txtSysContact]', 'e2e-typed-contact');
+    };
+    const systemEmptied = () => page.waitForFunction(() => $('[id$=txtSysLocation]').val() === '' && $('[id$=txtSysContact]').val() === '', null, { timeout: 15000 })
+        .then(() => true, () => false);
+    await typeSystem();
+    await page.click('[id$=lbtnSystemCancel]');
+    const systemCancelled = await systemEmptied();
+    await typeSystem();
+    await Promise.all([page.waitForNavigation(), page.click('[id$=lbtnSystemSave]')]);
+    const systemUnsaved = await systemEmptied();
+    check('the System section\'s Cancel, and a save the device did not take, show the stored location and contact (none)', systemCancelled && systemUnsaved,
+        systemCancelled + ' ' + await page.inputValue('[id$=txtSysLocation]') + '|' + await page.inputValue('[id$=txtSysContact]'));
 
     await Promise.all([page.waitForNavigation(), page.click('[id$=ibtnSetting]')]);
     const telnet = ((await page.textContent('[id$=lblTelnetStatus]').catch(() => '')) || '').trim();
@@ -2058,6 +2100,72 @@ async function taskSchedules(page) {
     const actions = (await gridRows(page, '[id$=GridSlog]')).filter(cells => cells[4] === 'e2e-weekly-task').map(cells => cells[3]);
     check('System Log shows the task\'s pause and activation as Pause and Activate', actions.includes(text('SystemLog_action_Pause'))
         && actions.includes(text('SystemLog_action_Activate')), JSON.stringify(actions));
+
+    // Issue 50: the stored profile being edited is deleted: the module's stored-profile count on the Resources list follows.
+    await openWizard();
+    const storedCount = () => page.locator('tr', { has: page.locator('a.profileTaskLink') }).first().locator('.storedCount').textContent().then(t => t.trim());
+    const storedBefore = await storedCount();
+    const storedRow = () => page.locator('#taskLayer [id$=ProfileTask_GridProfile] tr', { hasText: 'e2e-profile' });
+    await Promise.all([page.waitForNavigation(), storedRow().locator('.profileEdit').click()]);
+    await Promise.all([page.waitForNavigation(), storedRow().locator('.profileDel').click()]);
+    const storedAfter = await storedCount();
+    check('Resources: deleting the stored profile being edited lowers the module\'s stored-profile count', Number(storedBefore) >= 1
+        && storedAfter === String(Number(storedBefore) - 1) && await storedRow().count() === 0, storedBefore + ' -> ' + storedAfter);
+}
+
+// Issue 50: Task management's task list: its quick search, a task's state after the page's next postback, the advanced
+// search's Clear.
+async function taskLists(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const [alpha, beta] = ['e2e-list-alpha-' + stamp, 'e2e-list-beta-' + stamp];
+    seededTask(alpha, group, 1, []);
+    seededTask(beta, group, 0, []);
+    const rows = () => page.$$eval('[id$=GridPeriodTask] tr', trs => trs.slice(1).map(tr => tr.cells[2] ? tr.cells[2].textContent.trim() : '').filter(n => n));
+    const quickSearch = async name => {
+        await page.fill('[id$=SearchCtrlPeriod_TxtSearch]', name);
+        await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrlPeriod_LbtnSearch]')]);
+        return rows();
+    };
+
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    const named = await quickSearch(alpha);
+    const unknown = await quickSearch('e2e-list-none-' + stamp);
+    check('Task management\'s quick search lists a name\'s tasks, and none for a name no task has', JSON.stringify(named) === JSON.stringify([alpha])
+        && unknown.length === 0, JSON.stringify(named) + ' ' + JSON.stringify(unknown));
+
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    const row = name => page.locator('[id$=GridPeriodTask] tr', { hasText: name });
+    await row(alpha).locator('.taskStateAction').click();
+    await page.waitForFunction(name => $('[id$=GridPeriodTask] tr:contains("' + name + '") td.taskState').text().trim() === $('.taskStateAction').attr('data-active'), alpha, { timeout: 15000 })
+        .catch(() => {});
+    await Promise.all([page.waitForNavigation(), row(beta).locator('.taskDevs').click()]);
+    const shown = [(await row(alpha).locator('td.taskState').textContent()).trim(), (await row(alpha).locator('.taskStateAction').textContent()).trim(),
+        await row(alpha).locator('.taskStateAction').getAttribute('data-state')];
+    check('Task management: a task activated by its link shows its stored state after the page\'s next postback',
+        JSON.stringify(shown) === JSON.stringify([text('TaskView_ACTIVE'), text('TaskView_PAUSE'), 'Active']), JSON.stringify(shown));
+
+    await page.goto(base + '/Web/Maintenance/TaskManagement.aspx');
+    const fields = () => page.evaluate(() => $('#advanceTaskSearch').find('input[type=text], select').toArray().map(f => f.value).join('|'));
+    const defaults = await fields();
+    const typeFields = async () => {
+        if (!await page.isVisible('#advanceTaskSearch')) {
+            await page.click('[id$=TaskView1_scppid] > a.button');
+        }
+        await page.fill('[id$=TaskView1_TxtTName]', alpha);
+        await page.fill('[id$=TaskView1_TxtPCFTime]', '2020-01-01');
+        await page.selectOption('[id$=TaskView1_ddlStatus]', 'Pause');
+    };
+    await typeFields();
+    await Promise.all([page.waitForNavigation(), page.click('[id$=TaskView1_LbtnClear]')]);
+    const cleared = await fields();
+    // A click on the list's own tab, too, brings the fields back to their defaults (resetSearchFieldsValue).
+    await typeFields();
+    await Promise.all([page.waitForNavigation(), page.click('[id$=LbtnCurr]')]);
+    const reset = await fields();
+    check('Task management: the advanced search\'s Clear, and a click on the tab, bring its fields back to their defaults', defaults === 'All||||All'
+        && cleared === defaults && reset === defaults, JSON.stringify([defaults, cleared, reset]));
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
 // ---- The device page's wireless tab (issue 16): DevicePageWirelessTab with ManagedAPSummaryControl and the
@@ -2197,6 +2305,7 @@ async function deviceWireless(page) {
         await deviceSensors(page);
         await deviceSensorProfile(page);
         await taskSchedules(page);
+        await taskLists(page);
         await deviceWireless(page);
         await wirelessBoard(page);
         await deviceServices(page);
