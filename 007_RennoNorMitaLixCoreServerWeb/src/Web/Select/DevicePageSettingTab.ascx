@@ -35,13 +35,13 @@
                 <td><asp:Label ID="lblSSHStatus" runat="server" /> <asp:Label ID="LabSSHPort" runat="server" /></td></tr>
             <tr><td><asp:Label ID="Label26" runat="server" Text="<%$ Resources:Messages, DevicePageSettingTab_TelnetStatus %>" /></td>
                 <td><sel:OnAndOffButtonControl ID="irbtnTelnetStatus" runat="server" Visible="false" /><asp:Label ID="lblTelnetStatus" runat="server" />
-                    <asp:Label ID="lblTelnetPort" runat="server" /><asp:TextBox ID="txtTelnetPort" runat="server" CssClass="Hidden" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" title="<%$ Resources:Messages, Global_Number %>" />
+                    <asp:Label ID="lblTelnetPort" runat="server" /><asp:TextBox ID="txtTelnetPort" runat="server" CssClass="Hidden" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" ToolTip="<%$ Resources:Messages, Global_Number %>" />
                     <img id="imgTelnetPort" runat="server" src="~/Images/edit.png" alt="" visible="false" />
                     <asp:Label ID="lblTelnetPortStatus" runat="server" />
                     <asp:LinkButton ID="btnTelnetPort" runat="server" CssClass="Hidden" OnClick="btnTelnetPort_Click" /></td></tr>
             <tr><td><asp:Label ID="Label28" runat="server" Text="<%$ Resources:Messages, DevicePageSettingTab_WebStatus %>" /></td>
                 <td><sel:OnAndOffButtonControl ID="irbtnWebStatus" runat="server" Visible="false" /><asp:Label ID="lblWebStatus" runat="server" />
-                    <asp:Label ID="lblWebPort" runat="server" /><asp:TextBox ID="txtWebPort" runat="server" CssClass="Hidden" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" title="<%$ Resources:Messages, Global_Number %>" />
+                    <asp:Label ID="lblWebPort" runat="server" /><asp:TextBox ID="txtWebPort" runat="server" CssClass="Hidden" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" ToolTip="<%$ Resources:Messages, Global_Number %>" />
                     <img id="imgWebPort" runat="server" src="~/Images/edit.png" alt="" visible="false" />
                     <asp:Label ID="lblWebPortStatus" runat="server" />
                     <asp:LinkButton ID="btnWebPort" runat="server" CssClass="Hidden" OnClick="btnWebPort_Click" /></td></tr>

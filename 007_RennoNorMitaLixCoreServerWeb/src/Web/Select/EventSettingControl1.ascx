@@ -19,7 +19,7 @@
                     <td><asp:CheckBox ID="ChkStatus" runat="server" CssClass="levelStatus" onclick="switchEventLevel(this);" /><asp:HiddenField ID="HidLevel" runat="server" /></td>
                     <td><asp:Label ID="LabLevel" runat="server" /></td>
                     <td><asp:DropDownList ID="DDListExpr" runat="server" /></td>
-                    <td><asp:TextBox ID="TxtValue" runat="server" CssClass="levelValue" data-required="true" pattern="-?[0-9]+(\.[0-9]+)?" title="<%$ Resources:Messages, Global_Number %>" /></td>
+                    <td><asp:TextBox ID="TxtValue" runat="server" CssClass="levelValue" data-required="true" pattern="-?[0-9]+(\.[0-9]+)?(,[KMG])?" ToolTip="<%$ Resources:Messages, Global_Number %>" /></td>
                     <td><asp:TextBox ID="TxtTimes" runat="server" CssClass="levelTimes" /></td>
                     <td><asp:CheckBox ID="ChkEsc" runat="server" /></td>
                     <td><asp:TextBox ID="TxtEscTimes" runat="server" CssClass="levelTimes" /></td>

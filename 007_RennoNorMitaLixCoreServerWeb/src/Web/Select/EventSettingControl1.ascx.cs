@@ -126,6 +126,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 EventLevelType level = LevelOf(item);
                 EventSetting previous = old.FirstOrDefault(s => s.EventLevel == level);
                 double value;
+                // A threshold with a unit (a number, a comma and K, M or G: "800,M", as EventHandle's ChangeUnit reads
+                // it) is stored as typed; a plain one as a number.
+                string typed = (item.FindControl("TxtValue") as TextBox).Text.Trim();
                 double.TryParse((item.FindControl("TxtValue") as TextBox).Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value);
                 profile.EventSettingInfo.Add(new EventSetting
                 {
@@ -135,7 +138,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     ValueType = EventValueType.Number,
                     Expression = (CompareExpressionType)Enum.Parse(typeof(CompareExpressionType), (item.FindControl("DDListExpr") as DropDownList).SelectedValue),
                     SensorField = DDListParameter.SelectedValue,
-                    SettingValue = value,
+                    SettingValue = typed.Contains(",") ? (object)typed : value,
                     RepeatTimes = ToInt((item.FindControl("TxtTimes") as TextBox).Text, 1),
                     EscStatus = (item.FindControl("ChkEsc") as CheckBox).Checked,
                     EscRepeatTimes = ToInt((item.FindControl("TxtEscTimes") as TextBox).Text, 0),

@@ -65,7 +65,7 @@
                         </asp:Panel>
                         <asp:Panel ID="pnlv2" runat="server">
                             <asp:Label ID="Label17" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TrapOID %>" />
-                            <asp:TextBox ID="txtTrapOIDv2" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" title="<%$ Resources:Messages, Global_OID %>" />
+                            <asp:TextBox ID="txtTrapOIDv2" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" ToolTip="<%$ Resources:Messages, Global_OID %>" />
                         </asp:Panel>
                         <div id="divTrapLevel">
                             <asp:Label ID="Label5" runat="server" Text="<%$ Resources:Messages, SensorSetting_Events %>" />
@@ -84,7 +84,7 @@
                         </asp:Panel>
                         <asp:Panel ID="pnlEnterpriseSpecific" runat="server" style="display:none">
                             <asp:Label ID="Label15" runat="server" Text="<%$ Resources:Messages, EventTrapControl_TrapOID %>" />
-                            <asp:TextBox ID="txtTrapOIDv1" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" title="<%$ Resources:Messages, Global_OID %>" />
+                            <asp:TextBox ID="txtTrapOIDv1" runat="server" pattern="\.?[0-9]+(\.[0-9]+)*" ToolTip="<%$ Resources:Messages, Global_OID %>" />
                         </asp:Panel>
                         <asp:Panel ID="pnlMatchBindingKeyword" runat="server">
                             <asp:Label ID="Label19" runat="server" Text="<%$ Resources:Messages, EventTrapControl_BindingVariable %>" />

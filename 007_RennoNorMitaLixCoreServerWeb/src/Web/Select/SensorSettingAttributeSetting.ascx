@@ -21,7 +21,7 @@
         </li>
         <li>
             <asp:Label ID="Label1" runat="server" Text="<%$ Resources:Messages, SensorSetting_Portx %>" />
-            <asp:TextBox ID="txtPort" runat="server" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" title="<%$ Resources:Messages, Global_Number %>" />
+            <asp:TextBox ID="txtPort" runat="server" pattern="6553[0-5]|655[0-2][0-9]|65[0-4][0-9]{2}|6[0-4][0-9]{3}|[1-5]?[0-9]{1,4}" ToolTip="<%$ Resources:Messages, Global_Number %>" />
             <asp:Label ID="Label7" runat="server" />
         </li>
         <li>
