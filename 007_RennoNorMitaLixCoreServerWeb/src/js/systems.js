@@ -516,11 +516,15 @@ function SyslogValidation(row, operateId, radiosId) {
 }
 
 // A V1 rule's inputs for the generic type chosen (and its trigger type): link condition, enterprise OID, binding variables.
+// The OID box, hidden for another type, is emptied: btnAdd_Click reads it for every V1 type.
 function ChangeGenericType(select) {
     whenLoaded(function () {
         var value = $(select).val(), box = $(select).closest('#divTrapOperate');
         box.find('[id$=pnlLink]').css('display', value === '2' || value === '3' || value === '5' ? 'block' : 'none');
         box.find('[id$=pnlEnterpriseSpecific]').css('display', value === '6' ? 'block' : 'none');
+        if (value !== '6') {
+            box.find('[id$=txtTrapOIDv1]').val('');
+        }
         box.find('[id$=pnlMatchBindingKeyword]').css('display', v1TakesBindings(box) ? 'block' : 'none');
     });
 }
