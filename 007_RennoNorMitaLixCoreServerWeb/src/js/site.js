@@ -43,6 +43,18 @@ function closeDialog(id) {
     }
 }
 
+// The dialog that systems.js and maintenance.js keep (with its wizard step) for the page's postbacks is forgotten when the
+// page is left otherwise (the menu, a link): it reopens only after a postback of its own page (a link's names its
+// target, a button submits the form).
+var postingBack = false;
+document.addEventListener('submit', function (e) { postingBack = !e.defaultPrevented; });
+window.addEventListener('pagehide', function () {
+    if (!postingBack && !(document.getElementById('__EVENTTARGET') || {}).value) {
+        sessionStorage.removeItem('subWindow');
+        sessionStorage.removeItem('wizardStep');
+    }
+});
+
 // The advanced search panel of a list page (div#advanceSearch) stays open across its postbacks.
 function toggleAdvSearch() {
     var open = sessionStorage.getItem('advSearch') !== location.pathname;
