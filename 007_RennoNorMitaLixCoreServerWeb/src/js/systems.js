@@ -339,7 +339,10 @@ function selectSingleRadio(radio, portsSelector, hiddenSelector) {
     $(hiddenSelector).val($(radio).attr('value') || $(radio).find('input').attr('value'));
 }
 
+// A port's box: the list's All box (its first) is ticked while every port is.
 function selectPort(panelSelector) {
+    var boxes = $(panelSelector).find('input[type=checkbox]');
+    boxes.first().prop('checked', boxes.slice(1).not(':checked').length === 0);
 }
 
 function selectAllInPort(all, panelId) {
