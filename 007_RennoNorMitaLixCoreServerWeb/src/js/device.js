@@ -32,11 +32,6 @@ function stopPP(e) {
     }
 }
 
-// The page's messages in the notice box (systems.js, loaded before this file, has its own for Sensor settings).
-function ShowMsg(msg) {
-    showPageErrorMsg(msg);
-}
-
 // Read-only users keep the page but lose its commands.
 function pageAccessChecked(readOnly) {
     if (readOnly) {
@@ -58,8 +53,12 @@ function subWindowAllHide() {
 }
 
 // A quick task was sent: once it has run, its callback runs, or the button or LinkButton given (else the
-// page's btnGetData) posts back with "kind,taskId" so that the page shows the outcome.
+// page's btnGetData) posts back with "kind,taskId" so that the page shows the outcome. The sensor profile dialog's Test
+// step calls it with its tasks and grid only: systems.js's shows their results.
 function getTaskResult(taskId, kind, btnId, callback) {
+    if (arguments.length === 2) {
+        return sensorTaskResult(taskId, kind);
+    }
     setTimeout(function () {
         if (typeof callback === 'function') {
             callback();
@@ -117,8 +116,6 @@ function setCommentsValue(ids, did, devL1Class, type) {
 }
 function initLabels() { }
 function fixGridHeader() { }
-function setNodataColspan() { }
-function setAllCheckedStatus() { }
 
 function showMacList(el, isIp) {
     var list = $(isIp ? '#divIPList' : '#divMacList');

@@ -557,3 +557,5 @@ function getTaskResult(taskIds, gridId) {
             }
         });
 }
+// device.js's getTaskResult, which replaces this one on the device page, hands it the Test step's calls.
+var sensorTaskResult = getTaskResult;

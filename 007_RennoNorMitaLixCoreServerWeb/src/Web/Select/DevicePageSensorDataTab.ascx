@@ -151,3 +151,6 @@
         </ContentTemplate>
     </asp:UpdatePanel>
 </div>
+<%-- The profile dialog's Finish posts this link back (as on Sensor settings): the dialog closes and the tab shows the
+     saved profile. --%>
+<div id="reloadRes" class="Hidden"><asp:LinkButton ID="lbtnReloadRes" runat="server" OnClick="lbtnReloadRes_Click" /></div>

@@ -130,6 +130,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             ViewSensorProfile(sender);
         }
 
+        protected void lbtnReloadRes_Click(object sender, EventArgs e)
+        {
+            InitView(false);
+        }
+
         private void ViewSensorProfile(object sender)
         {
             SensorSettingEdit1.SensorType = sensorBaseInfo;
@@ -216,6 +221,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
         protected void tvSensorType_SelectedNodeChanged(object sender, EventArgs e)
         {
+            // Unselecting the node below raises this event again (Mono), with no node selected.
+            if (tvSensorType.SelectedNode == null)
+            {
+                return;
+            }
             // Root nodes cannot be selected (SelectAction None). Each profile's parent Value is
             // the enum name set in InitCustSensorTree, which makes this parse valid. If there is
             // no parent, the current type is kept.

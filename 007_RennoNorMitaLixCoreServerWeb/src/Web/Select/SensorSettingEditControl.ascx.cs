@@ -613,7 +613,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             // ApplyEventProfile.
             DevicesSelect1.ApplyEventProfile(strMessage);
             // Posts back through the link inside #reloadRes so the surrounding page reloads its
-            // list after the save.
+            // list (Sensor settings) or its Sensors tab (the device page) after the save.
             ScriptManager.RegisterStartupScript(this.UpdatePanel1, UpdatePanel1.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("DoPostBack($('#reloadRes a').attr('id'));ShowMsg('{0}', '', 'notice');", Messages.Global_SaveMsg), true);
         }
 
