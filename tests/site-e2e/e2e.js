@@ -710,9 +710,10 @@ async function users(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// The sensor profile wizard's Finish saves, then the page posts back the list's reload link.
+// The sensor profile wizard's Finish saves, then the page posts back the reload link of its list (the device page's: of its
+// Sensors tab).
 async function finishSensorWizard(page) {
-    const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && (r.request().postData() || '').includes('lbtnReloadList'));
+    const reloaded = page.waitForResponse(r => r.request().method() === 'POST' && /lbtnReload(List|Res)/.test(r.request().postData() || ''));
     await page.click('#divSensorSettingEdit [id$=lbtnNext]');
     await reloaded;
     await page.waitForLoadState('load');
@@ -1564,7 +1565,7 @@ async function deviceTabs(page) {
         ['PortInfoAccess.SaveInfo', { DeviceID: sw._id, ifIndex: 1, ifName: 'e2e-tabs-port', ifOperStatus: 1 }],
         ['SensorEntityAccess.SaveSensor', [1, 2, 3, 4].map(m => ({ _t: 'PingSensor', DevId: sw._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
             ResponseTime: m === 4 ? -1 : 2, IsEffective: true })), 3]);
-    const notice = () => page.textContent('#noticeBox [id$=Label9]').catch(() => '');
+    const notice = () => page.textContent('#noticeBox [id$=Label4]').catch(() => '');
     const saved = text('Global_SaveMsg') + '!';
 
     // The overview's load-time postbacks (its event list, then its port list) each redraw the whole page.
@@ -1991,6 +1992,122 @@ async function deviceSensorProfile(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
+// Issue 49: the shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
+// stored as typed; a V1 rule keeps no OID typed for another generic type; Sensor settings left with its dialog open shows
+// none when opened again from the menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the
+// stand-in's result and Finish closes the dialog on the tab showing the saved profile.
+async function sensorProfilePages(page) {
+    const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
+    const stamp = String(Date.now()).slice(-4);
+    const dialog = page.locator('#divSensorSettingEdit');
+    const post = selector => Promise.all([page.waitForNavigation(), page.click(selector)]);
+    const next = '#divSensorSettingEdit [id$=lbtnNext]';
+    const settings = type => base + '/Web/Systems/SensorSettings.aspx?SensorType=' + type;
+    const profileOf = name => seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.Name === name);
+    const step = async () => (await dialog.locator('.wizardStepTitle').innerText()).trim();
+
+    // The shipped Port Traffic profile's thresholds (its levels that are on), as stored.
+    const traffic = profileOf('Port Traffic');
+    const thresholds = () => seed(['EventSettingAccess.GetEventSettings',
+        seed(['ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId', traffic._id])[0][0]])[0][0].filter(s => s.EventLevelStatus).map(s => s.SettingValue);
+    const threshold = dialog.locator('tr.eventLevel .levelValue:enabled');
+    const editTraffic = async value => {
+        await page.goto(settings('Sensor_PortTraffic'));
+        await post('[id$=gvList] tr:has([id$=lblName]:text-is("Port Traffic")) .profileEdit');
+        await post(next);
+        const shown = [await threshold.inputValue(), await threshold.getAttribute('title')];
+        if (value) {
+            await threshold.fill(value);
+        }
+        // Refused, the step stays.
+        await Promise.all([page.waitForNavigation({ timeout: 15000 }), page.click(next)]).catch(() => {});
+        shown.push(await step());
+        if (shown[2].startsWith('3.')) {
+            await finishSensorWizard(page);
+        }
+        return shown;
+    };
+    const unchanged = await editTraffic();
+    const kept = thresholds();
+    const changed = await editTraffic('900,K');
+    check('the shipped Port Traffic profile passes its rule step and is saved with its 800,M kept; 900,K typed is stored as typed; the box\'s message is the resource\'s text',
+        unchanged[0] === '800,M' && unchanged[1] === text('Global_Number') && unchanged[2].startsWith('3.') && kept.join() === '800,M'
+        && changed[0] === '800,M' && thresholds().join() === '900,K', JSON.stringify(unchanged) + ' ' + kept + ' ' + thresholds());
+
+    // A V1 rule: an OID typed with enterpriseSpecific, then coldStart chosen before Add.
+    const v1 = 'e2e v1 oid ' + stamp;
+    await page.goto(settings('Sensor_Trap'));
+    await post('[id$=btnCreateProfile]');
+    await dialog.locator('.sensorName').fill(v1);
+    await post(next);
+    const generic = dialog.locator('[id$=ddlGenericType]');
+    const authentication = (await generic.locator('option[value="4"]').innerText()).trim();
+    await generic.selectOption('6');
+    await dialog.locator('[id$=txtTrapOIDv1]').fill('1.3.6.1.4.1.32473.9');
+    const oidTitle = await dialog.locator('[id$=txtTrapOIDv1]').getAttribute('title');
+    await generic.selectOption('0');
+    await post('#divSensorSettingEdit [id$=EventSettingTrap_btnAdd]');
+    await post(next);
+    await finishSensorWizard(page);
+    const [[[trapSetting]]] = seed(['EventSettingTrapAccess.GetEventSettings', profileOf(v1)._id]);
+    const v1Rules = JSON.stringify(trapSetting.RuleList.map(r => [r.GenericType, r.MatchTrapOID]));
+    check('a V1 coldStart rule chosen after an OID was typed for enterpriseSpecific is saved without it; the generic types read Authentication failure; the OID box\'s message is the resource\'s text',
+        v1Rules === '[[0,""]]' && authentication === 'Authentication failure' && oidTitle === text('Global_OID'), v1Rules + ' ' + authentication + ' ' + oidTitle);
+
+    // Sensor settings left with its profile dialog open, then opened again from the menu.
+    await page.goto(settings('Sensor_CPULoadPercent'));
+    await post('[id$=btnCreateProfile]');
+    const left = await dialog.isVisible();
+    await page.locator('.menuArea', { has: page.locator('a', { hasText: text('Site_SensorSettings_title') }) }).hover();
+    await Promise.all([page.waitForNavigation(), page.locator('.menu a', { hasText: text('Site_SensorSettings_title') }).first().click()]);
+    check('Sensor settings left with its profile dialog open shows no dialog when opened again from the menu', left && !await dialog.isVisible()
+        && await page.isVisible('[id$=btnCreateProfile]'), left + ' ' + await dialog.isVisible());
+
+    // A custom SNMP sensor made on Sensor settings and applied to a switch of a model that takes it, then opened from the
+    // switch's Sensors tab.
+    const oid = '1.3.6.1.4.1.99999.49.' + stamp;
+    seed(['CustomDeviceIndentifyAccess.SaveCustomDevInfo', { OID: oid, Module: 'E2E-CST', Vendor: 'e2e', DevL1Class: 'Switch', Sensors: [1, 14] }]);
+    const [[, sw]] = seed(['PermDeviceAccess.SaveDevice', managedDevice('e2e-custom-' + stamp, '127.0.0.49', 'Switch', 'E2E-CST', { OID: oid })]);
+    seed(['DevUsrGrpRelationAccess.Save', { DevId: sw._id, UsrGrpId: group }]);
+    const custom = 'e2e custom ' + stamp;
+    const testResult = () => page.waitForFunction(() => $('#divSensorSettingEdit .testResult:visible').text().trim() === 'Timeout', null, { timeout: 20000 })
+        .then(() => true, () => false);
+    await page.goto(settings('Sensor_SNMP'));
+    await post('[id$=btnCreateProfile]');
+    await dialog.locator('.sensorName').fill(custom);
+    await post(next);
+    await dialog.locator('.sensorPara').fill('sysUpTime');
+    await dialog.locator('[id$=txtOid]').fill('1.3.6.1.2.1.1.3.0');
+    await post(next);
+    await post(next);
+    await dialog.locator('.searchText').fill('e2e-custom-' + stamp);
+    await post('#divSensorSettingEdit .searchBar [id$=LbtnSearch]');
+    await dialog.locator('[id$=SelectorGrid] input[type=checkbox][value="' + sw._id + '"]').check();
+    await post(next);
+    const tested = await testResult();
+    await finishSensorWizard(page);
+
+    await page.goto(base + '/Web/Monitor/DeviceDetail.aspx?did=' + sw._id);
+    const scriptErrors = collectScriptErrors(page);
+    await post('[id$=lbtnSensors]');
+    await post('.sensorTree a:text-is("' + custom + '")');
+    const view = (await page.textContent('.sensorInfo [id$=Label4]').catch(() => '')).trim();
+    await post('.sensorInfo [id$=lbtnView]');
+    await dialog.locator('.sensorName').fill(custom + ' saved');
+    for (let n = 0; n < 4; n++) {
+        await post(next);
+    }
+    const shown = await testResult();
+    check('a custom sensor opens its view from the device page\'s Sensors tab; its Test step shows the stand-in\'s result there, as on Sensor settings',
+        tested && view === custom && shown && await dialog.isVisible(), tested + ' ' + view + ' ' + shown + ' ' + page.url());
+    await finishSensorWizard(page);
+    const saved = (await page.textContent('.sensorInfo [id$=Label4]').catch(() => '')).trim();
+    check('Finish on the device page closes the profile dialog and the Sensors tab shows the saved profile', !await dialog.isVisible()
+        && saved === custom + ' saved' && scriptErrors().length === 0, saved + ' ' + await dialog.isVisible());
+
+    await page.goto(base + '/Web/Systems/SystemLog.aspx');
+}
+
 // Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
 // a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
 async function taskSchedules(page) {
@@ -2196,6 +2313,7 @@ async function deviceWireless(page) {
         await deviceLogs(page);
         await deviceSensors(page);
         await deviceSensorProfile(page);
+        await sensorProfilePages(page);
         await taskSchedules(page);
         await deviceWireless(page);
         await wirelessBoard(page);
