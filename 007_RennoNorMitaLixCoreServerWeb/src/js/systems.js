@@ -339,7 +339,10 @@ function selectSingleRadio(radio, portsSelector, hiddenSelector) {
     $(hiddenSelector).val($(radio).attr('value') || $(radio).find('input').attr('value'));
 }
 
+// A port's box: the list's All box (its first) is ticked while every port is.
 function selectPort(panelSelector) {
+    var boxes = $(panelSelector).find('input[type=checkbox]');
+    boxes.first().prop('checked', boxes.slice(1).not(':checked').length === 0);
 }
 
 function selectAllInPort(all, panelId) {
@@ -516,11 +519,15 @@ function SyslogValidation(row, operateId, radiosId) {
 }
 
 // A V1 rule's inputs for the generic type chosen (and its trigger type): link condition, enterprise OID, binding variables.
+// The OID box, hidden for another type, is emptied: btnAdd_Click reads it for every V1 type.
 function ChangeGenericType(select) {
     whenLoaded(function () {
         var value = $(select).val(), box = $(select).closest('#divTrapOperate');
         box.find('[id$=pnlLink]').css('display', value === '2' || value === '3' || value === '5' ? 'block' : 'none');
         box.find('[id$=pnlEnterpriseSpecific]').css('display', value === '6' ? 'block' : 'none');
+        if (value !== '6') {
+            box.find('[id$=txtTrapOIDv1]').val('');
+        }
         box.find('[id$=pnlMatchBindingKeyword]').css('display', v1TakesBindings(box) ? 'block' : 'none');
     });
 }
@@ -550,3 +557,5 @@ function getTaskResult(taskIds, gridId) {
             }
         });
 }
+// device.js's getTaskResult, which replaces this one on the device page, hands it the Test step's calls.
+var sensorTaskResult = getTaskResult;
