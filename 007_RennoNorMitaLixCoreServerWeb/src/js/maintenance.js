@@ -473,12 +473,10 @@ function toggleAdvSearchDiv(id) {
 }
 
 // A tab switch of Task management (TabChange_Click): the advanced searches' fields return to their defaults (empty
-// boxes, the lists' first item, All) and the advanced search closes, as on the monitor pages.
+// boxes, the lists' first item, All); their panels come back closed with the page.
 function resetSearchFieldsValue() {
     $('.advanceSearch input[type=text]').val('');
     $('.advanceSearch select').prop('selectedIndex', 0);
-    setSearchDefault(true);
-    showPostBackAdvSearch();
 }
 
 function fixGridHeader(id) { }
