@@ -171,13 +171,15 @@ async function dashboards(page) {
         && ram.some(r => r.includes('e2e-dash-switch') && r.includes('40')), JSON.stringify(cpu.slice(0, 3).concat(ram.slice(0, 3))));
     const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
     check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
-    // Issue 50: drawn as a pie, each slice with its label and the code's colour.
+    // Issue 50: drawn as a pie, each slice with its label and the code's colour; issue 53: the labels shown on the slices.
     const slices = await page.evaluate(() => {
         const plot = $('#p_evtSmy .chartPlaceholder').data('plot');
         return plot && (plot.getOptions().series.pie || {}).show ? plot.getData().map(s => s.label + ':' + Math.round(s.percent) + '%:' + s.color) : [];
     });
-    check('the event summary portlet is drawn as a pie with its slices\' labels and colours', [text('Global_Event_Critical') + ' (2):67%:#',
-        text('Global_Event_Warning') + ' (1):33%:#'].every(slice => slices.some(s => s.startsWith(slice))), JSON.stringify(slices));
+    const labels = await page.$$eval('#p_evtSmy .pieLabel', divs => divs.map(d => d.textContent.trim()));
+    check('the event summary portlet is drawn as a pie with its slices\' labels, shown on the slices, and colours', [text('Global_Event_Critical') + ' (2):67%:#',
+        text('Global_Event_Warning') + ' (1):33%:#'].every(slice => slices.some(s => s.startsWith(slice)) && labels.includes(slice.split(':').slice(0, 2).join(''))),
+        JSON.stringify(slices) + ' ' + JSON.stringify(labels));
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
@@ -2035,7 +2037,7 @@ async function deviceSensorProfile(page) {
 }
 
 // Issue 49: the shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
-// stored as typed; a V1 rule keeps no OID typed for another generic type; Sensor settings left with its dialog open shows
+// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; a V1 rule keeps no OID typed for another generic type; Sensor settings left with its dialog open shows
 // none when opened again from the menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the
 // stand-in's result and Finish closes the dialog on the tab showing the saved profile.
 async function sensorProfilePages(page) {
@@ -2048,33 +2050,47 @@ async function sensorProfilePages(page) {
     const profileOf = name => seed(['EventProfileAccess.GetAllEventProfiles'])[0][0].find(p => p.Name === name);
     const step = async () => (await dialog.locator('.wizardStepTitle').innerText()).trim();
 
-    // The shipped Port Traffic profile's thresholds (its levels that are on), as stored.
+    // The shipped Port Traffic profile's thresholds (its levels that are on) by value, as stored.
     const traffic = profileOf('Port Traffic');
     const thresholds = () => seed(['EventSettingAccess.GetEventSettings',
-        seed(['ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId', traffic._id])[0][0]])[0][0].filter(s => s.EventLevelStatus).map(s => s.SettingValue);
+        seed(['ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId', traffic._id])[0][0]])[0][0].filter(s => s.EventLevelStatus)
+        .map(s => s.SensorField + ' ' + s.SettingValue).sort();
     const threshold = dialog.locator('tr.eventLevel .levelValue:enabled');
-    const editTraffic = async value => {
+    const choose = field => Promise.all([page.waitForNavigation(), dialog.locator('[id$=DDListParameter]').selectOption(field)]);
+    // A value given: typed as TX's threshold, RX's and then TX's shown again after.
+    const editTraffic = async (value, tx) => {
         await page.goto(settings('Sensor_PortTraffic'));
         await post('[id$=gvList] tr:has([id$=lblName]:text-is("Port Traffic")) .profileEdit');
         await post(next);
         const shown = [await threshold.inputValue(), await threshold.getAttribute('title')];
-        if (value) {
+        if (tx) {
+            await choose('ifOutOctets');
+            await threshold.fill(value);
+            await choose('ifInOctets');
+            shown.push(await threshold.inputValue());
+            await choose('ifOutOctets');
+            shown.push(await threshold.inputValue());
+        } else if (value) {
             await threshold.fill(value);
         }
         // Refused, the step stays.
         await Promise.all([page.waitForNavigation({ timeout: 15000 }), page.click(next)]).catch(() => {});
         shown.push(await step());
-        if (shown[2].startsWith('3.')) {
+        if (shown[shown.length - 1].startsWith('3.')) {
             await finishSensorWizard(page);
         }
         return shown;
     };
     const unchanged = await editTraffic();
     const kept = thresholds();
+    const transmit = await editTraffic('700,M', true);
+    const each = thresholds();
     const changed = await editTraffic('900,K');
-    check('the shipped Port Traffic profile passes its rule step and is saved with its 800,M kept; 900,K typed is stored as typed; the box\'s message is the resource\'s text',
-        unchanged[0] === '800,M' && unchanged[1] === text('Global_Number') && unchanged[2].startsWith('3.') && kept.join() === '800,M'
-        && changed[0] === '800,M' && thresholds().join() === '900,K', JSON.stringify(unchanged) + ' ' + kept + ' ' + thresholds());
+    check('the shipped Port Traffic profile passes its rule step and is saved with its RX and TX 800,M kept; 900,K typed is stored as typed; the box\'s message is the resource\'s text',
+        unchanged[0] === '800,M' && unchanged[1] === text('Global_Number') && unchanged[2].startsWith('3.') && kept.join() === 'ifInOctets 800,M,ifOutOctets 800,M'
+        && changed[0] === '800,M' && thresholds().join() === 'ifInOctets 900,K,ifOutOctets 700,M', JSON.stringify(unchanged) + ' ' + kept + ' ' + thresholds());
+    check('a Port Traffic value chosen shows its own rules and keeps what was typed for another; TX changed to 700,M is stored for TX while RX keeps 800,M',
+        transmit.slice(2, 4).join() === '800,M,700,M' && transmit[4].startsWith('3.') && each.join() === 'ifInOctets 800,M,ifOutOctets 700,M', JSON.stringify(transmit) + ' ' + each);
 
     // A V1 rule: an OID typed with enterpriseSpecific, then coldStart chosen before Add.
     const v1 = 'e2e v1 oid ' + stamp;
@@ -2226,8 +2242,11 @@ async function taskSchedules(page) {
     await Promise.all([page.waitForNavigation(), storedRow().locator('.profileEdit').click()]);
     await Promise.all([page.waitForNavigation(), storedRow().locator('.profileDel').click()]);
     const storedAfter = await storedCount();
-    check('Resources: deleting the stored profile being edited lowers the module\'s stored-profile count', Number(storedBefore) >= 1
-        && storedAfter === String(Number(storedBefore) - 1) && await storedRow().count() === 0, storedBefore + ' -> ' + storedAfter);
+    // Issue 53: the wizard's next postback shows the store's count too.
+    await post('#taskLayer [id$=LbtnSetProfileNext]');
+    const storedLater = await storedCount();
+    check('Resources: deleting the stored profile being edited lowers the module\'s stored-profile count, also after the wizard\'s next postback', Number(storedBefore) >= 1
+        && storedAfter === String(Number(storedBefore) - 1) && storedLater === storedAfter && await storedRow().count() === 0, storedBefore + ' -> ' + storedAfter + ' -> ' + storedLater);
 }
 
 // Issue 50: Task management's task list: its quick search, a task's state after the page's next postback, the advanced

@@ -14,8 +14,8 @@ function dashTimer(name, fn) {
 }
 
 // The series the code serialises ({label, data: [[x, y], ...], color}) as Flot draws them, by the chart type
-// of ChartOptionsEntity. A pie (Flot's pie plugin, which the master loads) has a slice per series, the slice's
-// value beside its label in the legend.
+// of ChartOptionsEntity. A pie (Flot's pie plugin, which the master loads) has a slice per series, labelled on the
+// slice with its value (Flot's legend has no key for a slice, so a pie shows none).
 function dashPlot(div, series, opts) {
     if (!div.length) {
         return;
@@ -29,7 +29,8 @@ function dashPlot(div, series, opts) {
             var value = number(s.data && s.data[0] ? s.data[0][1] : 0);
             return { label: s.label + ' (' + value + ')', color: s.color, data: [[i, value]] };
         });
-        options.series = { pie: { show: true } };
+        options.series = { pie: { show: true, label: { show: true } } };
+        options.legend.show = false;
     } else {
         data = $.map(series, function (s) {
             return { label: s.label, color: s.color, data: $.map(s.data || [], function (p) { return [[number(p[0]), number(p[1])]]; }) };

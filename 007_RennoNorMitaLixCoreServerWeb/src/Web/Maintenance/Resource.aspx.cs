@@ -127,6 +127,19 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             });
         }
 
+        /// <summary>
+        /// The module's list shows the store's stored-profile counts after any postback (a profile task may have
+        /// stored or deleted one), not the ones kept in view state.
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            if (IsPostBack && PProfileSpecificList.Visible)
+            {
+                SetProfileRightData();
+            }
+        }
+
         public string GetScriptContent
         {
             get { return TxtAreaEditScript.Text.Trim(); }

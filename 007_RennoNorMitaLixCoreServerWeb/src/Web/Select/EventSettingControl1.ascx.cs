@@ -10,8 +10,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
     using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
 
     /// <summary>
-    /// Threshold rules of a numeric sensor: the sensor value watched, and per event level
-    /// (critical, warning, info) whether it is on, the comparison, the threshold, how many
+    /// Threshold rules of a numeric sensor: per sensor value (chosen in the list), and per event
+    /// level (critical, warning, info) whether it is on, the comparison, the threshold, how many
     /// readings in a row raise it, and its escalation.
     /// </summary>
     public partial class EventSettingControl1 : UserControl
@@ -27,6 +27,24 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
+        /// The rules of every value of the profile (the rows show those of the value in Field).
+        /// </summary>
+        private List<EventSetting> Rules
+        {
+            get { return ViewState["Rules"] as List<EventSetting> ?? new List<EventSetting>(); }
+            set { ViewState["Rules"] = value; }
+        }
+
+        /// <summary>
+        /// The value whose rules the rows show; until rows are shown, the list's first.
+        /// </summary>
+        private string Field
+        {
+            get { return ViewState["Field"] as string ?? (DDListParameter.Items.Count == 0 ? string.Empty : DDListParameter.Items[0].Value); }
+            set { ViewState["Field"] = value; }
+        }
+
+        /// <summary>
         /// Lists the values the sensor type reports, unless a custom sensor's field was set.
         /// </summary>
         public void CreateSensorParameterTabs()
@@ -36,6 +54,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 return;
             }
             ViewState["ParaOf"] = SensorType;
+            Field = null;
             DDListParameter.Items.Clear();
             Dictionary<object, object> paras = client.GetSensorParaHash(SensorType, Preferences.LoadLanguageFromCookie()) ?? new Dictionary<object, object>();
             foreach (var para in paras)
@@ -77,11 +96,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         public void InitView()
         {
             CreateEventLevelTabs();
-            foreach (RepeaterItem item in RptLevels.Items)
-            {
-                SetRow(item, null);
-            }
-            HandlePageContrl();
+            Rules = null;
+            ShowRows(DDListParameter.SelectedValue);
         }
 
         /// <summary>
@@ -101,49 +117,88 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         public void SetValueToPageControl(EventProfileInfo profile)
         {
             CreateEventLevelTabs();
-            List<EventSetting> settings = (profile.EventSettingInfo ?? new List<EventSettingBase>()).OfType<EventSetting>().ToList();
-            EventSetting first = settings.FirstOrDefault();
+            Rules = (profile.EventSettingInfo ?? new List<EventSettingBase>()).OfType<EventSetting>().ToList();
+            EventSetting first = Rules.FirstOrDefault();
             if (first != null && DDListParameter.Items.FindByValue(first.SensorField ?? string.Empty) != null)
             {
                 DDListParameter.SelectedValue = first.SensorField;
             }
+            ShowRows(DDListParameter.SelectedValue);
+        }
+
+        /// <summary>
+        /// Writes the rules of every value into the profile; an edited profile keeps the ids of its rules.
+        /// </summary>
+        public void GetPageControlValue(EventProfileInfo profile, bool isEdit)
+        {
+            List<EventSetting> rules = KeepShownRows();
+            if (!isEdit)
+            {
+                rules.ForEach(s => s._id = null);
+            }
+            profile.EventSettingInfo = rules.Cast<EventSettingBase>().ToList();
+        }
+
+        /// <summary>
+        /// Another value chosen: the rows typed for the one shown are kept, and the chosen value's rules shown.
+        /// </summary>
+        protected void DDListParameter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            KeepShownRows();
+            ShowRows(DDListParameter.SelectedValue);
+        }
+
+        private void ShowRows(string field)
+        {
+            Field = field;
+            List<EventSetting> rules = Rules;
             foreach (RepeaterItem item in RptLevels.Items)
             {
-                SetRow(item, settings.FirstOrDefault(s => s.EventLevel == LevelOf(item)));
+                SetRow(item, rules.FirstOrDefault(s => s.SensorField == field && s.EventLevel == LevelOf(item)));
             }
             HandlePageContrl();
         }
 
         /// <summary>
-        /// Writes the rules into the profile; an edited profile keeps the ids of its rules.
+        /// Puts the rows into the rules as those of the value they show, in the place of the ones they were loaded from.
         /// </summary>
-        public void GetPageControlValue(EventProfileInfo profile, bool isEdit)
+        private List<EventSetting> KeepShownRows()
         {
-            List<EventSetting> old = isEdit && profile.EventSettingInfo != null ? profile.EventSettingInfo.OfType<EventSetting>().ToList() : new List<EventSetting>();
-            profile.EventSettingInfo = new List<EventSettingBase>();
+            List<EventSetting> rules = Rules;
+            string field = Field;
             foreach (RepeaterItem item in RptLevels.Items)
             {
                 EventLevelType level = LevelOf(item);
-                EventSetting previous = old.FirstOrDefault(s => s.EventLevel == level);
+                int at = rules.FindIndex(s => s.SensorField == field && s.EventLevel == level);
                 double value;
                 // A threshold with a unit (a number, a comma and K, M or G: "800,M", as EventHandle's ChangeUnit reads
                 // it) is stored as typed; a plain one as a number.
                 string typed = (item.FindControl("TxtValue") as TextBox).Text.Trim();
                 double.TryParse((item.FindControl("TxtValue") as TextBox).Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value);
-                profile.EventSettingInfo.Add(new EventSetting
+                EventSetting row = new EventSetting
                 {
-                    _id = previous == null ? null : previous._id,
+                    _id = at < 0 ? null : rules[at]._id,
                     EventLevel = level,
                     EventLevelStatus = (item.FindControl("ChkStatus") as CheckBox).Checked,
                     ValueType = EventValueType.Number,
                     Expression = (CompareExpressionType)Enum.Parse(typeof(CompareExpressionType), (item.FindControl("DDListExpr") as DropDownList).SelectedValue),
-                    SensorField = DDListParameter.SelectedValue,
+                    SensorField = field,
                     SettingValue = typed.Contains(",") ? (object)typed : value,
                     RepeatTimes = ToInt((item.FindControl("TxtTimes") as TextBox).Text, 1),
                     EscStatus = (item.FindControl("ChkEsc") as CheckBox).Checked,
                     EscRepeatTimes = ToInt((item.FindControl("TxtEscTimes") as TextBox).Text, 0),
-                });
+                };
+                if (at < 0)
+                {
+                    rules.Add(row);
+                }
+                else
+                {
+                    rules[at] = row;
+                }
             }
+            Rules = rules;
+            return rules;
         }
 
         protected void RptLevels_ItemDataBound(object sender, RepeaterItemEventArgs e)

@@ -143,6 +143,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 // Add mode starts with no profile. lbtnNext_Click creates one on the first Next.
                 SensorProfileInfo = null;
+                EventSetting1.InitView();
                 DevicesSelect1.ClearSelectedDevices();
                 ControlPageViewByMode(false);
             }
