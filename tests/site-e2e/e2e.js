@@ -2037,9 +2037,10 @@ async function deviceSensorProfile(page) {
 }
 
 // Issue 49: the shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
-// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; a V1 rule keeps no OID typed for another generic type; Sensor settings left with its dialog open shows
-// none when opened again from the menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the
-// stand-in's result and Finish closes the dialog on the tab showing the saved profile.
+// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; a V1 rule keeps no
+// OID typed for another generic type; Sensor settings left with its dialog open shows none when opened again from the
+// menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the stand-in's result and Finish
+// closes the dialog on the tab showing the saved profile.
 async function sensorProfilePages(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);

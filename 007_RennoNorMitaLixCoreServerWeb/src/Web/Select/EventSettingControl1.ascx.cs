@@ -36,11 +36,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
-        /// The value whose rules the rows show; until rows are shown, the list's first.
+        /// The value whose rules the rows show.
         /// </summary>
         private string Field
         {
-            get { return ViewState["Field"] as string ?? (DDListParameter.Items.Count == 0 ? string.Empty : DDListParameter.Items[0].Value); }
+            get { return ViewState["Field"] as string; }
             set { ViewState["Field"] = value; }
         }
 
@@ -54,7 +54,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 return;
             }
             ViewState["ParaOf"] = SensorType;
-            Field = null;
             DDListParameter.Items.Clear();
             Dictionary<object, object> paras = client.GetSensorParaHash(SensorType, Preferences.LoadLanguageFromCookie()) ?? new Dictionary<object, object>();
             foreach (var para in paras)
