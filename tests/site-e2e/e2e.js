@@ -2058,7 +2058,7 @@ async function sensorProfilePages(page) {
         .map(s => s.SensorField + ' ' + s.SettingValue).sort();
     const threshold = dialog.locator('tr.eventLevel .levelValue:enabled');
     const choose = field => Promise.all([page.waitForNavigation(), dialog.locator('[id$=DDListParameter]').selectOption(field)]);
-    // A value given: typed as TX's threshold, RX's and then TX's shown again after.
+    // With tx, the value is typed as TX's threshold, then RX's and TX's are shown again (kept in shown[2], shown[3]).
     const editTraffic = async (value, tx) => {
         await page.goto(settings('Sensor_PortTraffic'));
         await post('[id$=gvList] tr:has([id$=lblName]:text-is("Port Traffic")) .profileEdit');
