@@ -134,6 +134,9 @@ namespace RennoNor.MitaLix.CoreServerData.Tests
             Assert.Equal("ms", ResAccess.GetSensorUnit(SensorType.Sensor_Ping));
             Assert.Equal("响应时间", ResAccess.GetSensorName(SensorType.Sensor_Ping, "zh-cn"));
             Assert.Contains(SensorType.Sensor_SNMP, ResAccess.GetCustomBuiltList(true));
+            // Every type but Null has its name and description in every culture (Sensor settings lists them all).
+            Assert.All(new[] { "en-us", "zh-cn", "zh-tw" }, culture => Assert.All(Enum.GetValues(typeof(SensorType)).Cast<SensorType>().Skip(1),
+                type => Assert.False(string.IsNullOrEmpty(ResAccess.GetSensorName(type, culture)) || string.IsNullOrEmpty(ResAccess.GetDescription(type, culture)), type + " " + culture)));
         }
     }
 }

@@ -2037,7 +2037,8 @@ async function deviceSensorProfile(page) {
 }
 
 // Issue 49: the shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
-// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; a V1 rule keeps no
+// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; issue 56: a
+// threshold that its box refuses stops the choice of another value, and every sensor type has its name; a V1 rule keeps no
 // OID typed for another generic type; Sensor settings left with its dialog open shows none when opened again from the
 // menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the stand-in's result and Finish
 // closes the dialog on the tab showing the saved profile.
@@ -2092,6 +2093,34 @@ async function sensorProfilePages(page) {
         && changed[0] === '800,M' && thresholds().join() === 'ifInOctets 900,K,ifOutOctets 700,M', JSON.stringify(unchanged) + ' ' + kept + ' ' + thresholds());
     check('a Port Traffic value chosen shows its own rules and keeps what was typed for another; TX changed to 700,M is stored for TX while RX keeps 800,M',
         transmit.slice(2, 4).join() === '800,M,700,M' && transmit[4].startsWith('3.') && each.join() === 'ifInOctets 800,M,ifOutOctets 700,M', JSON.stringify(transmit) + ' ' + each);
+
+    // Issue 56: "abc" typed for TX refuses the choice of RX, as Next refuses it; nothing is stored.
+    await page.goto(settings('Sensor_PortTraffic'));
+    await post('[id$=gvList] tr:has([id$=lblName]:text-is("Port Traffic")) .profileEdit');
+    await post(next);
+    const before = thresholds().join();
+    await choose('ifOutOctets');
+    await threshold.fill('abc');
+    const list = dialog.locator('[id$=DDListParameter]');
+    const posted = await Promise.all([page.waitForNavigation({ timeout: 5000 }), list.selectOption('ifInOctets')]).then(() => true, () => false);
+    const refusedChoice = [posted, await list.inputValue(), await threshold.inputValue()];
+    await Promise.all([page.waitForNavigation({ timeout: 5000 }), page.click(next)]).catch(() => {});
+    refusedChoice.push(await step());
+    if (refusedChoice[3].startsWith('3.')) {
+        await finishSensorWizard(page);
+    }
+    check('a threshold that its box refuses stops the choice of another value as it stops Next; the stored rules are unchanged',
+        refusedChoice.slice(0, 3).join() === 'false,ifOutOctets,abc' && refusedChoice[3].startsWith('2.') && thresholds().join() === before,
+        JSON.stringify(refusedChoice) + ' ' + before + ' -> ' + thresholds());
+
+    // Issue 56: every sensor type of Sensor settings has its name; a type added to the definitions shows its name and description.
+    await page.goto(settings('Sensor_CPULoadPercent'));
+    const types = await page.$$eval('[id$=dlSensorType] [id$=lbtnName]', links => links.map(a => a.textContent.trim()));
+    await page.locator('[id$=dlSensorType] [id$=lbtnName]', { hasText: 'Door State' }).click();
+    await page.waitForFunction(() => $('[id$=lblSensorType]').text() === 'Door State', null, { timeout: 15000 }).catch(() => {});
+    const door = await page.$$eval('[id$=lblSensorType], [id$=lblDescription]', labels => labels.map(l => l.textContent.trim()));
+    check('Sensor settings names every sensor type; the Door State type shows its name and description', types.length === 21
+        && types.every(t => t) && door[0] === 'Door State' && !!door[1], JSON.stringify(types) + JSON.stringify(door));
 
     // A V1 rule: an OID typed with enterpriseSpecific, then coldStart chosen before Add.
     const v1 = 'e2e v1 oid ' + stamp;

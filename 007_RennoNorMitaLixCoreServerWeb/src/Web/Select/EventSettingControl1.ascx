@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="EventSettingControl1.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.EventSettingControl1" %>
 <div class="eventSetting">
     <div>
-        <asp:DropDownList ID="DDListParameter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DDListParameter_SelectedIndexChanged" />
+        <asp:DropDownList ID="DDListParameter" runat="server" AutoPostBack="true" onchange="if (!Submit()) { $(this).val($(this).children('[selected]').val()); return false; }" OnSelectedIndexChanged="DDListParameter_SelectedIndexChanged" />
         <asp:Label ID="LabUnit" runat="server" />
     </div>
     <table class="grid eventLevels">

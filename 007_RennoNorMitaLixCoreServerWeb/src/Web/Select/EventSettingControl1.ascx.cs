@@ -139,7 +139,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         }
 
         /// <summary>
-        /// Another value chosen: the rows typed for the one shown are kept, and the chosen value's rules shown.
+        /// Another value chosen: the rows typed for the one shown are kept, and the chosen value's rules shown. The list posts
+        /// back only after the client check that Next makes (Submit), so a threshold that its box refuses is never kept.
         /// </summary>
         protected void DDListParameter_SelectedIndexChanged(object sender, EventArgs e)
         {
