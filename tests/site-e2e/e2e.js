@@ -2058,7 +2058,8 @@ async function sensorProfilePages(page) {
         seed(['ProfileEventSettingRelationAccess.GetEventSettingIdsByProfileId', traffic._id])[0][0]])[0][0].filter(s => s.EventLevelStatus)
         .map(s => s.SensorField + ' ' + s.SettingValue).sort();
     const threshold = dialog.locator('tr.eventLevel .levelValue:enabled');
-    const choose = field => Promise.all([page.waitForNavigation(), dialog.locator('[id$=DDListParameter]').selectOption(field)]);
+    const list = dialog.locator('[id$=DDListParameter]');
+    const choose = field => Promise.all([page.waitForNavigation(), list.selectOption(field)]);
     // With tx, the value is typed as TX's threshold, then RX's and TX's are shown again (kept in shown[2], shown[3]).
     const editTraffic = async (value, tx) => {
         await page.goto(settings('Sensor_PortTraffic'));
@@ -2101,7 +2102,6 @@ async function sensorProfilePages(page) {
     const before = thresholds().join();
     await choose('ifOutOctets');
     await threshold.fill('abc');
-    const list = dialog.locator('[id$=DDListParameter]');
     const posted = await Promise.all([page.waitForNavigation({ timeout: 5000 }), list.selectOption('ifInOctets')]).then(() => true, () => false);
     const refusedChoice = [posted, await list.inputValue(), await threshold.inputValue()];
     await Promise.all([page.waitForNavigation({ timeout: 5000 }), page.click(next)]).catch(() => {});
