@@ -338,6 +338,11 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         /// <param name="value"></param>
         private void SetControlText(List<Control> ctrls, string format, string value)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => SetControlText(ctrls, format, value)));
+                return;
+            }
             if (ctrls != null && ctrls.Any())
             {
                 foreach (Control ctrl in ctrls)
