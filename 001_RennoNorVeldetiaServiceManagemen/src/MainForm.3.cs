@@ -56,8 +56,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
             InitializeComponent();
             this.Icon = Resources.D_View;
-            // The monitor timer and the background worker both update controls from non-UI
-            // threads; turning this off stops WinForms from throwing on those calls.
+            // The monitor timer updates controls from a non-UI thread; turning this off stops
+            // WinForms from throwing on those calls.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.panelServiceLoading.Dock = DockStyle.Fill;
@@ -906,10 +906,14 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         private void bgw_DoWork(object sender, DoWorkEventArgs e)
         {
             BgwProcess process = (BgwProcess)e.Argument;
-            // This runs on the worker thread. The panel stays on top until RunWorkerCompleted
-            // hides it.
+            // The control work below is marshalled to the UI thread. The panel stays on top until
+            // RunWorkerCompleted hides it.
+            this.Invoke((MethodInvoker)delegate
+            {
             panelServiceLoading.BringToFront();
             panelServiceLoading.Show();
+            // The load below runs on the UI thread; the panel is painted before it starts.
+            panelServiceLoading.Refresh();
             switch (process)
             {
                 case BgwProcess.Service:
@@ -927,6 +931,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 default:
                     break;
             }
+            });
         }
 
         private void bgw_ProgressChanged(object sender, ProgressChangedEventArgs e)

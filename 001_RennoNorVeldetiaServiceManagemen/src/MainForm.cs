@@ -196,8 +196,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         private Panel panel6;
         private Label lblTimeTxt;
         /// <summary>
-        /// Runs long work off the UI thread. Results must be applied to controls only in its
-        /// completion or progress handlers, which run on the UI thread.
+        /// Runs the tab loads; bgw_DoWork marshals the load to the UI thread, and
+        /// RunWorkerCompleted hides the loading panel.
         /// </summary>
         private System.ComponentModel.BackgroundWorker bgw;
         private Button btnClearAll;
