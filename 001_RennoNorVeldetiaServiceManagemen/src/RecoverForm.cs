@@ -413,28 +413,12 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             //PROCESS
             if (processList?.Any() == true)
             {
-                try
-                {
-                    Print("Ready to kill process", true);
-                    Thread.Sleep(500);
+                Print("Ready to kill process", true);
+                Thread.Sleep(500);
 
-                    // The first process that fails to be killed leaves the loop. The processes
-                    // after it in the list are not killed, even if the user chooses to continue.
-                    foreach (var item in processList)
-                    {
-                        if (bgwRecover.CancellationPending)
-                        {
-                            e.Cancel = true;
-                            return;
-                        }
-
-                        Print($"Kill {item.ProcessName} process", true);
-                        item.Kill();
-                        bgwRecover.ReportProgress(previewItemCount += 10);
-                        Thread.Sleep(500);
-                    }
-                }
-                catch (Exception ex)
+                // A process that fails to be killed is reported. If the user chooses to continue,
+                // the remaining processes in the list are still killed.
+                foreach (var item in processList)
                 {
                     if (bgwRecover.CancellationPending)
                     {
@@ -442,14 +426,30 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         return;
                     }
 
-                    Print(ex.Message, false);
-
-                    //ASK USER
-                    string msg = $"Exception:\n{ex.Message}\n\n{"Do you want to continue execution this task?"}";
-                    if (MessageBox.Show(msg, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                    try
                     {
-                        e.Cancel = true;
-                        return;
+                        Print($"Kill {item.ProcessName} process", true);
+                        item.Kill();
+                        bgwRecover.ReportProgress(previewItemCount += 10);
+                        Thread.Sleep(500);
+                    }
+                    catch (Exception ex)
+                    {
+                        if (bgwRecover.CancellationPending)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+
+                        Print(ex.Message, false);
+
+                        //ASK USER
+                        string msg = $"Exception:\n{ex.Message}\n\n{"Do you want to continue execution this task?"}";
+                        if (MessageBox.Show(msg, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                     }
                 }
             }
