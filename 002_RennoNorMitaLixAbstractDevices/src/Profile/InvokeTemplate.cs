@@ -49,6 +49,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
                         // Square brackets are removed from every fragment, so each one has to be a
                         // flat object of string values; a bracket inside a value is lost as well.
                         dicMapping = jsSerialize.Deserialize<Dictionary<string, string>>(entry.Replace("[", "").Replace("]", ""));
+                        if (dicMapping == null)
+                        {
+                            continue;
+                        }
 
                         foreach (KeyValuePair<string, string> item in dicMapping)
                         {
@@ -94,7 +98,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
                 }
                 // The posted Hashtable is replaced by the built table, and spaces are removed from
                 // the module name so that it can serve as an XML path segment.
-                dtInput = GeAlltHashTable(dbNameAndValueCollection, strModuleName.Replace(" ", ""), strOid, docMapping);
+                dtInput = GeAlltHashTable(dbNameAndValueCollection ?? new NameValueCollection(), strModuleName.Replace(" ", ""), strOid, docMapping);
                 pfXml.AddProfileContent(Constant.Profile_XMLPath + "/" + strModuleName.Replace(" ", ""), dtInput);
             }
             
