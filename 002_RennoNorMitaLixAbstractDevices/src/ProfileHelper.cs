@@ -89,7 +89,7 @@ namespace RennoNor.MitaLix.AbstractDevices
                     culture = strculture;
                     InitProfileAccess();
                 }
-                foreach (KeyValuePair<string, ProfileHelper> item in profileDic[strculture])
+                foreach (KeyValuePair<string, ProfileHelper> item in profileDic.ContainsKey(strculture) ? profileDic[strculture] : new Dictionary<string, ProfileHelper>())
                 {
                     // Matches on key prefix, so "P1" also matches a key starting "P10..."; the
                     // first match in dictionary order wins.
@@ -109,7 +109,7 @@ namespace RennoNor.MitaLix.AbstractDevices
             {
                 // Uses the current culture's dictionary and matches the name and OIDs anywhere
                 // within the key, not only as a prefix.
-                foreach (KeyValuePair<string, ProfileHelper> item in profileDic[culture])
+                foreach (KeyValuePair<string, ProfileHelper> item in profileDic.ContainsKey(culture) ? profileDic[culture] : new Dictionary<string, ProfileHelper>())
                 {
                     if (item.Key.ToString().Contains(profileName)  && item.Key.ToString().Contains(oids))
                     {
@@ -130,7 +130,7 @@ namespace RennoNor.MitaLix.AbstractDevices
                     culture = strculture;
                     InitProfileAccess();
                 }
-                foreach (KeyValuePair<string, ProfileHelper> item in profileDic[strculture])
+                foreach (KeyValuePair<string, ProfileHelper> item in profileDic.ContainsKey(strculture) ? profileDic[strculture] : new Dictionary<string, ProfileHelper>())
                 {
                     if (!string.IsNullOrEmpty(profileName) && item.Key.ToString().IndexOf(profileName) == 0)
                     {
