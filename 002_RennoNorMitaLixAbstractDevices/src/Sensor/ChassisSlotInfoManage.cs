@@ -90,7 +90,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             // The flash size is divided by 1024 and rounded half away from zero,
                             // and stored as a string; for example 2560 gives 2.5, which becomes
                             // "3".
-                            ret[index].TotalFlash = Math.Round(((CommonUtils.ObjectToDouble(subXe.Attribute("TotalFlash").Value)) / 1024), 0, MidpointRounding.AwayFromZero).ToString();
+                            ret[index - 1].TotalFlash = Math.Round(((CommonUtils.ObjectToDouble(subXe.Attribute("TotalFlash").Value)) / 1024), 0, MidpointRounding.AwayFromZero).ToString();
                             break;
                         }
                     }
