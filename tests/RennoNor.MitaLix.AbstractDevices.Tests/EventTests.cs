@@ -62,5 +62,34 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
             Assert.Equal(80d, Convert.ToDouble(history.SensorValue));
             Assert.Equal("CPU Utilization >= 80% for 1 Times", history.DetailInfo);
         }
+
+        [Fact]
+        public void PortTrafficProfilesAfterOneWithoutPortsAreCheckedWhateverTheirPortOrder()
+        {
+            string devId = Store.NewId();
+            DateTime time = new DateTime(2024, 3, 1, 10, 0, 0);
+            var noPorts = new EventProfile { _id = Store.NewId(), Name = "No ports", SensorType = SensorType.Sensor_PortTraffic, MonitorCycle = 60 };
+            var traffic = new EventProfile { _id = Store.NewId(), Name = "Traffic", SensorType = SensorType.Sensor_PortTraffic, MonitorCycle = 60 };
+            var setting = new EventSetting
+            {
+                _id = Store.NewId(), SensorField = "ifOutOctets", EventLevel = EventLevelType.Critical, EventLevelStatus = true,
+                ValueType = EventValueType.Number, Expression = CompareExpressionType.GE, SettingValue = "80", RepeatTimes = 1
+            };
+            var rels = new List<DevSensorProfileRelation>
+            {
+                new DevSensorProfileRelation { _id = Store.NewId(), DeviceID = devId, ProfileID = noPorts._id, UsrGrpId = "group", LastMonitorTime = time.AddMinutes(-5), PortIndex = new List<int>() },
+                new DevSensorProfileRelation { _id = Store.NewId(), DeviceID = devId, ProfileID = traffic._id, UsrGrpId = "group", LastMonitorTime = time.AddMinutes(-5), PortIndex = new List<int> { 2, 1 } }
+            };
+            var readings = new List<PortTrafficSensor>
+            {
+                new PortTrafficSensor { DevId = devId, ExecTime = time, ifIndex = 1, TransmittedSpeed = 90, IsEffective = true },
+                new PortTrafficSensor { DevId = devId, ExecTime = time, ifIndex = 2, TransmittedSpeed = 10, IsEffective = true }
+            };
+
+            EventHandle.CreatePortTrafficEvent(devId, readings, time, rels, new List<EventProfile> { noPorts, traffic },
+                new Dictionary<string, List<EventSetting>> { { traffic._id, new List<EventSetting> { setting } } });
+
+            Assert.Single(EventAccess.GetEventsByDevId(devId, "group", traffic._id));
+        }
     }
 }

@@ -55,7 +55,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 // compared for that profile.
                 var rels = devSnrRels.FirstOrDefault(t => t.DeviceID == strDeviceID && t.ProfileID == item.Key);
                 usedPorts = rels.PortIndex;
-                if (usedPorts == null || usedPorts.Count == 0) break;
+                if (usedPorts == null || usedPorts.Count == 0) continue;
                 var eventSets = new List<EventSetting>();
                 // A profile with no settings gets an empty list, which makes GetEventSetting
                 // return null and no event is raised.
@@ -139,8 +139,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             foreach (var item in sensorDt)
             {
                 var rels = devSnrRels.Where(t => t.DeviceID == strDeviceID && t.ProfileID == item.Key).FirstOrDefault();
-                usedPorts = rels.PortIndex.ToList();
-                if (usedPorts == null || usedPorts.Count == 0) break;
+                usedPorts = rels.PortIndex;
+                if (usedPorts == null || usedPorts.Count == 0) continue;
 
                 var eventSets = new List<EventSetting>();
                 if (evtSets.ContainsKey(item.Key))
@@ -237,7 +237,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                 if (hasMultiDevices)
                 {
-                    rel = devSnrRels.Where(d => d.ProfileID == id).FirstOrDefault();
+                    rel = devSnrRels.Where(d => d.DeviceID == strDeviceID && d.ProfileID == id).FirstOrDefault();
                     if (rel != null)
                     {
                         if (rel.LastMonitorTime != null)
@@ -300,11 +300,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         rel = rels.Where(d => d.ProfileID == key).FirstOrDefault();
                     }
-                    var ports = rel != null ? rel.PortIndex : new List<int>();
+                    var ports = rel != null && rel.PortIndex != null ? rel.PortIndex : new List<int>();
                     var intersect = portDatas.Intersect(ports).ToList();
                     // A due profile is kept only when every port it monitors is present in this
                     // reading batch; a partial batch drops the profile for this cycle.
-                    if (!intersect.SequenceEqual(ports))
+                    if (!ports.All(p => intersect.Contains(p)))
                     {
                         groupsensordt.Remove(key);
                         continue;
@@ -326,9 +326,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             if (sensorType == SensorType.Sensor_Trap || sensorType == SensorType.Sensor_Syslog)
             {
                 // Traps and syslog messages arrive as events rather than polled values, so every
-                // related profile is evaluated at once with no cycle check, using the first
+                // profile related to this device is evaluated at once with no cycle check, using the first
                 // relation's user group per profile.
-                groupsensordt = devSnrRels.GroupBy(d => d.ProfileID).ToDictionary(t => t.Key, t => t.FirstOrDefault().UsrGrpId);
+                groupsensordt = devSnrRels.Where(d => d.DeviceID == strDeviceID).GroupBy(d => d.ProfileID).ToDictionary(t => t.Key, t => t.FirstOrDefault().UsrGrpId);
             }
             else
             {
@@ -441,12 +441,12 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             foreach (var item in groupsensordt)
             {
                 var setRels = evtSetRels.Where(t => t.ProfileId == item.Key).ToList();
-                if (setRels == null || !setRels.Any()) return;
+                if (setRels == null || !setRels.Any()) continue;
                 var _ids = setRels.Select(t => t.EventSettingId).ToList();
                 List<EventSettingTrap> results = evtTrapSets.Where(t => _ids.Contains(t._id)).ToList();
                 if (results == null || !results.Any())
                 {
-                    return;
+                    continue;
                 }
 
                 TrapRule matchedTrapRule = null;
@@ -476,7 +476,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                         // type alone; otherwise the binding variable whose name
                                         // contains the standard interface index or EGP neighbour
                                         // OID is tested.
-                                        if (!item1.MatchBindingVariable.Contains("ifIndex") && !item1.MatchBindingVariable.Contains("egpNeighAddr"))
+                                        if (string.IsNullOrEmpty(item1.MatchBindingVariable) || (!item1.MatchBindingVariable.Contains("ifIndex") && !item1.MatchBindingVariable.Contains("egpNeighAddr")))
                                         {
                                             bIsCreateEvent = true;
                                             break;
@@ -598,15 +598,15 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             foreach (var item in groupsensordt)
             {
                 setRels = evtSetRels.Where(t => t.ProfileId == item.Key).ToList();
-                if (setRels == null || !setRels.Any()) return;
+                if (setRels == null || !setRels.Any()) continue;
 
                 matchedItem = null;
                 var _ids = setRels.Select(t => t.EventSettingId).ToList();
-                if (_ids == null || !_ids.Any()) return;
+                if (_ids == null || !_ids.Any()) continue;
                 List<EventSettingSyslog> results = evtSyslogSets.Where(t => _ids.Contains(t._id)).ToList();
                 if (results == null || !results.Any())
                 {
-                    return;
+                    continue;
                 }
 
                 SyslogSensor ssensor = sensor as SyslogSensor;
@@ -1376,7 +1376,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             {
                 foreach (string item in System.Text.RegularExpressions.Regex.Split(strKeyword, "OR"))
                 {
-                    string singleKey = item.Replace("[", "").Replace("]", "");
+                    string singleKey = item.Trim().Replace("[", "").Replace("]", "");
                     if (!isEqual && strValue.Contains(singleKey))
                     {
                         return true;
