@@ -149,10 +149,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                              if (model2 == null)
                              {
                                  model2 = new PortPOEStatusEntity();
-                                 // A new port is indexed by ifIndex, not PortIndex. A missing
-                                 // ifIndex attribute throws, and the whole result then becomes
-                                 // null.
-                                 model2.PortIndex = CommonUtils.ObjectToInt32(xeleItem2.Attribute("ifIndex").Value);
+                                 // A new port is indexed by the PortIndex of its info row.
+                                 model2.PortIndex = iIndex;
                                  resultList.Add(model2);
                              }
 
