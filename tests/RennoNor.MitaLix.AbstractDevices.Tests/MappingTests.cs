@@ -28,6 +28,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
         {
             Assert.Equal("400.00", RegularCalculator.Calculate("((100*8)/2)"));
             Assert.Equal(10d, double.Parse(RegularCalculator.Calculate("(sqrt(16)+2*3)")));
+            Assert.Equal("42.00", RegularCalculator.Calculate("(2*3+12*3)"));
+            Assert.Equal("1.00", RegularCalculator.Calculate("(sin(0.5)+asin(0.5))"));
         }
 
         [Fact]
@@ -38,6 +40,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
             string xml = InvokeTemplate.SaveAllToProfile(input, "<Mapping />", "ACL Rule", Store.Oid);
 
             Assert.Equal("<Device><Profile><ACLRule><Name>café!</Name></ACLRule></Profile></Device>", xml);
+        }
+
+        [Fact]
+        public void EmptyJsonInputAndALanguageWithoutProfileTextsAreTakenAsNothingToShow()
+        {
+            string xml = InvokeTemplate.SaveAllToProfile(new Hashtable { { "Json", "[]" } }, "<Mapping />", "ACL Rule", Store.Oid);
+
+            Assert.Equal("<Device><Profile><ACLRule /></Profile></Device>", xml);
+            Assert.Equal("ACL Rule", ProfileAccess.GetProfileNameText("ACL Rule", "zh-cn"));
+            Assert.Equal(string.Empty, ProfileAccess.GetProfileDescription("ACL Rule", "zh-cn"));
+            Assert.False(ProfileAccess.GetProfileIsDifferent("ACL Rule", Store.Oid));
         }
     }
 }

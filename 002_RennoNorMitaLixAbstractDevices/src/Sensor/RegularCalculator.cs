@@ -65,7 +65,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 }
 
                 //替换掉本次计算结果  
-                input = input.Replace(exMatch.Value, string.Format("{0:f2}", tttVal));
+                input = input.Remove(exMatch.Index, exMatch.Length).Insert(exMatch.Index, string.Format("{0:f2}", tttVal));
                 //计算器下一个值  
                 exMatch = exRegex.Match(input);
             }
@@ -125,7 +125,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         num1 = Math.Pow(num1, num2);
                         break;
                 }
-                input = input.Replace(multiDivideMatch.Value, string.Format("{0:f2}", num1));
+                input = input.Remove(multiDivideMatch.Index, multiDivideMatch.Length).Insert(multiDivideMatch.Index, string.Format("{0:f2}", num1));
                 multiDivideMatch = multiR.Match(input);
             }
 
@@ -150,7 +150,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         num1 -= num2;
                         break;
                 }
-                input = input.Replace(sumSubMatch.Value, string.Format("{0:f2}", num1));
+                input = input.Remove(sumSubMatch.Index, sumSubMatch.Length).Insert(sumSubMatch.Index, string.Format("{0:f2}", num1));
                 sumSubMatch = addSubR.Match(input);
             }
 
