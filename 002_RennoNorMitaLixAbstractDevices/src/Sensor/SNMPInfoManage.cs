@@ -195,8 +195,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         }
 
         /// <summary>
-        /// Maps a sysServices number to layer names. Only exact sums of two terms from 1, 2, 4, 8
-        /// and 64 are recognised. Any other value, including zero or text that does not parse,
+        /// Maps a sysServices number to layer names. Only one of 1, 2, 4, 8 and 64, or an exact
+        /// sum of two different ones, is recognised. Any other value, including zero or text that does not parse,
         /// gives an empty string.
         /// </summary>
         private static string GetServices(string strServices)
@@ -205,35 +205,34 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
             int iValue = CommonUtils.ObjectToInt32(strServices);
 
-            // Each test adds two powers of two. When both powers are the same, the sum is twice
-            // the bit; for example 2^1 + 2^1 = 4, which is the same value as the single bit 2^2.
-            if (Math.Pow(2, 0) + Math.Pow(2, 0) == iValue)
+            // The first tests each match a single bit; for example 2^2 = 4 gives "internet".
+            if (Math.Pow(2, 0) == iValue)
             {
                 strResult = GetMappingValue(1);
                 return strResult;
             }
 
-            if (Math.Pow(2, 1) + Math.Pow(2, 1) == iValue)
+            if (Math.Pow(2, 1) == iValue)
             {
                 strResult = GetMappingValue(2);
                 return strResult;
             }
 
-            if (Math.Pow(2, 2) + Math.Pow(2, 2) == iValue)
+            if (Math.Pow(2, 2) == iValue)
             {
-                strResult = GetMappingValue(2);
+                strResult = GetMappingValue(3);
                 return strResult;
             }
 
-            if (Math.Pow(2, 3) + Math.Pow(2, 3) == iValue)
+            if (Math.Pow(2, 3) == iValue)
             {
-                strResult = GetMappingValue(2);
+                strResult = GetMappingValue(4);
                 return strResult;
             }
 
-            if (Math.Pow(2, 6) + Math.Pow(2, 6) == iValue)
+            if (Math.Pow(2, 6) == iValue)
             {
-                strResult = GetMappingValue(2);
+                strResult = GetMappingValue(7);
                 return strResult;
             }
 
