@@ -9,7 +9,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
     public class HttpsStatusManage
     {
         /// <summary>
-        /// The webHttpsStatus element must exist or the result is null; the port element is
+        /// A missing webHttpsStatus element leaves the default status; the port element is
         /// optional.
         /// </summary>
         public static HttpsStatusEntity Analyze(string strResultXml,string strOID)
@@ -20,7 +20,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 HttpsStatusEntity httpsStatusEntity = new HttpsStatusEntity();
 
                 XElement xElement = XmlUtils.GetXElementByPath(strResultXml, "./Profile/WebHttpsProfile/webHttpsStatus");
-                if (xElement.Attribute("Cause") != null && xElement.Attribute("Cause").Value == Constant.Cause_Success)
+                if (xElement != null && xElement.Attribute("Cause") != null && xElement.Attribute("Cause").Value == Constant.Cause_Success)
                 {
                     string status = xmlDoc.SelectSingleNode("Device/Profile/WebHttpsProfile/webHttpsStatus").InnerXml;
                     // Only "1" maps to Enable; every other value counts as Disable.

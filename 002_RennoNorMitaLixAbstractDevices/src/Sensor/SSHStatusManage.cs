@@ -22,9 +22,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 SSHStatusEntity SSHStatus = new SSHStatusEntity();
                 //SSHStaus
                 XElement sshStatusElement = XmlUtils.GetXElementByPath(strResultXml, "./Profile/SSHSettingProfile/sshAdminState");
-                // The status element is not null-checked; a missing element throws and the method
-                // returns null.
-                if (sshStatusElement.Attribute("Cause") != null && sshStatusElement.Attribute("Cause").Value == Constant.Cause_Success)
+                // A missing status element leaves the default status.
+                if (sshStatusElement != null && sshStatusElement.Attribute("Cause") != null && sshStatusElement.Attribute("Cause").Value == Constant.Cause_Success)
                 {
                     SSHStatus.SSHStatus = CommonUtils.GetStatus(StatusMappingManage.GetSSHStatus(strOID, xmlDoc.SelectSingleNode("Device/Profile/SSHSettingProfile/sshAdminState").InnerXml));
                 }

@@ -22,8 +22,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 TelnetStatusEntity telnetStatus = new TelnetStatusEntity();
                 //TelnetStaus
                 XElement telnetStatusElement = XmlUtils.GetXElementByPath(strResultXml, "./Profile/TelnetProfile/telnetStatus");
-                // A missing status element throws, and the method returns null.
-                if (telnetStatusElement.Attribute("Cause") != null && telnetStatusElement.Attribute("Cause").Value == Constant.Cause_Success)
+                // A missing status element leaves the default status.
+                if (telnetStatusElement != null && telnetStatusElement.Attribute("Cause") != null && telnetStatusElement.Attribute("Cause").Value == Constant.Cause_Success)
                 {
                     telnetStatus.TelnetStatus = CommonUtils.GetStatus(StatusMappingManage.GetTelnetStatus(strOID, xmlDoc.SelectSingleNode("Device/Profile/TelnetProfile/telnetStatus").InnerXml));
                 }

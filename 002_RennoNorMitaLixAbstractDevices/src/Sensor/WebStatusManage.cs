@@ -18,9 +18,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 XmlDocument xmlDoc = XmlUtils.StringToXmlDocument(strResultXml);
                 WebStatusEntity entity = new WebStatusEntity();
                 XElement xeWebStatus = XmlUtils.GetXElementByPath(strResultXml, "./Profile/WebProfile/webStatus");
-                // Throws when webStatus is absent, making the whole result null; the status stays
-                // unset unless Cause reports success.
-                if (xeWebStatus.Attribute("Cause") != null)
+                // The status stays unset when webStatus is absent or Cause does not report success.
+                if (xeWebStatus != null && xeWebStatus.Attribute("Cause") != null)
                 {
                     if (xeWebStatus.Attribute("Cause").Value == Constant.Cause_Success)
                     {
