@@ -167,9 +167,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         foreach (WirelessClientsInfoEntity entity in clientsInfoList)
                         {
-                            // The statistics MAC is compared as received, not upper-cased, so a
-                            // lower-case value matches nothing.
-                            if (item.Attribute("wsAuthenticatedClientMacAddress") != null && entity.ClientMac == item.Attribute("wsAuthenticatedClientMacAddress").Value)
+                            // The statistics MAC is upper-cased so it matches the client MACs
+                            // collected above.
+                            if (item.Attribute("wsAuthenticatedClientMacAddress") != null && entity.ClientMac == item.Attribute("wsAuthenticatedClientMacAddress").Value.ToUpper())
                             {
                                 if (item.Attribute("wsAuthenticatedClientPktsRecvd") != null)
                                 {
