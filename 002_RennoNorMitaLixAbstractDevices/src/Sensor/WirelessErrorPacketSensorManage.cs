@@ -63,6 +63,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                         foreach (XElement item in element2.Elements("Item"))
                         {
+                            transmitted = 0;
+                            received = 0;
                             if (item.Attribute("RxErrors") != null)
                             {
                                 received = CommonUtils.ObjectToInt32(item.Attribute("RxErrors").Value);
