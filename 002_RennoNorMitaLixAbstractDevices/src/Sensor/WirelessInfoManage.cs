@@ -133,16 +133,18 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                     {
                                         WirelessInfoEntity wirelessTemp = null;
                                         // When the VAP row count equals the entity count, rows
-                                        // match entities by position; otherwise index picks the
-                                        // index-th entity with the same RadioId, and index is
-                                        // shared across radios, so a short match list throws.
+                                        // match entities by position; otherwise a row picks the
+                                        // entity with the same RadioId at its position among that
+                                        // radio's rows, and a row past the matches is skipped.
                                         if (q.Count() == lstWirelessInfo.Count)
                                         {
                                             wirelessTemp = lstWirelessInfo[index];
                                         }
                                         else
                                         {
-                                            wirelessTemp = lstWirelessInfo.FindAll(o => ((WirelessSSIDInfoEntity)o).RadioId == x.Attribute(table.Items["radioId"].ToString()).Value)[index];
+                                            string radioId = x.Attribute(table.Items["radioId"].ToString()).Value;
+                                            int radioIndex = q.TakeWhile(e => e != x).Count(e => e.Attribute(table.Items["radioId"].ToString()) != null && e.Attribute(table.Items["radioId"].ToString()).Value == radioId);
+                                            wirelessTemp = lstWirelessInfo.FindAll(o => ((WirelessSSIDInfoEntity)o).RadioId == radioId).ElementAtOrDefault(radioIndex);
                                         }
                                         if (wirelessTemp != null)
                                         {
@@ -281,8 +283,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             {
                 if (macLists != null && macLists.Count > 0)
                 {
-                    // Throws if macLists holds no row for this Index.
-                    entity.RadioMac = (macLists[entity.Index] as SSIDMACEntity).PrimarySsidMac;
+                    // Left unset if macLists holds no row for this Index.
+                    SSIDMACEntity radioMacEntry = macLists[entity.Index] as SSIDMACEntity;
+                    if (radioMacEntry != null)
+                        entity.RadioMac = radioMacEntry.PrimarySsidMac;
                 }
                 else if (list != null && list.Count > 0)
                 {
@@ -300,7 +304,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         ((WirelessSSIDInfoEntity)entity).SSIDMac = list[0];
                     }
-                    else if (macLists != null && macLists.Count > 0)
+                    else if (macLists != null && macLists.Count > 0 && macLists[entity.Index] != null)
                     {
                         ((WirelessSSIDInfoEntity)entity).SSIDMac = (macLists[entity.Index] as SSIDMACEntity).PrimarySsidMac;
                     }
@@ -313,7 +317,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         ((WirelessSSIDInfoEntity)entity).SSIDMac = list[i - 1];
                     }
-                    else if (macLists != null && macLists.Count > 0)
+                    else if (macLists != null && macLists.Count > 0 && macLists[entity.Index] != null)
                     {
                         SSIDMACEntity en = macLists[entity.Index] as SSIDMACEntity;
                         // An all-zero range means no extra-SSID MACs are assigned; the zero MAC is
@@ -345,9 +349,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 }
                 ((WirelessSSIDInfoEntity)entity).SSIDIndex = i;
             }
-            ((WirelessSSIDInfoEntity)entity).SSIDMac = ((WirelessSSIDInfoEntity)entity).SSIDMac.ToUpper();
-            // SSIDMac is upper-cased unconditionally above, so a row that never set it throws and
-            // the caller returns null.
+            if (((WirelessSSIDInfoEntity)entity).SSIDMac != null)
+                ((WirelessSSIDInfoEntity)entity).SSIDMac = ((WirelessSSIDInfoEntity)entity).SSIDMac.ToUpper();
+            // SSIDMac is upper-cased only when set, so a row that never set it keeps null.
             return true;
         }
     }
