@@ -109,9 +109,9 @@ namespace RennoNor.MitaLix.CoreServer
                 }
                 catch (Exception ex)
                 {
-                    // Errors are logged and the loop continues; an exception thrown before the
-                    // hourly sleep makes the next pass start immediately.
+                    // Errors are logged and the loop continues after the same hourly wait.
                     Singleton.WriteException(ex);
+                    System.Threading.Thread.Sleep(60 * 60 * 1000);
                 }
             }
         }
