@@ -10,7 +10,7 @@ namespace RennoNor.MitaLix.CoreServerData
     public class CusomDictionary<T>
     {
         //线程安全的字典
-        static readonly ConcurrentDictionary<string, T> _dic = new ConcurrentDictionary<string, T>();
+        readonly ConcurrentDictionary<string, T> _dic = new ConcurrentDictionary<string, T>();
 
         public CusomDictionary()
         {
@@ -20,18 +20,18 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // TryAdd keeps the first value for an existing key and drops the new one; use the
             // indexer to overwrite.
-            CusomDictionary<T>._dic.TryAdd(key, value);
+            this._dic.TryAdd(key, value);
         }
 
         public bool ContainsKey(string key)
         {
-            return CusomDictionary<T>._dic.ContainsKey(key);
+            return this._dic.ContainsKey(key);
         }
 
         //key集合
         public ICollection<string> Keys
         {
-            get { return CusomDictionary<T>._dic.Keys; }
+            get { return this._dic.Keys; }
         }
 
         public void Remove(List<string> keys)
@@ -49,24 +49,24 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             T value;
             // Missing keys just yield false; the removed value is discarded.
-            return CusomDictionary<T>._dic.TryRemove(key, out value);
+            return this._dic.TryRemove(key, out value);
         }
 
         public bool TryGetValue(string key, out T value)
         {
-            return CusomDictionary<T>._dic.TryGetValue(key, out value);
+            return this._dic.TryGetValue(key, out value);
         }
 
         public ICollection<T> Values
         {
-            get { return CusomDictionary<T>._dic.Values; }
+            get { return this._dic.Values; }
         }
 
         public T this[string key]
         {
             // Throws KeyNotFoundException for a missing key, unlike TryGetValue.
-            get { return CusomDictionary<T>._dic[key]; }
-            set { CusomDictionary<T>._dic[key] = value; }
+            get { return this._dic[key]; }
+            set { this._dic[key] = value; }
         }
     }
 }
