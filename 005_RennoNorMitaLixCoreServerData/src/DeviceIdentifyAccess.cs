@@ -60,12 +60,11 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             if (oids != null && oids.Any())
             {
-                // ToDictionary needs each OID to be unique in the catalogue. Two entries with the
-                // same OID throw ArgumentException. OIDs with no entry are simply absent from the
-                // result.
+                // If several entries share an OID, the first in stored order is used. OIDs with
+                // no entry are simply absent from the result.
                 oids = oids.Distinct().ToList();
                 var allIdentifys = GetAllIdentify();
-                return allIdentifys.Where(t => oids.Contains(t.OID)).ToDictionary(t => t.OID, t => t);
+                return allIdentifys.Where(t => oids.Contains(t.OID)).GroupBy(t => t.OID).ToDictionary(g => g.Key, g => g.First());
             }
 
             return null;
