@@ -266,10 +266,9 @@ namespace RennoNor.MitaLix.CoreServerData
                     // each re-run it against the database.
                     items = items.ToList();
                     // Only device ids that also occur in the fetched rows are kept; if none of the
-                    // requested devices appear, the filter below is skipped and every row for the
-                    // user group is returned unfiltered.
+                    // requested devices appear, the filter below leaves no rows.
                     var tempIds = items.Select(t => t[1]).Intersect(devIds).ToList();
-                    if (tempIds != null && tempIds.Any())
+                    if (tempIds != null)
                     {
                         // Filtering runs in memory on the list built above, since the query only
                         // restricts by user group and read state, not by device.
