@@ -318,7 +318,10 @@ namespace RennoNor.MitaLix.CoreServerData
         /// <param name="mergeMode">合併訊號</param>
         public static void CacheDescendingData(List<SearchCondition> conds, int count, List<string> devIds, MergeType mergeMode)
         {
-            cacheDatas[count.ToString() + mergeMode.ToString()] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            lock (cacheDatas)
+            {
+                cacheDatas[count.ToString() + mergeMode.ToString()] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            }
         }
 
         /// <summary>
@@ -354,14 +357,17 @@ namespace RennoNor.MitaLix.CoreServerData
                         // would land under a different entry than the one read here.
                         string cacheKey = count.ToString() + mergeMode.ToString();
                         //每行數據都設一個緩沖變量。
-                        if (!cacheDatas.ContainsKey(cacheKey))
+                        lock (cacheDatas)
                         {
-                            // The cache key holds only count and mode, not conds or devIds, so the
-                            // first caller's conditions decide what every later administrator call
-                            // with the same count gets.
-                            cacheDatas[cacheKey] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            if (!cacheDatas.ContainsKey(cacheKey))
+                            {
+                                // The cache key holds only count and mode, not conds or devIds, so the
+                                // first caller's conditions decide what every later administrator call
+                                // with the same count gets.
+                                cacheDatas[cacheKey] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            }
+                            return cacheDatas[cacheKey];
                         }
-                        return cacheDatas[cacheKey];
                     }
 
                     return GetDescendingData_Cache(conds, count, devIds, mergeMode);

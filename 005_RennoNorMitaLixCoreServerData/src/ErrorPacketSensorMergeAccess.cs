@@ -382,7 +382,10 @@ namespace RennoNor.MitaLix.CoreServerData
             // This unconditionally replaces the cached list for this key, even with null. Callers
             // use it to refresh the half-hour admin ranking that GetDescendingData otherwise never
             // recomputes once cached.
-            cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            lock (cacheDatas)
+            {
+                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            }
         }
         #endregion
 
@@ -399,11 +402,14 @@ namespace RennoNor.MitaLix.CoreServerData
                     string key = string.Format("{0}{1}", count, mergeMode);
                     // A null result is also stored and returned. Nothing here expires an entry;
                     // only CacheDescendingData overwrites it.
-                    if (!cacheDatas.ContainsKey(key))
+                    lock (cacheDatas)
                     {
-                        cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                        if (!cacheDatas.ContainsKey(key))
+                        {
+                            cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                        }
+                        return cacheDatas[key];
                     }
-                    return cacheDatas[key];
                 }
                 else
                 {

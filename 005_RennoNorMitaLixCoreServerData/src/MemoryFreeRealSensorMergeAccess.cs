@@ -164,7 +164,11 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // Overwrites any existing entry for this key, so a caller can refresh the cached
             // ranking before GetDescendingData reads it. A null result is also stored.
-            cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            List<MemoryFreeRealSensorMerge> result = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            lock (cacheDatas)
+            {
+                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = result;
+            }
         }
 
         public static List<MemoryFreeRealSensorMerge> GetDescendingData(List<SearchCondition> conds, int count, List<string> devIds, MergeType mergeMode, bool isAdmin, bool isWireless)
@@ -187,14 +191,17 @@ namespace RennoNor.MitaLix.CoreServerData
                     if (mergeMode == MergeType.Half)
                     {
                         string str = string.Format("{0}{1}", count, mergeMode);
-                        if (!cacheDatas.ContainsKey(str))
+                        lock (cacheDatas)
                         {
-                            // Filled only on a miss. Until CacheDescendingData runs again, later
-                            // calls with different conditions or device ids still get this first
-                            // result.
-                            cacheDatas[str] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            if (!cacheDatas.ContainsKey(str))
+                            {
+                                // Filled only on a miss. Until CacheDescendingData runs again, later
+                                // calls with different conditions or device ids still get this first
+                                // result.
+                                cacheDatas[str] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            }
+                            return cacheDatas[str];
                         }
-                        return cacheDatas[str];
                     }
                     return GetDescendingData_Cache(conds, count, devIds, mergeMode);
                 }

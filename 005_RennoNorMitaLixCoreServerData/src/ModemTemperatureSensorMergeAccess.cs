@@ -208,7 +208,10 @@ namespace RennoNor.MitaLix.CoreServerData
             // Overwrites any cached list under the same key. The key is the count followed by the
             // mode name, e.g. count 10 and Half give "10Half". Conditions and device ids are not
             // part of the key, so callers sharing a count and mode share one entry.
-            cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            lock (cacheDatas)
+            {
+                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            }
         }
         
         public static List<ModemTemperatureSensorMerge> GetDescendingData(List<SearchCondition> conds, int count, List<String> devIds, MergeType mergeMode, bool isAdmin, bool isWireless)
@@ -230,11 +233,14 @@ namespace RennoNor.MitaLix.CoreServerData
                         // The entry is filled only on first use and is never refreshed here, so
                         // later reads return the stored list until CacheDescendingData replaces
                         // it. A null result is cached as well.
-                        if (!cacheDatas.ContainsKey(key))
+                        lock (cacheDatas)
                         {
-                            cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            if (!cacheDatas.ContainsKey(key))
+                            {
+                                cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            }
+                            return cacheDatas[key];
                         }
-                        return cacheDatas[key];
                     }
                     else
                         return GetDescendingData_Cache(conds, count, devIds, mergeMode);

@@ -277,7 +277,10 @@ namespace RennoNor.MitaLix.CoreServerData
             // The cache key is count followed by mergeMode, for example "10Half". The conditions
             // and device list are not part of the key, so any call with the same count and mode
             // overwrites the entry.
-            cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            lock (cacheDatas)
+            {
+                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+            }
         }
         public static List<PingSensorMerge> GetDescendingData(List<SearchCondition> conds, int count, List<string> devIds, MergeType mergeMode, bool isAdmin, bool isWireless)
         {
@@ -299,12 +302,15 @@ namespace RennoNor.MitaLix.CoreServerData
                         // they were when cached. Because the conditions are not in the key, a
                         // cached entry is returned even when conds differ.
                         string key = string.Format("{0}{1}", count, mergeMode);
-                        if (!cacheDatas.ContainsKey(key))
+                        lock (cacheDatas)
                         {
-                            cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            if (!cacheDatas.ContainsKey(key))
+                            {
+                                cacheDatas[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
+                            }
+                            // A cached entry can be null when the aggregation found nothing.
+                            return cacheDatas[key];
                         }
-                        // A cached entry can be null when the aggregation found nothing.
-                        return cacheDatas[key];
                     }
                     else
                     {

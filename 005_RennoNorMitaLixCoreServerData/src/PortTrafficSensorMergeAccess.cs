@@ -291,7 +291,10 @@ namespace RennoNor.MitaLix.CoreServerData
             var tmp = GetDescendingData_Cache(conds, count, devIds, mergeMode, direction);
             // Always overwrites the entry. This is the only place an existing entry is refreshed,
             // because GetDescendingData fills an entry only when it is missing.
-            top10cache[String.Format("{0}{1}", direction, mergeMode)] = tmp;
+            lock (top10cache)
+            {
+                top10cache[String.Format("{0}{1}", direction, mergeMode)] = tmp;
+            }
         }
 
         /// <summary>
@@ -308,11 +311,14 @@ namespace RennoNor.MitaLix.CoreServerData
                 if (mergeMode == MergeType.Half)
                 {
                     string key = String.Format("{0}{1}", direction, mergeMode);
-                    if (!top10cache.ContainsKey(key))
+                    lock (top10cache)
                     {
-                        top10cache[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode, direction);
+                        if (!top10cache.ContainsKey(key))
+                        {
+                            top10cache[key] = GetDescendingData_Cache(conds, count, devIds, mergeMode, direction);
+                        }
+                        return top10cache[key];
                     }
-                    return top10cache[key];
                 }
                 else
                 {
