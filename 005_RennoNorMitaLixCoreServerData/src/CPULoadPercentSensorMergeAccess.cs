@@ -454,9 +454,9 @@ namespace RennoNor.MitaLix.CoreServerData
             {
                 nextTime = SensorStatTools.GetNextTime(statFromTime, step);
 
-                // Buckets are closed at the start and open at the end, so every record falls into
+                // Buckets are open at the start and closed at the end, so every record falls into
                 // exactly one bucket.
-                tmpDatas = dataSource.Where(s => s.ExecTime >= statFromTime && s.ExecTime < nextTime).ToList();
+                tmpDatas = dataSource.Where(s => s.ExecTime > statFromTime && s.ExecTime <= nextTime).ToList();
                 CPULoadPercentSensorMerge statData = new CPULoadPercentSensorMerge();
                 // A bucket with no records still yields an entry, with all values left at zero.
                 if (tmpDatas != null && tmpDatas.Any())

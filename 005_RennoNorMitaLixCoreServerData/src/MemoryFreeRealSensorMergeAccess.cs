@@ -258,14 +258,14 @@ namespace RennoNor.MitaLix.CoreServerData
             MemoryFreeRealSensorMerge merge;
             DateTime nextTime = DateTime.MinValue;
            
-            // Emits one row per step period between the bounds, with the start included and the
-            // end excluded. Periods with no data still produce a row whose values are left at
+            // Emits one row per step period between the bounds, with the start excluded and the
+            // end included. Periods with no data still produce a row whose values are left at
             // their defaults.
             while (statFromTime < statToTime)
             {
                 nextTime = SensorStatTools.GetNextTime(statFromTime, step);
 
-                list2 = (from s in dataSource where s.ExecTime >= statFromTime && s.ExecTime < nextTime select s).ToList();
+                list2 = (from s in dataSource where s.ExecTime > statFromTime && s.ExecTime <= nextTime select s).ToList();
                 merge = new MemoryFreeRealSensorMerge();
                 if ((list2 != null) && list2.Any())
                 {

@@ -300,12 +300,12 @@ namespace RennoNor.MitaLix.CoreServerData
             List<ModemTemperatureSensorMerge> statRange = new List<ModemTemperatureSensorMerge>();
             List<ModemTemperatureSensorMerge> stepSensors = new List<ModemTemperatureSensorMerge>();
             DateTime nextTime = DateTime.MinValue;
-            // Each slice is half-open [from, next). A slice with no data still produces an entry,
+            // Each slice is half-open (from, next]. A slice with no data still produces an entry,
             // holding only its time stamp, so the chart keeps a point for every slice.
             while (statFromTime < statToTime)
             {
                 nextTime = SensorStatTools.GetNextTime(statFromTime, step);
-                stepSensors = dataSource.Where(s => s.ExecTime >= statFromTime && s.ExecTime < nextTime).ToList();
+                stepSensors = dataSource.Where(s => s.ExecTime > statFromTime && s.ExecTime <= nextTime).ToList();
                 ModemTemperatureSensorMerge tempSen = new ModemTemperatureSensorMerge();
                 if (stepSensors != null && stepSensors.Any())
                 {

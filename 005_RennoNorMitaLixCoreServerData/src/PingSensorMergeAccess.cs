@@ -379,8 +379,8 @@ namespace RennoNor.MitaLix.CoreServerData
             {
                 DateTime nextTime = SensorStatTools.GetNextTime(statFromTime, step);
 
-                // Periods are half-open: start included, next period's start excluded.
-                filterMerges = dataSource.Where(s => s.ExecTime >= statFromTime && s.ExecTime < nextTime).ToList();
+                // Periods are half-open: start excluded, the period's end included.
+                filterMerges = dataSource.Where(s => s.ExecTime > statFromTime && s.ExecTime <= nextTime).ToList();
 
                 PingSensorMerge filterMerge = new PingSensorMerge();
                 if (filterMerges != null && filterMerges.Any())

@@ -502,12 +502,12 @@ namespace RennoNor.MitaLix.CoreServerData
             PortTrafficSensorMerge statInfo;
             DateTime nextTime = DateTime.MinValue;
 
-            // Buckets are half-open, [statFromTime, nextTime), and each step starts where the
+            // Buckets are half-open, (statFromTime, nextTime], and each step starts where the
             // previous ended, so no summary falls into two buckets.
             while (statFromTime < statToTime)
             {
                 nextTime = SensorStatTools.GetNextTime(statFromTime, step);
-                targetList = dataSource.Where(s => s.ExecTime >= statFromTime && s.ExecTime < nextTime).ToList();
+                targetList = dataSource.Where(s => s.ExecTime > statFromTime && s.ExecTime <= nextTime).ToList();
                 statInfo = new PortTrafficSensorMerge();
                 if (targetList != null && targetList.Any())
                 {
