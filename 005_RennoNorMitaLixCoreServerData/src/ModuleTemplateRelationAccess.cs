@@ -41,9 +41,10 @@ namespace RennoNor.MitaLix.CoreServerData
                 {
                     relation._id = Helper.GetMongoId();
                 }
-                // Unacknowledged insert; the cache is not updated, so lookups keep serving the
-                // list loaded earlier and miss this relation.
+                // Unacknowledged insert; the cache is dropped so the next lookup reloads it
+                // and sees this relation.
                 MongoDBOP.DBInsert(dataCollection, relation, MongoDB.Driver.WriteConcern.Unacknowledged);
+                caches = null;
             }
         }
 
@@ -55,9 +56,10 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             if (relations != null && relations.Any())
             {
-                // The cache is not refreshed here either, and an empty or null list writes
-                // nothing.
+                // The cache is dropped here too so the next lookup reloads it; an empty or null
+                // list writes nothing.
                 MongoDBOP.DBBatchInsert(dataCollection, relations, MongoDB.Driver.WriteConcern.Unacknowledged);
+                caches = null;
             }
         }
 
@@ -200,13 +202,14 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // Loading is unsynchronised; concurrent first calls may each read the whole
             // collection, with the last assignment kept.
-            if (caches == null || caches.Any() == false)
+            List<ModuleTemplateRelation> list = caches;
+            if (list == null || list.Any() == false)
             {
-                caches = MongoDBOP.DBToList(MongoDBOP.DBFindAll(dataCollection));
+                caches = list = MongoDBOP.DBToList(MongoDBOP.DBFindAll(dataCollection));
             }
             // Returns the shared list itself, so a caller that changes it changes what every later
             // lookup sees.
-            return caches;
+            return list;
         }
         #endregion
     }
