@@ -80,16 +80,16 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             if (pageIndex > 1 && pageSize > 0)
             {
-                int skip = (pageIndex - 1) * pageSize;
+                long skip = (long)(pageIndex - 1) * pageSize;
 
                 if (skip < total)
                 {
                     return pageIndex;
                 }
 
-                pageIndex--;
+                pageIndex = (int)(((long)total + pageSize - 1) / pageSize);
 
-                return GetRealPageIndex(total, pageSize, pageIndex);
+                return pageIndex > 1 ? pageIndex : 1;
 
             }
 

@@ -52,6 +52,8 @@ namespace RennoNor.MitaLix.CoreServerData.Tests
             // Past the last page the index falls back to the last one, read backwards.
             page = new MongoPage(9, 2);
             Assert.Equal(new[] { "N1" }, PermDeviceAccess.Search(search, ref page).Select(d => d.DeviceName));
+            page = new MongoPage(10000000, 2);
+            Assert.Equal(new[] { "N1" }, PermDeviceAccess.Search(search, ref page).Select(d => d.DeviceName));
         }
 
         [Fact]
