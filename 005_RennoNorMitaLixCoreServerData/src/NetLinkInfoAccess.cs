@@ -133,9 +133,10 @@ namespace RennoNor.MitaLix.CoreServerData
             if (info != null)
             {
                 #region 若此节点关系已存在
-                // Overwritten before the comparisons below, so the later method <= info.LinkMethod
-                // test compares against this new method.
-                info.LinkMethod = method;
+                // Replaced only by an equal or stronger method, so the later method <= info.LinkMethod
+                // test still compares against the stored method.
+                if (method <= info.LinkMethod)
+                    info.LinkMethod = method;
                 if (lldp)
                 {
                     // The link may be stored in either direction, so the port is written on
