@@ -216,9 +216,10 @@ namespace RennoNor.MitaLix.CoreServerData
             {
                 var lowerName = name.ToLower();
                 // The comparison lowercases both sides, so "Alarm" and "alarm" count as the same
-                // name; the usrGrpId argument does not filter the query.
+                // name; only rules in the given user group are counted.
                 var query = from notice in dataCollection.AsQueryable<Notification>()
-                            where notice.Name.ToLower() == lowerName
+                            where notice.UsrGrpId == usrGrpId
+                                  && notice.Name.ToLower() == lowerName
                             select notice;
                 if (query != null)
                 {
