@@ -52,7 +52,7 @@ namespace RennoNor.MitaLix.CoreServerData
             Dictionary<string, PortTrafficSensor> ret = new Dictionary<string, PortTrafficSensor>();
             // Keys have the form "DevId_ifIndex", e.g. device "d1" port 3 gives "d1_3"; the input
             // strings must use the same form to match.
-            var querySensor = dataCollection.AsQueryable().Where(info => idPortStrs.Contains(string.Format("{0}_{1}", info.DevId, info.ifIndex)));
+            var querySensor = dataCollection.AsQueryable();
             List<PortTrafficSensor> sensors = MongoDBOP.DBToList(querySensor);
             if (sensors != null && sensors.Any())
             {
@@ -62,7 +62,7 @@ namespace RennoNor.MitaLix.CoreServerData
                     keyTemp = string.Format("{0}_{1}", sensor.DevId, sensor.ifIndex);
                     // Only the first reading for each key is kept; later readings with the same
                     // key are ignored.
-                    if (!ret.ContainsKey(keyTemp))
+                    if (idPortStrs.Contains(keyTemp) && !ret.ContainsKey(keyTemp))
                     {
                         ret.Add(keyTemp, sensor);
                     }
