@@ -13,6 +13,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// <summary>
         /// SSH端口状态，1(true)代表开启，2(false)代表关闭
         /// </summary>
+        [DataMember]
         public bool? SSHStatus
         {
             // Null means the status is unknown; the summary maps 1 to true and 2 to false.
@@ -23,6 +24,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// <summary>
         /// SSH端口
         /// </summary>
+        [DataMember]
         public int? Port
         {
             set;
