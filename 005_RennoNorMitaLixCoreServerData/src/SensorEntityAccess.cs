@@ -115,9 +115,13 @@ namespace RennoNor.MitaLix.CoreServerData
                 {
                     return ChildSensorsToSensors<WLANUtilizationPacketsSensor>(SensorAccess<WLANUtilizationPacketsSensor>.Singleton.GetTopnBySensorId(devId, field, count, ascending));
                 }
-                else if (sensorType == SensorType.Sensor_ErrorPackets)
+                else if (sensorType == SensorType.Sensor_WirelessErrorPackets)
                 {
                     return ChildSensorsToSensors<WirelessErrorPacketSensor>(SensorAccess<WirelessErrorPacketSensor>.Singleton.GetTopnBySensorId(devId, field, count, ascending));
+                }
+                else if (sensorType == SensorType.Sensor_ErrorPackets)
+                {
+                    return ChildSensorsToSensors<ErrorPacketSensor>(SensorAccess<ErrorPacketSensor>.Singleton.GetTopnBySensorId(devId, field, count, ascending));
                 }
             }
             return null;
@@ -178,7 +182,7 @@ namespace RennoNor.MitaLix.CoreServerData
                 }
                 else if (sensorType == SensorType.Sensor_ErrorPackets)
                 {
-                    return SensorAccess<WirelessErrorPacketSensor>.Singleton.GetTopnLately(sens, devIds, field, count, ascending);
+                    return SensorAccess<ErrorPacketSensor>.Singleton.GetTopnLately(sens, devIds, field, count, ascending);
                 }
             }
             return null;
