@@ -702,8 +702,10 @@ namespace RennoNor.MitaLix.CoreServerData
             bool IsLogin = !string.IsNullOrEmpty(usr) && !string.IsNullOrEmpty(pwd);
             if (IsLogin)
             {
-                // The user name and password go into the URL as they are, so ':', '@' or '/' in
-                // them would break the URL.
+                // The user name and password are escaped, so ':', '@' or '/' in them stay part of
+                // the credentials.
+                usr = Uri.EscapeDataString(usr);
+                pwd = Uri.EscapeDataString(pwd);
                 url = string.Format("mongodb://{0}:{1}@{2}/{3}", usr, pwd, serverIP, dbName);
             }
 

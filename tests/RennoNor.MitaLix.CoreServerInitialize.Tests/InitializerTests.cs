@@ -142,6 +142,7 @@ namespace RennoNor.MitaLix.CoreServerInitialize.Tests
             Assert.Equal("1", Run("-a CHECK -auth admin admin"));
             Assert.Equal("-1", Run("-a CHECK -auth admin wrongpwd"));
             Assert.Equal("5", Run("-a CHECK"));
+            Assert.Equal("-1", Run("-a UPGRADE -auth admin wrongpwd"));
         }
 
         [Fact]

@@ -135,10 +135,18 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                     if (!data.useAuth)
                     {
                         ConnectDView7DB(data);
+                        if (DataBaseConfig.DataBase == null)
+                        {
+                            return;
+                        }
                     }
                     else
                     {
                         ConnectAdminDB(data, false);
+                        if (DataBaseConfig.DataBase == null)
+                        {
+                            return;
+                        }
                         try
                         {
                             MongoDatabase database = DataBaseConfig.DataBase;
@@ -528,8 +536,8 @@ namespace RennoNor.MitaLix.CoreServerInitialize
 
         /// <summary>
         /// With no user, the URI carries only the host and database; with a user, the name and
-        /// PasswordHash are placed in the URI without escaping, so characters such as "@", ":" or
-        /// "/" in either would break the URI.
+        /// PasswordHash are escaped before being placed in the URI, so characters such as "@",
+        /// ":" or "/" in either stay part of the credentials.
         /// </summary>
         static MongoServer createConn(string serverIP, string dbName, MongoUser user)
         {
@@ -537,7 +545,7 @@ namespace RennoNor.MitaLix.CoreServerInitialize
             if (user != null)
             {
                 connectionString = string.Format("mongodb://{0}:{1}@{2}/{3}",
-                    user.Username, user.PasswordHash, serverIP, dbName);
+                    Uri.EscapeDataString(user.Username), Uri.EscapeDataString(user.PasswordHash), serverIP, dbName);
             }
 
             MongoClient client = new MongoClient(connectionString);
