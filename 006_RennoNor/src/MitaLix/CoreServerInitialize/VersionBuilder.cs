@@ -389,7 +389,7 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                 }
                 else if (valueType == "BsonDocument")
                 {
-                    vale = (vale as BsonValue).ToBsonDocument();
+                    vale = BsonDocument.Parse(defaultValue);
                 }
                 else if (valueType == "String")
                 {
