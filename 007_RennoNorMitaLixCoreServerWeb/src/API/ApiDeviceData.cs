@@ -83,7 +83,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
                         info.supportTaskKind = new List<string>();
                         // Task kinds are looked up by OID, while sensor types below are looked up
                         // by device id.
-                        if (dict != null && dict.Any() && dict.ContainsKey(info.oid))
+                        if (dict != null && dict.Any() && info.oid != null && dict.ContainsKey(info.oid))
                         {
                             taskKinds = dict[info.oid] ?? new List<TaskKind>();
                             // Kinds are sent by enum name; a value with no defined name becomes
