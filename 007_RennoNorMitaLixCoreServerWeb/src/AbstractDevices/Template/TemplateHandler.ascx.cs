@@ -184,7 +184,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Template
             //设置智能XML
             LoadModuleXML();
             InitPage();
-            ClearButton.Attributes["onclick"] = string.Format("return resetProfile('{0}','{1}','{2}');", DivControl.ClientID, HttpUtility.JavaScriptStringEncode(DeviceObjectOID), ProfileXmlText);
+            ClearButton.Attributes["onclick"] = string.Format("return resetProfile('{0}','{1}','{2}');", DivControl.ClientID, HttpUtility.JavaScriptStringEncode(DeviceObjectOID), HttpUtility.JavaScriptStringEncode(ProfileXmlText));
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Template
         /// <param name="bIsResult">是否为结果模块</param>
         private void ShowXmlDataToPageControl(string strXml, bool bIsResult,bool isEdit)
         {
-            Functions.Add(this.GetShowDataScript(strXml.Replace("\"", "\\\""), bIsResult, isEdit));
+            Functions.Add(this.GetShowDataScript(HttpUtility.JavaScriptStringEncode(strXml), bIsResult, isEdit));
         }
 
         private string GetShowDataScript(string strDefaultXml, bool bIsResult, bool bIsEdit)
@@ -352,7 +352,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Template
             return string.Format("initPage('{0}','{1}','{2}','{3}','{4}','{5}');",
                 this.DivControl.ClientID,
                 DeviceObjectOID == null ? string.Empty : HttpUtility.JavaScriptStringEncode(DeviceObjectOID),
-                Xml, PortCount, XdSubPage == null ? "" : new JavaScriptSerializer().Serialize(XdSubPage), new JavaScriptSerializer().Serialize(Functions.ToArray()));
+                HttpUtility.JavaScriptStringEncode(Xml), PortCount, XdSubPage == null ? "" : new JavaScriptSerializer().Serialize(XdSubPage), HttpUtility.JavaScriptStringEncode(new JavaScriptSerializer().Serialize(Functions.ToArray())));
         }
 
         /// <summary>
