@@ -67,10 +67,11 @@ namespace RennoNor.MitaLix.CoreServerWeb
 								break;
 						}
 						string str = "<script>$('#alreadyDiv').show();$('#activeOpenIDDiv').hide();$('#errorDiv').hide();$('#resetPassDiv').hide();</script>";
-						// Later registrations in this request use the same type and an empty key.
-						// ClientScriptManager keeps only the first script for a given type and
-						// key.
-						Page.ClientScript.RegisterStartupScript(this.Page.ClientScript.GetType(), "", str, false);
+						// Registered only for the success codes 10 and 12: the error script later in
+						// this request uses the same type and an empty key, and ClientScriptManager
+						// keeps only the first script for a given type and key.
+						if (r == 10 || r == 12)
+							Page.ClientScript.RegisterStartupScript(this.Page.ClientScript.GetType(), "", str, false);
 					}
 				}
 				if (r == -1)
