@@ -57,7 +57,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Master
                 {
                     // The label gets the null placeholder for an empty name; the tooltip keeps the
                     // raw name.
-                    LabGroupName.Text = CommonMethods.ShowNullText(userGroup.Name);
+                    LabGroupName.Text = CommonMethods.ShowNullText(userGroup.Name, true);
                     LabGroupName.ToolTip = userGroup.Name;
                 }
             }
@@ -259,7 +259,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Master
                 // Name and _id are resolved at run time; a missing member throws during binding.
                 dynamic data = dli.DataItem;
                 LinkButton lbtnGroup = dli.FindControl("LbtnGroup") as LinkButton;
-                lbtnGroup.Text = data.Name;
+                lbtnGroup.Text = HttpUtility.HtmlEncode((string)data.Name);
                 // Names longer than 17 characters also get the full name as a tooltip.
                 if (lbtnGroup.Text.Length > 17)
                 {
