@@ -310,7 +310,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
                 // The posted event target uses '$' as a separator while ClientID uses '_', so it
                 // is normalized before being compared with client IDs.
                 string eventTarget = Request.Form[Constant.__EVENTTARGET].Replace("$", "_");
-                var clickEvent = new List<string> { SearchCtrl.SearchBtnID, LbtnSearch.ClientID, SearchCtrl.ClearBtnID, LbtnAdvanceClose.ClientID, LbtnClose.ClientID };
+                var clickEvent = new List<string> { SearchCtrl.SearchBtnID, LbtnSearch.ClientID, LbtnClear.ClientID, SearchCtrl.ClearBtnID, LbtnAdvanceClose.ClientID, LbtnClose.ClientID };
                 if (clickEvent.Contains(eventTarget))
                 {
                     var isSearchBtn = eventTarget.Equals(SearchCtrl.SearchBtnID);
@@ -360,13 +360,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Monitor
                             condition.PropertyValue = TxtModel.Text.Trim();
                             conditions.Add(condition);
                         }
-                        if (!string.IsNullOrEmpty(TxtIfIndex.Text.Trim()))
+                        int ifIndex;
+                        if (!string.IsNullOrEmpty(TxtIfIndex.Text.Trim()) && int.TryParse(TxtIfIndex.Text.Trim(), out ifIndex))
                         {
                             SearchCondition condition = new SearchCondition();
                             condition.PropertyName = "ifIndex";
-                            // int.Parse throws on non-numeric text, so this field must contain a
-                            // whole number.
-                            condition.PropertyValue = int.Parse(TxtIfIndex.Text.Trim());
+                            // Only a whole number adds this condition; other text is not used.
+                            condition.PropertyValue = ifIndex;
                             conditions.Add(condition);
                         }
                         if (!string.IsNullOrEmpty(TxtIfName.Text.Trim()))
