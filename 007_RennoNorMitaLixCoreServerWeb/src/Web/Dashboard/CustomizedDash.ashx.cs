@@ -395,7 +395,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             if (paras.Count() > 4)
             {
                 wdg.SensorId = paras[4];
-                wdg.SensorInstanceName = paras[5];
+                if (paras.Count() > 5)
+                {
+                    wdg.SensorInstanceName = paras[5];
+                }
             }
             WidgetDataType type;
             if (Enum.TryParse(paras[1], out type))
