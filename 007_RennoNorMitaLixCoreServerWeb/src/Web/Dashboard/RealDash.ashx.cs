@@ -255,7 +255,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                         // Only points whose ExecTime is within 60 seconds of the newest one are
                         // kept, converted to milliseconds since 1970-01-01 for the chart's time
                         // axis. For example, 1970-01-01 00:01:00 becomes "60000".
-                        List<string> _time = _cores.Where(c => c.ExecTime.AddSeconds(60) >= latestTime).Select(c => (c.ExecTime - new DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds.ToString()).ToList<string>();
+                        _cores = _cores.Where(c => c.ExecTime.AddSeconds(60) >= latestTime).ToList<CorePerformance>();
+                        List<string> _time = _cores.Select(c => (c.ExecTime - new DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds.ToString()).ToList<string>();
                         string _tfcSubText = string.Empty;//流量的單位
                         // Set only by GetDynamicTfcUnit in the "tfc" case. It gives the rounding
                         // used for both traffic lines.
