@@ -397,7 +397,16 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             {
                 var charts = new List<ChartData>();
                 var dictTf = new Dictionary<string, List<int>>();
-                var ptlVs1 = GetTempPtclData(protocalStatics);
+                var ptlVs1 = protocalStatics.Select(p => p.ExecTime).Distinct().Select(t => new TempProtocalInfo
+                {
+                    Time = t,
+                    A = GetProtocalVal(protocalStatics, t, "A"),
+                    N = GetProtocalVal(protocalStatics, t, "N"),
+                    G = GetProtocalVal(protocalStatics, t, "G"),
+                    A_N = GetProtocalVal(protocalStatics, t, "A/N"),
+                    B_G = GetProtocalVal(protocalStatics, t, "B/G"),
+                    B_G_N = GetProtocalVal(protocalStatics, t, "B/G/N")
+                }).ToList();
                 dictTf.Add(Resources.Messages.Global_protocol_80211a, ptlVs1.Select(p => p.A).ToList());
                 dictTf.Add(Resources.Messages.Global_protocol_80211an, ptlVs1.Select(p => p.A_N).ToList());
                 dictTf.Add(Resources.Messages.Global_protocol_80211bg, ptlVs1.Select(p => p.B_G).ToList());
@@ -696,7 +705,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             this.APSmyRT.Visible = isShowTable ? false : isRT;
             this.APSmyStackAreaLine.Visible = (!isShowTable && !isRT);
 
-            this.divSsidGrid.Visible = isShowTable;
             this.LblAPSmyNoData.Visible = false;
             if (isShowTable)
             {
