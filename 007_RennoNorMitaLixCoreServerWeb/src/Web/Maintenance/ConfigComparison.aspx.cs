@@ -25,7 +25,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
 
         DeviceManagerClient client = DataPool.DevClient;
 
-        static List<SelectedDevice> Devs;
+        List<SelectedDevice> Devs;
 
         static List<FileManageView> Files = null;
 
