@@ -87,7 +87,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
 
                 List<string> lstSearchCtrlID = new List<string>
                 {
-                    SearchControl1.SearchBtnID,LbtnSearch.ClientID,SearchControl1.ClearBtnID,LbtnAdvanceClose.ClientID,LbtnClose.ClientID
+                    SearchControl1.SearchBtnID,LbtnSearch.ClientID,SearchControl1.ClearBtnID,LbtnAdvanceClose.ClientID,LbtnClose.ClientID,LbtnClear.ClientID
                 };
                 // Only these buttons change the stored search mark. Paging, sorting and other
                 // postbacks keep the previous mark, so the last search mode carries over.
