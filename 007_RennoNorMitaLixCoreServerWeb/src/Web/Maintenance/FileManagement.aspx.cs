@@ -123,6 +123,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                 {
                     SearchCtrl.SearchBtnID,
                     LbtnSearch.ClientID,
+                    LbtnClear.ClientID,
                     SearchCtrl.ClearBtnID,
                     LbtnAdvanceClose.ClientID,
                     LbtnClose.ClientID
@@ -233,11 +234,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
         public void ClearSearchValue(YYControls.SmartGridView gvList)
         {
             SearchControl1.SearchValue = string.Empty;
-            search = null;
+            devSearch = null;
             SearchControl1.SetSearchAndCloseVisibleStatus(false, false);
             CommonMethods.ClearGridSortValue(gvList);
-            CommonMethods.SetGridSortDefaultValue(gvList, "CreateTime", false);
-            CommonMethods.SetNoExactSearchAndClearConditional(ref search, SearchControl1, gvList, null);
+            CommonMethods.SetNoExactSearchAndClearConditional(ref devSearch, SearchControl1, gvList, null);
         }
 
         private object GetDeviceApplyedTask(int pagesize, int pageIndex, out int deviceCount)
@@ -363,7 +363,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
 
         protected void btnShowApplyDevicesList_Click(object sender,EventArgs e)
         {
-            ClearSearchValue(gvList);
+            ClearSearchValue(gvDevList);
             CommonPager1.DataBind();
             ScriptManager.RegisterStartupScript(UpdatePanel4, UpdatePanel4.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("showAppliyDeviceDiv('{0}');", Resources.Messages.FileManagement_Devices), true);
         } 
