@@ -58,7 +58,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
             if (!String.IsNullOrEmpty(eventTarget))
             {
                 eventTarget = eventTarget.Replace("$", "_");
-                List<string> triggerList = new List<string>() { SearchControl1.SearchBtnID, LbtnSearch.ClientID, SearchControl1.ClearBtnID,LbtnAdvanceClose.ClientID,LbtnClose.ClientID};
+                List<string> triggerList = new List<string>() { SearchControl1.SearchBtnID, LbtnSearch.ClientID, LbtnClear.ClientID, SearchControl1.ClearBtnID,LbtnAdvanceClose.ClientID,LbtnClose.ClientID};
                 if (triggerList.Contains(eventTarget))
                 {
                     bool exactSearch = eventTarget.Equals(SearchControl1.SearchBtnID);
