@@ -481,7 +481,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                 switch (args[0])
                 {
                     case Resource.script:
-                        var scriptName = client.GetScriptById(args[1]).Name;
                         script = string.Format("{0}{1}", "getArgs();resetTimeSchedule('scriptTimeSchedule');", string.Format("subWindowShow('taskLayer', '{0}');", Messages.Global_CreateNewTask));
                         ScriptTask.BindScriptDevs();
                         break;
