@@ -417,7 +417,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             {
                 TopoCanvasView topoItem = dataListItem.DataItem as TopoCanvasView;
                 Literal lblName = dataListItem.FindControl("lblName") as Literal;
-                lblName.Text = string.Format("<label class='topoNameEc'>{0}</label>", CommonMethods.ShowNullText(topoItem.Name));
+                lblName.Text = string.Format("<label class='topoNameEc'>{0}</label>", HttpUtility.HtmlEncode(CommonMethods.ShowNullText(topoItem.Name)));
                 Literal lblId = dataListItem.FindControl("lblId") as Literal;
                 lblId.Text = string.Format("<label class='lblTopoId'>{0}</label>", topoItem._id);
                 var img = dataListItem.FindControl("topoEvents") as Image;

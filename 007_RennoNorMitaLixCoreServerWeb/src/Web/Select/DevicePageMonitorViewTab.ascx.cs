@@ -52,7 +52,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 CanvasView view = (CanvasView)e.Row.DataItem;
 
                 HyperLink hlViewName = e.Row.FindControl("hlViewName") as HyperLink;
-                hlViewName.Text = CommonMethods.ShowNullText(view.Name);
+                hlViewName.Text = CommonMethods.ShowNullText(view.Name, true);
                 // The type goes through its string form and back into an enum; Enum.Parse throws
                 // on a name that is not a CanvasKind member.
                 CanvasKind canvasKind = (CanvasKind)Enum.Parse(typeof(CanvasKind), CommonUtils.ObjectToString(view.CanvasType));
