@@ -415,7 +415,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
         }
         protected void GridAtvPort_PreRender(object sender, EventArgs e)
         {
-            this.GridAtvPort.HeaderRow.TableSection = TableRowSection.TableHeader;
+            if (this.GridAtvPort.HeaderRow != null)
+                this.GridAtvPort.HeaderRow.TableSection = TableRowSection.TableHeader;
         }
         
         protected void LbtnShowPanels_Click(object sender, EventArgs e)
@@ -465,6 +466,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             pv.Description = AreaPVDesc.Text.Trim();
             pv.UsrGrpId = CommonMethods.UserGroupID;
             client.CreatePanelCanvas(pv, CommonMethods.GetUserContext());
+            // The list drops its search, so the new panel is listed and becomes the current one.
+            SearchCtrlPv.SearchValue = string.Empty;
+            SearchCtrlPv.CurrSearchValue = string.Empty;
+            SearchCtrlPv.SetSearchAndCloseVisibleStatus(false, false);
             LoadPanelViews(true,pv.Name);
             //PanelView项为空时需要手动设置
             var srat = new StatisticalInfo()
