@@ -1349,6 +1349,16 @@ async function panelViews(page) {
     await page.goto(base + '/Web/Monitor/PanelView.aspx');
     const levels = await page.$$eval('[id$=CkboxEvtList] input', boxes => boxes.map(b => b.checked).join(','));
     check('the event-colour setting is saved', levels === 'true,true,false', levels);
+
+    // A panel view created while the list is searched for another name is listed and shown.
+    await page.fill('[id$=SearchCtrlPv_TxtSearch]', 'e2e-panel');
+    await post('[id$=SearchCtrlPv_LbtnSearch]');
+    await page.click('[id$=LbtnShowPVCreate]');
+    await page.fill('[id$=TxtPVName]', 'zz-panel');
+    await post('[id$=LbtnCreatePV]');
+    await notice();
+    check('a panel view created while the list is searched is listed and shown', (await page.textContent('#panelName').catch(() => '')) === 'zz-panel'
+        && await page.locator('.pvItem', { hasText: 'zz-panel' }).count() === 1, await page.textContent('#panelName').catch(() => page.url()));
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
@@ -1850,6 +1860,12 @@ async function reports(page) {
     const pdfText = execFileSync('pdftotext', ['-', '-'], { input: bytes }).toString();
     check('a result downloads as a PDF holding its figures', bytes.slice(0, 4).toString() === '%PDF' && /e2e-switch-2[^]*80/.test(pdfText),
         bytes.slice(0, 8).toString() + ' ' + pdfText.slice(0, 200));
+    const gone = result => page.request.get(new URL(result.href.replace(/\?id=.*/, '?download=true&t=csv&id=no-such-result'), url).toString());
+    const goneCsv = [await gone(topn), await gone(inventory)];
+    const goneText = await Promise.all(goneCsv.map(r => r.text()));
+    check('a result that is gone still downloads as a CSV of its titles, for a top-N and an inventory report',
+        goneCsv.every(r => r.ok() && r.headers()['content-type'].startsWith('text/csv'))
+        && goneText[0].includes(text('Report_CpuUtilization')) && goneText[1].includes(text('Global_DHeader_SN')), goneText.join(' | ').slice(0, 300));
 
     // Only a recurrent report can be paused.
     await kind('TopN');

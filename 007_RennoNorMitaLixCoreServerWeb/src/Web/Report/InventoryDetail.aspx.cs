@@ -54,8 +54,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Report {
     /// <param name="id"></param>
     private void downloadCsv(System.Web.HttpResponse response, string id) {
       var model = this.client.GetReportResultInfoById(id);
-      var datas = GetInventoryDeviceDataList(model._id);
-      CommonMethods.UrlDownloadCsvFile_Inventory(response, model.Name, datas);
+      var datas = model == null ? new List<InventoryDeviceData>() : GetInventoryDeviceDataList(model._id);
+      CommonMethods.UrlDownloadCsvFile_Inventory(response, model == null ? "report" : model.Name, datas);
     }
 
     /// <summary>

@@ -46,7 +46,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Report
             var reportResult = client.GetReportResultInfoById(id);
 
             var sb = new System.Text.StringBuilder();
-            var reportResultData = client.GetReportResultDataInfoByResultId(reportResult._id);
+            var reportResultData = reportResult == null ? null : client.GetReportResultDataInfoByResultId(reportResult._id);
             if (reportResultData != null)
             {
                 var report = client.GetReportInfoById(reportResult.ReportId);
@@ -216,7 +216,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Report
 
                 result_str = sb.ToString();
             }
-            CommonMethods.UrlDownloadCsvFile(response, reportResult.Name, result_str);
+            CommonMethods.UrlDownloadCsvFile(response, reportResult == null ? "report" : reportResult.Name, result_str);
 
         }
         /// <summary>
