@@ -166,13 +166,15 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 if (SummaryType == SummaryType.Protocal)
                 {
                     List<string> acceptableItemNames = new List<string>() { "IEEE802.11A", "IEEE802.11N", "IEEE802.11G", "IEEE802.11A/N", "IEEE802.11B/G", "IEEE802.11B/G/N" };
+                    data = new List<int>();
                     foreach (string surveyName in surveyItemsNames)
                     {
                         if (acceptableItemNames.Contains(surveyName))
                         {
                             // Strips the eight-character "IEEE802." prefix, so "IEEE802.11B/G/N"
-                            // becomes "11b/g/n". Names outside the six listed get no label.
+                            // becomes "11b/g/n". Names outside the six listed get no label and no value.
                             label.Add(surveyName.Substring(8).ToLower());
+                            data.Add(pieViewDic[surveyName]);
                         }
                     }
                 }
