@@ -107,12 +107,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                             {
                                 // The "new" marker image never shows in All mode.
                                 if (HFMode.Value == SelectMode.All.ToString()) imgNew.Visible = false;
-                                else imgNew.Visible = HiddenField1.Value.Contains(rowId + ";new");
+                                else imgNew.Visible = IsIdInSelection(rowId + ";new");
                             }
                         }
-                        cb.Checked = HiddenField1.Value.Contains(rowId);
+                        cb.Checked = IsIdInSelection(rowId) || IsIdInSelection(rowId + ";new");
                         if (cb.Checked && HiddenField1.Value.Contains("|")
-                            && HiddenField1.Value.Contains(rowId + ";new"))
+                            && IsIdInSelection(rowId + ";new"))
                         {
                             // The ";new" suffix is carried into the checkbox value and the click
                             // handler, so the browser script keeps the marker for that row.
@@ -170,6 +170,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             LbtnAll.CssClass = selectMode == SelectMode.All ? Constant.ComSel : Constant.ComUnsel;
             LbtnSelect.CssClass = selectMode == SelectMode.Selected ? Constant.ComSel : Constant.ComUnsel;
+        }
+
+        private bool IsIdInSelection(string id)
+        {
+            return HiddenField1.Value.Split(',').Any(v => v.Split('|')[0] == id);
         }
 
         public void BindData()
