@@ -192,6 +192,7 @@ public partial class ContentMultiSelect : System.Web.UI.UserControl
         if (this.ViewState["content"] != null)
         {
             source = (source.Union(this.ViewState["content"] as Dictionary<string, string>))
+                .GroupBy(k => k.Key).Select(g => g.First())
                 .OrderBy(k => k.Key).ToDictionary(k => k.Key, v => v.Value);
         }
 

@@ -198,10 +198,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             }
             if (this.ViewState["content"] != null)
             {
-                // Union removes only pairs equal in both key and value. The same key with
-                // different text on both sides would make ToDictionary throw. For example, new
+                // Union removes only pairs equal in both key and value; a key on both sides with
+                // different text keeps the newly checked text. For example, new
                 // {b:Y} plus stored {a:X} gives {a:X, b:Y}, ordered by key.
-                selItems = selItems.Union(this.ViewState["content"] as Dictionary<string, string>).OrderBy(k => k.Key).ToDictionary(k => k.Key, k => k.Value);
+                selItems = selItems.Union(this.ViewState["content"] as Dictionary<string, string>).GroupBy(k => k.Key).Select(g => g.First()).OrderBy(k => k.Key).ToDictionary(k => k.Key, k => k.Value);
             }
             //选择项后,重新绑定checkboxlist列表和右边的列表
             CkListLabel.DataSource = IDAndObjDicSource.Except(IDAndObjDicSource.Intersect(selItems))
