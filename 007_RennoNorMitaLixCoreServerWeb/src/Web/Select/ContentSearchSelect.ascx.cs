@@ -73,6 +73,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             lblNoData.Visible = false;
 
             ScriptManager.RegisterClientScriptInclude(this, GetType(), CommonMethods.GetUniqueScriptName(), "../../Scripts/WebPage/mutilSelContent.js");
+
+            base.OnLoad(e);
         }
 
         /// <summary>
