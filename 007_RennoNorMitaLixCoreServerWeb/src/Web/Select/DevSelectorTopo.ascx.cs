@@ -158,7 +158,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 List<string> list = new List<string>()
                 {
                 SearchCtrlDevs.SearchBtnID, LbtnSearch.ClientID, SearchCtrlDevs.ClearBtnID,
-                LbtnAdvanceClose.ClientID, LbtnClose.ClientID
+                LbtnAdvanceClose.ClientID, LbtnClose.ClientID, LbtnClear.ClientID
                 };
 
                 // Only the search, clear and close buttons change the stored search mark; other
@@ -167,8 +167,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     bool basicSearch = evtTarget.Equals(SearchCtrlDevs.SearchBtnID);
                     needAdvSearch = evtTarget.Equals(LbtnSearch.ClientID);
-                    // LbtnClear is tested here but is not in the list above, so a postback from it
-                    // never reaches this line and cannot set the clear flag.
+                    // A postback from LbtnClear, the basic clear button or either close button sets
+                    // the clear flag.
                     bool clear = evtTarget.Equals(LbtnClear.ClientID) || evtTarget.Equals(SearchCtrlDevs.ClearBtnID) ||
                         evtTarget.Equals(LbtnAdvanceClose.ClientID) || evtTarget.Equals(LbtnClose.ClientID);
 
