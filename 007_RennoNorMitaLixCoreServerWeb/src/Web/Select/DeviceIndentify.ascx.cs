@@ -150,7 +150,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         {
             get
             {
-                return DDlistCustomDevType.SelectedValue == "Wireless Controller" || DDlistCustomDevType.SelectedValue.IndexOf("Switch") > 0;
+                return DDlistCustomDevType.SelectedValue == "Wireless Controller" || DDlistCustomDevType.SelectedValue.IndexOf("Switch") >= 0;
             }
         }
 
