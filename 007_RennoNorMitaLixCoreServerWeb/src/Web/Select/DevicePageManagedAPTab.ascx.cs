@@ -60,6 +60,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
         protected void ddlPerformanceVAPRadio_SelectedIndexChanged(object sender, EventArgs e)
         {
             InitVAPInfo();
+            InitVAPList();
             InitPerformanceByVAP();
         }
 
@@ -319,7 +320,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         private void InitVAPList()
         {
-            List<string> listVAPIds = client.GetAPVAPIdsInfo(device._id, SelectedAP._id, ddlPerformanceRadio.SelectedItem.Value);
+            List<string> listVAPIds = client.GetAPVAPIdsInfo(device._id, SelectedAP._id, ddlPerformanceVAPRadio.SelectedItem.Value);
             this.ddlPerformanceVAP.DataSource = listVAPIds;
             this.ddlPerformanceVAP.DataBind();
         }
