@@ -282,7 +282,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 parentPage.Device.DevL1Class, hfSystem.ClientID, phSystemLoading.ClientID, phSystem.ClientID);            
             ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), CommonMethods.GetUniqueScriptName(),
                 string.Format("getTaskResult('{0}','{1}',null,function(){{{2}}});",
-                taskId, TaskKind.ConfigMngedAP, commonValue), true);
+                taskId, TaskKind.SystemConfig, commonValue), true);
         }
 
         protected void btnSave_Click(object sender, EventArgs e)
@@ -385,7 +385,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                             var wlDevSysInfo = devSysInfo as WLSwitchSystemInfo;
                             Label43.Text = Resources.Messages.Global_DevL1Class_ManagedAP;
                             Label58.Text = Resources.Messages.DevicePageOverviewTab1_APLicense;
-                            lblStackUnit.Text = CommonMethods.ShowNullText(wlDevSysInfo.MaxMngAPCount.ToString(), null);
+                            lblStackUnit.Text = CommonMethods.ShowNullText(wlDevSysInfo != null ? wlDevSysInfo.MaxMngAPCount.ToString() : null, null);
 
                             var managedAPCount = client.GetManagedAPCount(parentPage.Device._id, CommonMethods.UserGroupID, true);
                             // Shown as the first count over the second, for example "3/5". The two
@@ -850,8 +850,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             if (this.BaseChartControl1.Visible) {
                 var color = string.Empty;
                 // Division is safe here: the chart is only visible when totalCount is non-zero.
-                // The ratio is the down share, so 1 down out of 4 pings gives 0.25.
-                var result2 = (double)downNum / (double)totalCount;
+                // The ratio is the up share, so 1 down out of 4 pings gives 0.75.
+                var result2 = (double)(totalCount - downNum) / (double)totalCount;
                 if (result2 == 0d)
                     color = "#92ACBB";
                 else if (result2 > 0 && result2 <= 0.4)
