@@ -477,6 +477,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         void SaveSelectedDevice()
         {
+            SelectedAps = null;
             foreach (GridViewRow row in gvManagedAPList.Rows)
             {
                 HtmlInputCheckBox ckd = row.FindControl("item") as HtmlInputCheckBox;
