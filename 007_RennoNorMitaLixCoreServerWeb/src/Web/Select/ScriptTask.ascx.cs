@@ -128,8 +128,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             List<DeviceScriptTaskConfig> configdevs = new List<DeviceScriptTaskConfig>();
             List<string> selectedIds = DevScript.GetSelectedIDs();
             // The client joins the per-device arguments with "ⱷ". The entries are positional, so
-            // entry n belongs to the n-th selected device, and the split drops empty entries.
-            List<string> argsVal = HidArgsVal.Value.Split(new string[] { "ⱷ" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // entry n belongs to the n-th selected device, and the split keeps empty entries.
+            List<string> argsVal = HidArgsVal.Value.Split(new string[] { "ⱷ" }, StringSplitOptions.None).ToList();
             if (selectedIds != null && selectedIds.Any())
             {
                 List<PermDevice> chooseList = client.GetPermDevicesByIds(selectedIds).ToList();
@@ -163,7 +163,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 Dictionary<string, string> devArgs = new Dictionary<string, string>();
                 List<string> selectedIds = DevScript.GetSelectedIDs();
-                List<string> argsVal = HidArgsVal.Value.Split(new string[] { "ⱷ" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                List<string> argsVal = HidArgsVal.Value.Split(new string[] { "ⱷ" }, StringSplitOptions.None).ToList();
                 // The hidden field is cleared so that arguments from this submit are not sent
                 // again on the next one.
                 HidArgsVal.Value = string.Empty;
