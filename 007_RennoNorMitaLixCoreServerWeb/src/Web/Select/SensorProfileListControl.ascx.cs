@@ -341,7 +341,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         public void InitView()
         {
-            hfSelectedValue.Value = string.Empty;
+            hfSelectedValue.Value = ProfileId ?? string.Empty;
             pnlPortList.Visible = SensorType == SensorType.Sensor_PortTraffic || SensorType == SensorType.Sensor_ErrorPackets;
             InitPortList();
             ShowSelectedSensor();
