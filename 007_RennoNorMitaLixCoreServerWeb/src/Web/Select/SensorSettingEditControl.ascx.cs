@@ -177,7 +177,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             }
             else
             {
-                if (sensorProfileInfo.EventSettingInfo == null)
+                if (sensorProfileInfo == null || sensorProfileInfo.EventSettingInfo == null)
                 {
                     return;
                 }
@@ -434,7 +434,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     case SensorType.Sensor_HTTP:
                         // This must match the ValueType split in SetValueToPageControl and
                         // GetPageControlValue, so the panel shown is the one that gets read back.
-                        if (SensorProfileInfo.EventSettingInfo.Any() && SensorProfileInfo.EventSettingInfo[0].ValueType == EventValueType.Number)
+                        if (SensorProfileInfo != null && SensorProfileInfo.EventSettingInfo != null && SensorProfileInfo.EventSettingInfo.Any() && SensorProfileInfo.EventSettingInfo[0].ValueType == EventValueType.Number)
                         {
                             this.pnlEventSettingTrap.Attributes.CssStyle.Add("display", "none");
                             this.pnlEventSettingSyslog.Attributes.CssStyle.Add("display", "none");
