@@ -151,7 +151,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 foreach (var group in groups)
                 {
-                    string tempContent = string.Format("<a class='mr10 mt5 groupTag groupTag_{0}' title='{1}'></a>", group.Value, group.Key);
+                    string tempContent = string.Format("<a class='mr10 mt5 groupTag groupTag_{0}' title='{1}'></a>", HttpUtility.HtmlEncode(group.Value), HttpUtility.HtmlEncode(group.Key));
                     str.Append(tempContent);
                 }
 
