@@ -35,9 +35,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             }
             set
             {
-                GridSyslog.Columns[1].Visible = false;
-                GridSyslog.Columns[2].Visible = false;
-                divSearch.Visible = false;
+                GridSyslog.Columns[1].Visible = !value;
+                GridSyslog.Columns[2].Visible = !value;
+                divSearch.Visible = !value;
                 isSingleDevice = value;
             }
         }
