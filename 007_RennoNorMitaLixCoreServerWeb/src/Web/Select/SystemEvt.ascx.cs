@@ -271,6 +271,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     SearchCtlSystemEvt.SearchBtnID,
                     
                     LbtnSearch.ClientID,
+                    LbtnClear.ClientID,
                     SearchCtlSystemEvt.ClearBtnID,
                     LbtnAdvanceClose.ClientID,
                     LbtnClose.ClientID
