@@ -241,7 +241,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                         this.pnlScript.Visible = true;
                         this.pnlRestore.Visible = false;
                         this.FirmwareFile1.Visible = false;
-                        this.lblResult.Text = string.IsNullOrEmpty(taskContent) ? string.Empty : taskContent.Replace("<Device><Profile><CLI_Output>", string.Empty).Replace(";", "<div class='clear'></div>");
+                        this.lblResult.Text = string.IsNullOrEmpty(taskContent) ? string.Empty : string.Join("<div class='clear'></div>", taskContent.Replace("<Device><Profile><CLI_Output>", string.Empty).Split(';').Select(s => HttpUtility.HtmlEncode(s)));
                         strWindowName = "Script Configuration";
                         this.SearchScriptPara.SearchValue = string.Empty;
                         this.SearchScriptPara.SetSearchAndCloseVisibleStatus(false, false);
