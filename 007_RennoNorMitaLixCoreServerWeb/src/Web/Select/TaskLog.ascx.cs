@@ -114,6 +114,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     SearchCtrlTaskLog.SearchBtnID,
                     LbtnSearch.ClientID,
+                    LbtnClear.ClientID,
                     SearchCtrlTaskLog.ClearBtnID,
                     LbtnAdvanceClose.ClientID,
                     LbtnClose.ClientID
