@@ -128,6 +128,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 postBackTarget = postBackTarget.Replace("$", "_");
                 List<string> searchClickList = new List<string> { this.SearchCtrlPeriod.SearchBtnID,
                     this.LbtnSearch.ClientID,
+                    this.LbtnClear.ClientID,
                     this.SearchCtrlPeriod.ClearBtnID,
                     this.LbtnAdvanceClose.ClientID,
                     this.LbtnClose.ClientID
@@ -138,8 +139,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 {
                     bool isSerach = postBackTarget.Equals(this.SearchCtrlPeriod.SearchBtnID);
                     searchflag = postBackTarget.Equals(this.LbtnSearch.ClientID);
-                    // LbtnClear is tested here but is not in searchClickList, so inside this
-                    // branch it can never match; the other three targets are what mark a clear.
+                    // LbtnClear and the other three clear and close targets mark a clear.
                     bool isClear = postBackTarget.Equals(this.LbtnClear.ClientID) || postBackTarget.Equals(this.SearchCtrlPeriod.ClearBtnID) || postBackTarget.Equals(this.LbtnAdvanceClose.ClientID) || postBackTarget.Equals(this.LbtnClose.ClientID);
                     this.ViewState["searchPeriod"] = Common.CommonMethods.SetSearchMark(isSerach, searchflag, isClear);
                 }
