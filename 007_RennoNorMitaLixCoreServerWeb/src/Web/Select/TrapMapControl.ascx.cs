@@ -166,7 +166,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 TempVaribale data = row.DataItem as TempVaribale;
                 var lblDiscrib = row.FindControl("LabValueDesc") as Label;
-                lblDiscrib.Text = data.BindingVariableValueDesc;
+                lblDiscrib.Text = Server.HtmlEncode(data.BindingVariableValueDesc);
             }
         }
 
@@ -232,9 +232,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             targetTrapMap.TrapOIDDesc = TxtDesc.Text;
             if (targetTrapMap.TrapOIDType == TrapOIDType.BindingVariableOID)
             {
-                // ToDictionary throws on a duplicate binding value, so two rules with the same
-                // value make the save fail.
-                targetTrapMap.BindingVariableValueDic = BindingVariableList.ToDictionary(k => k.BindingVariableValue, v => v.BindingVariableValueDesc);
+                // Rules sharing a binding value are merged; the last one's description is kept.
+                targetTrapMap.BindingVariableValueDic = BindingVariableList.GroupBy(k => k.BindingVariableValue).ToDictionary(g => g.Key, g => g.Last().BindingVariableValueDesc);
             }
             if (IsEdit)
             {
