@@ -216,7 +216,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
         private string CheckDash(HttpContext context)
         {
             #region
-            string id = context.Request["fieldId"];
+            string id = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string value = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             string orgName = CommonMethods.UnescapeMsg(context.Request["orgBoardName"]);
             try
@@ -297,7 +297,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
         private string CheckWidget(HttpContext context)
         {
             #region
-            string id = context.Request["fieldId"];
+            string id = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string value = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             string orgName = CommonMethods.UnescapeMsg(context.Request["orgWidgetName"]);
             string dashId = context.Request["DashId"];

@@ -53,7 +53,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         private string CheckReportName(HttpContext context)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             string reportType = context.Request["reportKind"];
             ReportKind kind = (ReportKind) Enum.Parse(typeof (ReportKind), reportType);

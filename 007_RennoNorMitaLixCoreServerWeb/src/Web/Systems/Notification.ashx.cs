@@ -44,7 +44,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
 
         public string GetNameCheckResult(HttpContext context)
         {
-            var fieldId = context.Request["fieldId"];
+            var fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
 
             var fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
 
@@ -136,9 +136,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             }
             StringBuilder jsonStr = new StringBuilder();
             DateTime beginDt = new DateTime(DateTime.MinValue.Ticks);
+            jsonStr.Append("[");
             if (currentItems != null && currentItems.Any())
             {
-                jsonStr.Append("[");
                 foreach (TaskResult item in currentItems)
                 {
                     var jsonDateTimeValue = string.Format("{0}", beginDt.AddSeconds(item.ExtTime).ToString("yyyy-MM-dd HH:mm:ss"));

@@ -117,7 +117,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <returns>重複:true不重複:stirng.empty</returns>
         private string GetWorkspaceNameCheckResult(HttpContext context)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             string name = CommonMethods.UnescapeMsg(context.Request["currName"]);
             try
@@ -152,7 +152,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <returns>重複:true不重複:stirng.empty</returns>
         private string GetUserNameCheckResult(HttpContext context)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             try
             {
@@ -179,7 +179,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <returns>重複:true不重複:stirng.empty</returns>
         private string GetEmailCheckResult(HttpContext context)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             try
             {
@@ -202,7 +202,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <returns></returns>
         private string GetEmailCheckResult(HttpContext context, string accountId)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = CommonMethods.UnescapeMsg(context.Request["fieldValue"]).Trim();
             try
             {
@@ -229,7 +229,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <returns></returns>
         private string GetNotAdminCheckResult(HttpContext context, string accountId)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = context.Request["fieldValue"].Trim();
             UserAccount ua = client.GetUserAccount(accountId);
             try
@@ -255,7 +255,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
         /// <param name="context"></param>
         private string GetAccountPassCheckResult(HttpContext context, string accountId)
         {
-            string fieldId = context.Request["fieldId"];
+            string fieldId = HttpUtility.JavaScriptStringEncode(context.Request["fieldId"]);
             string fieldValue = context.Request["fieldValue"].Trim();
             try
             {
