@@ -62,8 +62,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
 
                 // Treats currName as a comma-separated list. If the entered name matches one of
                 // those names, it is accepted without asking the service. For example, currName
-                // "a,b" with "b" gives "a,b," containing "b,".
-                if ((currName + ",").Contains(fieldValue + ","))
+                // "a,b" with "b" gives the entries "a" and "b", one of which equals "b".
+                if (fieldValue.Length > 0 && (currName ?? string.Empty).Split(',').Contains(fieldValue))
                 {
                     // The array is [fieldId, "", valid], where "true" means valid and an empty
                     // string means the name is taken.
