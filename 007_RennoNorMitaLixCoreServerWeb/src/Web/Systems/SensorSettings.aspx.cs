@@ -250,9 +250,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             // The button text is already the localized type name, so it is reused as the label.
             SetSensorInfoBySensorType(lbtn.Text);
             SensorProfileListControl1.SensorType = SensorType;
+            SensorSettingEdit1.SensorType = SensorType;
             SensorProfileListControl1.BindCommonPager(true, true, null, null, ref SensorProfileListControl1.search, null, false);
             CommonMethods.SelectState(dlSensorType, SensorType.ToString(), "lbtnName");
-            ScriptManager.RegisterStartupScript(this, GetType(), CommonMethods.GetUniqueScriptName(), string.Format("listItmeDrag(null,null,true);"), true);
+            ScriptManager.RegisterStartupScript(this, GetType(), CommonMethods.GetUniqueScriptName(), string.Format("listItmeDrag(null,null,true);SetSensorType('{0}');", SensorType), true);
         }
         #region Cover Layer Apply Device
 
