@@ -81,7 +81,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                 //一般查詢按鈕(searchBox含查詢清除按鈕), 進階查詢清除按鈕, 進階查詢隱藏按鈕, 觀看進階查詢隱藏按鈕
                 List<string> btnCtrlNames = new List<string>()
                 {
-                    SearchCtrl.SearchBtnID, this.LbtnSearch.ClientID, SearchCtrl.ClearBtnID, 
+                    SearchCtrl.SearchBtnID, this.LbtnSearch.ClientID, SearchCtrl.ClearBtnID, this.LbtnClear.ClientID,
                     this.LbtnAdvanceClose.ClientID, this.LbtnClose.ClientID
                 };
                 if (btnCtrlNames.Contains(eventSenderCtrlID))
