@@ -46,7 +46,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                     {
                         int contentLen = udFile.ContentLength;
                         // The limit is 51200 bytes (50 × 1024). Larger files, like files of other
-                        // types, leave the session untouched and add no message.
+                        // types, leave the session untouched and set the upload error message.
                         if (contentLen <= 51200)
                         {
                             byte[] bytes = new byte[contentLen];
@@ -59,6 +59,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                             }
                             CommonMethods.SetSession("SESSION_IMGDATA", data);
                         }
+                        else
+                        {
+                            strMsg = Resources.Messages.CoreServer_UploadErr;
+                        }
+                    }
+                    else
+                    {
+                        strMsg = Resources.Messages.CoreServer_UploadErr;
                     }
                 }
                 else
@@ -70,8 +78,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             {
                 strMsg = Resources.Messages.CoreServer_UploadErr;
             }
-            // The reply is always "{error:message}". The message is empty unless no file was
-            // posted or an exception occurred.
+            // The reply is always "{error:message}". The message is empty unless the file was
+            // rejected, no file was posted or an exception occurred.
             result = string.Format("error:{0}", strMsg);
             context.Response.Write("{" + result + "}");
         }
