@@ -248,13 +248,7 @@ function checkUserName(input, done) {
         if (!ok) {
             return done && done(false);
         }
-        $.post(systemsUrl('UserHandler.ashx'), { method: 'ckNotAdmin', fieldId: input.id, fieldValue: name, accountId: profileAid() }, null, 'json').done(function (answer) {
-            var reserved = answer.jsonValidateReturn && answer.jsonValidateReturn[2] === 'true';
-            $('#uNameMsg').toggleClass('Hidden', !reserved);
-            if (done) {
-                done(!reserved);
-            }
-        });
+        userCheck({ method: 'ckNotAdmin', fieldId: input.id, fieldValue: name, accountId: profileAid() }, 'uNameMsg', done);
     });
 }
 

@@ -236,7 +236,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             {
                 var sb = new StringBuilder();
                 sb.Append("{");
-                sb.Append(string.Format("\"jsonValidateReturn\":[\"{0}\",\"{1}\",\"{2}\"]", fieldId, string.Empty, fieldValue == "admin" && ua.AccountName != "admin" ? "true" : string.Empty));
+                sb.Append(string.Format("\"jsonValidateReturn\":[\"{0}\",\"{1}\",\"{2}\"]", fieldId, string.Empty, fieldValue == "admin" && ua.AccountName != "admin" ? string.Empty : "true"));
 
                 sb.Append("}");
                 return sb.ToString();
