@@ -281,12 +281,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                 }
                 else
                 {
-                    DDListAtv.Enabled = isCurrUserInAdminGroup;
-                    RbtnAdmin.Enabled = isCurrUserInAdminGroup;
-                    RbtnOther.Enabled = isCurrUserInAdminGroup;
-                    accountSave.Enabled = isCurrUserInAdminGroup;
+                    DDListAtv.Enabled = false;
+                    RbtnAdmin.Enabled = false;
+                    RbtnOther.Enabled = false;
+                    accountSave.Enabled = false;
                     accountSave.CssClass = "bgBtnDis fr";
-                    passReset.Visible = isCurrUserInAdminGroup;
+                    passReset.Visible = false;
                 }
             }
             if (currAcct != null && currAcct.AccountName == "admin")
