@@ -105,6 +105,13 @@ namespace CommonTools.Tests
             Assert.Equal(new[] { 1, 5, 3 }, pager.Asked);
             Assert.Equal("3", pager.Text("CurrentPage"));
             Assert.Equal("Total:3", pager.Text("PeadHead"));
+
+            pager.Records = 0;
+
+            pager.DataBind(true);
+
+            Assert.Equal(new[] { 1, 5, 3, 1, 1 }, pager.Asked);
+            Assert.Equal("1", pager.Text("CurrentPage"));
         }
 
         [Fact]

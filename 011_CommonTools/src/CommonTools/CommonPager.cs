@@ -439,7 +439,7 @@ namespace CommonTools
                     //如果当前页大于总页数。则页数为最大页数。并且重新加载数据
                     if (pageCount < pageIndex)
                     {
-                        pageIndex = pageCount;
+                        pageIndex = Math.Max(pageCount, 1);
                         if (count > 0)
                         {
                             //插入数据，但是总页数没有增加的情况
