@@ -17,8 +17,9 @@ namespace ServerControlLib
         public static int mySize;
         public string GetValue()
         {
-            // This throws a NullReferenceException when the session has no "value" entry.
-            return System.Web.HttpContext.Current.Session["value"].ToString();
+            // Returns null when the session has no "value" entry.
+            object value = System.Web.HttpContext.Current.Session["value"];
+            return value == null ? null : value.ToString();
         }
         public int MySize { get { return mySize; } set { mySize = value; } }
         public AuthCode():base(HtmlTextWriterTag.Img) { }
