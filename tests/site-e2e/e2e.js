@@ -132,8 +132,8 @@ async function shell(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// The dashboards (issue 15): the overview's device-status counts, top-ten CPU and memory lists (readings merged by
-// the stand-in, issue 35), event summary and real-time core chart on data put into the store; the portlets' order
+// The dashboards: the overview's device-status counts, top-ten CPU and memory lists (readings merged by
+// the stand-in), event summary and real-time core chart on data put into the store; the portlets' order
 // kept after a reload; RealDash.ashx's refusal of an unknown board kind; Wireless with its widgets.
 async function dashboards(page) {
     await Promise.all([page.waitForURL(/UserLogin\.aspx/i), page.click('[id$=LbtnLogout]')]).catch(() => {});
@@ -171,7 +171,7 @@ async function dashboards(page) {
         && ram.some(r => r.includes('e2e-dash-switch') && r.includes('40')), JSON.stringify(cpu.slice(0, 3).concat(ram.slice(0, 3))));
     const legend = (await page.textContent('#p_evtSmy').catch(() => '')).replace(/\s+/g, ' ');
     check('the event summary counts the events', legend.includes(text('Global_Event_Critical') + ' (2)') && legend.includes(text('Global_Event_Warning') + ' (1)'), legend);
-    // Issue 50: drawn as a pie, each slice with its label and the code's colour; issue 53: the labels shown on the slices.
+    // Drawn as a pie, each slice with its label and the code's colour; the labels shown on the slices.
     const slices = await page.evaluate(() => {
         const plot = $('#p_evtSmy .chartPlaceholder').data('plot');
         return plot && (plot.getOptions().series.pie || {}).show ? plot.getData().map(s => s.label + ':' + Math.round(s.percent) + '%:' + s.color) : [];
@@ -183,7 +183,7 @@ async function dashboards(page) {
     const drawn = await page.waitForFunction(() => Number($('.coreChart_cpu .chartPlaceholder').attr('data-points')) > 0, null, { timeout: 30000 })
         .then(() => true, () => false);
     check('the core machine\'s real-time CPU chart draws points', drawn && await page.locator('.coreChart_cpu canvas').count() > 0);
-    // Issue 46: the critical-event list (real time) is refreshed by its timer with events put in after the page opened.
+    // The critical-event list (real time) is refreshed by its timer with events put in after the page opened.
     await page.evaluate(() => { window.e2eSamePage = true; });
     seed(...[1, 2].map(() => ['EventAccess.Save', { UsrGrpId: adminGroup, DeviceId: sw._id, EventLevel: 3, IsRead: false }]));
     const critRows = () => page.$$eval('[id$=DashTopTenCritCount1_GridTopTenCritCount] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim()).join('|')));
@@ -208,7 +208,7 @@ async function dashboards(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// The Wireless board's own five widgets (issue 35) on a wireless controller with its managed AP, an AP-count reading
+// The Wireless board's own five widgets on a wireless controller with its managed AP, an AP-count reading
 // and the client counts per SSID as the collector writes them.
 async function wirelessBoard(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
@@ -396,7 +396,7 @@ async function maintenance(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- System settings (issue 24): TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
+// ---- System settings: TrapTools.aspx, DiscoverAndProbeSetting.aspx ----
 async function systemSettings(page) {
     // Trap tools (TrapTools.aspx, TrapMapControl, TrapMapHandler.ashx): a trap OID map with a binding-variable rule is
     // added, found by search, edited and deleted; an OID that a map has already gets checkOID's refusal.
@@ -411,7 +411,7 @@ async function systemSettings(page) {
         };
         const oid = '1.3.6.1.4.1.99999.' + Date.now() % 100000;
         const grid = () => page.$$eval('[id$=GridTrapMaps] tr', trs => trs.map(tr => Array.from(tr.cells).map(td => td.textContent.trim())));
-        // Issue 46: Trap tools opened after a dialog left open on a Maintenance page (the backup wizard).
+        // Trap tools opened after a dialog left open on a Maintenance page (the backup wizard).
         await page.goto(base + '/Web/Maintenance/ConfigManagement.aspx');
         await Promise.all([page.waitForNavigation(), page.click('[id$=HCfgBkItem]')]);
         const scriptErrors = collectScriptErrors(page);
@@ -506,7 +506,7 @@ async function systemSettings(page) {
     await discovery(page);
 }
 
-// The customised boards (issue 15, Customized.aspx through CustomizedDash.ashx): a board is created, a ping widget
+// The customised boards (Customized.aspx through CustomizedDash.ashx): a board is created, a ping widget
 // for one device is added, renamed and deleted; two widgets keep the order they are dragged into; the board is
 // renamed; a second board with an empty name or its name is refused; the board is deleted; System Log lists its
 // creation and exports the message.
@@ -559,7 +559,7 @@ async function customDashboards(page) {
     const order = await page.$$eval('#right .widget .wdgName', names => names.map(n => n.textContent));
     check('the widgets keep the order they are dragged into after a reload', order.join() === 'e2e-order-2,e2e-order-1', order.join());
 
-    // Issue 40: a CPU widget on its device's half-hour readings, over a day, as chart and as table.
+    // A CPU widget on its device's half-hour readings, over a day, as chart and as table.
     seed(['WidgetAccess.Save', { DashId: dashId, Name: 'e2e-cpu', DataKind: 1, DevId: dev._id }],
         ['Snr_CPULoadPercent_HalfHour', ...[90, 60].map((m, i) => ({ _id: 'e2e-cpu-' + i, DevId: dev._id, ExecTime: { $date: new Date(Date.now() - m * 60000).toISOString() },
             CPULoadPercentAvg: 40 + i, MergeMode: 0 }))]);
@@ -601,7 +601,7 @@ async function customDashboards(page) {
         && logged[5] === 'Create e2e-board' && csv.some(line => line.endsWith(',' + logged[5])), JSON.stringify(logged) + ' ' + JSON.stringify(csv.slice(0, 3)));
 }
 
-// ---- users: UserPage, UserProfile, License (issue 25) ----
+// ---- users: UserPage, UserProfile, License ----
 // Admin makes a workspace with a device and a read-only user (an account put into the store: the site has no
 // operation that creates one); the wrong inputs get the profile's messages; the user logs in to that workspace
 // only, changes name, password, photo and a notification subscription; the licence page refuses a made-up code.
@@ -728,7 +728,7 @@ async function finishSensorWizard(page) {
     await page.waitForLoadState('load');
 }
 
-// ---- Sensor settings (issue 24): SensorSettings.aspx, SensorSettingHandler.ashx ----
+// ---- Sensor settings: SensorSettings.aspx, SensorSettingHandler.ashx ----
 // A CPU event profile with a critical threshold is created and applied to a switch, edited (the new threshold shows
 // when reopened) and deleted; an empty name and a second profile of the same name are refused; trap and syslog
 // profiles with their rules are created, applied and edited.
@@ -829,7 +829,7 @@ async function sensorSettings(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 39: the wizard's client checks and rule steps. A trap rule with a binding variable (V2c) is saved with an empty
+// The wizard's client checks and rule steps. A trap rule with a binding variable (V2c) is saved with an empty
 // OID and shown again, its repeat refused; a custom SNMP text sensor takes a keyword rule; a CPU threshold that is no
 // number stops its step; a port traffic profile is saved with the ticked port of a switch, after Finish with the switch
 // and no port was stopped.
@@ -927,7 +927,7 @@ async function sensorRules(page) {
     check('a port traffic profile is saved with the switch\'s ticked port, after Finish without a port was stopped', noPort
         && button === 'e2e-rules-p...' && relations === JSON.stringify([[sw._id, [2]]]), noPort + ' ' + button + ' ' + relations);
 
-    // Issue 44: the port list opens from its button and its All box ticks every port, with which the profile is saved.
+    // The port list opens from its button and its All box ticks every port, with which the profile is saved.
     const allPorts = 'e2e all ports ' + stamp;
     await trafficProfile(allPorts);
     await row.locator('td:first-child input[type=checkbox]').check();
@@ -940,7 +940,7 @@ async function sensorRules(page) {
     check('the port list opens from its button; its All box ticks every port, and the profile is saved with them', closed
         && allButton === 'All,e2e-rul...' && allRelations === JSON.stringify([[sw._id, [1, 2]]]), closed + ' ' + allButton + ' ' + allRelations);
 
-    // Issue 44: V1 trap rules take the binding variables given and only the OID typed for them; a rule repeated after
+    // V1 trap rules take the binding variables given and only the OID typed for them; a rule repeated after
     // the profile is reopened is refused; at fifty rules the add area takes no more, and after a delete it does again.
     const v1 = 'e2e v1 trap ' + stamp;
     const reopen = async (type, name, steps) => {
@@ -988,7 +988,7 @@ async function sensorRules(page) {
     check('at fifty rules the rule step takes no more, and takes them again once one is deleted',
         full.join() === '50,false' && (await rules()).length === 49 && await taking(), full.join());
 
-    // Issue 44: a text sensor's keyword holding HTML's special characters is kept as typed through two saves; Add with
+    // A text sensor's keyword holding HTML's special characters is kept as typed through two saves; Add with
     // no keyword asks for one until it is typed.
     const keyword = 'e2e keyword ' + stamp;
     await create('Sensor_SNMP', keyword);
@@ -1261,7 +1261,7 @@ async function topology(page) {
     await page.reload();
     check('the renamed topology is saved (it is listed after a reload)', await page.locator('.cusTopoItem .topoNameEc', { hasText: /^e2e-topo-renamed$/ }).count() === 1);
 
-    // Issue 46: the system tree's root and a device each open their view, under their name.
+    // The system tree's root and a device each open their view, under their name.
     const opened = [];
     for (const item of [text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']) {
         await Promise.all([page.waitForNavigation(), page.locator('.sysTopoTree a', { hasText: new RegExp('^' + item + '$') }).click()]);
@@ -1269,7 +1269,7 @@ async function topology(page) {
     }
     check('the system tree\'s root and a device each open their view under their name', JSON.stringify(opened)
         === JSON.stringify([text('Topoview_SysTopoRoot'), 'e2e-topo-sw1']), JSON.stringify(opened));
-    // Issue 50: the device's view is its own part: itself, the switch its link reaches and that link.
+    // The device's view is its own part: itself, the switch its link reaches and that link.
     await page.waitForFunction(() => $('#topoCanvas .topoNode').length === 2, null, { timeout: 15000 }).catch(() => {});
     const part = (await nodeNames()).sort();
     const partLines = await page.$$eval('#topoCanvas .topoLine text', els => els.map(e => e.textContent));
@@ -1362,7 +1362,7 @@ async function panelViews(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 16: the device list (Web/Monitor/DevView.aspx) and the device page (Web/Monitor/DeviceDetail.aspx):
+// The device list (Web/Monitor/DevView.aspx) and the device page (Web/Monitor/DeviceDetail.aspx):
 // a switch, a wireless controller with one managed AP and a standalone AP, with events, traps and syslog
 // entries of the switch, put into the store here.
 async function devices(page) {
@@ -1418,7 +1418,7 @@ async function devices(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- Maintenance: Resources (CLI scripts, the task wizards) and Task management (issue 21) ----
+// ---- Maintenance: Resources (CLI scripts, the task wizards) and Task management ----
 // Two switches of the seeded model (Switch-28), which the check lets take script and profile tasks.
 // The stand-in reads the model library once: the model takes these task kinds before any block runs (called
 // first in the main sequence).
@@ -1587,8 +1587,8 @@ async function tasks(page) {
     check('System Log shows the task\'s creation as Create', logged !== undefined && logged[3] === 'Create', JSON.stringify(logged));
 }
 
-// Device page tabs (issue 17): the overview's availability pie and port list, its SNMP community and note saves, the settings tab;
-// its task list's advanced search and the sections' Edit and Cancel (issue 45).
+// Device page tabs: the overview's availability pie and port list, its SNMP community and note saves, the settings tab;
+// its task list's advanced search and the sections' Edit and Cancel.
 async function deviceTabs(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
     const stamp = String(Date.now()).slice(-4);
@@ -1611,7 +1611,7 @@ async function deviceTabs(page) {
     }, null, { timeout: 30000 }).then(h => h.jsonValue(), () => '');
     check('the overview draws the ping-availability pie (3 answered, 1 not) and lists the port traffic', pie === '3:75%,1:25%',
         pie + ' ' + ((await page.textContent('[id$=pnlInterfaceTrafficList]').catch(() => '')) || '').replace(/\s+/g, ' '));
-    // Issue 50: the page has no list of a task's devices: the count is no link.
+    // The page has no list of a task's devices: the count is no link.
     const taskDevs = page.locator('[id$=TaskView1_GridPeriodTask] tr', { hasText: 'e2e-tabs-task-' + stamp }).locator('.taskDevs');
     const countLink = await taskDevs.evaluate(a => a.textContent.trim() + (a.hasAttribute('href') || a.hasAttribute('onclick') ? ' link' : '')).catch(e => e.message);
     check('the device page\'s task list shows a task\'s device count, not as a link', countLink === '1', countLink);
@@ -1648,7 +1648,7 @@ async function deviceTabs(page) {
     const cancelled = await page.waitForFunction(s => document.querySelector('[id$=txtRO]').value === 'e2e-ro-' + s, stamp, { timeout: 10000 }).then(() => true, () => false);
     check('an overview section takes input after its Edit; its Cancel shows the stored value again, read-only', before === 'false,false'
         && editing === 'true,true' && cancelled && await snmpEditing() === 'false,false', before + ' ' + editing + ' ' + await page.inputValue('[id$=txtRO]'));
-    // Issue 50: the System section's Cancel, and a save that no device answers, show the stored location and contact: none.
+    // The System section's Cancel, and a save that no device answers, show the stored location and contact: none.
     const typeSystem = async () => {
         await page.click('#divSystem img.editImg');
         await page.fill('[id$=txtSysLocation]', 'e2e-typed-location');
@@ -1677,8 +1677,8 @@ async function deviceTabs(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 32: the settings tab's service switches and the overview's LACP panel, on a unified switch whose system
-// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group; issue 45:
+// The settings tab's service switches and the overview's LACP panel, on a unified switch whose system
+// information, as the collector keeps it, supports Telnet (on), Web (off) and LACP, with one aggregation group;
 // the page's tabs without a script error.
 async function deviceServices(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
@@ -1708,12 +1708,12 @@ async function deviceServices(page) {
     check('turning Telnet off and Web on reaches the stand-in and shows its answer', answered.join() === 'true,true',
         JSON.stringify(answered) + ' ' + await page.textContent('#noticeBox').catch(() => ''));
 
-    // Issue 39: the Telnet port is edited in place; a port that is not a number keeps its box open.
+    // The Telnet port is edited in place; a port that is not a number keeps its box open.
     await page.click('[id$=imgTelnetPort]');
     await page.fill('[id$=txtTelnetPort]', 'port-x');
     await page.click('[id$=lblWebStatus]');
     const kept = await page.isVisible('[id$=txtTelnetPort]');
-    // Issue 44: a port above 65535 is stopped as one that is not a number.
+    // A port above 65535 is stopped as one that is not a number.
     await page.fill('[id$=txtTelnetPort]', '70000');
     await page.click('[id$=lblWebStatus]');
     check('a Telnet port above 65535 keeps its box open for editing', await page.isVisible('[id$=txtTelnetPort]')
@@ -1726,7 +1726,7 @@ async function deviceServices(page) {
     check('a changed Telnet port reaches the stand-in and its answer shows; one that is not a number is kept for editing',
         kept && portAnswered && paras.includes('2323'), kept + ' ' + portAnswered + ' ' + JSON.stringify(paras));
 
-    // Issue 45: each tab opens, and is left, without a script error; the settings tab opens from the sensor tab.
+    // Each tab opens, and is left, without a script error; the settings tab opens from the sensor tab.
     const scriptErrors = collectScriptErrors(page);
     for (const tab of ['lbtnSensors', 'lbtnLogs', 'lbtnManagedAP', 'lbtnRelatedViews', 'lbtnOverview', 'lbtnSensors']) {
         await Promise.all([page.waitForNavigation(), page.click('[id$=' + tab + ']')]);
@@ -1739,7 +1739,7 @@ async function deviceServices(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- Reports (issue 23): Web/Report/ReportGeneratorList.aspx, its wizard and the detail pages ----
+// ---- Reports: Web/Report/ReportGeneratorList.aspx, its wizard and the detail pages ----
 // Two switches with CPU, memory and port-traffic samples and syslog entries over the last hour; a report of each kind
 // defined through the wizard for both and run now; its detail page read against the samples; one PDF; pause and
 // activate; delete; a second report of a taken name refused by CheckReportName.
@@ -1889,7 +1889,7 @@ async function reports(page) {
     await kind('TopN');
     check('a deleted report leaves the list', await row().count() === 0);
 
-    // Issue 39: a report on devices stays at its device step while none is chosen.
+    // A report on devices stays at its device step while none is chosen.
     await kind('Syslog');
     await post('[id$=LbtnShowReportWizard]');
     await page.fill('#reportLayer .reportName', 'e2e no device');
@@ -1903,7 +1903,7 @@ async function reports(page) {
         await page.textContent('#noticeBox').catch(() => ''));
     await page.goto(url);
 
-    // Issue 46: the inventory wizard's repeat schedule: the weekly day boxes, then a specific day's box in its calendar.
+    // The inventory wizard's repeat schedule: the weekly day boxes, then a specific day's box in its calendar.
     const scriptErrors = collectScriptErrors(page);
     await kind('Inventory');
     await post('[id$=LbtnShowReportWizard]');
@@ -1932,7 +1932,7 @@ async function reports(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- Device page, logs tab (issue 16): Web/Select/DevicePageLogsTab.ascx ----
+// ---- Device page, logs tab: Web/Select/DevicePageLogsTab.ascx ----
 // A switch with two trap and two syslog entries of the last hour, put into the store here (the tab's window ends at
 // the current minute, so the entries are some minutes old); the tab opens on the syslog list, its trap button shows
 // the trap list.
@@ -1962,7 +1962,7 @@ async function deviceLogs(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- The device page's sensor tab (issue 17): DevicePageSensorDataTab ----
+// ---- The device page's sensor tab: DevicePageSensorDataTab ----
 // A switch of a custom model with CPU, memory and port-traffic sensors, samples 22 h, 12 h and 80 min ago, merged into
 // half hours; the tab charts and lists the CPU samples of the last day, then of the last 2 hours; the port traffic too.
 async function deviceSensors(page) {
@@ -2011,7 +2011,7 @@ async function deviceSensors(page) {
     check('the port-traffic sensor lists the port\'s traffic of the last day, then of the last 2 hours', port.includes('port1')
         && listed.length === 3 && listed.some(r => r.includes('1100')) && recent.length === 1 && recent[0].includes('1300'),
         JSON.stringify(port) + JSON.stringify(listed) + JSON.stringify(recent));
-    // Issue 32: the port's ifIndex is no value of the port: neither a series of the chart nor a column of the list.
+    // The port's ifIndex is no value of the port: neither a series of the chart nor a column of the list.
     const series = await page.evaluate(() => $('[id$=BaseChartControl1_placeholder]').data('plot').getData().map(s => s.label));
     const columns = await page.$$eval('[id$=gvSensorData] th', ths => ths.map(th => th.textContent.trim()));
     check('the port-traffic chart and list hold the port\'s traffic but not its ifIndex', series.includes('ReceivedSpeedAvg')
@@ -2020,7 +2020,7 @@ async function deviceSensors(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 45: the initialiser's CPU profile, applied to one of two switches of a library model with the CPU sensor, opens from
+// The initialiser's CPU profile, applied to one of two switches of a library model with the CPU sensor, opens from
 // the sensor tab of that switch and is applied to the other one through its steps (the device list's all box), as on
 // Sensor settings.
 async function deviceSensorProfile(page) {
@@ -2052,8 +2052,8 @@ async function deviceSensorProfile(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 49: the shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
-// stored as typed; issue 53: its RX and TX rules are both kept, each value showing and saving its own; issue 56: a
+// The shipped Port Traffic profile passes its rule step and is saved with its "800,M" kept, a changed threshold is
+// stored as typed; its RX and TX rules are both kept, each value showing and saving its own; a
 // threshold that its box refuses stops the choice of another value, and every sensor type has its name; a V1 rule keeps no
 // OID typed for another generic type; Sensor settings left with its dialog open shows none when opened again from the
 // menu; a custom sensor opens from the device page's Sensors tab, its Test step shows the stand-in's result and Finish
@@ -2111,7 +2111,7 @@ async function sensorProfilePages(page) {
     check('a Port Traffic value chosen shows its own rules and keeps what was typed for another; TX changed to 700,M is stored for TX while RX keeps 800,M',
         transmit.slice(2, 4).join() === '800,M,700,M' && transmit[4].startsWith('3.') && each.join() === 'ifInOctets 800,M,ifOutOctets 700,M', JSON.stringify(transmit) + ' ' + each);
 
-    // Issue 56: "abc" typed for TX refuses the choice of RX, as Next refuses it; nothing is stored.
+    // "abc" typed for TX refuses the choice of RX, as Next refuses it; nothing is stored.
     await page.goto(settings('Sensor_PortTraffic'));
     await post('[id$=gvList] tr:has([id$=lblName]:text-is("Port Traffic")) .profileEdit');
     await post(next);
@@ -2129,7 +2129,7 @@ async function sensorProfilePages(page) {
         refusedChoice.slice(0, 3).join() === 'false,ifOutOctets,abc' && refusedChoice[3].startsWith('2.') && thresholds().join() === before,
         JSON.stringify(refusedChoice) + ' ' + before + ' -> ' + thresholds());
 
-    // Issue 56: every sensor type of Sensor settings has its name; a type added to the definitions shows its name and description.
+    // Every sensor type of Sensor settings has its name; a type added to the definitions shows its name and description.
     await page.goto(settings('Sensor_CPULoadPercent'));
     const types = await page.$$eval('[id$=dlSensorType] [id$=lbtnName]', links => links.map(a => a.textContent.trim()));
     await page.locator('[id$=dlSensorType] [id$=lbtnName]', { hasText: 'Door State' }).click();
@@ -2212,7 +2212,7 @@ async function sensorProfilePages(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// Issue 21: a configuration profile made from a module template on Resources through the profile wizard, with
+// A configuration profile made from a module template on Resources through the profile wizard, with
 // a weekly task on two switches; TaskManagement shows it as a repeating task, pauses and resumes it.
 async function taskSchedules(page) {
     const devs = taskSwitches('e2e-weekly-switch-');
@@ -2274,13 +2274,13 @@ async function taskSchedules(page) {
     const resumed = await toggle(text('TaskView_ACTIVE'));
     check('TaskManagement resumes the task', resumed && await stateOf() === text('TaskView_ACTIVE'), await stateOf());
 
-    // Issue 45: System Log names the pause and the activation.
+    // System Log names the pause and the activation.
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
     const actions = (await gridRows(page, '[id$=GridSlog]')).filter(cells => cells[4] === 'e2e-weekly-task').map(cells => cells[3]);
     check('System Log shows the task\'s pause and activation as Pause and Activate', actions.includes(text('SystemLog_action_Pause'))
         && actions.includes(text('SystemLog_action_Activate')), JSON.stringify(actions));
 
-    // Issue 50: the stored profile being edited is deleted: the module's stored-profile count on the Resources list follows.
+    // The stored profile being edited is deleted: the module's stored-profile count on the Resources list follows.
     await openWizard();
     const storedCount = () => page.locator('tr', { has: page.locator('a.profileTaskLink') }).first().locator('.storedCount').textContent().then(t => t.trim());
     const storedBefore = await storedCount();
@@ -2288,14 +2288,14 @@ async function taskSchedules(page) {
     await Promise.all([page.waitForNavigation(), storedRow().locator('.profileEdit').click()]);
     await Promise.all([page.waitForNavigation(), storedRow().locator('.profileDel').click()]);
     const storedAfter = await storedCount();
-    // Issue 53: the wizard's next postback shows the store's count too.
+    // The wizard's next postback shows the store's count too.
     await post('#taskLayer [id$=LbtnSetProfileNext]');
     const storedLater = await storedCount();
     check('Resources: deleting the stored profile being edited lowers the module\'s stored-profile count, also after the wizard\'s next postback', Number(storedBefore) >= 1
         && storedAfter === String(Number(storedBefore) - 1) && storedLater === storedAfter && await storedRow().count() === 0, storedBefore + ' -> ' + storedAfter + ' -> ' + storedLater);
 }
 
-// Issue 50: Task management's task list: its quick search, a task's state after the page's next postback, the advanced
+// Task management's task list: its quick search, a task's state after the page's next postback, the advanced
 // search's Clear.
 async function taskLists(page) {
     const [[group]] = seed(['UserGroupAccess.GetAdminGroupId']);
@@ -2350,7 +2350,7 @@ async function taskLists(page) {
     await page.goto(base + '/Web/Systems/SystemLog.aspx');
 }
 
-// ---- The device page's wireless tab (issue 16): DevicePageWirelessTab with ManagedAPSummaryControl and the
+// ---- The device page's wireless tab: DevicePageWirelessTab with ManagedAPSummaryControl and the
 // AP-discovery settings (DevicePageDiscoverSettingTab) ----
 // A wireless controller managing one AP, with its AP discovery by IP on and one address in it.
 async function deviceWireless(page) {
@@ -2386,7 +2386,7 @@ async function deviceWireless(page) {
     check('saving the managed-AP list ends with the stand-in\'s answer and the list shown again', applied && relisted.includes(ap.DeviceName)
         && await page.isVisible('[id$=ibtnEdit]'), relisted.replace(/\s+/g, ' ') + ' ' + await page.textContent('#noticeBox').catch(() => ''));
 
-    // Issue 32: the AP's detail, of an AP the controller reports radios but no status of.
+    // The AP's detail, of an AP the controller reports radios but no status of.
     await Promise.all([page.waitForNavigation(), page.click('[id$=gvManagedAPList] [id$=ibtnView]')]);
     const detail = await Promise.all(['DevicePageManagedAPTab1_hlDeviceName', 'DevicePageManagedAPTab1_lblIP', 'ManagedAPRadioInfoControl1_lblChannel']
         .map(id => page.textContent('#divApDetailInfo [id$=' + id + ']').catch(() => '')));
@@ -2394,7 +2394,7 @@ async function deviceWireless(page) {
         && detail.join() === [ap.DeviceName, ap.IP, '6'].join(), JSON.stringify(detail));
     const title = await page.textContent('.ui-dialog:has(#divApDetailInfo) .ui-dialog-title').catch(() => '');
     check('the managed AP\'s detail is titled with the site\'s device-detail text', title === text('Global_Link_DeviceDetail'), title);
-    // Issue 40: the AP's second radio chosen in the detail.
+    // The AP's second radio chosen in the detail.
     await page.selectOption('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_ddlRadio]', '2');
     const channel = await page.waitForFunction(() => $('#divApDetailInfo [id$=ManagedAPRadioInfoControl1_lblChannel]').text() === '11', null, { timeout: 15000 })
         .then(() => true, () => false);
@@ -2406,7 +2406,7 @@ async function deviceWireless(page) {
     check('the AP-discovery settings open with the controller\'s settings', await page.isVisible('[id$=btnAddIP]')
         && await page.isChecked('[id$=cbIPDiscovery]') && ips.includes('127.0.0.60'), ips);
 
-    // Issue 32: an address out of range is stopped by the IP control's own check, before any postback.
+    // An address out of range is stopped by the IP control's own check, before any postback.
     for (const [i, part] of ['10', '77', '2', '300'].entries()) {
         await page.fill('[id$=IP1_TxtIP' + (i + 1) + ']', part);
     }
