@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="DashEvtSmy.2.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.DashEvtSmy" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="DashEvtSmy.ascx.cs" Inherits="RennoNor.MitaLix.CoreServerWeb.Web.Select.DashEvtSmy" %>
 <%@ Register Src="Dashloading.ascx" TagPrefix="sel" TagName="Dashloading" %>
 <%@ Register Src="CommonDashboard1.ascx" TagPrefix="sel" TagName="CommonDashboard1" %>
 

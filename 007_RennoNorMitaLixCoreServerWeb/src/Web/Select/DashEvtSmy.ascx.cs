@@ -1,240 +1,290 @@
-using RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Sensor;
-using RennoNor.MitaLix.CoreServerWeb.Common;
-using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
-using Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
+using RennoNor.MitaLix.CoreServerWeb.AbstractDevices.Sensor;
+using RennoNor.MitaLix.CoreServerWeb.Common;
+using RennoNor.MitaLix.CoreServerWeb.DeviceManager;
+using YYControls;
 using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
 
 namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 {
-    public partial class DashEvtSmy1 : System.Web.UI.UserControl
+    /// <summary>
+    /// Smyter事件
+    /// </summary>
+    public partial class DashEvtSmy : System.Web.UI.UserControl
     {
         DeviceManagerClient client = DataPool.DevClient;
-
-        /// <summary>
-        /// Gets or sets a value indicating whether is Wireless.
-        /// </summary>
-        public bool IsWireless { get; set; }
-
-        public string DDListId { get { return DDListEvtTimeSpan.ClientID; } }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            var isPostBack = IsPostBack;
+            // The real-time pie, the default view, is drawn on the first request.
+            if (!IsPostBack)
+            {
+                ComDashEvt.SubmitData(IsWireless);
+            }
         }
 
+        public bool IsWireless { get; set; }
+
         /// <summary>
-        /// Binds the evt grid data.
+        /// Exposes the drop-down list's client id so page scripts can find it.
         /// </summary>
-        /// <param name="isRT">if set to <c>true</c> [is RT].</param>
+        public string DDListId
+        {
+            get
+            {
+                return DDListEvtTimeSpan.ClientID;
+            }
+        }
+
         private void BindEvtGridData(bool isRT)
         {
-            var _data = this.IsWireless ? this.client.GetWirelessEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), this.DDListEvtTimeSpan.SelectedValue))
-                   : this.client.GetGeneralEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), this.DDListEvtTimeSpan.SelectedValue));
-
-            _data = CommonMethods.GetDataSource(_data, (_data != null) ? _data.Count : 0);
-
+            // Enum.Parse throws unless the selected value names a DataTimeSpan member, so every
+            // list value, "RT" included, must be one.
+            var re = IsWireless ? client.GetWirelessEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), DDListEvtTimeSpan.SelectedValue)) :
+                client.GetGeneralEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), DDListEvtTimeSpan.SelectedValue));
+            // A null result is passed with a count of 0.
+            re = CommonMethods.GetDataSource<EventStatics>(re, re != null ? re.Count : 0);
             if (isRT)
-                return;
-
-            _data = _data.OrderByDescending(e => e.ExecTime).ToList();
-            this.GridEvtSmyHistory.DataSource = _data;
-            this.GridEvtSmyHistory.DataBind();
+            {
+                // In real-time mode the first entry supplies the current counts, so re must hold
+                // at least one entry here.
+                var item = re[0];
+                Dictionary<string, int> dict = new Dictionary<string, int>();
+                dict.Add(Resources.Messages.Global_Event_Critical, item.CriticalCount);
+                dict.Add(Resources.Messages.Global_Event_Warning, item.WarningCount);
+                dict.Add(Resources.Messages.Global_Event_Info, item.InfoCount);
+                GridDashEvtSmy.DataSource = dict;
+                GridDashEvtSmy.DataBind();
+            }
+            else
+            {
+                // History rows are shown newest first.
+                var list = re.OrderByDescending(e => e.ExecTime).ToList();
+                GridEvtSmyHistory.DataSource = list;
+                GridEvtSmyHistory.DataBind();
+            }
         }
 
-        /// <summary>
-        /// Binds the EVT Summary area line data.
-        /// </summary>
         private void BindEvtSmyAreaLineData()
         {
-            var _data = this.IsWireless ? this.client.GetWirelessEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), this.DDListEvtTimeSpan.SelectedValue))
-                : this.client.GetGeneralEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), this.DDListEvtTimeSpan.SelectedValue));
-
-            if (_data != null && _data.Any())
+            var re = IsWireless ? client.GetWirelessEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), DDListEvtTimeSpan.SelectedValue)) :
+                client.GetGeneralEvent(CommonMethods.UserGroupID, (DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), DDListEvtTimeSpan.SelectedValue));
+            if (re != null && re.Any())
             {
-                List<ChartData> _listChartData = new List<ChartData>();
+                List<ChartData> Series = new List<ChartData>();
 
-                Dictionary<string, List<int>> _chartDatas = new Dictionary<string, List<int>>();
-                _chartDatas.Add(Messages.Global_Event_Critical, _data.Select(a => a.CriticalCount).ToList());
-                _chartDatas.Add(Messages.Global_Event_Warning, _data.Select(a => a.WarningCount).ToList());
-                _chartDatas.Add(Messages.Global_Event_Info, _data.Select(a => a.InfoCount).ToList());
+                Dictionary<string, List<int>> chartInsts = new Dictionary<string, List<int>>();
+                chartInsts.Add(Resources.Messages.Global_Event_Critical, new List<int>(from a in re select a.CriticalCount));
+                chartInsts.Add(Resources.Messages.Global_Event_Warning, new List<int>(from a in re select a.WarningCount));
+                chartInsts.Add(Resources.Messages.Global_Event_Info, new List<int>(from a in re select a.InfoCount));
 
-                List<string> _labels = _chartDatas.Keys.ToList();
-                List<string> _xVal = _data.Select(p => (p.ExecTime - new System.DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds.ToString()).ToList();
-                int _lengthY = _chartDatas.Count;
-                int _lengthX = _xVal.Count;
-                List<string> _getColor = new List<string>() { Constant.Critical_Color, Constant.Warning_Color, Constant.Info_Color, Constant.System_Color };
-
-                ChartData _newChartData;
-                for (int i = 0; i < _lengthY; i++)
+                List<string> keys = new List<string>(chartInsts.Keys);
+                // Chart x-values are milliseconds since 1970-01-01 00:00, taken as strings; for
+                // example, an ExecTime of 1970-01-02 00:00 gives "86400000". DateTimeKind is
+                // ignored, so ExecTime is used as it stands.
+                List<string> dates = new List<string>(from p in re
+                                                      select (p.ExecTime - new DateTime(1970, 1, 1, 0, 0, 0)).TotalMilliseconds.ToString());
+                int rowcount = chartInsts.Count;
+                int colcount = dates.Count;
+                // keys[i] picks colorList[i], so the colors follow the order in which the keys are
+                // added above: critical, warning, info. Only three rows are built, so the fourth
+                // color is never read here.
+                List<string> colorList = new List<string>() { Constant.Critical_Color, Constant.Warning_Color, Constant.Info_Color, Constant.System_Color };
+                for (int i = 0; i < rowcount; i++)
                 {
-                    _newChartData = new ChartData();
-                    _newChartData.data = new List<string[]>();
-                    _newChartData.label = _labels[i];
-                    _newChartData.color = _getColor[i];
+                    ChartData cd = new ChartData();
+                    cd.data = new List<string[]>();
+                    cd.label = keys[i];
+                    cd.color = colorList[i];
 
-                    for (int j = 0; j < _lengthX; j++)
+                    // Every series shares the same x-values. Index j lines up a count with its
+                    // time because both lists come from re in the same order.
+                    for (int j = 0; j < colcount; j++)
                     {
-                        string[] _tmpStringArray = new string[2];
-                        _tmpStringArray[0] = _xVal[j];
-                        _tmpStringArray[1] = _chartDatas[_labels[i]][j].ToString();
-
-                        _newChartData.data.Add(_tmpStringArray);
+                        string[] sub = new string[2];
+                        sub[0] = dates[j];
+                        sub[1] = chartInsts[keys[i]][j].ToString();
+                        cd.data.Add(sub);
                     }
-
-                    _listChartData.Add(_newChartData);
+                    Series.Add(cd);
                 }
-
-                CommonMethods.SetDashboardAreaLineData(DDListEvtTimeSpan, _listChartData, EvtSmyStackAreaLine, _data.LastOrDefault().ExecTime);
+                // re is non-empty here, so LastOrDefault is never null; its ExecTime is passed as
+                // the series end time.
+                CommonMethods.SetDashboardAreaLineData(DDListEvtTimeSpan, Series, EvtSmyStackAreaLine, re.LastOrDefault().ExecTime);
                 EvtSmyStackAreaLine.InitView();
             }
             else
             {
+                // A null or empty result hides the chart and shows the no-data label instead.
                 EvtSmyStackAreaLine.Visible = false;
                 LblNoData.Visible = true;
             }
         }
 
         /// <summary>
-        /// Fixes the grid header.
+        /// 將表頭設置為TableHeader，使其在table中捲動時，固定表頭
         /// </summary>
-        private void FixGridHeader()
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        protected void GridEvtSmyHistory_PreRender(object sender, EventArgs e)
         {
-        }
-
-        /// <summary>
-        /// Grids the EVT smy_ pre render.
-        /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        protected void GridEvtSmyHistory_PreRender(object sender, System.EventArgs e)
-        {
-            if (this.GridEvtSmyHistory.HeaderRow != null)
+            if (GridEvtSmyHistory.HeaderRow != null)
             {
-                this.GridEvtSmyHistory.HeaderRow.TableSection = TableRowSection.TableHeader;
-                this.GridEvtSmyHistory.UseAccessibleHeader = true;
+                GridEvtSmyHistory.HeaderRow.TableSection = TableRowSection.TableHeader;
+                GridEvtSmyHistory.UseAccessibleHeader = true;
             }
         }
 
         /// <summary>
-        /// Grids the dash EVT smy_ row data bound.
+        /// Per row of data to set link
         /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.Web.UI.WebControls.GridViewRowEventArgs"/> instance containing the event data.</param>
-        protected void GridDashEvtSmy_RowDataBound(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        protected void GridDashEvtSmy_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            GridViewRow _row = e.Row;
-            if (_row.RowType == DataControlRowType.DataRow)
+            GridViewRow row = e.Row;
+            if (row.RowType == DataControlRowType.DataRow)
             {
-                KeyValuePair<string, int> item = (KeyValuePair<string, int>)_row.DataItem;
-                HyperLink linkCount = _row.FindControl("HlinkCount") as HyperLink;
-                linkCount.Text = String.Format("{0}", item.Value);
+                KeyValuePair<string, int> item = (KeyValuePair<string, int>)row.DataItem;
+                HyperLink HlinkCount = row.FindControl("HlinkCount") as HyperLink;
+                HlinkCount.Text = string.Format("{0}", item.Value);
+                // A zero count gets a disabled link and no event view URL.
                 if (item.Value == 0)
-                    CommonMethods.DisabledLink(linkCount);
+                {
+                    CommonMethods.DisabledLink(HlinkCount, null);
+                }
                 else
                 {
-                    linkCount.Attributes["onclick"] = "stopPP(arguments[0])";
-
-                    String Url = CommonMethods.GetNavigateUrl(Constant.Monitor, Constant.Monitor_EventView);
-                    if (item.Key.Equals(Messages.Global_Event_Critical))
-                        Url = String.Format("{0}?status={1}", Url, IsWireless ? "wlcrit" : "crit");
-                    else if (item.Key.Equals(Messages.Global_Event_Warning))
-                        Url = String.Format("{0}?status={1}", Url, IsWireless ? "wlwarn" : "warn");
+                    HlinkCount.Attributes["onclick"] = "stopPP(arguments[0])";
+                    string url = CommonMethods.GetNavigateUrl(Constant.Monitor, Constant.Monitor_EventView);
+                    // Keys are the same localized strings used as dictionary keys in
+                    // BindEvtGridData. Any key other than critical or warning links to info.
+                    // Wireless status values carry a "wl" prefix.
+                    if (item.Key.Equals(Resources.Messages.Global_Event_Critical))
+                    {
+                        url = string.Format("{0}?status={1}", url, IsWireless ? "wlcrit" : "crit");
+                    }
+                    else if (item.Key.Equals(Resources.Messages.Global_Event_Warning))
+                    {
+                        url = string.Format("{0}?status={1}", url, IsWireless ? "wlwarn" : "warn");
+                    }
                     else
-                        Url = String.Format("{0}?status={1}", Url, IsWireless ? "wlinfo" : "info");
-
-                    linkCount.NavigateUrl = Url;
-                    linkCount.ToolTip = Resources.Messages.Global_LinkToEvent;
+                    {
+                        url = string.Format("{0}?status={1}", url, IsWireless ? "wlinfo" : "info");
+                    }
+                    HlinkCount.NavigateUrl = url;
+                    HlinkCount.ToolTip = Resources.Messages.Global_LinkToEvent;
                 }
             }
         }
 
-        /// <summary>
-        /// Events the table link click.
-        /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        protected void LbtnEvtSmy_Click(object sender, System.EventArgs e)
+        protected void LbtnEvtSmy_Click(object sender, EventArgs e)
         {
-            String strName = (sender as LinkButton).ClientID;
-            bool isEvtTable = strName.Equals(this.LbtnEvtTable.ClientID);
-            bool isEvtReal = this.DDListEvtTimeSpan.SelectedValue.Equals("RT");
+            var linkBtn = (sender as LinkButton).ClientID;
+            // Only LbtnEvtTable selects table mode; any other sender selects a chart.
+            bool isTable = linkBtn.Equals(LbtnEvtTable.ClientID) ? true : false;
+            var isRT = DDListEvtTimeSpan.SelectedValue.Equals("RT") ? true : false;
+            ImgIcon.ImageUrl = isTable ? Constant.Table_Img : (isRT ? Constant.Pie_Img : Constant.AreaLine_Img);
+            ImgIcon.ToolTip = isTable ? Resources.Messages.Global_Table : (isRT ? Resources.Messages.Global_PieChart
+                : Resources.Messages.Global_AreaLineChart);
 
-            this.ImgIcon.ImageUrl = isEvtTable ? Constant.Table_Img : (isEvtReal ? Constant.Pie_Img : Constant.AreaLine_Img);
-            this.ImgIcon.ToolTip = isEvtTable ? Messages.Global_Table : (isEvtReal ? Messages.Global_PieChart : Messages.Global_AreaLineChart);
-            this.LblNoData.Visible = false;
-            this.EvtSmyStackAreaLine.Visible = !isEvtTable && !isEvtReal;
-            this.divSmyGrid.Visible = isEvtTable && isEvtReal;
-            this.divHistoryGrid.Visible = isEvtTable && !isEvtReal;
-            String script = String.Empty;
-            if (isEvtTable)
+            // Exactly one of the four views ends up visible: pie for chart and RT, area for chart
+            // and history, summary grid for table and RT, history grid for table and history.
+            ComDashEvt.Visible = isTable ? false : isRT ? true : false; 
+            LblNoData.Visible = false; 
+            EvtSmyStackAreaLine.Visible = !isTable && !isRT ? true : false;  
+            divSmyGrid.Visible = !isTable ? false : isRT ? true : false;  
+            divHistoryGrid.Visible = isTable && !isRT ? true : false;
+
+            string script = string.Empty;
+            if (isTable)
             {
-                BindEvtGridData(isEvtReal);
-                if (!isEvtReal)
-                    script = String.Format("fixGridHeader('{0}')", divHistoryGrid.ClientID);
-            }
-            else if (!isEvtReal)
-            {
-                BindEvtSmyAreaLineData();
-            }
-
-            ScriptManager.RegisterStartupScript(this.UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(), String.Format("{0};{1};", isEvtReal ? "setEvtTimeout();" : "clearEvtTimeout();", script), true);
-        }
-
-        /// <summary> Evts the RT.
-        /// Lbtns the fresh dash EVT real_ click.
-        /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        protected void LbtnFreshDashEvtReal_Click(object sender, System.EventArgs e)
-        {
-            if (this.divSmyGrid.Visible)
-                BindEvtGridData(true);
-
-            ScriptManager.RegisterStartupScript(UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(), "setEvtTimeout();", true);
-        }
-
-        /// <summary>
-        /// Dds the list EVT time span_ selected index changed.
-        /// </summary>
-        /// <param name="sender">The sender.</param>
-        /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        public void DDListEvtTimeSpan_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            this.LblNoData.Visible = false;
-            bool isEvtReal = this.DDListEvtTimeSpan.SelectedValue.Equals("RT");
-            String script = String.Empty;
-            if (this.divSmyGrid.Visible || this.divHistoryGrid.Visible)
-            {
-                this.divSmyGrid.Visible = isEvtReal;
-                this.divHistoryGrid.Visible = !isEvtReal;
-                BindEvtGridData(isEvtReal);
-
-                this.ImgIcon.ImageUrl = Constant.Table_Img;
-                this.ImgIcon.ToolTip = Messages.Global_Table;
-
-                if (!isEvtReal)
-                    script = String.Format("fixGridHeader('{0}')", divHistoryGrid.ClientID);
+                BindEvtGridData(isRT);
+                if (!isRT)
+                {
+                    script =string.Format("fixGridHeader('{0}')",divHistoryGrid.ClientID);
+                }
             }
             else
             {
-                this.EvtSmyRealPie.Visible = isEvtReal;
-                this.EvtSmyStackAreaLine.Visible = !isEvtReal;
-                if (this.EvtSmyStackAreaLine.Visible)
+                if (isRT)
+                {
+                    ComDashEvt.SubmitData(IsWireless);
+                }
+                else
+                {
                     BindEvtSmyAreaLineData();
-
-                this.ImgIcon.ImageUrl = isEvtReal ? Constant.Pie_Img : Constant.AreaLine_Img;
-                this.ImgIcon.ToolTip = isEvtReal ? Messages.Global_PieChart : Messages.Global_AreaLineChart;
+                }             
             }
 
-            this.ImgEvtChart.ImageUrl = isEvtReal ? Constant.Pie_Img : Constant.AreaLine_Img;
-            this.ImgEvtChart.ToolTip = isEvtReal ? Messages.Global_PieChart : Messages.Global_AreaLineChart;
+            // RT views start the refresh timeout and history views clear it. The grid header fix
+            // is appended only for the history grid.
+            ScriptManager.RegisterStartupScript(UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(), 
+                string.Format("{0};{1};", isRT ? "setEvtTimeout();" : "clearEvtTimeout();",script), true);
+        }
 
-            ScriptManager.RegisterStartupScript(UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(), String.Format("{0};{1};", isEvtReal ? "clearEvtTimeout();setEvtTimeout();" : "clearEvtTimeout();", script), true);
+        protected void LbtnFreshDashEvtReal_Click(object sender, EventArgs e)
+        {
+            // Refresh is only for real-time views. If the summary grid is hidden, the pie chart is
+            // assumed to be showing.
+            if (divSmyGrid.Visible)
+            {
+                BindEvtGridData(true);
+            }
+            else
+            {
+                ComDashEvt.SubmitData(IsWireless);
+            }
+            ScriptManager.RegisterStartupScript(UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(),
+               "setEvtTimeout();", true);
+        }
+
+        public void DDListEvtTimeSpan_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LblNoData.Visible = false;
+            var isRT = DDListEvtTimeSpan.SelectedValue.Equals("RT") ? true : false;
+            string script=string.Empty;
+            // The current display type, table or chart, is read from which divs are visible and
+            // kept when the span changes.
+            if (divSmyGrid.Visible || divHistoryGrid.Visible)
+            {
+                divSmyGrid.Visible = isRT; 
+                divHistoryGrid.Visible = !isRT;
+                BindEvtGridData(isRT);
+                ImgIcon.ImageUrl = Constant.Table_Img;
+                ImgIcon.ToolTip = Resources.Messages.Global_Table;
+                if (!isRT)
+                {
+                    script = string.Format("fixGridHeader('{0}')", divHistoryGrid.ClientID);
+                }
+                
+            }
+            else
+            {
+                ComDashEvt.Visible = isRT;  
+                EvtSmyStackAreaLine.Visible = !isRT; 
+                if (ComDashEvt.Visible)
+                {
+                    ComDashEvt.SubmitData(IsWireless);
+                }
+                else
+                {
+                    BindEvtSmyAreaLineData();
+                }
+                ImgIcon.ImageUrl = isRT ? Constant.Pie_Img : Constant.AreaLine_Img;
+                ImgIcon.ToolTip = isRT ? Resources.Messages.Global_PieChart : Resources.Messages.Global_AreaLineChart;
+            }
+            // The chart button icon follows the span even while a table is shown.
+            ImgEvtChart.ImageUrl = isRT ? Constant.Pie_Img : Constant.AreaLine_Img;
+            ImgEvtChart.ToolTip =isRT?Resources.Messages.Global_PieChart:Resources.Messages.Global_AreaLineChart;
+
+            ScriptManager.RegisterStartupScript(UpdatePanel6, UpdatePanel6.GetType(), CommonMethods.GetUniqueScriptName(),
+               string.Format("{0};{1};",isRT ? "clearEvtTimeout();setEvtTimeout();" : "clearEvtTimeout();", script),true );
         }
     }
 }
