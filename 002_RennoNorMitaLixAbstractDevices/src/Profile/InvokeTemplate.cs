@@ -290,17 +290,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Profile
         {
             //sample:manualmTU:ManualmtuValue,infomationAddress:adminMacAddress,link:PortLinkStatus,speed:PortLinkSpeed,speedControl:PortLinkSpeed,
             StringBuilder stbTemp = new StringBuilder();
-            foreach (string s1 in strValue.Split(','))
+            foreach (string valueText in strValue.Split(','))
             {
-                foreach (XmlNode node1 in doc.ChildNodes[0].ChildNodes)
+                foreach (XmlNode keyNode in doc.ChildNodes[0].ChildNodes)
                 {
-                    if (node1.Name == strKey.ToString())
+                    if (keyNode.Name == strKey)
                     {
-                        foreach (XmlNode node2 in node1.ChildNodes)
+                        foreach (XmlNode optionNode in keyNode.ChildNodes)
                         {
-                            if (node2.Attributes["text"] != null && s1 == node2.Attributes["text"].Value)
+                            if (optionNode.Attributes["text"] != null && valueText == optionNode.Attributes["text"].Value)
                             {
-                                foreach (XmlNode childNode in node2.ChildNodes)//for add some special data
+                                foreach (XmlNode childNode in optionNode.ChildNodes)//for add some special data
                                 {
                                     if (childNode.Attributes != null)
                                     {

@@ -409,9 +409,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     oValue = item.GetValue(sensor, null);
                 }
 
-                foreach (var jtem in groupsensordt)
+                foreach (var profileEntry in groupsensordt)
                 {
-                    setRels = evtSetRels.Where(t => t.ProfileId == jtem.Key).ToList();
+                    setRels = evtSetRels.Where(t => t.ProfileId == profileEntry.Key).ToList();
                     if (setRels == null || !setRels.Any()) continue;
                     var _ids = setRels.Select(t => t.EventSettingId).ToList();
                     es = GetEventSetting(strDeviceID, sensorType, item.Name, ref oValue, null, null, evtSets.Where(t => _ids.Contains(t._id)).ToList());
@@ -419,7 +419,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         // Common sensors must derive from CoreServerData.Sensor to supply the
                         // reading time.
-                        CreateEventBySensorParameter(strDeviceID, sensorType, es, oValue, (sensor as CoreServerData.Sensor).ExecTime, jtem.Value, jtem.Key);
+                        CreateEventBySensorParameter(strDeviceID, sensorType, es, oValue, (sensor as CoreServerData.Sensor).ExecTime, profileEntry.Value, profileEntry.Key);
                     }
                 }
             }
@@ -609,16 +609,16 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     continue;
                 }
 
-                SyslogSensor ssensor = sensor as SyslogSensor;
+                SyslogSensor syslogSensor = sensor as SyslogSensor;
                 if (results[0].RuleList != null && results[0].RuleList.Any())
                 {
                     foreach (SyslogRule item1 in results[0].RuleList)
                     {
                         // A rule applies only if its severity list contains the message's severity
                         // and its keyword matches; the most severe matching rule is kept.
-                        if (item1.SyslogSeverity != null && item1.SyslogSeverity.Contains(ssensor.SyslogSeverity.ToString()))
+                        if (item1.SyslogSeverity != null && item1.SyslogSeverity.Contains(syslogSensor.SyslogSeverity.ToString()))
                         {
-                            if (!MatchSyslogKeyword(ssensor.Log, item1.Keyword, item1.Wholeword))
+                            if (!MatchSyslogKeyword(syslogSensor.Log, item1.Keyword, item1.Wholeword))
                             {
                                 continue;
                             }
@@ -626,7 +626,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             if (matchedItem == null || (matchedItem[1] != null && ((SyslogRule)matchedItem[1]).EventLevel < item1.EventLevel))
                             {
                                 matchedItem = new ArrayList();
-                                matchedItem.Add(ssensor.SyslogSeverity);
+                                matchedItem.Add(syslogSensor.SyslogSeverity);
                                 matchedItem.Add(item1);
                             }
                         }
@@ -643,7 +643,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         // Syslog events are keyed by the message's severity, so each severity has
                         // its own event per device and profile.
-                        eventDt = EventAccess.GetEvent(strDeviceID, SensorType.Sensor_Syslog, ssensor.SyslogSeverity.ToString(), item.Value, item.Key, out lateEventHistory);
+                        eventDt = EventAccess.GetEvent(strDeviceID, SensorType.Sensor_Syslog, syslogSensor.SyslogSeverity.ToString(), item.Value, item.Key, out lateEventHistory);
                         if (eventDt != null)
                         {
                             if (matchedItem != null && matchedItem.Count >= 1)
@@ -662,11 +662,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                         if (bIsFireEvent)  //Add EventHistory
                         {
-                            HandleEventHistory(eventDt, ssensor.Log, ssensor.ExecTime, SensorType.Sensor_Syslog, null, null, matchedItem, false, null, item.Key);
+                            HandleEventHistory(eventDt, syslogSensor.Log, syslogSensor.ExecTime, SensorType.Sensor_Syslog, null, null, matchedItem, false, null, item.Key);
                         }
                         else
                         {
-                            UpdateEventHistorySensorTime(eventDt, ssensor.Log, ssensor.ExecTime, lateEventHistory);  //更新历史表中最新时间
+                            UpdateEventHistorySensorTime(eventDt, syslogSensor.Log, syslogSensor.ExecTime, lateEventHistory);  //更新历史表中最新时间
                         }
                     }
                 }
@@ -698,14 +698,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         private static EventSetting GetEventSetting(string strDeviceID, SensorType sensorType, string strParameter, ref object oValue, object oMaxValue, object oMinValue, List<EventSetting> evtSets)
         {
             //1.遍历参数设置，找出符合监控周期相一致的严重级的设置,Alert=null,
-            EventSetting emap = null;
-            EventSetting wmap = null;
-            EventSetting maxcmap = null;
+            EventSetting criticalSetting = null;
+            EventSetting warningSetting = null;
+            EventSetting infoSetting = null;
             EventSetting retMap = null;
-            List<EventSetting> setsList = evtSets;
-            if (setsList != null && setsList.Any())
+            if (evtSets != null && evtSets.Any())
             {
-                foreach (EventSetting item in setsList)
+                foreach (EventSetting item in evtSets)
                 {
                     if (sensorType == SensorType.Sensor_PortTraffic)
                     {
@@ -726,13 +725,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     switch (item.EventLevel)
                     {
                         case EventLevelType.Critical:
-                            emap = item;
+                            criticalSetting = item;
                             break;
                         case EventLevelType.Warning:
-                            wmap = item;
+                            warningSetting = item;
                             break;
                         case EventLevelType.Info:
-                            maxcmap = item;
+                            infoSetting = item;
                             break;
                     }
                 }
@@ -740,49 +739,49 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
             // Levels are tried from Critical down to Info and the first that matches wins, so a
             // reading that exceeds several thresholds reports only the most severe enabled one.
-            if (emap != null && emap.EventLevelStatus)
+            if (criticalSetting != null && criticalSetting.EventLevelStatus)
             {
                 // String thresholds for temperature and connection states use keyword matching,
                 // where Equal selects whole-value comparison and anything else selects substring
                 // containment.
-                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && emap.ValueType == EventValueType.String)
+                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && criticalSetting.ValueType == EventValueType.String)
                 {
-                    if (MatchSyslogKeyword(oValue.ToString(), emap.SettingValue.ToString(), emap.Expression == CompareExpressionType.Equal))
+                    if (MatchSyslogKeyword(oValue.ToString(), criticalSetting.SettingValue.ToString(), criticalSetting.Expression == CompareExpressionType.Equal))
                     {
-                        retMap = emap;
+                        retMap = criticalSetting;
                     }
                 }
                 else
                 {
-                    MatchValueCondition(ref retMap, ref oValue, emap, oMaxValue, oMinValue);
+                    MatchValueCondition(ref retMap, ref oValue, criticalSetting, oMaxValue, oMinValue);
                 }
             }
-            if (retMap == null && wmap != null && wmap.EventLevelStatus)
+            if (retMap == null && warningSetting != null && warningSetting.EventLevelStatus)
             {
-                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && wmap.ValueType == EventValueType.String)
+                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && warningSetting.ValueType == EventValueType.String)
                 {
-                    if (MatchSyslogKeyword(oValue.ToString(), wmap.SettingValue.ToString(), wmap.Expression == CompareExpressionType.Equal))
+                    if (MatchSyslogKeyword(oValue.ToString(), warningSetting.SettingValue.ToString(), warningSetting.Expression == CompareExpressionType.Equal))
                     {
-                        retMap = wmap;
+                        retMap = warningSetting;
                     }
                 }
                 else
                 {
-                    MatchValueCondition(ref retMap, ref oValue, wmap, oMaxValue, oMinValue);
+                    MatchValueCondition(ref retMap, ref oValue, warningSetting, oMaxValue, oMinValue);
                 }
             }
-            if (retMap == null && maxcmap != null && maxcmap.EventLevelStatus)
+            if (retMap == null && infoSetting != null && infoSetting.EventLevelStatus)
             {
-                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && maxcmap.ValueType == EventValueType.String)
+                if ((sensorType == SensorType.TemperatureState || sensorType == SensorType.ConnectionState) && infoSetting.ValueType == EventValueType.String)
                 {
-                    if (MatchSyslogKeyword(oValue.ToString(), maxcmap.SettingValue.ToString(), maxcmap.Expression == CompareExpressionType.Equal))
+                    if (MatchSyslogKeyword(oValue.ToString(), infoSetting.SettingValue.ToString(), infoSetting.Expression == CompareExpressionType.Equal))
                     {
-                        retMap = maxcmap;
+                        retMap = infoSetting;
                     }
                 }
                 else
                 {
-                    MatchValueCondition(ref retMap, ref oValue, maxcmap, oMaxValue, oMinValue);
+                    MatchValueCondition(ref retMap, ref oValue, infoSetting, oMaxValue, oMinValue);
                 }
             }
 
@@ -1054,7 +1053,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             int iRealTimes = 0;
             bool bIsFireEvent = false;  //控制是否触发
             bool bIsEscalateRecord = false;    //判断升级是否需要新记录一条CreateEventHistory后的更新
-            EventSetting bes = null;
+            EventSetting settingBeforeEscalation = null;
 
             EventHistory lateEventHistory = null;
             Event eventObejct = EventAccess.GetEvent(strDeviceID, sensorType, es.SensorField, strUserGroupId, strSensorId, out lateEventHistory);
@@ -1089,7 +1088,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 {
                     // The setting in force before escalation is kept so the history can describe
                     // the original threshold and add the escalation repeat count.
-                    bes = es;//保存旧的es(eventsetting)
+                    settingBeforeEscalation = es;//保存旧的es(eventsetting)
                     EscalateEvent(ref es, eventObejct, strSensorId);//升级
 
                     bIsFireEvent = true;
@@ -1099,7 +1098,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
             if (bIsFireEvent)  //Add EventHistory
             {
-                HandleEventHistory(eventObejct, oValue, dtTime, sensorType, es, null, null, bIsEscalateRecord, bes, strSensorId, portNum);  //触发true,写历史表
+                HandleEventHistory(eventObejct, oValue, dtTime, sensorType, es, null, null, bIsEscalateRecord, settingBeforeEscalation, strSensorId, portNum);  //触发true,写历史表
             }
             else
             {
@@ -1108,10 +1107,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         }
 
         //Handle eventhis
-        private static void HandleEventHistory(Event eventObejct, object oValue, DateTime dtTime, SensorType sensorType, EventSettingBase es, TrapRule trapRule, ArrayList sysloght, bool bIsEsc, EventSetting bes, string sensorid = null, int portNum = 0)
+        private static void HandleEventHistory(Event eventObejct, object oValue, DateTime dtTime, SensorType sensorType, EventSettingBase es, TrapRule trapRule, ArrayList syslogMatch, bool bIsEsc, EventSetting settingBeforeEscalation, string sensorid = null, int portNum = 0)
         {
             // Subscribers are told the new history id only after it has been saved.
-            var eventHisId = AddEventHistory(eventObejct._id, oValue, dtTime, es, sensorType, trapRule, sysloght, bIsEsc, bes, sensorid, portNum);
+            var eventHisId = AddEventHistory(eventObejct._id, oValue, dtTime, es, sensorType, trapRule, syslogMatch, bIsEsc, settingBeforeEscalation, sensorid, portNum);
             if (NewHistoryEvent != null)
             {
                 NewHistoryEvent(eventHisId);
@@ -1145,7 +1144,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             eventInfo.SensorId = strSensorId;
         }
         //创建历史事件表数据
-        private static string AddEventHistory(string strEventID, object oValue, DateTime time, EventSettingBase eventSetting, SensorType sensorType, TrapRule trapRule, ArrayList sysloght, bool bIsEsc, EventSetting bes, string sensorId = null, int portNum = 0)
+        private static string AddEventHistory(string strEventID, object oValue, DateTime time, EventSettingBase eventSetting, SensorType sensorType, TrapRule trapRule, ArrayList syslogMatch, bool bIsEsc, EventSetting settingBeforeEscalation, string sensorId = null, int portNum = 0)
         {
             EventHistory eventHistoryDt = new EventHistory();
             eventHistoryDt._id = CommonUtils.CreateID();
@@ -1213,7 +1212,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 case SensorType.Sensor_Syslog:
                     // The syslog match list holds the message severity at index 0 and the matched
                     // rule at index 1, as built in CreateSyslogEvent.
-                    SyslogRule sr = (sysloght[1] as SyslogRule);
+                    SyslogRule sr = (syslogMatch[1] as SyslogRule);
                     StringBuilder sbSyslogSeverity = new StringBuilder();
                     foreach (var item in sr.SyslogSeverity)
                     {
@@ -1232,13 +1231,13 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     // read as " 'a' / 'b' " without the last "/".
                     eventHistoryDt.DetailInfo = string.Format("Severity is {0}{1}", sbSyslogSeverity.ToString().Substring(0, sbSyslogSeverity.ToString().Length - 1), strKeyWord);
                     eventHistoryDt.EventLevel = sr.EventLevel;
-                    eventHistoryDt.SensorField = sysloght[0].ToString();
+                    eventHistoryDt.SensorField = syslogMatch[0].ToString();
                     break;
                 default:
                     EventSetting returnEventSetting = (eventSetting as EventSetting);
                     // EscReaptTime is only set when an escalation replaced the setting; otherwise
                     // it is zero.
-                    eventHistoryDt.EscReaptTime = bes == null ? 0 : bes.EscRepeatTimes;
+                    eventHistoryDt.EscReaptTime = settingBeforeEscalation == null ? 0 : settingBeforeEscalation.EscRepeatTimes;
                     eventHistoryDt.EventLevel = returnEventSetting.EventLevel;
                     eventHistoryDt.SensorField = returnEventSetting.SensorField;
                     var sm = SensorFactory.CreateSensorManage(sensorType);
@@ -1270,8 +1269,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             // setting's RepeatTimes plus EscRepeatTimes, e.g. 3 + 2 = 5
                             // consecutive readings, and the text describes the original threshold
                             // rather than the escalated one.
-                            repeat = bes.RepeatTimes + eventHistoryDt.EscReaptTime;
-                            tmpEs = bes;
+                            repeat = settingBeforeEscalation.RepeatTimes + eventHistoryDt.EscReaptTime;
+                            tmpEs = settingBeforeEscalation;
                         }
 
                         switch (tmpEs.Expression)
@@ -1296,8 +1295,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         {
                             // The ω symbol is removed from the parameter before it is shown after
                             // the protocol.
-                            var omegNo = ep.Para.Replace("ω", "");
-                            strChannel = string.Format("{0} ({1}:{2})", strChannel, ep.Protocol, omegNo);
+                            var paraWithoutOmega = ep.Para.Replace("ω", "");
+                            strChannel = string.Format("{0} ({1}:{2})", strChannel, ep.Protocol, paraWithoutOmega);
                         }
                         else
                         {
@@ -1308,8 +1307,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         {
                             if (sensorType == SensorType.ConnectionState || sensorType == SensorType.TemperatureState)
                             {
-                                var Sstring = tmpEs.SettingValue.ToString().Replace("[", "'").Replace("]", "'").Replace("OR", "/").Replace("AND", "&");
-                                eventHistoryDt.DetailInfo = string.Format("{0} contains {1}", strChannel, Sstring);
+                                var settingText = tmpEs.SettingValue.ToString().Replace("[", "'").Replace("]", "'").Replace("OR", "/").Replace("AND", "&");
+                                eventHistoryDt.DetailInfo = string.Format("{0} contains {1}", strChannel, settingText);
                                 if (tmpEs.Expression == CompareExpressionType.Equal)
                                 {
                                     eventHistoryDt.DetailInfo = eventHistoryDt.DetailInfo.Replace("contains", "equal to");
@@ -1557,8 +1556,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 {
                     continue;
                 }
-                var BtType = sType;
-                switch (BtType)
+                switch (sType)
                 {
                     case SensorType.Sensor_CPULoadPercent:
                     case SensorType.Sensor_MemoryFreeReal:
@@ -1656,25 +1654,25 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             se.ValueType = EventValueType.String;
                             se.Version = (SNMPVersion)Enum.Parse(typeof(SNMPVersion), SensorChild.Attributes["Version"].Value);
                             se.RuleList = new List<TrapRule>();
-                            foreach (XmlNode jtem in SensorChild.ChildNodes)
+                            foreach (XmlNode ruleNode in SensorChild.ChildNodes)
                             {
                                 TrapRule rule = new TrapRule();
-                                if (jtem.Attributes["Genericype"] != null)
+                                if (ruleNode.Attributes["Genericype"] != null)
                                 {
                                     // The attribute name Genericype is read as it stands in the
                                     // resource.
-                                    rule.GenericType = (TrapGenericType)Enum.Parse(typeof(TrapGenericType), jtem.Attributes["Genericype"].Value);
+                                    rule.GenericType = (TrapGenericType)Enum.Parse(typeof(TrapGenericType), ruleNode.Attributes["Genericype"].Value);
                                 }
-                                rule.EventLevel = (EventLevelType)Enum.Parse(typeof(EventLevelType), jtem.Attributes["EventLevel"].Value);
-                                if (jtem.Attributes["VariableBind"] != null)
+                                rule.EventLevel = (EventLevelType)Enum.Parse(typeof(EventLevelType), ruleNode.Attributes["EventLevel"].Value);
+                                if (ruleNode.Attributes["VariableBind"] != null)
                                 {
                                     // A bare variable name is wrapped as [name,""] so it matches
                                     // on presence in MatchTrapKeyword.
-                                    rule.MatchBindingVariable = string.Format("[{0},\"\"]", jtem.Attributes["VariableBind"].Value);
+                                    rule.MatchBindingVariable = string.Format("[{0},\"\"]", ruleNode.Attributes["VariableBind"].Value);
                                 }
-                                if (jtem.Attributes["TrapOID"] != null)
+                                if (ruleNode.Attributes["TrapOID"] != null)
                                 {
-                                    rule.MatchTrapOID = jtem.Attributes["TrapOID"].Value;
+                                    rule.MatchTrapOID = ruleNode.Attributes["TrapOID"].Value;
                                 }
                                 se.RuleList.Add(rule);
                             }
@@ -1743,12 +1741,12 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     XmlNode xn = xmldoc.SelectSingleNode("EventIntervalSettings");
                     if (xn != null)
                     {
-                        var xmlns = xn.ChildNodes;
-                        if (xmlns != null)
+                        var sensorNodes = xn.ChildNodes;
+                        if (sensorNodes != null)
                         {
-                            foreach (XmlNode node in xmlns)
+                            foreach (XmlNode node in sensorNodes)
                             {
-                                int defaultInt = 60;
+                                int defaultInterval = 60;
                                 SensorType sensorEnum;
                                 var mapItem = new EventCycleSetting();
                                 // An unrecognised sensor type leaves the enum default in place
@@ -1760,20 +1758,20 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 // Device status may be polled from 5 seconds; other types only
                                 // from 60 seconds up.
                                 var cycles = mapItem.Sensor == SensorType.Sensor_Ping ? new List<string>() { "5", "10", "15", "30", "60", "300", "600", "900", "1800" } : new List<string>() { "60", "300", "600", "900", "1800" };
-                                var tcycles = cycles;
+                                var allowedCycles = cycles;
                                 if (node.Attributes["TimeRange"] != null) //当xml中存在需要的属性时才设置列表
                                 {
-                                    var ycycles = node.Attributes["TimeRange"].InnerXml.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                                    if (ycycles != null)
+                                    var configuredCycles = node.Attributes["TimeRange"].InnerXml.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                                    if (configuredCycles != null)
                                     {
                                         // Only configured ranges that are also supported are kept;
                                         // if none remain, the full supported list is used.
-                                        ycycles = ycycles.Intersect(cycles).ToList();
-                                        if (ycycles != null && ycycles.Any()) //Xml中需要的属性是存在于在默认支持的属性列表中时才设置列表
-                                            tcycles = ycycles;
+                                        configuredCycles = configuredCycles.Intersect(cycles).ToList();
+                                        if (configuredCycles != null && configuredCycles.Any()) //Xml中需要的属性是存在于在默认支持的属性列表中时才设置列表
+                                            allowedCycles = configuredCycles;
                                     }
                                 }
-                                mapItem.Cycles = tcycles;
+                                mapItem.Cycles = allowedCycles;
                                 if (node.Attributes["DefaultInterval"] != null)
                                 {
                                     int tmpVal;
@@ -1782,10 +1780,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                         // A default interval that is not a supported cycle falls
                                         // back to 60 seconds.
                                         if (!cycles.Contains(tmpVal.ToString())) tmpVal = 60;
-                                        defaultInt = tmpVal;
+                                        defaultInterval = tmpVal;
                                     }
                                 }
-                                mapItem.DefaultInterval = defaultInt;
+                                mapItem.DefaultInterval = defaultInterval;
                                 result.Add(mapItem);
                             }
                         }

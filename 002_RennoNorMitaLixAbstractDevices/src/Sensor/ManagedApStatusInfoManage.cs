@@ -27,7 +27,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         /// <returns>A system.Collections.Hashtable contains some modeling data.</returns>
         public static System.Collections.Hashtable Analyze(string strResultXml, string strOID)
         {
-            System.Collections.Hashtable hashsitems = new System.Collections.Hashtable();
+            System.Collections.Hashtable entriesByTable = new System.Collections.Hashtable();
             RennoNor.MitaLix.Common.Tools.XmlUtils.StringToXmlDocument(strResultXml);
             // Each section below is optional. A section's list is added to the table only when its
             // element is present and passes IsEffective. Callers must therefore check for each key
@@ -179,7 +179,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 }
                 // Repeated Add calls with the same key would throw, so each key is added only once
                 // per call.
-                hashsitems.Add("wsManagedAPStatusEntry", allStatusDatas);
+                entriesByTable.Add("wsManagedAPStatusEntry", allStatusDatas);
             }
 
             #region Radio Status
@@ -195,7 +195,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     if (xEleR.Attribute("wsManagedAPMacAddress") != null)
                     {
                         entity.ManagedAPMacAddress = xEleR.Attribute("wsManagedAPMacAddress").Value.ToUpper();
-                        List<ManagedApStatusInfoEntity> list = hashsitems["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>;
+                        List<ManagedApStatusInfoEntity> list = entriesByTable["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>;
                         // A radio row is kept only if its upper-cased MAC matches an AP already in
                         // the AP list. This drops the radios of peer-switch APs skipped above. A
                         // row with no MAC attribute skips this check and is kept. This lookup
@@ -222,7 +222,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         int tmp = 0;
                         // A non-numeric channel leaves RadioChannel at its default value and does
                         // not throw.
-                        if (int.TryParse(xEleR.Attribute("wsManagedAPRadioChannel").Value.ToString(), out tmp))
+                        if (int.TryParse(xEleR.Attribute("wsManagedAPRadioChannel").Value, out tmp))
                         {
                             entity.RadioChannel = tmp;
                         }
@@ -291,7 +291,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     allRadioStatusDatas.Add(entity);
                 }
 
-                hashsitems.Add("wsManagedAPRadioStatusEntry", allRadioStatusDatas);
+                entriesByTable.Add("wsManagedAPRadioStatusEntry", allRadioStatusDatas);
             }
             
             #endregion RADIO Status
@@ -309,7 +309,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     if (xEleR.Attribute("wsManagedAPMacAddress") != null)
                     {
                         entity.ManagedAPMacAddress = xEleR.Attribute("wsManagedAPMacAddress").Value.ToUpper();
-                        List<ManagedAPRadioStatusInfoEntity> list = hashsitems["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>;
+                        List<ManagedAPRadioStatusInfoEntity> list = entriesByTable["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>;
                         // A VAP row is kept only if some radio row carries the same AP MAC. That
                         // radio row exists only for an AP that survived the AP filter, so VAPs of
                         // peer-switch APs are dropped as well. A row with no MAC attribute skips
@@ -349,7 +349,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     allRadioStatusDatas.Add(entity);
                 }
 
-                hashsitems.Add("wsManagedAPVAPStatusEntry", allRadioStatusDatas);
+                entriesByTable.Add("wsManagedAPVAPStatusEntry", allRadioStatusDatas);
             }
 
             #endregion Vap Status
@@ -366,11 +366,11 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 // with three VAPs in its profile, yields six rows. This needs both the AP and the
                 // radio lists in the table. The Where clause reads the two attributes without a
                 // null check, so an item missing either one throws.
-                foreach (ManagedApStatusInfoEntity entity in hashsitems["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>)
+                foreach (ManagedApStatusInfoEntity entity in entriesByTable["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>)
                 {
                     WirelessSSIDInfoEntity wirelessEn = null;
                     List<ManagedAPRadioStatusInfoEntity> mapRadiosEntity
-                        = (hashsitems["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>).FindAll(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress);
+                        = (entriesByTable["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>).FindAll(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress);
                     foreach (ManagedAPRadioStatusInfoEntity radioEntity in mapRadiosEntity)
                     {
                         IEnumerable<XElement> elementsWsVAP = xEleVApEntry.Elements("Item").Where<XElement>(ele =>
@@ -471,7 +471,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
 
                 // Added only when the profile VAP element exists. The radio and network
                 // enrichments above change the rows that are already in this list.
-                hashsitems.Add("WirelessSSIDInfoEntityList", wirelessInfoEnList);
+                entriesByTable.Add("WirelessSSIDInfoEntityList", wirelessInfoEnList);
             }
 
             // Ap Profile Entry
@@ -495,7 +495,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     prfileInfoEnList.Add(profileEn);
                 }
 
-                hashsitems.Add("wsAPProfileEntry", prfileInfoEnList);
+                entriesByTable.Add("wsAPProfileEntry", prfileInfoEnList);
             }
             #endregion
 
@@ -531,15 +531,15 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 // comma-separated string. Example: rows "1", "6" and "11" for the same radio give
                 // "1,6,11". Radios with no matching row keep their earlier SupportedChannels
                 // value. This step runs only when the radio list exists.
-                if (hashsitems.ContainsKey("wsManagedAPRadioStatusEntry") && hashsitems["wsManagedAPRadioStatusEntry"] is List<ManagedAPRadioStatusInfoEntity>)
+                if (entriesByTable.ContainsKey("wsManagedAPRadioStatusEntry") && entriesByTable["wsManagedAPRadioStatusEntry"] is List<ManagedAPRadioStatusInfoEntity>)
                 {
-                    foreach (ManagedAPRadioStatusInfoEntity e in hashsitems["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>)
+                    foreach (ManagedAPRadioStatusInfoEntity e in entriesByTable["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>)
                     {
-                        List<ManagedAPRadioStatusInfoEntity> lsit = entityList.FindAll(o => o.ManagedAPMacAddress == e.ManagedAPMacAddress && o.RadioInterface == e.RadioInterface);
+                        List<ManagedAPRadioStatusInfoEntity> radioStatuses = entityList.FindAll(o => o.ManagedAPMacAddress == e.ManagedAPMacAddress && o.RadioInterface == e.RadioInterface);
                         StringBuilder sbChannelList = new StringBuilder();
-                        foreach (ManagedAPRadioStatusInfoEntity rse in lsit)
+                        foreach (ManagedAPRadioStatusInfoEntity radioStatus in radioStatuses)
                         {
-                            sbChannelList.Append(rse.SupportedChannels);
+                            sbChannelList.Append(radioStatus.SupportedChannels);
                             sbChannelList.Append(",");
                         }
                         // Removes the trailing comma. This step runs only when at least one piece
@@ -555,7 +555,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             // The possible keys are wsManagedAPStatusEntry, wsManagedAPRadioStatusEntry,
             // wsManagedAPVAPStatusEntry, WirelessSSIDInfoEntityList and wsAPProfileEntry. Each is
             // present only when its section was found.
-            return hashsitems;
+            return entriesByTable;
         }
         #endregion
     }

@@ -62,10 +62,10 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         {
                             // Defaults to the first module when no master is reported.
                             int masterIndex = 1;
-                            XElement elemer = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_MemoryFreeReal/chassisControlModuleLEDlnfoEntry");
-                            if (elemer != null && XmlUtils.IsEffective(elemer))
+                            XElement moduleLedElement = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_MemoryFreeReal/chassisControlModuleLEDlnfoEntry");
+                            if (moduleLedElement != null && XmlUtils.IsEffective(moduleLedElement))
                             {
-                                foreach (var item in elemer.Elements("Item"))
+                                foreach (var item in moduleLedElement.Elements("Item"))
                                 {
                                     // The master module is the one whose master flag is "1"; its
                                     // index picks the entry used below.

@@ -33,20 +33,20 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 {
                     foreach (XElement xeleItem in xElement1.Elements("Item"))
                     {
-                        PortPOEStatusEntity model1 = new PortPOEStatusEntity();
+                        PortPOEStatusEntity portStatus = new PortPOEStatusEntity();
 
                         #region PortCtrlEntry
 
                         if (xeleItem.Attribute("PortIndex") != null)
                         {
-                            model1.PortIndex = CommonUtils.ObjectToInt32(xeleItem.Attribute("PortIndex").Value);
+                            portStatus.PortIndex = CommonUtils.ObjectToInt32(xeleItem.Attribute("PortIndex").Value);
                         }
 
                         if (xeleItem.Attribute("Priority") != null)
                         {
                             // The code mappings depend on the device OID, so the same raw value
                             // can map to different text on different models.
-                            model1.Priority = StatusMappingManage.GetPoEPowerPriority(strOID,xeleItem.Attribute("Priority").Value);
+                            portStatus.Priority = StatusMappingManage.GetPoEPowerPriority(strOID,xeleItem.Attribute("Priority").Value);
                         }
 
                         if (xeleItem.Attribute("PowerLimit") != null)
@@ -56,64 +56,64 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             {
                                 // When a user-defined limit is present, the text reads
                                 // "userValue(mappedLimit)".
-                                model1.PowerLimit = string.Format("{0}({1})", xeleItem.Attribute("UserDefined").Value, StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem.Attribute("PowerLimit").Value));
+                                portStatus.PowerLimit = string.Format("{0}({1})", xeleItem.Attribute("UserDefined").Value, StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem.Attribute("PowerLimit").Value));
                             }
                             else
                             {
-                                model1.PowerLimit = StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem.Attribute("PowerLimit").Value);
+                                portStatus.PowerLimit = StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem.Attribute("PowerLimit").Value);
                                 
                             }
                         }
 
                         if (xeleItem.Attribute("AdminMode") != null)
                         {
-                            model1.AdminMode = StatusMappingManage.GetPoEState(strOID,xeleItem.Attribute("AdminMode").Value);
+                            portStatus.AdminMode = StatusMappingManage.GetPoEState(strOID,xeleItem.Attribute("AdminMode").Value);
                         }
 
                         if (xeleItem.Attribute("Class") != null)
                         {
-                            model1.Class = xeleItem.Attribute("Class").Value;
+                            portStatus.Class = xeleItem.Attribute("Class").Value;
                         }
 
                         if (xeleItem.Attribute("Power") != null)
                         {
-                            model1.Power = xeleItem.Attribute("Power").Value;
+                            portStatus.Power = xeleItem.Attribute("Power").Value;
                         }
 
                         if (xeleItem.Attribute("Voltage") != null)
                         {
-                            model1.Voltage = xeleItem.Attribute("Voltage").Value;
+                            portStatus.Voltage = xeleItem.Attribute("Voltage").Value;
                         }
 
                         if (xeleItem.Attribute("Current") != null)
                         {
-                            model1.Current = xeleItem.Attribute("Current").Value;
+                            portStatus.Current = xeleItem.Attribute("Current").Value;
                         }
 
                         if (xeleItem.Attribute("Status") != null)
                         {
-                            model1.Status = StatusMappingManage.GetPoECurrentState(strOID,xeleItem.Attribute("Status").Value);
+                            portStatus.Status = StatusMappingManage.GetPoECurrentState(strOID,xeleItem.Attribute("Status").Value);
                         }
 
                         if (xeleItem.Attribute("TimeRange") != null)
                         {
-                            model1.TimeRange = xeleItem.Attribute("TimeRange").Value;
+                            portStatus.TimeRange = xeleItem.Attribute("TimeRange").Value;
                         }
 
                         if (xeleItem.Attribute("OperStatus") != null)
                         {
-                            model1.OperStatus = xeleItem.Attribute("OperStatus").Value;
+                            portStatus.OperStatus = xeleItem.Attribute("OperStatus").Value;
                         }
 
                         if (xeleItem.Attribute("UserDefined") != null)
                         {
-                            model1.UserDefined =xeleItem.Attribute("UserDefined").Value;
+                            portStatus.UserDefined =xeleItem.Attribute("UserDefined").Value;
                         }
 
                         // Control entries are always added, even without a PortIndex. Such an
                         // entry then holds the default index and can be matched by an info row
                         // with that index.
-                        resultList.Add(model1);
+                        resultList.Add(portStatus);
 
                         #endregion
                     }
@@ -124,16 +124,16 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 XElement xElement2 = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_PortPOEStatus/PortInfoEntry");
                 if (xElement2 != null)
                 {
-                    foreach (XElement xeleItem2 in xElement2.Elements("Item"))
+                    foreach (XElement powerItem in xElement2.Elements("Item"))
                     {
-                        PortPOEStatusEntity model2 = null;
+                        PortPOEStatusEntity portPower = null;
 
                         #region PortInfoEntry
 
                         // Info rows without a PortIndex are ignored completely.
-                        if (xeleItem2.Attribute("PortIndex") != null)
+                        if (powerItem.Attribute("PortIndex") != null)
                         {
-                             iIndex = CommonUtils.ObjectToInt32(xeleItem2.Attribute("PortIndex").Value);
+                             iIndex = CommonUtils.ObjectToInt32(powerItem.Attribute("PortIndex").Value);
 
                              foreach (PortPOEStatusEntity modelItem in resultList)
                              {
@@ -141,83 +141,83 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                  // Later duplicates are never touched.
                                  if (modelItem.PortIndex == iIndex)
                                  {
-                                   model2 = modelItem;
+                                   portPower = modelItem;
                                    break;
                                  }
                              }
 
-                             if (model2 == null)
+                             if (portPower == null)
                              {
-                                 model2 = new PortPOEStatusEntity();
+                                 portPower = new PortPOEStatusEntity();
                                  // A new port is indexed by the PortIndex of its info row.
-                                 model2.PortIndex = iIndex;
-                                 resultList.Add(model2);
+                                 portPower.PortIndex = iIndex;
+                                 resultList.Add(portPower);
                              }
 
-                             if (model2.Priority == null && xeleItem2.Attribute("Priority") != null)
+                             if (portPower.Priority == null && powerItem.Attribute("Priority") != null)
                              {
-                                 model2.Priority = StatusMappingManage.GetPoEPowerPriority(strOID, xeleItem2.Attribute("Priority").Value);
+                                 portPower.Priority = StatusMappingManage.GetPoEPowerPriority(strOID, powerItem.Attribute("Priority").Value);
                              }
 
-                            if (model2.PowerLimit == null && xeleItem2.Attribute("PowerLimit") != null)
+                            if (portPower.PowerLimit == null && powerItem.Attribute("PowerLimit") != null)
                             
                             {
 
-                                if (xeleItem2.Attribute("UserDefined") != null)
+                                if (powerItem.Attribute("UserDefined") != null)
                                 {
-                                    model2.PowerLimit = string.Format("{0}({1})", xeleItem2.Attribute("UserDefined").Value,
-                                                                       StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem2.Attribute("PowerLimit").Value));
+                                    portPower.PowerLimit = string.Format("{0}({1})", powerItem.Attribute("UserDefined").Value,
+                                                                       StatusMappingManage.GetPoEPowerLimitList(strOID,powerItem.Attribute("PowerLimit").Value));
                                 }
                                 else
                                 {
-                                    model2.PowerLimit = StatusMappingManage.GetPoEPowerLimitList(strOID,xeleItem2.Attribute("PowerLimit").Value);
+                                    portPower.PowerLimit = StatusMappingManage.GetPoEPowerLimitList(strOID,powerItem.Attribute("PowerLimit").Value);
 
                                 }
                             }
 
-                             if (model2.AdminMode == null && xeleItem2.Attribute("AdminMode") != null)
+                             if (portPower.AdminMode == null && powerItem.Attribute("AdminMode") != null)
                              {
-                                 model2.AdminMode =StatusMappingManage.GetPoEState(strOID,xeleItem2.Attribute("AdminMode").Value);
+                                 portPower.AdminMode =StatusMappingManage.GetPoEState(strOID,powerItem.Attribute("AdminMode").Value);
                              }
 
-                             if (model2.Class == null && xeleItem2.Attribute("Class") != null)
+                             if (portPower.Class == null && powerItem.Attribute("Class") != null)
                              {
-                                 model2.Class = xeleItem2.Attribute("Class").Value;
+                                 portPower.Class = powerItem.Attribute("Class").Value;
                              }
 
-                              if (model2.Power == null && xeleItem2.Attribute("Power") != null)
+                              if (portPower.Power == null && powerItem.Attribute("Power") != null)
                              {
-                                 model2.Power = xeleItem2.Attribute("Power").Value;
+                                 portPower.Power = powerItem.Attribute("Power").Value;
                              }
 
-                              if (model2.Voltage == null && xeleItem2.Attribute("Voltage") != null)
+                              if (portPower.Voltage == null && powerItem.Attribute("Voltage") != null)
                              {
-                                 model2.Voltage = xeleItem2.Attribute("Voltage").Value;
+                                 portPower.Voltage = powerItem.Attribute("Voltage").Value;
                              }
 
-                              if (model2.Current == null && xeleItem2.Attribute("Current") != null)
+                              if (portPower.Current == null && powerItem.Attribute("Current") != null)
                              {
-                                 model2.Current = xeleItem2.Attribute("Current").Value;
+                                 portPower.Current = powerItem.Attribute("Current").Value;
                              }
 
-                              if (model2.Status == null && xeleItem2.Attribute("Status") != null)
+                              if (portPower.Status == null && powerItem.Attribute("Status") != null)
                              {
-                                 model2.Status = StatusMappingManage.GetPoECurrentState(strOID,xeleItem2.Attribute("Status").Value);
+                                 portPower.Status = StatusMappingManage.GetPoECurrentState(strOID,powerItem.Attribute("Status").Value);
                              }
 
-                              if (model2.TimeRange == null && xeleItem2.Attribute("TimeRange") != null)
+                              if (portPower.TimeRange == null && powerItem.Attribute("TimeRange") != null)
                              {
-                                 model2.TimeRange =xeleItem2.Attribute("TimeRange").Value;
+                                 portPower.TimeRange =powerItem.Attribute("TimeRange").Value;
                              }
 
-                              if (model2.OperStatus == null && xeleItem2.Attribute("OperStatus") != null)
+                              if (portPower.OperStatus == null && powerItem.Attribute("OperStatus") != null)
                              {
-                                 model2.OperStatus = xeleItem2.Attribute("OperStatus").Value;
+                                 portPower.OperStatus = powerItem.Attribute("OperStatus").Value;
                              }
 
-                              if (model2.UserDefined == null && xeleItem2.Attribute("UserDefined") != null)
+                              if (portPower.UserDefined == null && powerItem.Attribute("UserDefined") != null)
                              {
-                                 model2.UserDefined = xeleItem2.Attribute("UserDefined").Value;
+                                 portPower.UserDefined = powerItem.Attribute("UserDefined").Value;
                              }
 
                         }

@@ -174,8 +174,8 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
         public override Hashtable GetSensorChannels()
         {
             // Channel map for display: ifInOctets as RX, ifOutOctets as TX.
-            Hashtable hasztable = new Hashtable { { "ifInOctets", "RX" }, { "ifOutOctets", "TX" } };
-            return hasztable;
+            Hashtable counterDirections = new Hashtable { { "ifInOctets", "RX" }, { "ifOutOctets", "TX" } };
+            return counterDirections;
         }
     }
 }

@@ -30,42 +30,42 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             {
                 GroupCollection groupCollection = exMatch.Groups;
                 // The EX group includes its own brackets, which the recursive call strips.
-                string tttString = Calculate(groupCollection["EX"].Value);
-                double tttVal = Convert.ToDouble(tttString);
+                string argumentText = Calculate(groupCollection["EX"].Value);
+                double argumentValue = Convert.ToDouble(argumentText);
 
                 switch (groupCollection["M"].Value.ToLower())
                 {
                     case "sin":
-                        tttVal = Math.Sin(tttVal);
+                        argumentValue = Math.Sin(argumentValue);
                         break;
                     case "cos":
-                        tttVal = Math.Cos(tttVal);
+                        argumentValue = Math.Cos(argumentValue);
                         break;
                     case "exp":
-                        tttVal = Math.Exp(tttVal);
+                        argumentValue = Math.Exp(argumentValue);
                         break;
                     case "tan":
-                        tttVal = Math.Tan(tttVal);
+                        argumentValue = Math.Tan(argumentValue);
                         break;
                     case "abs":
-                        tttVal = Math.Abs(tttVal);
+                        argumentValue = Math.Abs(argumentValue);
                         break;
                     case "sqrt":
-                        tttVal = Math.Sqrt(tttVal);
+                        argumentValue = Math.Sqrt(argumentValue);
                         break;
                     case "asin":
-                        tttVal = Math.Asin(tttVal);
+                        argumentValue = Math.Asin(argumentValue);
                         break;
                     case "acos":
-                        tttVal = Math.Acos(tttVal);
+                        argumentValue = Math.Acos(argumentValue);
                         break;
                     case "atan":
-                        tttVal = Math.Atan(tttVal);
+                        argumentValue = Math.Atan(argumentValue);
                         break;
                 }
 
                 //替换掉本次计算结果  
-                input = input.Remove(exMatch.Index, exMatch.Length).Insert(exMatch.Index, string.Format("{0:f2}", tttVal));
+                input = input.Remove(exMatch.Index, exMatch.Length).Insert(exMatch.Index, string.Format("{0:f2}", argumentValue));
                 //计算器下一个值  
                 exMatch = exRegex.Match(input);
             }

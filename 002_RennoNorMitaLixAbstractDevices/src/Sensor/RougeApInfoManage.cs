@@ -19,7 +19,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
             {
                 // Carries over between items: it is set only when an item has a Dot11nMode
                 // attribute, so an item without one reuses the previous item's value.
-                bool is2 = false;
+                bool isDot11n = false;
 
                 // The result is unused; the call only lets unparsable XML throw here so the catch
                 // returns null.
@@ -60,14 +60,14 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         }
                         if (item.Attribute("wsRFScanAPDot11nMode") != null)
                         {
-                            is2 = CommonUtils.GetStatus(StatusMappingManage.GetRFScanAPDot11nMode(strOID, item.Attribute("wsRFScanAPDot11nMode").Value));
+                            isDot11n = CommonUtils.GetStatus(StatusMappingManage.GetRFScanAPDot11nMode(strOID, item.Attribute("wsRFScanAPDot11nMode").Value));
                         }
                         if (item.Attribute("wsRFScanAPPhysicalMode") != null)
                         {
                             entity.APPhysicalMode = StatusMappingManage.GetRFScanAPPhysicalMode(strOID, item.Attribute("wsRFScanAPPhysicalMode").Value);
                             // Appends "/n" only when the mode attribute is also present, e.g. a
                             // mapped mode "b/g" becomes "b/g/n".
-                            if (is2)
+                            if (isDot11n)
                             {
                                 entity.APPhysicalMode = string.Format("{0}/n", entity.APPhysicalMode);
                             }

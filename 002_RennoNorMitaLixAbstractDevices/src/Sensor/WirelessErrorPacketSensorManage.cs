@@ -46,7 +46,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     sensor.IsEffective = true;
 
                     XElement element = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_WirelessErrorPackets/RxErrors");
-                    XElement element2 = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_WirelessErrorPackets/totalErrorPacketsEntry");
+                    XElement totalEntry = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_WirelessErrorPackets/totalErrorPacketsEntry");
 
                     // A scalar RxErrors node takes precedence over the per-AP table and sets only
                     // Received.
@@ -54,14 +54,14 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                     {
                         sensor.Received = CommonUtils.ObjectToInt32(xmlDoc.SelectSingleNode("Device/Profile/Sensor_WirelessErrorPackets/RxErrors").InnerXml);
                     }
-                    else if (element2 != null)
+                    else if (totalEntry != null)
                     {
                         int transmitted = 0;
                         int received = 0;
-                        int total1 = 0;
-                        int total2 = 0;
+                        int transmittedTotal = 0;
+                        int receivedTotal = 0;
 
-                        foreach (XElement item in element2.Elements("Item"))
+                        foreach (XElement item in totalEntry.Elements("Item"))
                         {
                             transmitted = 0;
                             received = 0;
@@ -83,17 +83,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 // A duplicate MAC throws from Hashtable.Add and makes the whole
                                 // result null.
                                 result.Add(item.Attribute("wsManagedAPMacAddress").Value, sensor);
-                                total1 = transmitted;
-                                total2 = received;
+                                transmittedTotal = transmitted;
+                                receivedTotal = received;
                             }
                             else
                             {
-                                total1 = total1 + transmitted;
-                                total2 = total2 + received;
+                                transmittedTotal = transmittedTotal + transmitted;
+                                receivedTotal = receivedTotal + received;
                             }
                         }
-                        sensor.Transmitted = total1;
-                        sensor.Received = total2;
+                        sensor.Transmitted = transmittedTotal;
+                        sensor.Received = receivedTotal;
                     }
                 }
 

@@ -404,15 +404,15 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                     {
                         keys.Descending(tableAction.descend);
                     }
-                    var kos = new IndexOptionsBuilder();
-                    kos.SetUnique(tableAction.unique);
+                    var indexOptions = new IndexOptionsBuilder();
+                    indexOptions.SetUnique(tableAction.unique);
                     if (!string.IsNullOrEmpty(tableAction.indexName))
                     {
-                        kos.SetName(tableAction.indexName);
+                        indexOptions.SetName(tableAction.indexName);
                     }
                     if (!col.IndexExists(keys))
                     {
-                        col.CreateIndex(keys, kos);
+                        col.CreateIndex(keys, indexOptions);
                     }
                 }
                 else if (tableAction.action == ActionType.DELINDEX)
@@ -566,14 +566,14 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                     {
                         // Each file is opened exclusively and always disposed, even if saving it
                         // fails.
-                        FileStream fis = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read, FileShare.None);
+                        FileStream fileStream = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read, FileShare.None);
                         try
                         {
-                            Helper.SaveFile(fi.Name, fis);
+                            Helper.SaveFile(fi.Name, fileStream);
                         }
                         finally
                         {
-                            fis.Dispose();
+                            fileStream.Dispose();
                         }
                     }
                 }
@@ -692,10 +692,9 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                             //替换探针的序列号
                             if (flag && log.Machine)
                             {
-                                List<ProbeBase> pbs = probes;
                                 // When no probe matches the serial number, Subject keeps the
                                 // serial number.
-                                ProbeBase pb = pbs.Where(t => t.SN == log.Subject).FirstOrDefault();
+                                ProbeBase pb = probes.Where(t => t.SN == log.Subject).FirstOrDefault();
                                 if (pb != null)
                                 {
                                     log.Subject = pb.Name;

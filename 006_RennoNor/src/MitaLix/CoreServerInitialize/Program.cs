@@ -315,7 +315,7 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                         // 重建
                         try
                         {
-                            CommandDocument cmd1 = new CommandDocument() { 
+                            CommandDocument createRootUser = new CommandDocument() { 
                                 { "createUser", data.usr }, 
                                 { "pwd", data.pwd }, 
                                 {
@@ -329,7 +329,7 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                                   }
                                 }
                             };
-                            adminDB.RunCommand(cmd1);
+                            adminDB.RunCommand(createRootUser);
                         }
                         catch (MongoCommandException ex2)
                         {
@@ -371,8 +371,8 @@ namespace RennoNor.MitaLix.CoreServerInitialize
                             adminDB.RunCommand(cmd);
                         }
 
-                        CommandDocument cmdd = getJSRoleDoc();
-                        adminDB.RunCommand(cmdd);
+                        CommandDocument createJsRole = getJSRoleDoc();
+                        adminDB.RunCommand(createJsRole);
                     }
 
                     // From here on adminDB points at the application database on the authenticated
