@@ -124,19 +124,19 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             switch (process)
             {
                 case MonitorType.Core:
-                    processName = "RennoNor.VeldeTia.CoreServer";
+                    processName = Constants.PROCESS_CORE;
                     break;
                 case MonitorType.MongoDB:
-                    processName = "mongod";
+                    processName = Constants.PROCESS_MONGODB;
                     break;
                 case MonitorType.LicenseAgent:
-                    processName = "RennoNor.VeldeTia.LicenseAgent";
+                    processName = Constants.PROCESS_LICENSEAGENT;
                     break;
                 case MonitorType.Probe:
-                    processName = "probesvr";
+                    processName = Constants.PROCESS_PROBE;
                     break;
                 case MonitorType.ProbeFile:
-                    processName = "probefilesvr";
+                    processName = Constants.PROCESS_PROBEFILE;
                     break;
             }
             return processName;
@@ -149,23 +149,23 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         {
             if (process == MonitorType.MongoDB)
             {
-                return _KillProcess("mongod");
+                return _KillProcess(Constants.PROCESS_MONGODB);
             }
             else if (process == MonitorType.Core)
             {
-                return _KillProcess("RennoNor.VeldeTia.CoreServer");
+                return _KillProcess(Constants.PROCESS_CORE);
             }
             else if (process == MonitorType.LicenseAgent)
             {
-                return _KillProcess("RennoNor.VeldeTia.LicenseAgent");
+                return _KillProcess(Constants.PROCESS_LICENSEAGENT);
             }
             else if (process == MonitorType.Probe)
             {
-                return _KillProcess("probesvr");
+                return _KillProcess(Constants.PROCESS_PROBE);
             }
             else if (process == MonitorType.ProbeFile)
             {
-                return _KillProcess("probefilesvr");
+                return _KillProcess(Constants.PROCESS_PROBEFILE);
             }
             // MonitorType.All and any unmapped value kill nothing.
             return false;
@@ -348,29 +348,29 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             {
                 list.AddRange(Common.GetProcessDataByPortAndName(new List<string>()
                 {
-                    "27017"
-                }, "mongod"));
+                    Constants.PORT_MONGODB
+                }, Constants.PROCESS_MONGODB));
             }
             if (type == MonitorType.All || type == MonitorType.Core)
             {
                 list.AddRange(Common.GetProcessDataByPortAndName(new List<string>()
                 {
-                    "80", "443"
-                }, "RennoNor.VeldeTia.CoreServer"));
+                    Constants.PORT_WEB, Constants.PORT_HTTPS
+                }, Constants.PROCESS_CORE));
             }
             if (type == MonitorType.All || type == MonitorType.Probe)
             {
                 list.AddRange(Common.GetProcessDataByPortAndName(new List<string>()
                 {
-                    "162","514"
-                }, "probesvr"));
+                    Constants.PORT_SNMP,Constants.PORT_SYSLOG
+                }, Constants.PROCESS_PROBE));
             }
             if (type == MonitorType.All || type == MonitorType.ProbeFile)
             {
                 list.AddRange(Common.GetProcessDataByPortAndName(new List<string>()
                 {
-                    "69"
-                }, "probefilesvr"));
+                    Constants.PORT_TFTP
+                }, Constants.PROCESS_PROBEFILE));
             }
             return list;
         }

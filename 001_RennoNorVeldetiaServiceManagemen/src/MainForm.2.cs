@@ -681,7 +681,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         lblMongoMemory.ForeColor = UpColor;
                         // The port is a fixed label and is not read from the server. The
                         // process-based port lookup is used only when there is no connection.
-                        lblMongoPort.Text = "27017";
+                        lblMongoPort.Text = Constants.PORT_MONGODB;
                         lblMongoPort.ForeColor = UpColor;
                     }
 
@@ -698,7 +698,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 if (!string.IsNullOrEmpty(mongodbPort))
                 {
                     lblMongoPort.Text = mongodbPort;
-                    lblMongoPort.ForeColor = mongodbPort == "27017" ? UpColor : DownColor;
+                    lblMongoPort.ForeColor = mongodbPort == Constants.PORT_MONGODB ? UpColor : DownColor;
                 }
                 lblMongoMemory.Text = "Unknown";
                 lblMongoMemory.ForeColor = UnknownColor;

@@ -289,12 +289,12 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         }
                         else
                         {
-                            DialogResult result3 = MessageBox.Show("Before starting the \"Core Server\" service and \"License Agent Server\" service, it checks whether the MongoDB database can be connected properly. If the connection fails, the task will be terminated. Are you sure to continue the task?",
+                            DialogResult confirmStart = MessageBox.Show("Before starting the \"Core Server\" service and \"License Agent Server\" service, it checks whether the MongoDB database can be connected properly. If the connection fails, the task will be terminated. Are you sure to continue the task?",
                                                  "Message",
                                                  MessageBoxButtons.YesNo,
                                                  MessageBoxIcon.Warning,
                                                  MessageBoxDefaultButton.Button1);
-                            if (result3 == DialogResult.No)
+                            if (confirmStart == DialogResult.No)
                             {
                                 return;
                             }
@@ -304,7 +304,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                     // before it starts Core or License Agent.
                     serviceForm.AddService(servcies, true);
                     serviceForm.CheckDBConnection += serviceForm_CheckDBConnection;
-                    DialogResult result2 = serviceForm.ShowDialog(this);
+                    DialogResult serviceDialogResult = serviceForm.ShowDialog(this);
 
                 }
             }
@@ -477,10 +477,10 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             // having nothing to recover.
             if (sc != null)
             {
-                var ples = GetTakeupPortProcess(type);
-                var cds = _GetControlData(new List<MonitorType> { type });
+                var portProcesses = GetTakeupPortProcess(type);
+                var controlData = _GetControlData(new List<MonitorType> { type });
 
-                return _GetRecoverData(sc, type, ples, cds);
+                return _GetRecoverData(sc, type, portProcesses, controlData);
             }
 
             return new RecoverData();
@@ -498,40 +498,40 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
         public List<RecoverData> GetRecoverDatas(MonitorType type)
         {
-            List<RecoverData> rds = new List<RecoverData>();
+            List<RecoverData> recoverList = new List<RecoverData>();
             switch (type)
             {
                 // For All, entries are listed with IIS first and MongoDB last, and the confirm
                 // dialog receives them in that order.
                 case MonitorType.All:
-                    rds.Add(_GetRecoverData(MonitorType.IIS));
-                    rds.Add(_GetRecoverData(MonitorType.ProbeFile));
-                    rds.Add(_GetRecoverData(MonitorType.Probe));
-                    rds.Add(_GetRecoverData(MonitorType.LicenseAgent));
-                    rds.Add(_GetRecoverData(MonitorType.Core));
-                    rds.Add(_GetRecoverData(MonitorType.MongoDB));
+                    recoverList.Add(_GetRecoverData(MonitorType.IIS));
+                    recoverList.Add(_GetRecoverData(MonitorType.ProbeFile));
+                    recoverList.Add(_GetRecoverData(MonitorType.Probe));
+                    recoverList.Add(_GetRecoverData(MonitorType.LicenseAgent));
+                    recoverList.Add(_GetRecoverData(MonitorType.Core));
+                    recoverList.Add(_GetRecoverData(MonitorType.MongoDB));
                     break;
                 // None produces an empty list, which leads to the "no data" message.
                 case MonitorType.None:
                     break;
                 default:
-                    rds.Add(_GetRecoverData(type));
+                    recoverList.Add(_GetRecoverData(type));
                     break;
             }
-            return rds;
+            return recoverList;
         }
         public void TryToRecover(MonitorType t, string title = "Recover")
         {
-            List<RecoverData> rds = GetRecoverDatas(t);
+            List<RecoverData> recoverList = GetRecoverDatas(t);
             // The dialogs open only if at least one entry reports valid data.
-            if (rds == null || !rds.Exists(tt => tt.isVaildData))
+            if (recoverList == null || !recoverList.Exists(tt => tt.isVaildData))
             {
                 MessageBox.Show("There is no data to recover.", title, MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
             }
             else
             {
-                confirmForm.Init(rds, "Recover");
+                confirmForm.Init(recoverList, "Recover");
                 if (confirmForm.ShowDialog() == DialogResult.Yes)
                 {
 

@@ -94,22 +94,22 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                     $"\nCoreConfigFile:{coreConfigFile}\nLicenseAgentConfigFile:{licenseAgentConfigFile}\nProbeFile:{probeFile}", show: true);
             }
             //MongoDB Path
-            var dumpFileName = "mongodump.exe";
-            var restoreFileName = "mongorestore.exe";
+            var dumpFileName = Constants.MONGO_BACKUP_FILENAME;
+            var restoreFileName = Constants.MONGO_RESTORE_FILENAME;
             // Re-reads the MongoDB tool paths only when either tool is not configured or is
             // missing from its folder.
             if (string.IsNullOrEmpty(smtConfig.Singleton.Mongodump_Path) || File.Exists(Path.Combine(smtConfig.Singleton.Mongodump_Path, dumpFileName)) == false
                 || string.IsNullOrEmpty(smtConfig.Singleton.Mongorestore_Path) || File.Exists(Path.Combine(smtConfig.Singleton.Mongorestore_Path, restoreFileName)) == false)
             {
                 //to find mongodb install path
-                var cmd = Common.GetWindowsServiceInstallPath("MongoDB");
+                var cmd = Common.GetWindowsServiceInstallPath(Constants.MONGO_SERVICE_NAME);
                 var dbInstallPath = string.Empty;
                 if (string.IsNullOrEmpty(cmd) == false)
                 {
                     // The service command line starts with the path to mongod.exe. Everything
                     // before that name is taken as the install folder, and the dump and restore
                     // tools are looked for there.
-                    dbInstallPath = cmd.Substring(0, cmd.IndexOf("mongod.exe"));
+                    dbInstallPath = cmd.Substring(0, cmd.IndexOf(Constants.MONGO_MONGOD_FILENAME));
                     if (string.IsNullOrEmpty(dbInstallPath) == false && Directory.Exists(dbInstallPath))
                     {
                         isSave = true;
@@ -284,7 +284,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         private void Restore_Load()
         {
             var dumpPath = smtConfig.Singleton.Mongorestore_Path;
-            var cmdFileName = "mongorestore.exe";
+            var cmdFileName = Constants.MONGO_RESTORE_FILENAME;
             if (string.IsNullOrEmpty(dumpPath))
             {
                 ChooseFile(ref restoreFilePath, cmdFileName, cmdFileName, ".exe(*.exe)|*.exe");
@@ -652,7 +652,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         {
             Process pro = im_process;
             pro = new Process();
-            pro.StartInfo.FileName = Path.Combine(smtConfig.Singleton.Mongodump_Path, "mongodump.exe");
+            pro.StartInfo.FileName = Path.Combine(smtConfig.Singleton.Mongodump_Path, Constants.MONGO_BACKUP_FILENAME);
             pro.StartInfo.Arguments = args;
             pro.StartInfo.UseShellExecute = false;
             pro.StartInfo.RedirectStandardInput = true;
@@ -662,22 +662,22 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             pro.EnableRaisingEvents = true;
             pro.Start();
             pro.WaitForExit();
-            StreamReader reader = pro.StandardError;
-            StreamReader reader2 = pro.StandardOutput;
-            string line = reader.ReadToEnd();
-            string line2 = reader2.ReadToEnd();
-            reader.Close();
-            reader.Dispose();
-            reader2.Close();
-            reader2.Dispose();
+            StreamReader stderrReader = pro.StandardError;
+            StreamReader stdoutReader = pro.StandardOutput;
+            string stderrText = stderrReader.ReadToEnd();
+            string stdoutText = stdoutReader.ReadToEnd();
+            stderrReader.Close();
+            stderrReader.Dispose();
+            stdoutReader.Close();
+            stdoutReader.Dispose();
             ControlInvoker.Invoke(this, () => {
-            if (!string.IsNullOrEmpty(line))
+            if (!string.IsNullOrEmpty(stderrText))
             {
-                this.richTextBox2.Text += line;
+                this.richTextBox2.Text += stderrText;
             }
-            if (!string.IsNullOrEmpty(line2))
+            if (!string.IsNullOrEmpty(stdoutText))
             {
-                this.richTextBox2.Text += line2;
+                this.richTextBox2.Text += stdoutText;
             }
             this.richTextBox2.Focus();
             this.richTextBox2.Select(this.richTextBox2.TextLength, 0); //將游標設置到文字最後
@@ -827,7 +827,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         private void Load_MongodumpFile(Label lbl = null)
         {
             var dumpPath = smtConfig.Singleton.Mongodump_Path;
-            var cmdFileName = "mongodump.exe";
+            var cmdFileName = Constants.MONGO_BACKUP_FILENAME;
             if (String.IsNullOrEmpty(dumpPath) || File.Exists(Path.Combine(dumpPath, cmdFileName)) == false)
             {
                 ChooseFile(ref backupFilePath, cmdFileName, cmdFileName, ".exe(*.exe)|*.exe");

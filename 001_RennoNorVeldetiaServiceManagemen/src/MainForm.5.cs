@@ -509,7 +509,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                             {
                                 break;
                             }
-                            weekly.DaysOfWeek = (DaysOfTheWeek)days;
+                            weekly.DaysOfWeek = days;
                             break;
                         }
                     }
@@ -634,7 +634,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 #region save .bat file
                 if (collections != null && collections.Any())
                 {
-                    var tmp1 = Veldetia.ServiceManagementTool.Properties.Resources.VeldeTia_DB_Backup;
+                    var backupScriptTemplate = Veldetia.ServiceManagementTool.Properties.Resources.VeldeTia_DB_Backup;
                     var mongodumpArgs = new StringBuilder();
                     foreach (var collection in collections)
                     {
@@ -648,7 +648,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                     // The resource is a format template with three slots: backup folder, one dump
                     // command per line, and root path. Literal braces in it would make Format
                     // throw.
-                    var content = string.Format(tmp1, smtConfig.Singleton.Backup_Path, mongodumpArgs.ToString(), rootPath);
+                    var content = string.Format(backupScriptTemplate, smtConfig.Singleton.Backup_Path, mongodumpArgs.ToString(), rootPath);
                     //如果文件存在就直接进行覆盖 因为这边会有 mongodump.exe 的位置预设值在里面
                     if (File.Exists(batFilePath))
                     {
@@ -885,17 +885,16 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         /// </summary>
         private float GetFontSize(Label source)
         {
-            var label = lblTest;
-            label.AutoSize = true;
-            label.Font = new Font(source.Font.FontFamily, 80, source.Font.Style);
-            label.Text = source.Text;
-            Single fontSize = label.Font.Size;
+            lblTest.AutoSize = true;
+            lblTest.Font = new Font(source.Font.FontFamily, 80, source.Font.Style);
+            lblTest.Text = source.Text;
+            Single fontSize = lblTest.Font.Size;
             // If source.Width is very small, this loop keeps shrinking the font size without a
             // lower bound.
-            while (label.Width > source.Width)
+            while (lblTest.Width > source.Width)
             {
                 fontSize -= (Single)0.25;
-                label.Font = new Font(source.Font.FontFamily, fontSize, source.Font.Style);                
+                lblTest.Font = new Font(source.Font.FontFamily, fontSize, source.Font.Style);                
             }
             return fontSize;
         }

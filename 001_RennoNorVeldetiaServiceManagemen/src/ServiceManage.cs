@@ -74,7 +74,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         {
             get
             {
-                return ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == "MongoDB");
+                return ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == Constants.MONGO_SERVICE_NAME);
             }
         }
         public ServiceController IISService

@@ -216,16 +216,16 @@ namespace RennoNor.MitaLix.CoreServerData
             // The window is half open, start inclusive and end exclusive, so readings of the
             // current partial minute are left out.
             DateTime endTime = startTime.AddMinutes(minute);
-            SearchCondition timeCon = new SearchCondition();
-            timeCon.PropertyName = "ExecTime";
-            timeCon.PropertyValue = startTime;
-            timeCon.Operator = OperatorType.GreaterThanOrEqual;
-            cons.Add(timeCon);
-            SearchCondition timeCon2 = new SearchCondition();
-            timeCon2.PropertyValue = endTime;
-            timeCon2.Operator = OperatorType.LessThan;
-            timeCon2.PropertyName = "ExecTime";
-            cons.Add(timeCon2);
+            SearchCondition startCondition = new SearchCondition();
+            startCondition.PropertyName = "ExecTime";
+            startCondition.PropertyValue = startTime;
+            startCondition.Operator = OperatorType.GreaterThanOrEqual;
+            cons.Add(startCondition);
+            SearchCondition endCondition = new SearchCondition();
+            endCondition.PropertyValue = endTime;
+            endCondition.Operator = OperatorType.LessThan;
+            endCondition.PropertyName = "ExecTime";
+            cons.Add(endCondition);
             return cons;
         }
     }

@@ -87,7 +87,7 @@ namespace RennoNor.MitaLix.CoreServerData
 
                 SortByDocument sort = new SortByDocument(context.SortField, Asending ? 1 : -1);
 
-                query = MongoDBOP.DBFind<T>(dataCollection, queryCondition).SetSortOrder(sort).SetSkip((int)skip).SetLimit((int)limit).AsQueryable<T>();
+                query = MongoDBOP.DBFind<T>(dataCollection, queryCondition).SetSortOrder(sort).SetSkip(skip).SetLimit(limit).AsQueryable<T>();
 
                 // The reversed page comes back in reverse order, so it is sorted again in memory.
                 // SortField must then match a property of T by name, or Expression.Property

@@ -198,8 +198,8 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         private static List<PingSensorMerge> GetDescendingData_Cache(List<SearchCondition> conds, int count, List<string> devIds, MergeType mergeMode)
         {
-            Counter cter = new Counter("Aggregate.PingSensorMerge", 100, true);
-            cter.Start();
+            Counter counter = new Counter("Aggregate.PingSensorMerge", 100, true);
+            counter.Start();
             var aggconds = AnalyzeCondition.analyzeConditionToDocument(conds);
             if (devIds != null && devIds.Any())
             {
@@ -262,12 +262,12 @@ namespace RennoNor.MitaLix.CoreServerData
                     psi.ResponseTimeAvg = result["ResponseTimeAvg"].AsDouble;
                     numbers.Add(psi);
                 }
-                cter.StopAndPrint();
+                counter.StopAndPrint();
                 return numbers;
             }
             else
             {
-                cter.Stop();
+                counter.Stop();
                 return null;
             }
         }

@@ -101,16 +101,16 @@ namespace RennoNor.MitaLix.CoreServerData
         /// <typeparam name="T">对应的枚举类型</typeparam>
         /// <param name="s">实体类的原始数据</param>
         /// <param name="v">搜索文本</param>
-        /// <param name="face">true:判断枚举类型的名称中是否包含关键字  false:实体类原始数据是否包含关键子</param>
+        /// <param name="matchEnumName">true:判断枚举类型的名称中是否包含关键字  false:实体类原始数据是否包含关键子</param>
         /// <returns></returns>
-        public static bool EnumExactCheck<T>(int s, string v, bool face)
+        public static bool EnumExactCheck<T>(int s, string v, bool matchEnumName)
         {
             if (string.IsNullOrEmpty(v))
             {
                 return false;
             }
 
-            if (face)
+            if (matchEnumName)
             {
                 // Enum.GetName returns null for a value not defined in T, and ToLower then throws.
                 return Enum.GetName(typeof(T), s).ToLower() == v.ToLower();
@@ -120,14 +120,14 @@ namespace RennoNor.MitaLix.CoreServerData
                 return s.ToString() == v;
             }
         }
-        public static bool EnumCheck<T>(int s, string v, bool face)
+        public static bool EnumCheck<T>(int s, string v, bool matchEnumName)
         {
             if (string.IsNullOrEmpty(v))
             {
                 return false;
             }
 
-            if (face)
+            if (matchEnumName)
             {
             return Enum.GetName(typeof(T), s).ToLower().Contains(v.ToLower());
             }

@@ -191,7 +191,7 @@ namespace CoreServer
             return TaskShared.Store<Data.WirelessClientStatics>("Snr_WirelessClientStatic_RealTime").AsQueryable().Where(s => s.ExecTime >= from).ToList()
                 .Where(s => s.DevId != null && devices.ContainsKey(s.DevId))
                 .GroupBy(s => new { s.DevId, s.ExecTime }).Select(g => new { g.Key.DevId, g.Key.ExecTime, Clients = g.Sum(s => s.ClientCount) })
-                .GroupBy(s => s.DevId).Select(g => g.OrderByDescending(s => s.Clients).First()).OrderByDescending(s => s.Clients).Take(10)
+                .GroupBy(s => s.DevId).Select(g => g.OrderByDescending(s => s.Clients).First()).OrderByDescending(s => s.Clients).Take(TopCount)
                 .Select(s => new DashBoardSensor { DevId = s.DevId, DevIP = devices[s.DevId].IP, DevName = devices[s.DevId].DeviceName, ExecTime = s.ExecTime, SensorValue = s.Clients }).ToList();
         }
 
@@ -382,7 +382,7 @@ namespace CoreServer
                 Dictionary<string, Data.PermDevice> devices = TaskShared.GroupDevices(userGroupId).Where(d => d.Wireless == wireless).ToDictionary(d => d._id);
                 Data.MergeType merge = span == DataTimeSpan.RT || span == DataTimeSpan.D1 ? Data.MergeType.Half : (span == DataTimeSpan.D7 ? Data.MergeType.TwoH : Data.MergeType.Day);
                 return (Data.PingSensorMergeAccess.SearchMergeBySensorIds(SpanStart(span), DateTime.Now.AddSeconds(1), devices.Keys.ToList(), merge) ?? new List<Data.PingSensorMerge>())
-                    .GroupBy(s => s.DevId).Select(g => g.OrderByDescending(s => s.ResponseTimeAvg).First()).OrderByDescending(s => s.ResponseTimeAvg).Take(10)
+                    .GroupBy(s => s.DevId).Select(g => g.OrderByDescending(s => s.ResponseTimeAvg).First()).OrderByDescending(s => s.ResponseTimeAvg).Take(TopCount)
                     .Select(s => new DashBoardSensor { DevId = s.DevId, DevIP = devices[s.DevId].IP, DevName = devices[s.DevId].DeviceName, ExecTime = s.ExecTime, SensorValue = s.ResponseTimeAvg }).ToList();
             }
         }

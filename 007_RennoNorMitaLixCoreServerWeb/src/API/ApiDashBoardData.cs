@@ -24,7 +24,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         /// <summary>
         /// direction picks RX when it is exactly "RX" and TX for any other value, null included.
         /// </summary>
-        public ApiTopnTrafficData(List<DashBoardTraffic> data, string direction, int code = 0, string msg = "SUCCESS")
+        public ApiTopnTrafficData(List<DashBoardTraffic> data, string direction, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;
@@ -87,7 +87,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         {
         }
 
-        public ApiTopnPacketData(List<DashBoardTraffic> data, int code = 0, string msg = "SUCCESS")
+        public ApiTopnPacketData(List<DashBoardTraffic> data, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

@@ -40,7 +40,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         {
             return Common.CommonMethods.ObjectToJSON<ApiDeviceData>(this);
         }
-        public static string GetJSON(List<PermDevice> devs, Dictionary<string, List<TaskKind>> dict,Dictionary<string, List<int>> sensorDict, int code = 0, string msg = "SUCCESS")
+        public static string GetJSON(List<PermDevice> devs, Dictionary<string, List<TaskKind>> dict,Dictionary<string, List<int>> sensorDict, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             return new ApiDeviceData(devs, dict,sensorDict, code, msg).toJSON();
         }

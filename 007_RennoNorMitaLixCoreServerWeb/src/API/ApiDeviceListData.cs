@@ -22,7 +22,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         {
         }
 
-        public ApiInterfaceViewData(List<InterfaceInfoView> list, ApiPageData page, int code = 0, string msg = "SUCCESS")
+        public ApiInterfaceViewData(List<InterfaceInfoView> list, ApiPageData page, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

@@ -21,13 +21,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
 
 
         public ApiDiscoverParaData() { }
-        public ApiDiscoverParaData(List<DeviceManager.DiscoverPara> list, int code=0, string msg="SUCCESS")
+        public ApiDiscoverParaData(List<DeviceManager.DiscoverPara> list, int code=ApiStatusCode.STATUS_SUCCESS, string msg="SUCCESS")
         {
             this.status_code = code;
             this.message = msg;
             this.ToApiDiscoverPara(list);
         }
-        public static string GetJSON(List<DeviceManager.DiscoverPara> list, int code = 0, string msg = "SUCCESS")
+        public static string GetJSON(List<DeviceManager.DiscoverPara> list, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             return new ApiDiscoverParaData(list,code,msg).toJSON();
         }

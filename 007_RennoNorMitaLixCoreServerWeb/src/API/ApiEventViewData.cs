@@ -22,7 +22,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<ApiEventViewInfo> data { get; set; }
 
         public ApiEventViewData() { }
-        public ApiEventViewData(List<SensorEventView> list, ApiPageData page, int code = 0, string msg = "SUCCESS")
+        public ApiEventViewData(List<SensorEventView> list, ApiPageData page, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

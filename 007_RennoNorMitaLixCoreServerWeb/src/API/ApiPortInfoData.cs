@@ -19,7 +19,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<ApiPortInfo> data { get; set; }
 
         public ApiPortInfoData() { }
-        public ApiPortInfoData(List<DevicePortInfo> list, int code = 0, string msg = "SUCCESS")
+        public ApiPortInfoData(List<DevicePortInfo> list, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

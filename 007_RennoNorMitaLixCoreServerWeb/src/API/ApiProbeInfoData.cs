@@ -20,7 +20,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<ApiProbeInfo> data { get; set; }
 
 
-        public static string GetJSON(List<DeviceManager.ProbeInfo> list,int code=0,string msg="SUCCESS")
+        public static string GetJSON(List<DeviceManager.ProbeInfo> list,int code=ApiStatusCode.STATUS_SUCCESS,string msg="SUCCESS")
         {
             ApiProbeInfoData obj = new ApiProbeInfoData();
             obj.status_code = code;
@@ -28,7 +28,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
             obj.SaveProbeInfos(list);
             return obj.toJSON();
         }
-        public static string GetJSON(DeviceManager.ProbeInfo probe, int code = 0, string msg = "SUCCESS")
+        public static string GetJSON(DeviceManager.ProbeInfo probe, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             ApiProbeInfoData obj = new ApiProbeInfoData();
             obj.status_code = code;

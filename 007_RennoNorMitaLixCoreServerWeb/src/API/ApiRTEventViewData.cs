@@ -16,7 +16,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<ApiEventViewInfo> data { get; set; }
 
         public ApiRTEventViewData() { }
-        public ApiRTEventViewData(List<SensorEventView> list, int code = 0, string msg = "SUCCESS")
+        public ApiRTEventViewData(List<SensorEventView> list, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

@@ -23,7 +23,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<T> data { get; set; }
 
         public ApiSensorData() { }
-        public ApiSensorData(List<T> sensor, ApiSensorParam info = null, int code = 0, string msg = "SUCCESS")
+        public ApiSensorData(List<T> sensor, ApiSensorParam info = null, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

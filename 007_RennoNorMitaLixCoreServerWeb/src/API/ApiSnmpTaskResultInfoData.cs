@@ -40,7 +40,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         {
             return Common.CommonMethods.ObjectToJSON<ApiSnmpTaskResultInfoData>(this);
         }
-        public static string GetJSON(List<CustomSensorView> data, bool finished = false, int code = 0, string msg = "SUCCESS")
+        public static string GetJSON(List<CustomSensorView> data, bool finished = false, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             return new ApiSnmpTaskResultInfoData(data,finished,code,msg).toJSON();
         }

@@ -18,7 +18,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public List<ApiDashBoardSensor> data { get; set; }
 
         public ApiTopnData() { }
-        public ApiTopnData(List<DashBoardSensor> data, int code = 0, string msg = "SUCCESS")
+        public ApiTopnData(List<DashBoardSensor> data, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

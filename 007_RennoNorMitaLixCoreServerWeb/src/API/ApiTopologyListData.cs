@@ -21,7 +21,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.API
         public ApiTopologyInfo data { get; set; }
 
         public ApiTopologyListData() { }
-        public ApiTopologyListData(TreeNodeData sysTreeData, List<TopoCanvasView> cusTopoList, int code = 0, string msg = "SUCCESS")
+        public ApiTopologyListData(TreeNodeData sysTreeData, List<TopoCanvasView> cusTopoList, int code = ApiStatusCode.STATUS_SUCCESS, string msg = "SUCCESS")
         {
             this.status_code = code;
             this.message = msg;

@@ -331,26 +331,26 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
             if (data != null && data.Any())
             {
                 var switchS = data.Where(d => d.Key == DashDevKind.Switch).ToList();
-                var wctl = data.Where(d => d.Key == DashDevKind.WirelessControler).ToList();
+                var wirelessControllers = data.Where(d => d.Key == DashDevKind.WirelessControler).ToList();
                 var sAp = data.Where(d => d.Key == DashDevKind.StandaloneAP).ToList();
                 var mAp = data.Where(d => d.Key == DashDevKind.ManagedAP).ToList();
                 var others = data.Where(d => d.Key == DashDevKind.Other).ToList();
 
-                var dict0 = new Dictionary<string, List<int>>();
-                dict0.Add(Resources.Messages.Global_Status_Online, new List<int>() { switchS.Sum(t => t.Online), wctl.Sum(t => t.Online), sAp.Sum(t => t.Online), mAp.Sum(t => t.Online), others.Sum(t => t.Online) });
-                dict0.Add(Resources.Messages.Global_Status_Offline, new List<int>() { switchS.Sum(t => t.Offline), wctl.Sum(t => t.Offline), sAp.Sum(t => t.Offline), mAp.Sum(t => t.Offline), others.Sum(t => t.Offline) });
-                dict0.Add(Resources.Messages.Global_Status_Unknown, new List<int>() { switchS.Sum(t => t.Unknown), wctl.Sum(t => t.Unknown), sAp.Sum(t => t.Unknown), mAp.Sum(t => t.Unknown), others.Sum(t => t.Unknown) });
+                var statusCounts = new Dictionary<string, List<int>>();
+                statusCounts.Add(Resources.Messages.Global_Status_Online, new List<int>() { switchS.Sum(t => t.Online), wirelessControllers.Sum(t => t.Online), sAp.Sum(t => t.Online), mAp.Sum(t => t.Online), others.Sum(t => t.Online) });
+                statusCounts.Add(Resources.Messages.Global_Status_Offline, new List<int>() { switchS.Sum(t => t.Offline), wirelessControllers.Sum(t => t.Offline), sAp.Sum(t => t.Offline), mAp.Sum(t => t.Offline), others.Sum(t => t.Offline) });
+                statusCounts.Add(Resources.Messages.Global_Status_Unknown, new List<int>() { switchS.Sum(t => t.Unknown), wirelessControllers.Sum(t => t.Unknown), sAp.Sum(t => t.Unknown), mAp.Sum(t => t.Unknown), others.Sum(t => t.Unknown) });
 
-                var lgList = dict0.Keys.ToList();
+                var lgList = statusCounts.Keys.ToList();
                 var cList = new List<string>() { Resources.Messages.Global_DevL1Class_Switch, Resources.Messages.Global_DevL1Class_WilCtl, Resources.Messages.Global_DevL1Class_StandaloneAP, Resources.Messages.Global_DevL1Class_ManagedAP, Resources.Messages.Global_DevClass_Others };
 
-                var lCount = dict0.Count;
+                var lCount = statusCounts.Count;
                 var cCount = cList.Count;
                 // There are five rows, one per category in cList, each holding an axis index and a
                 // category label. The row count must change together with cList.
                 var d = new string[5, 2];
 
-                // The colors are indexed by series in dict0 order: online, offline, then unknown.
+                // The colors are indexed by series in statusCounts order: online, offline, then unknown.
                 // There must be at least as many colors as series.
                 var color = new List<string>() { "#709e2f", "#f12b2b", "#92acb8" };
 
@@ -363,7 +363,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                     var index = 0;
                     for (int j = 0; j < cCount; j++)
                     {
-                        var data0 = new string[2];
+                        var point = new string[2];
                         var item = cList[j];
                         // The axis labels are the same for every series, so they are filled only
                         // on the first pass.
@@ -372,9 +372,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                             d[j, 0] = index.ToString();
                             d[j, 1] = item;
                         }
-                        data0[0] = index.ToString();
-                        data0[1] = dict0[lgList[i]][j].ToString();
-                        chart.data.Add(data0);
+                        point[0] = index.ToString();
+                        point[1] = statusCounts[lgList[i]][j].ToString();
+                        chart.data.Add(point);
                         index++;
 
                     }
@@ -388,7 +388,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                 {
                     dStatus.Append(cList[0]).Append(",").Append(CommonMethods.GetNavigateUrl(Constant.Monitor, Constant.Monitor_DevView)).Append(";");
                 }
-                if (wctl.Sum(o => o.Offline + o.Online + o.Unknown) > 0)
+                if (wirelessControllers.Sum(o => o.Offline + o.Online + o.Unknown) > 0)
                 {
                     dStatus.Append(cList[1]).Append(",")
                         .Append(CommonMethods.GetNavigateUrl(Constant.Monitor, Constant.Monitor_DevView, "tabType", "wirelessCtrl", true)).Append(";");
@@ -636,27 +636,27 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                     //FreePercent=Free/Total
                     //FreePercent*Total=Free
                     //Total-Free=UsedIsk
-                    var meg = 0d;
+                    var usedMegabytes = 0d;
                     // Used space is derived from free space and free percentage: used = free ×
                     // (100 − FreePercent) / FreePercent. For example, 40000 free at 40 % gives
                     // 40000 × 60 / 40 = 60000. A FreePercent of 0 gives infinity in double
                     // arithmetic, or NaN when free is also 0.
-                    var freeVal = meg = item.FreeMegabytes * (100 - item.FreePercent) / item.FreePercent;
+                    var freeVal = usedMegabytes = item.FreeMegabytes * (100 - item.FreePercent) / item.FreePercent;
                     var stVal = string.Empty;
                     // The thresholds are tried from the smallest unit to the largest. If the value
                     // reaches 1000 at all three roundings, stVal stays empty and the label shows
                     // nothing.
-                    if (CommonMethods.GetRoundVal(meg, 3, true) < 1000)
+                    if (CommonMethods.GetRoundVal(usedMegabytes, 3, true) < 1000)
                     {
-                        stVal = string.Format("{0}GB", CommonMethods.GetRoundVal(meg, 3, true));
+                        stVal = string.Format("{0}GB", CommonMethods.GetRoundVal(usedMegabytes, 3, true));
                     }
-                    else if (CommonMethods.GetRoundVal(meg, 6, true) < 1000)
+                    else if (CommonMethods.GetRoundVal(usedMegabytes, 6, true) < 1000)
                     {
-                        stVal = string.Format("{0}TB", CommonMethods.GetRoundVal(meg, 6, true));
+                        stVal = string.Format("{0}TB", CommonMethods.GetRoundVal(usedMegabytes, 6, true));
                     }
-                    else if (CommonMethods.GetRoundVal(meg, 9, true) < 1000)
+                    else if (CommonMethods.GetRoundVal(usedMegabytes, 9, true) < 1000)
                     {
-                        stVal = string.Format("{0}PB", CommonMethods.GetRoundVal(meg, 9, true));
+                        stVal = string.Format("{0}PB", CommonMethods.GetRoundVal(usedMegabytes, 9, true));
                     }
                     labStorage.Text = stVal;
                 }
@@ -959,7 +959,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
             {
                 var unit = "%";
                 var datas = new Dictionary<string, List<double>>();
-                var chlBCtrl = default(BaseChartControl);
+                var historyChart = default(BaseChartControl);
 
                 //set the chart data
                 List<CorePerformance> chartData = null;
@@ -972,9 +972,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                             //unit of CPU Usage is %
                             datas[Resources.Messages.DashTopTenCPU_CPUUtilization] = chartData.Select(c => Math.Round(c.CPU, 2)).ToList();
                         }
-                        chlBCtrl = CPUHistory;
-                        chlBCtrl.ChartOptions.YaxisMin = 0;
-                        chlBCtrl.ChartOptions.YaxisMax = 100;
+                        historyChart = CPUHistory;
+                        historyChart.ChartOptions.YaxisMin = 0;
+                        historyChart.ChartOptions.YaxisMax = 100;
                         break;
                     case "ram":
                         chartData = client.GetClusterCoreData((DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), ddlistTimeRange.SelectedValue), DlistCoreRamCluster.SelectedValue);
@@ -983,9 +983,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                             //unit of memory usage is %
                             datas[Resources.Messages.DashTopTenRam_MemoryUtilization] = chartData.Select(c => Math.Round(c.Memory, 2)).ToList();
                         }
-                        chlBCtrl = RamHistory;
-                        chlBCtrl.ChartOptions.YaxisMin = 0;
-                        chlBCtrl.ChartOptions.YaxisMax = 100;
+                        historyChart = RamHistory;
+                        historyChart.ChartOptions.YaxisMin = 0;
+                        historyChart.ChartOptions.YaxisMax = 100;
                         break;
                     case "tfc": //流量
                         chartData = client.GetClusterCoreData((DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), ddlistTimeRange.SelectedValue), DlistCoreTfcCluster.SelectedValue);
@@ -1004,7 +1004,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                             datas["TX"] = chartData.Select(c => CommonMethods.GetRoundVal(c.TrafficTX * 8, round, false)).ToList();
                             datas["RX"] = chartData.Select(c => CommonMethods.GetRoundVal(c.TrafficRX * 8, round, false)).ToList();
                         }
-                        chlBCtrl = TfcHistory;
+                        historyChart = TfcHistory;
                         break;
                     case "storage": //存储
                         chartData = client.GetClusterCoreData((DataTimeSpan)Enum.Parse(typeof(DataTimeSpan), ddlistTimeRange.SelectedValue), DlistCoreStorageCluster.SelectedValue);
@@ -1017,7 +1017,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                             datas[Resources.Messages.Global_Avaliable] = chartData.Select(c => Math.Round((c.FreeMegabytes / 1000), 2)).ToList();
                         }
                         unit = "GB";
-                        chlBCtrl = StorageHisory;
+                        historyChart = StorageHisory;
                         break;
                 }
 
@@ -1028,7 +1028,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                     // The x-axis times are sorted oldest first before they are paired with the
                     // series values.
                     var timeSpans = chartData.Select(t => t.ExecTime).OrderBy(t => t).ToList();
-                    SetCoreHistoryChartData(ddlistTimeRange, chlBCtrl, timeSpans, datas, unit, coreSvrChartType.Equals("storage"));
+                    SetCoreHistoryChartData(ddlistTimeRange, historyChart, timeSpans, datas, unit, coreSvrChartType.Equals("storage"));
                 }
 
                 // Any client-side real-time chart for this type is stopped when a history chart is
@@ -1129,10 +1129,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Dashboard
                     // because values are read by the same index j. Both come from the same
                     // chartData, so the counts match.
                     var d = datas[lables[i]][j];
-                    var data0 = new string[2];
-                    data0[0] = xAxis[j];
-                    data0[1] = String.Format("{0}", d);
-                    chart.data.Add(data0);
+                    var point = new string[2];
+                    point[0] = xAxis[j];
+                    point[1] = String.Format("{0}", d);
+                    chart.data.Add(point);
                 }
                 lines.Add(chart);
             }

@@ -397,7 +397,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             {
                 var charts = new List<ChartData>();
                 var dictTf = new Dictionary<string, List<int>>();
-                var ptlVs1 = protocalStatics.Select(p => p.ExecTime).Distinct().Select(t => new TempProtocalInfo
+                var protocolSeries = protocalStatics.Select(p => p.ExecTime).Distinct().Select(t => new TempProtocalInfo
                 {
                     Time = t,
                     A = GetProtocalVal(protocalStatics, t, "A"),
@@ -407,12 +407,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                     B_G = GetProtocalVal(protocalStatics, t, "B/G"),
                     B_G_N = GetProtocalVal(protocalStatics, t, "B/G/N")
                 }).ToList();
-                dictTf.Add(Resources.Messages.Global_protocol_80211a, ptlVs1.Select(p => p.A).ToList());
-                dictTf.Add(Resources.Messages.Global_protocol_80211an, ptlVs1.Select(p => p.A_N).ToList());
-                dictTf.Add(Resources.Messages.Global_protocol_80211bg, ptlVs1.Select(p => p.B_G).ToList());
-                dictTf.Add(Resources.Messages.Global_protocol_80211bgn, ptlVs1.Select(p => p.B_G_N).ToList());
-                dictTf.Add(Resources.Messages.Global_protocol_80211g, ptlVs1.Select(p => p.G).ToList());
-                dictTf.Add(Resources.Messages.Global_protocol_80211n, ptlVs1.Select(p => p.N).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211a, protocolSeries.Select(p => p.A).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211an, protocolSeries.Select(p => p.A_N).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211bg, protocolSeries.Select(p => p.B_G).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211bgn, protocolSeries.Select(p => p.B_G_N).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211g, protocolSeries.Select(p => p.G).ToList());
+                dictTf.Add(Resources.Messages.Global_protocol_80211n, protocolSeries.Select(p => p.N).ToList());
 
                 var proNames = dictTf.Keys.ToList();
                 // Times are de-duplicated here, so each distinct ExecTime appears once on the x
@@ -486,7 +486,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             // are never dereferenced. Rows with an empty DevId are left as bound.
             if (gvr.RowType == DataControlRowType.DataRow && !string.IsNullOrEmpty(wls.DevId))
             {
-                var lnlb = gvr.FindControl("HlinkDev") as HyperLink;
+                var nameLink = gvr.FindControl("HlinkDev") as HyperLink;
                 var lnlbip = gvr.FindControl("HlinkIP") as HyperLink;
                 var ln_ApCount = gvr.FindControl("HlinkMgrAPCount") as HyperLink;
 
@@ -494,7 +494,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                 var stType = gvr.FindControl("LabMaster") as Label;
                 var stSeg = gvr.FindControl("LabClientCount") as Label;
 
-                CommonMethods.SetIPAndNameLinkStatus(lnlbip, lnlb, wls.DevName, wls.DevIP, wls.DevId, true, false);
+                CommonMethods.SetIPAndNameLinkStatus(lnlbip, nameLink, wls.DevName, wls.DevIP, wls.DevId, true, false);
 
                 stType.Text = wls.ClusterMaster ? Resources.Messages.Global_Y : Resources.Messages.Global_N;
                 // Shown as CoreAPCount/APCount, for example "3/5".
@@ -522,7 +522,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             var gvr = e.Row;
             if (gvr.RowType == DataControlRowType.DataRow )
             {
-                var lnlb = gvr.FindControl("HlinkAPName") as HyperLink;
+                var nameLink = gvr.FindControl("HlinkAPName") as HyperLink;
                 // The grid is bound to a Dictionary, so each DataItem is a KeyValuePair. Casting
                 // to anything else would throw.
                 var statics = (KeyValuePair<string, int>)gvr.DataItem;
@@ -544,19 +544,19 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                         break;
                 }
 
-                lnlb.Text = showText;
+                nameLink.Text = showText;
                 // Only a non-zero count gets a link to the device view tab. A count of 0 shows a
                 // disabled link.
                 if (statics.Value > 0)
                 {
-                    lnlb.NavigateUrl = CommonMethods.GetNavigateUrl(Constant.Monitor,
+                    nameLink.NavigateUrl = CommonMethods.GetNavigateUrl(Constant.Monitor,
                                         Constant.Monitor_DevView, "tabType", tabType, true);
-                    lnlb.ToolTip = Resources.Messages.Global_Link_DeviceView;
-                    lnlb.Attributes["onclick"] = "stopPP(arguments[0]);";
+                    nameLink.ToolTip = Resources.Messages.Global_Link_DeviceView;
+                    nameLink.Attributes["onclick"] = "stopPP(arguments[0]);";
                 }
                 else
                 {
-                    CommonMethods.DisabledLink(lnlb);
+                    CommonMethods.DisabledLink(nameLink);
                 }
             }
         }

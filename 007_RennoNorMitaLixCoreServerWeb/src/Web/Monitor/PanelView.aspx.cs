@@ -120,8 +120,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             // search stays null on a fresh request unless another control than the clear button
             // raised the postback. So clearing lists every panel.
             SetSearchConditional(ref search);
-            List<PanelCanvasView> pcvs = client.GetPanelCanvasOfUser(out pageCount, -1, -1, CommonMethods.UserGroupID, search);
-            bool enable = pcvs != null && pcvs.Any();
+            List<PanelCanvasView> panelCanvases = client.GetPanelCanvasOfUser(out pageCount, -1, -1, CommonMethods.UserGroupID, search);
+            bool enable = panelCanvases != null && panelCanvases.Any();
 
             SearchCtrlPv.Visible = enable;
 
@@ -143,16 +143,16 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                 }
             }
 
-            if (enable && pcvs.Any())
+            if (enable && panelCanvases.Any())
             {
                 if (needSetInfo)
                 {
-                    var firstPCViewOrDefault = pcvs.First();
+                    var firstPCViewOrDefault = panelCanvases.First();
                     if (!string.IsNullOrEmpty(panelName))
                     {                        
                         // After a create, the panel is picked by exact, case-sensitive name; with
                         // duplicate names the first match wins.
-                        firstPCViewOrDefault = pcvs.Where(p => p.Name.Equals(panelName)).FirstOrDefault();
+                        firstPCViewOrDefault = panelCanvases.Where(p => p.Name.Equals(panelName)).FirstOrDefault();
                     }
                     this.SetPanelInfo(firstPCViewOrDefault);////设置面板显示详细信息
                     //只读用户，设置页面不可删改
@@ -162,7 +162,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
                     }
                 }
 
-                this.DlistPView.DataSource = pcvs;
+                this.DlistPView.DataSource = panelCanvases;
                 this.DlistPView.DataBind();
             }
             else
@@ -249,9 +249,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
             {
                 // The summary bar is updated only when both the statistics and the panel are
                 // found; otherwise it keeps its earlier content.
-                var __pcv = client.GetPanelViewById(ViewState["pid"] as string);
-                if (__pcv != null)
-                    DevSmyBar1.SetDevSmyBarInfo(  __pcv.Name, statistical);
+                var panelView = client.GetPanelViewById(ViewState["pid"] as string);
+                if (panelView != null)
+                    DevSmyBar1.SetDevSmyBarInfo(  panelView.Name, statistical);
             }
 
         }
@@ -421,10 +421,10 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Monitor
         
         protected void LbtnShowPanels_Click(object sender, EventArgs e)
         {
-            var pcvs = client.GetPanelCanvasById(HidPid.Value);
-            if (pcvs != null)
+            var panelCanvas = client.GetPanelCanvasById(HidPid.Value);
+            if (panelCanvas != null)
             {
-                SetPanelInfo(pcvs);//设置面板显示详细信息
+                SetPanelInfo(panelCanvas);//设置面板显示详细信息
                 LoadPanelViewContent();//获取面板视图信息
             }
         }

@@ -106,13 +106,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                         if (ptcStses != null && ptcStses.Any())
                         {
                             pieViewDic = new Dictionary<string, int>();
-                            foreach (DashStaticsValue ptcSts in ptcStses)
+                            foreach (DashStaticsValue protocolStat in ptcStses)
                             {
-                                if (!string.IsNullOrEmpty(ptcSts.StaticsKey))
+                                if (!string.IsNullOrEmpty(protocolStat.StaticsKey))
                                 {
                                     // Dictionary.Add throws if the service returns the same key
                                     // twice. Null or empty keys are skipped.
-                                    pieViewDic.Add(ptcSts.StaticsKey, ptcSts.StaticsValue);
+                                    pieViewDic.Add(protocolStat.StaticsKey, protocolStat.StaticsValue);
                                 }
                             }
                         }
@@ -190,30 +190,30 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                 // null.
                 string storageType = args[0] as string;
                 List<CorePerformance> corePerformances = client.GetClusterCoreData(DataTimeSpan.RT, storageType);
-                double cpfm = 0;
+                double coreFreeMemory = 0;
                 string cap = string.Empty;
 
                 if (corePerformances != null && corePerformances.Any())
                 {
                     // Only the first entry's free space and free percent are charted.
-                    cpfm = corePerformances.Select(c => c.FreeMegabytes).First();
+                    coreFreeMemory = corePerformances.Select(c => c.FreeMegabytes).First();
 
                     // Scales 3, 6 and 9 are tried in order and the first result below 1000 is kept
-                    // with GB, TB or PB. If none is below 1000, cpfm stays as returned and the
+                    // with GB, TB or PB. If none is below 1000, coreFreeMemory stays as returned and the
                     // unit stays empty.
-                    if (CommonMethods.GetRoundVal(cpfm, 3, true) < 1000)
+                    if (CommonMethods.GetRoundVal(coreFreeMemory, 3, true) < 1000)
                     {
-                        cpfm = CommonMethods.GetRoundVal(cpfm, 3, true);
+                        coreFreeMemory = CommonMethods.GetRoundVal(coreFreeMemory, 3, true);
                         cap = "GB";
                     }
-                    else if (CommonMethods.GetRoundVal(cpfm, 6, true) < 1000)
+                    else if (CommonMethods.GetRoundVal(coreFreeMemory, 6, true) < 1000)
                     {
-                        cpfm = CommonMethods.GetRoundVal(cpfm, 6, true);
+                        coreFreeMemory = CommonMethods.GetRoundVal(coreFreeMemory, 6, true);
                         cap = "TB";
                     }
-                    else if (CommonMethods.GetRoundVal(cpfm, 9, true) < 1000)
+                    else if (CommonMethods.GetRoundVal(coreFreeMemory, 9, true) < 1000)
                     {
-                        cpfm = CommonMethods.GetRoundVal(cpfm, 9, true);
+                        coreFreeMemory = CommonMethods.GetRoundVal(coreFreeMemory, 9, true);
                         cap = "PB";
                     }
 
@@ -221,8 +221,8 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     // Used space is derived from free space and its percentage: total = free /
                     // (FreePercent / 100), used = total - free. With 250 free at 25 percent, total
                     // is 1000 and used is 750, rounded to two decimals and in the same unit as
-                    // cpfm.
-                    List<double> data2 = new List<double>() { Math.Round(cpfm /( corePerformances.Select(m => m.FreePercent).First() / 100) - cpfm, 2), cpfm };
+                    // coreFreeMemory.
+                    List<double> data2 = new List<double>() { Math.Round(coreFreeMemory /( corePerformances.Select(m => m.FreePercent).First() / 100) - coreFreeMemory, 2), coreFreeMemory };
                     color = new List<string>() { "#709e2f", "#3cb7eb" };
                     SetChartData<double>(label, data2, null);
                     BaseChartControl1.ChartOptions.Unit = cap;

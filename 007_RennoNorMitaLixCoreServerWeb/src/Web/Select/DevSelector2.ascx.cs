@@ -136,14 +136,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             {
                 // Union removes only pairs that match in both key and value. ToDictionary throws
                 // if the same key comes back with a different caption.
-                IEnumerable<KeyValuePair<string, string>> dicz = dic.Union(new Dictionary<string, string>()
+                IEnumerable<KeyValuePair<string, string>> combinedFields = dic.Union(new Dictionary<string, string>()
                 {
                     {"HW", Resources.Messages.Global_DHeader_HW},
                     {"FW", Resources.Messages.Global_DHeader_FW},
                     {"Location", Resources.Messages.UserProfile_Location}
                 });
 
-                dic = dicz.ToDictionary(k => k.Key, k => k.Value);
+                dic = combinedFields.ToDictionary(k => k.Key, k => k.Value);
                 // Model is offered only while column 9 is shown. The grid-mode properties that set
                 // column 9 must therefore be applied before this runs.
                 if (this.GridDevs.Columns[9].Visible)
@@ -153,12 +153,12 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
             }
             else
             {
-                IEnumerable<KeyValuePair<string, string>> dicz = dic.Union(new Dictionary<string, string>()
+                IEnumerable<KeyValuePair<string, string>> combinedFields = dic.Union(new Dictionary<string, string>()
                 {
                     { "Model", Resources.Messages.Global_DHeader_Model },
                     { "MAC", Resources.Messages.Global_DHeader_MAC },
                 });
-                dic = dicz.ToDictionary(k => k.Key, k => k.Value); ;
+                dic = combinedFields.ToDictionary(k => k.Key, k => k.Value); ;
             }
 
             // Dictionary.Add throws ArgumentException if the key already exists.

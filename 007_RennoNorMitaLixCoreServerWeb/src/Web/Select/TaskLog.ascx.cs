@@ -423,17 +423,17 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
 
         protected void LbtnShowResult_Click(object sender, EventArgs e)
         {
-            string TaskId = Request.Form[Constant.__EVENTARGUMENT];
-            string TaskName = TaskId;
+            string eventArgument = Request.Form[Constant.__EVENTARGUMENT];
+            string taskId = eventArgument;
 
             string taskSummary = string.Empty;
-            if (TaskId.Contains(Constant.SplitMark))
+            if (eventArgument.Contains(Constant.SplitMark))
             {
-                TaskName = TaskId.Split(Constant.SplitMark[0])[0];
-                taskSummary = TaskId.Split(Constant.SplitMark[0])[1];
+                taskId = eventArgument.Split(Constant.SplitMark[0])[0];
+                taskSummary = eventArgument.Split(Constant.SplitMark[0])[1];
             }
 
-            TaskInfo1.ShowTaskInfo(TaskName, null);
+            TaskInfo1.ShowTaskInfo(taskId, null);
             ScriptManager.RegisterStartupScript(UpdatePanel2, UpdatePanel2.GetType(), CommonMethods.GetUniqueScriptName(), string.Format("subWindowShow('TaskResult','{0} - {1}', stopTimer, startTimer);", Resources.Messages.TaskView_TResult, HttpUtility.JavaScriptStringEncode(taskSummary)), true);
         }
         protected void lbtnShowTaskConfiguration_Click(object sender, EventArgs e)

@@ -192,7 +192,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
 
                                 List<string> configs = new List<string>();
                                 configs.Add(string.Empty);
-                                StringBuilder snmv3 = new StringBuilder();
+                                StringBuilder snmpV3Params = new StringBuilder();
 
                                 //Simple
                                 string user = parstr[2].Trim(); 
@@ -207,7 +207,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                                 }
 
                                 int readCount = 4;
-                                snmv3.Append(user);
+                                snmpV3Params.Append(user);
                                 if (parstr.Count >= 6 && !"noAuthNoPriv".ToLower().Equals(level)) /// Moderate or MD5/SHA pass is needed
                                 {
                                     readCount = 6;
@@ -219,7 +219,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                                         hasError = true;
                                         break;
                                     }
-                                    snmv3.Append(Constant.SplitMark + AuthProtocol + Constant.SplitMark + parstr[5]);
+                                    snmpV3Params.Append(Constant.SplitMark + AuthProtocol + Constant.SplitMark + parstr[5]);
                                 }
                                 if (parstr.Count >= 8 && "authPriv".ToLower().Equals(level)) /// Difficult or DES/AES pass is needed
                                 {
@@ -232,7 +232,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                                         hasError = true;
                                         break;
                                     }
-                                    snmv3.Append(Constant.SplitMark + PrivacyProtocol + Constant.SplitMark + parstr[7]);
+                                    snmpV3Params.Append(Constant.SplitMark + PrivacyProtocol + Constant.SplitMark + parstr[7]);
                                 }
 
                                 if (len > readCount)
@@ -250,7 +250,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                                         break;
                                 }
 
-                                configs.Add(snmv3.ToString());
+                                configs.Add(snmpV3Params.ToString());
                                 para.SNMPConfig = configs;
 
                                 #endregion 

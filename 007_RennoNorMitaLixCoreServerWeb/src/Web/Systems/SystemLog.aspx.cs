@@ -223,7 +223,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             // The large-data message shows only when the service raises the flag and the current
             // pageIndex equals pageCount.
             MsgVisible = msgFlag && pageCount == pageIndex;
-            return CommonMethods.GetDataSource<DeviceManager.SystemLog>(lstSlogs, 20);
+            return CommonMethods.GetDataSource<DeviceManager.SystemLog>(lstSlogs, Constant.Twenty);
         }
 
         #region GridEvent
