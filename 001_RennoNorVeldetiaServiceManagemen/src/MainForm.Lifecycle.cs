@@ -56,8 +56,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
             InitializeComponent();
             this.Icon = Resources.D_View;
-            // The monitor timer updates controls from a non-UI thread; turning this off stops
-            // WinForms from throwing on those calls.
+            // The monitor timer and the backup worker update controls from non-UI threads;
+            // turning this off stops WinForms from throwing on those calls.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.panelServiceLoading.Dock = DockStyle.Fill;
@@ -910,27 +910,27 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             // RunWorkerCompleted hides it.
             this.Invoke((MethodInvoker)delegate
             {
-            panelServiceLoading.BringToFront();
-            panelServiceLoading.Show();
-            // The load below runs on the UI thread; the panel is painted before it starts.
-            panelServiceLoading.Refresh();
-            switch (process)
-            {
-                case BgwProcess.Service:
-                    Service_LoadData();
-                    break;
-                case BgwProcess.Backup:
-                    Backup_LoadData();
-                    break;
-                case BgwProcess.Restore:
+                panelServiceLoading.BringToFront();
+                panelServiceLoading.Show();
+                // The load below runs on the UI thread; the panel is painted before it starts.
+                panelServiceLoading.Refresh();
+                switch (process)
+                {
+                    case BgwProcess.Service:
+                        Service_LoadData();
+                        break;
+                    case BgwProcess.Backup:
+                        Backup_LoadData();
+                        break;
+                    case BgwProcess.Restore:
 
-                    break;
-                case BgwProcess.Setting:
-                    Setting_LoadData();
-                    break;
-                default:
-                    break;
-            }
+                        break;
+                    case BgwProcess.Setting:
+                        Setting_LoadData();
+                        break;
+                    default:
+                        break;
+                }
             });
         }
 

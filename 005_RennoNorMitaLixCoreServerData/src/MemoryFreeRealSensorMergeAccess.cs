@@ -164,10 +164,9 @@ namespace RennoNor.MitaLix.CoreServerData
         {
             // Overwrites any existing entry for this key, so a caller can refresh the cached
             // ranking before GetDescendingData reads it. A null result is also stored.
-            List<MemoryFreeRealSensorMerge> result = GetDescendingData_Cache(conds, count, devIds, mergeMode);
             lock (cacheDatas)
             {
-                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = result;
+                cacheDatas[string.Format("{0}{1}", count, mergeMode)] = GetDescendingData_Cache(conds, count, devIds, mergeMode);
             }
         }
 

@@ -149,9 +149,9 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
         }
 
         /// <summary>
-        /// Builds one entry per input record, not one per distinct time. Only the property whose
-        /// name matches that record's key is set, and the others stay 0. Returns null when the list
-        /// is null or empty.
+        /// Builds one entry per distinct time, in the order the times first appear. Each record sets
+        /// the property whose name matches its key, and the others stay 0. Returns null when the
+        /// list is null or empty.
         /// </summary>
         List<TempProtocalInfo> GetTempPtclData(List<DashStaticsValue> protocalStatics)
         {
@@ -162,8 +162,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                 var ss = new List<TempProtocalInfo>();
                 foreach (var ps in protocalStatics)
                 {
-                    var v = new TempProtocalInfo();
-                    v.Time = ps.ExecTime;
+                    var v = ss.FirstOrDefault(s => s.Time == ps.ExecTime);
+                    if (v == null)
+                    {
+                        v = new TempProtocalInfo();
+                        v.Time = ps.ExecTime;
+                        ss.Add(v);
+                    }
 
                     // Index 0 is skipped because it is expected to be Time, the first property
                     // declared. Each remaining property name maps to a key with '_' read as '/',
@@ -177,7 +182,6 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
                             pros[k].SetValue(v, ps.StaticsValue, null);
                         }
                     }
-                    ss.Add(v);
                 }
                 return ss;
             }
@@ -397,16 +401,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Dashboard
             {
                 var charts = new List<ChartData>();
                 var dictTf = new Dictionary<string, List<int>>();
-                var protocolSeries = protocalStatics.Select(p => p.ExecTime).Distinct().Select(t => new TempProtocalInfo
-                {
-                    Time = t,
-                    A = GetProtocalVal(protocalStatics, t, "A"),
-                    N = GetProtocalVal(protocalStatics, t, "N"),
-                    G = GetProtocalVal(protocalStatics, t, "G"),
-                    A_N = GetProtocalVal(protocalStatics, t, "A/N"),
-                    B_G = GetProtocalVal(protocalStatics, t, "B/G"),
-                    B_G_N = GetProtocalVal(protocalStatics, t, "B/G/N")
-                }).ToList();
+                var protocolSeries = GetTempPtclData(protocalStatics);
                 dictTf.Add(Resources.Messages.Global_protocol_80211a, protocolSeries.Select(p => p.A).ToList());
                 dictTf.Add(Resources.Messages.Global_protocol_80211an, protocolSeries.Select(p => p.A_N).ToList());
                 dictTf.Add(Resources.Messages.Global_protocol_80211bg, protocolSeries.Select(p => p.B_G).ToList());
