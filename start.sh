@@ -11,6 +11,9 @@ root=$(cd "$(dirname "$0")" && pwd)
 export SITE_RUN_DIR=${SITE_RUN_DIR:-/tmp/rennonor-site}
 run=$SITE_RUN_DIR
 export MONGO_STORE_PATH=${MONGO_STORE_PATH:-${TMPDIR:-/tmp}/mongo-store}
+# Mono's thread pool starts with one worker a core and adds more only slowly; the CoreServer stand-in and the site
+# block a worker on every service call and session wait, so on a small machine requests waited for a worker.
+export MONO_THREADS_PER_CPU=${MONO_THREADS_PER_CPU:-50}
 core="$root/stubs/CoreServer/bin/Debug/net48"
 init="$root/006_RennoNor/bin/Debug/net48"
 

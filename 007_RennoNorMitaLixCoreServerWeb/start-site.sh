@@ -11,6 +11,8 @@ webroot="$here/src"
 port=${SITE_PORT:-8090}
 fcgiport=${SITE_FASTCGI_PORT:-9090}
 run=${SITE_RUN_DIR:-/tmp/rennonor-site}
+# More thread-pool workers from the start than Mono's one a core (see start.sh).
+export MONO_THREADS_PER_CPU=${MONO_THREADS_PER_CPU:-50}
 
 # Ends the process of a pid file and waits (up to 10 s) until it is gone, so its port is free again.
 stop_pid()

@@ -34,4 +34,5 @@ if ! "$root/start.sh" start > "$work/start.log" 2>&1; then
     echo "0 passed, 1 failed"
     exit 1
 fi
-NODE_PATH="$node_dir/node_modules" node "$here/e2e.js" "http://127.0.0.1:$SITE_PORT"
+# After a failed check, nginx's errors (a request that the site did not answer in time, say).
+NODE_PATH="$node_dir/node_modules" node "$here/e2e.js" "http://127.0.0.1:$SITE_PORT" || { cat "$SITE_RUN_DIR/log/nginx-error.log"; exit 1; }
