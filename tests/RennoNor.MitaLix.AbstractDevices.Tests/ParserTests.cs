@@ -68,6 +68,50 @@ namespace RennoNor.MitaLix.AbstractDevices.Tests
             Assert.Equal(new[] { 4d, 2d, 0d, 0d }, new[] { sensors[0].ifInDiscards, sensors[0].ifOutDiscards, sensors[0].ifHCInBroadcastPkts, sensors[0].ifHCOutBroadcastPkts });
             Assert.Equal(10d, sensors[1].ifInOctets);
             Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5), sensors[1].ExecTime);
+
+            // A device that answers the 32-bit table alone still gets its ports.
+            string only32 = Result("<Sensor_PortTraffic><ifTable><Item ifIndex=\"4\" ifInOctets=\"8\" /></ifTable></Sensor_PortTraffic>");
+            Assert.Equal(8d, Assert.Single(new PortTrafficSensorManage().PortTrafficSensorAnalyze(only32)).ifInOctets);
+        }
+
+        [Fact]
+        public void WirelessErrorPacketsAreSummedOverEveryAccessPoint()
+        {
+            string xml = Result("<Sensor_WirelessErrorPackets><totalErrorPacketsEntry>" +
+                "<Item TxErrors=\"3\" RxErrors=\"1\" /><Item TxErrors=\"5\" RxErrors=\"2\" wsManagedAPMacAddress=\"00:11:22:33:44:01\" />" +
+                "<Item TxErrors=\"2\" wsManagedAPMacAddress=\"00:11:22:33:44:02\" /></totalErrorPacketsEntry></Sensor_WirelessErrorPackets>");
+
+            var sensor = Assert.IsType<WirelessErrorPacketSensor>(SensorFactory.CreateSensorManage(SensorFactory.GetSensorType(xml)).Analyze(xml)["00:11:22:33:44:02"]);
+
+            Assert.Equal(new[] { 10, 3 }, new[] { sensor.Transmitted, sensor.Received });
+        }
+
+        [Fact]
+        public void ManagedApResultsKeepLargeCountersAndToleratePartialReplies()
+        {
+            var statistics = ManagedApStatisitcsInfoManage.Analyze(Result("<Sensor_ManagedApStatistics><wsManagedAPRadioStatisticsEntry>" +
+                "<Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedAPRadioInterface=\"1\" wsManagedAPRadioWLANBytesTransmitDropped=\"5000000000\" />" +
+                "</wsManagedAPRadioStatisticsEntry></Sensor_ManagedApStatistics>"));
+            var radio = Assert.Single((List<ManagedAPRadioStatisticsInfoEntity>)statistics["wsManagedAPRadioStatisticsEntry"]);
+            Assert.Equal(5000000000L, radio.ManagedAPRadioWLANBytesTransmitDropped);
+
+            // Radios without the AP section, VAPs without the radio section: each section stands alone.
+            var status = ManagedApStatusInfoManage.Analyze(Result("<Sensor_ManagedApStatus>" +
+                "<wsManagedAPRadioStatusEntry><Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedAPRadioInterface=\"1\" /></wsManagedAPRadioStatusEntry>" +
+                "<wsAPProfileVAPEntry><Item wsAPProfileId=\"1\" wsAPRadioInterface=\"1\" wsVAPId=\"0\" /></wsAPProfileVAPEntry></Sensor_ManagedApStatus>"), Store.Oid);
+            Assert.Equal("AA:00:00:00:00:01", Assert.Single((List<ManagedAPRadioStatusInfoEntity>)status["wsManagedAPRadioStatusEntry"]).ManagedAPMacAddress);
+            Assert.Empty((List<WirelessSSIDInfoEntity>)status["WirelessSSIDInfoEntityList"]);
+            status = ManagedApStatusInfoManage.Analyze(Result("<Sensor_ManagedApStatus>" +
+                "<wsManagedAPStatusEntry><Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedAPProfileId=\"1\" /></wsManagedAPStatusEntry>" +
+                "<wsManagedAPVAPStatusEntry><Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedVAPId=\"0\" /></wsManagedAPVAPStatusEntry></Sensor_ManagedApStatus>"), Store.Oid);
+            Assert.Single((List<ManagedAPVAPStatusInfoEntity>)status["wsManagedAPVAPStatusEntry"]);
+
+            // A profile VAP item without its radio interface matches no radio.
+            status = ManagedApStatusInfoManage.Analyze(Result("<Sensor_ManagedApStatus>" +
+                "<wsManagedAPStatusEntry><Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedAPProfileId=\"1\" /></wsManagedAPStatusEntry>" +
+                "<wsManagedAPRadioStatusEntry><Item wsManagedAPMacAddress=\"aa:00:00:00:00:01\" wsManagedAPRadioInterface=\"1\" /></wsManagedAPRadioStatusEntry>" +
+                "<wsAPProfileVAPEntry><Item wsAPProfileId=\"1\" wsVAPId=\"9\" /><Item wsAPProfileId=\"1\" wsAPRadioInterface=\"1\" wsVAPId=\"0\" /></wsAPProfileVAPEntry></Sensor_ManagedApStatus>"), Store.Oid);
+            Assert.Equal("0", Assert.Single((List<WirelessSSIDInfoEntity>)status["WirelessSSIDInfoEntityList"]).VapId);
         }
 
         [Fact]

@@ -99,17 +99,15 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         if (subXe.Attribute("wsManagedAPRadioRTSFailureCount") != null) item.ManagedAPRadioRTSFailureCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioRTSFailureCount").Value);
                         if (subXe.Attribute("wsManagedAPRadioACKFailureCount") != null) item.ManagedAPRadioACKFailureCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioACKFailureCount").Value);
                         if (subXe.Attribute("wsManagedAPRadioRecvdFragmentCount") != null) item.ManagedAPRadioRecvdFragmentCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioRecvdFragmentCount").Value);
-                        // From here to the end of the radio section, values are parsed as Int32; a
-                        // counter that has grown past the Int32 range fails the whole analysis.
-                        if (subXe.Attribute("wsManagedAPRadioMcastRecvdFrameCount") != null) item.ManagedAPRadioMcastRecvdFrameCount = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioMcastRecvdFrameCount").Value);
-                        if (subXe.Attribute("wsManagedAPRadioFCSErrorCount") != null) item.ManagedAPRadioFCSErrorCount = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioFCSErrorCount").Value);
-                        if (subXe.Attribute("wsManagedAPRadioTxFrameCount") != null) item.ManagedAPRadioTxFrameCount = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioTxFrameCount").Value);
-                        if (subXe.Attribute("wsManagedAPRadioWEPUndecryptableCount") != null) item.ManagedAPRadioWEPUndecryptableCount = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioWEPUndecryptableCount").Value);
+                        if (subXe.Attribute("wsManagedAPRadioMcastRecvdFrameCount") != null) item.ManagedAPRadioMcastRecvdFrameCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioMcastRecvdFrameCount").Value);
+                        if (subXe.Attribute("wsManagedAPRadioFCSErrorCount") != null) item.ManagedAPRadioFCSErrorCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioFCSErrorCount").Value);
+                        if (subXe.Attribute("wsManagedAPRadioTxFrameCount") != null) item.ManagedAPRadioTxFrameCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioTxFrameCount").Value);
+                        if (subXe.Attribute("wsManagedAPRadioWEPUndecryptableCount") != null) item.ManagedAPRadioWEPUndecryptableCount = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioWEPUndecryptableCount").Value);
 
 
-                        if (subXe.Attribute("wsManagedAPRadioWLANPktsRecvDropped") != null) item.ManagedAPRadioWLANPktsRecvDropped = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioWLANPktsRecvDropped").Value);
-                        if (subXe.Attribute("wsManagedAPRadioWLANPktsTransmitDropped") != null) item.ManagedAPRadioWLANPktsTransmitDropped = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioWLANPktsTransmitDropped").Value);
-                        if (subXe.Attribute("wsManagedAPRadioWLANBytesTransmitDropped") != null) item.ManagedAPRadioWLANBytesTransmitDropped = Convert.ToInt32(subXe.Attribute("wsManagedAPRadioWLANBytesTransmitDropped").Value);
+                        if (subXe.Attribute("wsManagedAPRadioWLANPktsRecvDropped") != null) item.ManagedAPRadioWLANPktsRecvDropped = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioWLANPktsRecvDropped").Value);
+                        if (subXe.Attribute("wsManagedAPRadioWLANPktsTransmitDropped") != null) item.ManagedAPRadioWLANPktsTransmitDropped = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioWLANPktsTransmitDropped").Value);
+                        if (subXe.Attribute("wsManagedAPRadioWLANBytesTransmitDropped") != null) item.ManagedAPRadioWLANBytesTransmitDropped = Convert.ToInt64(subXe.Attribute("wsManagedAPRadioWLANBytesTransmitDropped").Value);
 
                         Items.Add(item);
                     }
@@ -133,7 +131,7 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         if (subXe.Attribute("wsManagedVAPId") != null) item.ManagedVAPId = subXe.Attribute("wsManagedVAPId").Value;
 
                         // All VAP counters are Int64, so they do not share the Int32 overflow
-                        // limit of the fields above.
+                        // limit of the AP's ARP fields above.
                         if (subXe.Attribute("wsManagedVAPAssociationFailures") != null) item.ManagedVAPAssociationFailures = Convert.ToInt64(subXe.Attribute("wsManagedVAPAssociationFailures").Value);
                         if (subXe.Attribute("wsManagedVAPAuthenticationFailures") != null) item.ManagedVAPAuthenticationFailures = Convert.ToInt64(subXe.Attribute("wsManagedVAPAuthenticationFailures").Value);
                         if (subXe.Attribute("wsManagedVAPWLANPktsRecvd") != null) item.ManagedVAPWLANPktsRecvd = Convert.ToInt64(subXe.Attribute("wsManagedVAPWLANPktsRecvd").Value);

@@ -198,10 +198,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         List<ManagedApStatusInfoEntity> list = entriesByTable["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>;
                         // A radio row is kept only if its upper-cased MAC matches an AP already in
                         // the AP list. This drops the radios of peer-switch APs skipped above. A
-                        // row with no MAC attribute skips this check and is kept. This lookup
-                        // needs the AP list to be in the table; if the AP section was absent, list
-                        // is null and Find throws.
-                        if (list.Find(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress) == null)
+                        // row with no MAC attribute skips this check and is kept, as is every row
+                        // when the AP section was absent.
+                        if (list != null && list.Find(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress) == null)
                         {
                             continue;
                         }
@@ -313,9 +312,9 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                         // A VAP row is kept only if some radio row carries the same AP MAC. That
                         // radio row exists only for an AP that survived the AP filter, so VAPs of
                         // peer-switch APs are dropped as well. A row with no MAC attribute skips
-                        // this check and is kept. This lookup needs the radio list in the table;
-                        // without it, list is null and Find throws.
-                        if (list.Find(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress) == null)
+                        // this check and is kept, as is every row when the radio section was
+                        // absent.
+                        if (list != null && list.Find(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress) == null)
                         {
                             continue;
                         }
@@ -363,19 +362,18 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 List<WirelessSSIDInfoEntity> wirelessInfoEnList = new List<WirelessSSIDInfoEntity>();
                 // SSID rows are built per AP, then per radio of that AP, then per profile VAP item
                 // whose profile id and radio interface both match. So one AP with two radios, each
-                // with three VAPs in its profile, yields six rows. This needs both the AP and the
-                // radio lists in the table. The Where clause reads the two attributes without a
-                // null check, so an item missing either one throws.
-                foreach (ManagedApStatusInfoEntity entity in entriesByTable["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity>)
+                // with three VAPs in its profile, yields six rows. Without the AP or the radio
+                // list there are no rows, and an item missing either attribute matches nothing.
+                foreach (ManagedApStatusInfoEntity entity in entriesByTable["wsManagedAPStatusEntry"] as List<ManagedApStatusInfoEntity> ?? new List<ManagedApStatusInfoEntity>())
                 {
                     WirelessSSIDInfoEntity wirelessEn = null;
                     List<ManagedAPRadioStatusInfoEntity> mapRadiosEntity
-                        = (entriesByTable["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity>).FindAll(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress);
+                        = (entriesByTable["wsManagedAPRadioStatusEntry"] as List<ManagedAPRadioStatusInfoEntity> ?? new List<ManagedAPRadioStatusInfoEntity>()).FindAll(o => o.ManagedAPMacAddress == entity.ManagedAPMacAddress);
                     foreach (ManagedAPRadioStatusInfoEntity radioEntity in mapRadiosEntity)
                     {
                         IEnumerable<XElement> elementsWsVAP = xEleVApEntry.Elements("Item").Where<XElement>(ele =>
-                            ele.Attribute("wsAPProfileId").Value == entity.ManagedAPProfileId
-                            && ele.Attribute("wsAPRadioInterface").Value == radioEntity.RadioInterface);
+                            ele.Attribute("wsAPProfileId") != null && ele.Attribute("wsAPProfileId").Value == entity.ManagedAPProfileId
+                            && ele.Attribute("wsAPRadioInterface") != null && ele.Attribute("wsAPRadioInterface").Value == radioEntity.RadioInterface);
                         foreach (XElement itemEle in elementsWsVAP)
                         {
                             wirelessEn = new WirelessSSIDInfoEntity();

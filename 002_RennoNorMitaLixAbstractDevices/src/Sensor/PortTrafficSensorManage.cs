@@ -23,8 +23,6 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                 //1.访问是否正常
                 XElement ifXtableCause = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_PortTraffic");
                 XElement ifXTableXE = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_PortTraffic/ifXTable");
-                // ifTable is read only when ifXTable exists, because its block is nested inside
-                // this one.
                 if (ifXTableXE != null)
                 {
                     foreach (var item in ifXTableXE.Elements("Item"))
@@ -90,72 +88,72 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                             sensors.Add(sensor);
                         }
                     }
-                    // Merges ifTable rows into the existing sensors by ifIndex, using a linear
-                    // search per row. Rows without a match become new sensors.
-                    XElement ifTableXE = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_PortTraffic/ifTable");
-                    if (ifTableXE != null)
+                }
+                // Merges ifTable rows into the existing sensors by ifIndex, using a linear
+                // search per row. Rows without a match become new sensors.
+                XElement ifTableXE = XmlUtils.GetXElementByPath(strResultXml, "./Profile/Sensor_PortTraffic/ifTable");
+                if (ifTableXE != null)
+                {
+                    foreach (var item in ifTableXE.Elements("Item"))
                     {
-                        foreach (var item in ifTableXE.Elements("Item"))
+                        if (item.Attribute("Cause") != null &&
+                            item.Attribute("Cause").Value != CoreServerData.Constant.Cause_Success)
                         {
-                            if (item.Attribute("Cause") != null &&
-                                item.Attribute("Cause").Value != CoreServerData.Constant.Cause_Success)
+                            continue;
+                        }
+                        else
+                        {
+                            CoreServerData.PortTrafficSensor sensor = null;
+                            // ifTable items without ifIndex are dropped entirely.
+                            if (item.Attribute("ifIndex") != null)
                             {
-                                continue;
-                            }
-                            else
-                            {
-                                CoreServerData.PortTrafficSensor sensor = null;
-                                // ifTable items without ifIndex are dropped entirely.
-                                if (item.Attribute("ifIndex") != null)
+                                ifIndex = Common.Tools.CommonUtils.ObjectToInt32(item.Attribute("ifIndex").Value);
+                                foreach (var row in sensors)
                                 {
-                                    ifIndex = Common.Tools.CommonUtils.ObjectToInt32(item.Attribute("ifIndex").Value);
-                                    foreach (var row in sensors)
+                                    if (row.ifIndex == ifIndex)
                                     {
-                                        if (row.ifIndex == ifIndex)
-                                        {
-                                            sensor = row;
-                                            break;
-                                        }
+                                        sensor = row;
+                                        break;
                                     }
+                                }
 
-                                    if (sensor == null)
+                                if (sensor == null)
+                                {
+                                    sensor = new CoreServerData.PortTrafficSensor();
+                                    sensor.IsEffective = true;
+                                    DateTime datetime = GetSensorExecTime(xmlResult);
+                                    if (datetime != DateTime.MinValue)
                                     {
-                                        sensor = new CoreServerData.PortTrafficSensor();
-                                        sensor.IsEffective = true;
-                                        DateTime datetime = GetSensorExecTime(xmlResult);
-                                        if (datetime != DateTime.MinValue)
-                                        {
-                                            sensor.ExecTime = datetime;
-                                        }
-                                        sensor.ifIndex = Common.Tools.CommonUtils.ObjectToInt32(item.Attribute("ifIndex").Value);
-                                        sensors.Add(sensor);
+                                        sensor.ExecTime = datetime;
                                     }
-                                    // Filled only while still 0, so an ifXTable value wins. A real
-                                    // 0 reported by ifXTable is also replaced by the 32-bit value.
-                                    if (sensor.ifInOctets == 0 && item.Attribute("ifInOctets") != null)
-                                    {
-                                        sensor.ifInOctets = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInOctets").Value);
-                                    }
-                                    if (sensor.ifOutOctets == 0 && item.Attribute("ifOutOctets") != null)
-                                    {
-                                        sensor.ifOutOctets = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutOctets").Value);
-                                    }
-                                    if (sensor.ifInDiscards == 0 && item.Attribute("ifInDiscards") != null)
-                                    {
-                                        sensor.ifInDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInDiscards").Value);
-                                    }
-                                    if (sensor.ifOutDiscards == 0 && item.Attribute("ifOutDiscards") != null)
-                                    {
-                                        sensor.ifOutDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutDiscards").Value);
-                                    }
-                                    if (sensor.ifHCInUcastPkts == 0 && item.Attribute("ifInUcastPkts") != null)
-                                    {
-                                        sensor.ifHCInUcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInUcastPkts").Value);
-                                    }
-                                    if (sensor.ifHCOutUcastPkts == 0 && item.Attribute("ifOutUcastPkts") != null)
-                                    {
-                                        sensor.ifHCOutUcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutUcastPkts").Value);
-                                    }
+                                    sensor.ifIndex = Common.Tools.CommonUtils.ObjectToInt32(item.Attribute("ifIndex").Value);
+                                    sensors.Add(sensor);
+                                }
+                                // Filled only while still 0, so an ifXTable value wins. A real
+                                // 0 reported by ifXTable is also replaced by the 32-bit value.
+                                if (sensor.ifInOctets == 0 && item.Attribute("ifInOctets") != null)
+                                {
+                                    sensor.ifInOctets = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInOctets").Value);
+                                }
+                                if (sensor.ifOutOctets == 0 && item.Attribute("ifOutOctets") != null)
+                                {
+                                    sensor.ifOutOctets = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutOctets").Value);
+                                }
+                                if (sensor.ifInDiscards == 0 && item.Attribute("ifInDiscards") != null)
+                                {
+                                    sensor.ifInDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInDiscards").Value);
+                                }
+                                if (sensor.ifOutDiscards == 0 && item.Attribute("ifOutDiscards") != null)
+                                {
+                                    sensor.ifOutDiscards = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutDiscards").Value);
+                                }
+                                if (sensor.ifHCInUcastPkts == 0 && item.Attribute("ifInUcastPkts") != null)
+                                {
+                                    sensor.ifHCInUcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifInUcastPkts").Value);
+                                }
+                                if (sensor.ifHCOutUcastPkts == 0 && item.Attribute("ifOutUcastPkts") != null)
+                                {
+                                    sensor.ifHCOutUcastPkts = Common.Tools.CommonUtils.ObjectToDouble(item.Attribute("ifOutUcastPkts").Value);
                                 }
                             }
                         }

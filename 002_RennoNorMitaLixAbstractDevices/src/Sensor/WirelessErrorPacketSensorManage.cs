@@ -74,23 +74,17 @@ namespace RennoNor.MitaLix.AbstractDevices.Sensor
                                 transmitted = CommonUtils.ObjectToInt32(item.Attribute("TxErrors").Value);
                             }
 
-                            // An item with a MAC replaces the running totals with its own values
-                            // instead of adding them, so the final totals start from the last
-                            // MAC-bearing item. Example: items (Tx 3), (Tx 5, MAC), (Tx 2) give
-                            // Transmitted 7.
+                            // Every item adds to the totals; an item with a MAC also keys the
+                            // sensor under that MAC. Example: items (Tx 3), (Tx 5, MAC), (Tx 2) give
+                            // Transmitted 10.
                             if (item.Attribute("wsManagedAPMacAddress") != null)
                             {
                                 // A duplicate MAC throws from Hashtable.Add and makes the whole
                                 // result null.
                                 result.Add(item.Attribute("wsManagedAPMacAddress").Value, sensor);
-                                transmittedTotal = transmitted;
-                                receivedTotal = received;
                             }
-                            else
-                            {
-                                transmittedTotal = transmittedTotal + transmitted;
-                                receivedTotal = receivedTotal + received;
-                            }
+                            transmittedTotal = transmittedTotal + transmitted;
+                            receivedTotal = receivedTotal + received;
                         }
                         sensor.Transmitted = transmittedTotal;
                         sensor.Received = receivedTotal;
