@@ -308,7 +308,7 @@ namespace RennoNor.MitaLix.CoreServerData
         /// 获取最近一天半小时汇聚数据
         /// </summary>
         /// <returns></returns>
-        public static List<Sensor> GetLatelyOneDayHalfHourMerge(string devId, SensorType sensorType)
+        public static List<Sensor> GetLatelyOneDayHalfHourMerge(string devId, SensorType sensorType, string sensorId = "")
         {
             List<Sensor> sensors = new List<Sensor>();
             // The same precondition applies as in SearchMergeData: the sensor type must have a
@@ -318,9 +318,9 @@ namespace RennoNor.MitaLix.CoreServerData
             if (method != null && !string.IsNullOrEmpty(devId))
             {
                 DateTime now = DateTime.Now;
-                // This uses the four-argument form: a window of the last 24 hours up to now at
-                // half-hour granularity. For example, if it is called at 10:00, the range is 10:00
-                // yesterday to 10:00 today.
+                // A window of the last 24 hours up to now at half-hour granularity. For example, if
+                // it is called at 10:00, the range is 10:00 yesterday to 10:00 today. The custom
+                // HTTP/SNMP merge takes the sensor id before the merge type, as in SearchMergeData.
                 object[] param = new object[] 
                 { 
                     now.AddDays(-1), 
@@ -328,6 +328,10 @@ namespace RennoNor.MitaLix.CoreServerData
                     devId, 
                     MergeType.Half
                 };
+                if (sensorType == SensorType.Sensor_SNMP || sensorType == SensorType.Sensor_HTTP)
+                {
+                    param = new object[] { now.AddDays(-1), now, devId, sensorId, MergeType.Half };
+                }
                 object result = method.Invoke(null, param);
                 if (result != null)
                 {

@@ -143,14 +143,14 @@ namespace RennoNor.MitaLix.CoreServerData
 
 
         /// <summary>
-        /// Selects by IsBuiltIn, not by IsStatistic.
+        /// The sensor types flagged isStatistics in the sensor definitions.
         /// </summary>
         public static List<SensorType> GetStatisticSensor()
         {
             List<SensorType> sensorTypeEntity = new List<SensorType>();
             foreach (SensorType item in sensorDic[culture].Keys)
             {
-                if (sensorDic[culture][item].IsBuiltIn)
+                if (sensorDic[culture][item].IsStatistic)
                 {
                     sensorTypeEntity.Add(item);
                 }

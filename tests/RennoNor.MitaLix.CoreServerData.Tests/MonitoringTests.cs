@@ -51,6 +51,17 @@ namespace RennoNor.MitaLix.CoreServerData.Tests
         }
 
         [Fact]
+        public void CustomSensorHalfHourMergesOfTheLastDayAreReadPerSensor()
+        {
+            string devId = Store.NewId();
+            DataBaseConfig.DataBase.GetCollection<CustomSensorMerge>("Snr_Custom_HalfHour").Insert(
+                new CustomSensorMerge { DevId = devId, SensorId = "s1", ExecTime = DateTime.Now.AddHours(-1), MergeMode = MergeType.Half, CustomSensorAvg = 7 });
+
+            var merged = Assert.IsType<CustomSensorMerge>(Assert.Single(SensorEntityAccess.GetLatelyOneDayHalfHourMerge(devId, SensorType.Sensor_SNMP, "s1")));
+            Assert.Equal(7, merged.CustomSensorAvg);
+        }
+
+        [Fact]
         public void TopNDevicesAreRankedByTheirHighestAverageResponseTime()
         {
             DateTime day = new DateTime(2019, 6, 3);
@@ -134,6 +145,8 @@ namespace RennoNor.MitaLix.CoreServerData.Tests
             Assert.Equal("ms", ResAccess.GetSensorUnit(SensorType.Sensor_Ping));
             Assert.Equal("响应时间", ResAccess.GetSensorName(SensorType.Sensor_Ping, "zh-cn"));
             Assert.Contains(SensorType.Sensor_SNMP, ResAccess.GetCustomBuiltList(true));
+            Assert.Equal(Enum.GetValues(typeof(SensorType)).Cast<SensorType>().Where(t => ResAccess.SensorIsStatistic(t) == true).OrderBy(t => t),
+                ResAccess.GetStatisticSensor().OrderBy(t => t));
             // Every type but Null has its name and description in every culture (Sensor settings lists them all).
             Assert.All(new[] { "en-us", "zh-cn", "zh-tw" }, culture => Assert.All(Enum.GetValues(typeof(SensorType)).Cast<SensorType>().Skip(1),
                 type => Assert.False(string.IsNullOrEmpty(ResAccess.GetSensorName(type, culture)) || string.IsNullOrEmpty(ResAccess.GetDescription(type, culture)), type + " " + culture)));
