@@ -705,6 +705,9 @@ async function users(page) {
     user = await context.newPage();
     await logIn(user, 'e2e-user2', 'pass-2');
     check('a changed password logs in and the old one does not', saved === text('Global_SaveMsg') && oldRefused && !/UserLogin\.aspx/i.test(user.url()), saved + ' ' + user.url());
+    const passCheck = async pwd => (await (await page.request.post(base + '/Web/Systems/UserHandler.ashx',
+        { form: { method: 'ckPass', fieldId: 'TxtOldPwd', fieldValue: pwd, accountId: account._id } })).json()).jsonValidateReturn[2];
+    check('the password check passes the current password only', await passCheck('pass-2') === 'true' && await passCheck('pass-1') === '');
     await context.close();
 
     await page.goto(base + '/Web/Systems/License.aspx');
@@ -1130,6 +1133,13 @@ async function monitorPages(page) {
     await Promise.all([page.waitForNavigation(), page.click('[id$=SearchCtrlSyslog_LbtnSearch]')]);
     rows = await rowsOf('[id$=GridSyslog]');
     check('a keyword narrows the syslog entries', rows.length === 2 && rows.every(cells => /#2$/.test(cells[4])), JSON.stringify(rows));
+    await page.click('.listBar a:has-text("' + text('Global_AdvancedSearch') + '")');
+    await page.fill('[id$=SyslogCtrl_TxtFTime]', 'not-a-date');
+    await page.fill('[id$=SyslogCtrl_TxtTTime]', '2030-01-01');
+    await Promise.all([page.waitForNavigation(), page.click('[id$=SyslogCtrl_LbtnSearch]')]);
+    rows = await rowsOf('[id$=GridSyslog]');
+    check('an unreadable date leaves the time out of the syslog\'s advanced search', rows.filter(cells => /^e2e-syslog/.test(cells[4])).length === 4,
+        page.url() + ' ' + JSON.stringify(rows.slice(0, 5)));
 
     // InterfaceView: a port found by a connected MAC, its VLAN and MAC pop-ups.
     await page.goto(base + '/Web/Monitor/InterfaceView.aspx');

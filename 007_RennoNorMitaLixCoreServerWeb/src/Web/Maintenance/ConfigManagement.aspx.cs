@@ -126,14 +126,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                     if (isSearch)
                     {
                         List<SearchCondition> conditions = new List<SearchCondition>();
-                        // The time filter applies only when both bounds are filled; a single bound
-                        // is ignored. DateTime.Parse throws on text it cannot parse.
-                        if (!string.IsNullOrEmpty(TxtFTime.Text) && !string.IsNullOrEmpty(TxtTTime.Text))
+                        // The time filter applies only when both bounds are readable dates; a
+                        // single bound, or one that cannot be read, is ignored.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition startTime = new SearchCondition()
                             {
                                 PropertyName = "ExecTime",
-                                PropertyValue = DateTime.Parse(TxtFTime.Text),
+                                PropertyValue = fromTime,
                                 Operator = OperatorType.GreaterThanOrEqual
                             };
                             SearchCondition endTime = new SearchCondition()

@@ -182,11 +182,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                             type.PropertyValue = ddlFileType.SelectedValue;
                             conditions.Add(type);
                         }
-                        if (!string.IsNullOrEmpty(TxtFTime.Text) && !string.IsNullOrEmpty(TxtTTime.Text))
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition timeS = new SearchCondition();
                             timeS.PropertyName = "CreateTime";
-                            timeS.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            timeS.PropertyValue = fromTime;
                             timeS.Operator = OperatorType.GreaterThanOrEqual;
                             conditions.Add(timeS);
                             SearchCondition timeE = new SearchCondition();

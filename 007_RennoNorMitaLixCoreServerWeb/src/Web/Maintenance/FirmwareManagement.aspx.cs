@@ -86,14 +86,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Maintenance
                     if (advExactSearch)
                     {
                         List<SearchCondition> conditionList = new List<SearchCondition>();
-                        // A time range is added only when both ends are given; one end alone is
-                        // ignored. DateTime.Parse uses the culture set in InitializeCulture and
-                        // throws on unreadable text.
-                        if (!string.IsNullOrEmpty(TxtFTime.Text) && !string.IsNullOrEmpty(TxtTTime.Text))
+                        // A time range is added only when both ends are given; one end alone, or
+                        // an unreadable one, is ignored. The dates are read in the culture set in
+                        // InitializeCulture.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition sc = new SearchCondition();
                             sc.PropertyName = "ExecTime";
-                            sc.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            sc.PropertyValue = fromTime;
                             sc.Operator = OperatorType.GreaterThanOrEqual;
 
                             SearchCondition sc2 = new SearchCondition();

@@ -312,16 +312,16 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                             slist.Add(seEvt);
                         }
                         #region Date Time
-                        // The time range is added only when both ends are given. A single filled
-                        // box is ignored.
-                        if (!string.IsNullOrEmpty(TxtFTime.Text) && !string.IsNullOrEmpty(TxtTTime.Text))
+                        // The time range is added only when both ends are given as readable
+                        // dates. A single filled box, or an unreadable one, is ignored.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition seFtime = new SearchCondition();
                             seFtime.PropertyName = "SensorTime";
                             // The start is parsed with DateTime.Parse under the current culture,
                             // while the end goes through FormatDate. The two boxes are not read
                             // the same way.
-                            seFtime.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            seFtime.PropertyValue = fromTime;
                             seFtime.Operator = OperatorType.GreaterThanOrEqual;
                             slist.Add(seFtime);
                             SearchCondition seTtime = new SearchCondition();

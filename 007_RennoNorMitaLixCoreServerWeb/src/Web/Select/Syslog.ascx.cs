@@ -118,13 +118,13 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     if (isAdvSearch) // 点击精确查询按钮
                     {
                         List<SearchCondition> conditions = new List<SearchCondition>();
-                        // The time range is added only when both bounds are filled; one bound
-                        // alone is ignored. DateTime.Parse throws on text it cannot read.
-                        if (!string.IsNullOrEmpty(TxtFTime.Text) && !string.IsNullOrEmpty(TxtTTime.Text))
+                        // The time range is added only when both bounds are filled with readable
+                        // dates; one bound alone, or one that cannot be read, is ignored.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition fromDateCondition = new SearchCondition();
                             fromDateCondition.PropertyName = "ExcTime";
-                            fromDateCondition.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            fromDateCondition.PropertyValue = fromTime;
                             fromDateCondition.Operator = OperatorType.GreaterThanOrEqual;
 
                             SearchCondition toDateCondition = new SearchCondition();

@@ -326,16 +326,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     {
                         List<SearchCondition> exacts = new List<SearchCondition>();
 
-                        // The time range is applied only when both bounds are filled in; a single
-                        // bound is ignored. DateTime.Parse throws a FormatException on text it
-                        // cannot read.
-                        if (!string.IsNullOrEmpty(TxtFTime.Text)
-                            &&!string.IsNullOrEmpty(TxtTTime.Text))
+                        // The time range is applied only when both bounds hold readable dates; a
+                        // single bound, or one that cannot be read, is ignored.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition ftime = new SearchCondition()
                             {
                                 PropertyName = "ExecTime",
-                                PropertyValue = DateTime.Parse(TxtFTime.Text),
+                                PropertyValue = fromTime,
                                 Operator = OperatorType.GreaterThanOrEqual
                             };
                             exacts.Add(ftime);

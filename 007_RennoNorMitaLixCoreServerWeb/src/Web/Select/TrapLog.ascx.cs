@@ -149,11 +149,11 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Select
                     if (isSearch)
                     {
                         List<SearchCondition> searchCondList = new List<SearchCondition>();
-                        if (!String.IsNullOrEmpty(TxtFTime.Text) && !String.IsNullOrEmpty(TxtTTime.Text))
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition searchCond = new SearchCondition();
                             searchCond.PropertyName = "ExcTime";
-                            searchCond.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            searchCond.PropertyValue = fromTime;
                             searchCond.Operator = OperatorType.GreaterThanOrEqual;
                             searchCondList.Add(searchCond);
 

@@ -115,14 +115,14 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
                     if (IsSearch)
                     {
                         List<SearchCondition> conditions = new List<SearchCondition>();
-                        // The time range is applied only when both ends are filled in; one end
-                        // alone is ignored. The start must parse as a DateTime, and the end goes
-                        // through FormatDate.
-                        if (!string.IsNullOrEmpty(this.TxtFTime.Text) && !string.IsNullOrEmpty(this.TxtTTime.Text))
+                        // The time range is applied only when both ends are readable dates; one
+                        // end alone, or an unreadable one, is ignored. The end goes through
+                        // FormatDate.
+                        if (CommonMethods.DateTimeParse(TxtFTime.Text, out DateTime fromTime) && CommonMethods.DateTimeParse(TxtTTime.Text, out _))
                         {
                             SearchCondition con = new SearchCondition();
                             con.PropertyName = "CreateTime";
-                            con.PropertyValue = DateTime.Parse(TxtFTime.Text);
+                            con.PropertyValue = fromTime;
                             con.Operator = OperatorType.GreaterThanOrEqual;
                             SearchCondition con1 = new SearchCondition();
                             con1.PropertyName = "CreateTime";

@@ -261,7 +261,7 @@ namespace RennoNor.MitaLix.CoreServerWeb.Web.Systems
             {
                 var sb = new StringBuilder();
                 sb.Append("{");
-                sb.Append(string.Format("\"jsonValidateReturn\":[\"{0}\",\"{1}\",\"{2}\"]", fieldId, string.Empty, this.client.DoesAccountPassRight(fieldValue,accountId) ? string.Empty : "true"));
+                sb.Append(string.Format("\"jsonValidateReturn\":[\"{0}\",\"{1}\",\"{2}\"]", fieldId, string.Empty, this.client.DoesAccountPassRight(fieldValue,accountId) ? "true" : string.Empty));
 
                 sb.Append("}");
                 return sb.ToString();
