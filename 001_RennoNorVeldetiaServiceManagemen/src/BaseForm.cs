@@ -217,13 +217,13 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             }
             catch (Exception ex)
             {
-                tb.AppendText(string.Format("[{0}] {1}\n", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), ex.Message));
-                tb.AppendText(string.Format("[{1}] Try to kill {0} service process\n", scDisplayName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{0}] {1}\n", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), ex.Message)));
+                ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Try to kill {0} service process\n", scDisplayName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                 // Reached when the stop failed or timed out. The result is true only if a matching
                 // process was found and killed.
                 if (KillProcess(process))
                 {
-                    tb.AppendText(string.Format("[{0}] kill process successfully\n", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                    ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{0}] kill process successfully\n", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                     return true;
                 }
                 else
@@ -245,7 +245,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             {
                 if (sc != null)
                 {
-                    tb.AppendText(string.Format("[{1}] Stop {0} service\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                    ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Stop {0} service\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                     // 服务运行中时  服务未进入停止或停止挂起阶段 等待服务完全停止 
                     if (!sc.Status.Equals(ServiceControllerStatus.Stopped) && !sc.Status.Equals(ServiceControllerStatus.StopPending))
                     {
@@ -258,7 +258,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         bool isExit = false;
                         string processName = GetProcessName(process);
                         Diagnose.Singleton.WriteMsg(string.Format("Check {0} service process running state\n", scName, processName), DiagnoseGrade.Full, true, true);
-                        tb.AppendText(string.Format("[{1}] Check the {0} service process status\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                        ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Check the {0} service process status\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                         // Up to 60 checks one second apart, so a lingering process gets about a
                         // minute to exit after the service reports Stopped. Only then is it
                         // killed. isExit is captured by the task and read only after Wait returns.
@@ -283,14 +283,14 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         if (!isExit)
                         {
                             Diagnose.Singleton.WriteMsg(string.Format("Try to kill {0} service {1} process.", scName, processName), DiagnoseGrade.Full, true, true);
-                            tb.AppendText(string.Format("[{1}] Try to kill {0} service process.", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                            ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Try to kill {0} service process.", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                             KillProcess(process);
                         }
                     }
                     // ServiceController caches its status, so Refresh makes later Status reads
                     // reflect the real state.
                     sc.Refresh();
-                    tb.AppendText(string.Format("[{1}] Stop {0} service successfully\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                    ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Stop {0} service successfully\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                 }
             }
             catch (Exception ex)
@@ -314,7 +314,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             {
                 if (sc != null)
                 {
-                    tb.AppendText(string.Format("[{1}] Start {0} service\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                    ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Start {0} service\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                     // Only a stopped or stopping service is started. One in any other state is
                     // left as is and still reported as started. A 60-second timeout is rethrown as
                     // a plain Exception.
@@ -324,7 +324,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         sc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(60));
                     }
                     sc.Refresh();
-                    tb.AppendText(string.Format("[{1}] Start {0} service successfully\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
+                    ControlInvoker.Invoke(this, () => tb.AppendText(string.Format("[{1}] Start {0} service successfully\n", scName, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"))));
                 }
             }
             catch (Exception ex)

@@ -117,11 +117,12 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                         smtConfig.Singleton.Mongorestore_Path = File.Exists(Path.Combine(dbInstallPath, restoreFileName)) ? dbInstallPath: string.Empty;
                     }
                  
-                    // Takes the text after the 9-character "--logpath" switch. The next line then
-                    // cuts it at the following "--" option. For example, "...mongod.exe --logpath
-                    // C:\data\log\mongod.log --install" gives C:\data\log\mongod.log.
-                    var logFilePath = cmd.Substring(cmd.IndexOf("--logpath") + 9, cmd.Length - cmd.IndexOf("--logpath") - 9).Trim();
-                    logFilePath = logFilePath.Substring(0, logFilePath.IndexOf("--")).Trim();
+                    // Takes the text after the 9-character "--logpath" switch, if there is one. The
+                    // next line then cuts it at the following "--" option, if any. For example,
+                    // "...mongod.exe --logpath C:\data\log\mongod.log --install" gives
+                    // C:\data\log\mongod.log.
+                    var logFilePath = cmd.IndexOf("--logpath") < 0 ? string.Empty : cmd.Substring(cmd.IndexOf("--logpath") + 9, cmd.Length - cmd.IndexOf("--logpath") - 9).Trim();
+                    logFilePath = logFilePath.IndexOf("--") < 0 ? logFilePath : logFilePath.Substring(0, logFilePath.IndexOf("--")).Trim();
                     if (string.IsNullOrEmpty(logFilePath) == false)
                     {
                         var logFileFolder = Path.GetDirectoryName(logFilePath);
@@ -397,10 +398,14 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             Restore_Stop_Flag = false;
             Task.Factory.StartNew(() =>
             {
-                richTextBox1.Clear();
-                this.btnRestoreExecute.Enabled = false;
-                this.btnRestoreAbort.Enabled = true;
-                lblRestore.Text = "Ready to stop services";
+                // The body runs on a pool thread, so the controls are written on the UI thread.
+                ControlInvoker.Invoke(this, () =>
+                {
+                    richTextBox1.Clear();
+                    this.btnRestoreExecute.Enabled = false;
+                    this.btnRestoreAbort.Enabled = true;
+                    lblRestore.Text = "Ready to stop services";
+                });
                 if (AutoStopService(ServiceManage.Singleton.CoreService, richTextBox1, MonitorType.Core) == false)
                 {
                     if (MessageBox.Show("Failed to stop service. Do you want to continue this task?", "Service", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -420,8 +425,11 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 }
                 if (Restore_Stop_Flag == false)
                 {
-                    lblRestore.Text = "Executing";
-                    richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Start the database restore task"}\n");
+                    ControlInvoker.Invoke(this, () =>
+                    {
+                        lblRestore.Text = "Executing";
+                        richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Start the database restore task"}\n");
+                    });
                     // Gives the stopped services a moment before mongorestore starts touching the
                     // database.
                     Thread.Sleep(1000);
@@ -431,17 +439,23 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                 {
                     AutoStartService(ServiceManage.Singleton.CoreService, richTextBox1);
                     AutoStartService(ServiceManage.Singleton.LicenseAgentService, richTextBox1);
-                    richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Task has been completed."}");
+                    ControlInvoker.Invoke(this, () => richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Task has been completed."}"));
                     MessageBox.Show("Task has been completed.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 if (Restore_Stop_Flag == true)
                 {
-                    lblRestore.Text = "Cancelled";
-                    richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Task has been cancelled."}");
+                    ControlInvoker.Invoke(this, () =>
+                    {
+                        lblRestore.Text = "Cancelled";
+                        richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Task has been cancelled."}");
+                    });
                     MessageBox.Show("Task has been cancelled.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                this.btnRestoreAbort.Enabled = false;
-                this.btnRestoreExecute.Enabled = true;
+                ControlInvoker.Invoke(this, () =>
+                {
+                    this.btnRestoreAbort.Enabled = false;
+                    this.btnRestoreExecute.Enabled = true;
+                });
             });
         }
 
@@ -487,7 +501,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             }
             catch (Exception ex)
             {
-                this.richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] Exception: {ex.Message}\n");
+                ControlInvoker.Invoke(this, () => this.richTextBox1.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] Exception: {ex.Message}\n"));
             }
             finally
             {
@@ -503,7 +517,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
             DateTime afterDT = DateTime.Now;
             TimeSpan ts = afterDT.Subtract(beforDT);
-            this.lblRestore.Text = $"Execution time: {ts.TotalMilliseconds:0}ms";
+            ControlInvoker.Invoke(this, () => this.lblRestore.Text = $"Execution time: {ts.TotalMilliseconds:0}ms");
 
             Diagnose.Singleton.WriteMsg($"MongoDB Restore and datetime {ts.TotalMilliseconds:0}ms.", DiagnoseGrade.Normal, true, true);
         }
@@ -645,7 +659,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
 
         /// <summary>
-        /// Waits for mongodump to exit and then reads both streams in full. The output for each
+        /// Reads both streams in full while mongodump runs (standard output in the background, so
+        /// neither pipe can fill and stall it), then waits for it to exit. The output for each
         /// collection appears only after that collection is finished.
         /// </summary>
         private void ImmediateBackup(string args)
@@ -661,11 +676,12 @@ namespace RennoNor.Veldetia.ServiceManagementTool
             pro.StartInfo.CreateNoWindow = true;
             pro.EnableRaisingEvents = true;
             pro.Start();
-            pro.WaitForExit();
             StreamReader stderrReader = pro.StandardError;
             StreamReader stdoutReader = pro.StandardOutput;
+            var stdoutRead = stdoutReader.ReadToEndAsync();
             string stderrText = stderrReader.ReadToEnd();
-            string stdoutText = stdoutReader.ReadToEnd();
+            string stdoutText = stdoutRead.Result;
+            pro.WaitForExit();
             stderrReader.Close();
             stderrReader.Dispose();
             stdoutReader.Close();
@@ -693,7 +709,7 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         /// </summary>
         private void bgw_backup_DoWork(object sender, DoWorkEventArgs e)
         {
-            lblIMExcuteTime.Text = "Ready to stop services";
+            ControlInvoker.Invoke(this, () => lblIMExcuteTime.Text = "Ready to stop services");
             if (AutoStopService(ServiceManage.Singleton.CoreService, richTextBox2, MonitorType.Core) == false)
             {
                 if (!(MessageBox.Show("Failed to stop service. Do you want to continue this task?", "Service", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes))
@@ -708,8 +724,11 @@ namespace RennoNor.Veldetia.ServiceManagementTool
                     return;
                 }
             }
-            lblIMExcuteTime.Text = "Executing";
-            richTextBox2.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Start the database backup task"}\n");
+            ControlInvoker.Invoke(this, () =>
+            {
+                lblIMExcuteTime.Text = "Executing";
+                richTextBox2.AppendText($"[{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")}] {"Start the database backup task"}\n");
+            });
             beforDT = DateTime.Now;
             if (backup_collections != null && backup_collections.Any())
             {

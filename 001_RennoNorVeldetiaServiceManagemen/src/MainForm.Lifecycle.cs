@@ -56,8 +56,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool
 
             InitializeComponent();
             this.Icon = Resources.D_View;
-            // The monitor timer and the backup worker update controls from non-UI threads;
-            // turning this off stops WinForms from throwing on those calls.
+            // The monitor timer updates controls from a non-UI thread; turning this off stops
+            // WinForms from throwing on those calls.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.panelServiceLoading.Dock = DockStyle.Fill;

@@ -20,9 +20,6 @@ namespace RennoNor.Veldetia.ServiceManagementTool
         {
             InitializeComponent();
             this.Icon = Properties.Resources.D_View;
-            // Turns off the cross-thread check, so ServiceControlProcess can update lblServiceName
-            // from the worker thread.
-            CheckForIllegalCrossThreadCalls = false;
             StartPosition = FormStartPosition.CenterParent;
             services = new Dictionary<ServiceController, MonitorType>();
         }

@@ -198,6 +198,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool.Tests
             using (var form = new MainForm())
             using (new Answer("OK"))
             {
+                // The form's window, as the tool has it shown: the restore writes its controls on that window's thread.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
                 Private.Call(form, "Restore_Init");
                 Control<TextBox>(form, "tbRestorePath").Text = folder;
                 Private.Call(form, "btnRestoreExecute_Click", null, EventArgs.Empty);
@@ -233,6 +235,8 @@ namespace RennoNor.Veldetia.ServiceManagementTool.Tests
             using (var form = new MainForm())
             using (new Answer("OK"))
             {
+                // The form's window, as the tool has it shown: the restore writes its controls on that window's thread.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
                 Private.Call(form, "Restore_Init");
                 Control<TextBox>(form, "tbRestorePath").Text = folder;
                 Private.Call(form, "btnRestoreExecute_Click", null, EventArgs.Empty);
