@@ -6,9 +6,8 @@ using RennoNor.MitaLix.Common;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
-    public class BakScript
+    public partial class BakScript
     {
-        public string _id { get; set; }
         public string devId { get; set; }
         public string name { get; set; }
         //0 : startUp 1 : running
@@ -42,5 +41,12 @@ namespace RennoNor.MitaLix.CoreServerData
         public string TaskSource { get; set; }
 
         public BakFileStatus bakFileResult { get; set; }
+    }
+
+    /// <summary>
+    /// The state of a backup's file.
+    /// </summary>
+    public enum BakFileStatus
+    {
     }
 }

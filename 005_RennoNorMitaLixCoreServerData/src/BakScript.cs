@@ -6,7 +6,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// Script content being executed on remote side
     /// </summary>
     [DataContract]
-    public class BakScript
+    public partial class BakScript
     {
         /// <summary>
         /// Document key, stored under the same _id naming as the other stored types.

@@ -8,13 +8,8 @@ namespace RennoNor.MitaLix.CoreServerData
     /// <summary>
     /// One monitoring snapshot per device; lists may be null when nothing was gathered.
     /// </summary>
-    public class DeviceMonitor
+    public partial class DeviceMonitor
     {
-        public string _id { get; set; }
-        /// <summary>
-        /// 设备id
-        /// </summary>
-        public string DevId { get; set; }
         /// <summary>
         /// 设备基本状态
         /// </summary>
@@ -55,11 +50,6 @@ namespace RennoNor.MitaLix.CoreServerData
         /// </summary>
         [BsonDateTimeOptions(Kind = DateTimeKind.Local)]
         public DateTime RealAccessTime { get; set; }
-
-        /// <summary>
-        /// MAC地址
-        /// </summary>
-        public string PBSN { get; set; }
     }
 
     /// <summary>

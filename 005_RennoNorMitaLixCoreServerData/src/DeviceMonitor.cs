@@ -6,7 +6,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// <summary>
     /// 监控 - 设备
     /// </summary>
-    public class DeviceMonitor
+    public partial class DeviceMonitor
     {
         public string _id { set; get; }
 

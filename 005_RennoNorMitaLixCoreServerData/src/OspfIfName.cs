@@ -8,7 +8,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// OspfIfName 实体类
     /// </summary>
     [DataContract]
-    public class OspfIfName
+    public partial class OspfIfName
     {
         /// <summary>
         /// Document key; the other fields tie one interface address to its ifIndex and ifName for

@@ -125,14 +125,11 @@ namespace RennoNor.MitaLix.CoreServerData
             MongoDBOP.DBRemove(dataCollection, Query.EQ("pbsn", pbsn), isAsync ? WriteConcern.Unacknowledged : WriteConcern.Acknowledged);
         }
     }
-#if OSPF_OLD_COPIES // older copies of OspfNbrSensor and OspfIfName; the ones built are in OspfNbrSensor.cs and OspfIfName.cs
     /// <summary>
     /// OSPF邻居状态
     /// </summary>
-    public class OspfNbrSensor
+    public partial class OspfNbrSensor
     {
-        public string _id { get; set; }
-        public string DevId { get; set; }
         /// <summary>
         /// Held as a 64-bit value, so a checksum read as an unsigned 32-bit number fits without
         /// going negative.
@@ -145,9 +142,8 @@ namespace RennoNor.MitaLix.CoreServerData
     /// <summary>
     /// OSPF接口名称
     /// </summary>
-    public class OspfIfName
+    public partial class OspfIfName
     {
-        public string _id { get; set; }
         public string DevId { get; set; }
         public int IfIndex { get; set; }
         /// <summary>
@@ -158,5 +154,4 @@ namespace RennoNor.MitaLix.CoreServerData
         public string Name { get; set; }
 
     }
-#endif
 }

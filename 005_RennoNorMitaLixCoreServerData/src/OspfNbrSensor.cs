@@ -8,7 +8,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// OSPF 端小区配置 监视实体类
     /// </summary>
     [DataContract]
-    public class OspfNbrSensor : Sensor
+    public partial class OspfNbrSensor : Sensor
     {
         
         /// <summary>

@@ -6,9 +6,8 @@ namespace RennoNor.MitaLix.CoreServerData
 {
     [BsonIgnoreExtraElements]
     [Obsolete]
-    public class SyslogUsrGrpRelation
+    public partial class SyslogUsrGrpRelation
     {
-        public string _id { set; get; }
         /// <summary>
         /// 日志来源
         /// </summary>

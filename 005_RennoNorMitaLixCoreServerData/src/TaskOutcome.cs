@@ -7,14 +7,15 @@ using System.Runtime.Serialization;
 
 namespace RennoNor.MitaLix.CoreServerData
 {
-    [DataContract]
-    public class TaskOutcome
+    public partial class TaskOutcome
     {
-        [DataMember]
-        public string _id { set; get; }
-        public TaskKind Kind { set; get; }
-        public string TaskId { set; get; }
-        public int ScheduleTick { set; get; }
         public TaskOutcomeData Data { get; set; }
+    }
+
+    /// <summary>
+    /// The data an outcome carries with it.
+    /// </summary>
+    public class TaskOutcomeData
+    {
     }
 }

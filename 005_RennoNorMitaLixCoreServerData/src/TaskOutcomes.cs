@@ -11,7 +11,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// 也可统计某个任务的情况
     /// </summary>
     [DataContract]
-    public class TaskOutcome
+    public partial class TaskOutcome
     {
         /// <summary>
         /// 结果Id

@@ -7,7 +7,7 @@ namespace RennoNor.MitaLix.CoreServerData
     /// Links a log record to a device by their ids.
     /// </summary>
     [DataContract]
-    public class SyslogUsrGrpRelation
+    public partial class SyslogUsrGrpRelation
     {
         [DataMember]
         public string _id { get; set; }
