@@ -534,6 +534,12 @@ async function customDashboards(page) {
     const added = await widget.locator('.wdgDev', { hasText: 'e2e-cus-dev' }).waitFor({ timeout: 15000 }).then(() => true, () => false);
     check('a ping widget for one device is added to the board', added,
         await page.textContent('.cusDashboard').catch(() => ''));
+    const entry = page.locator('#dashList a', { hasText: 'e2e-board' });
+    await entry.dispatchEvent('click');
+    await entry.dispatchEvent('click');
+    await widget.first().waitFor({ timeout: 15000 }).catch(() => {});
+    await page.waitForTimeout(2000);
+    check('the board chosen twice in a row shows its widget once', await widget.count() === 1, String(await widget.count()));
 
     await widget.locator('.wdgRename').click();
     await widget.locator('.wdgNameText').fill('e2e-ping-2');

@@ -304,6 +304,7 @@ $(function () {
 var cusHandler = dashHandler + 'CustomizedDash.ashx';
 var orgWidgetName = '';
 var cusBoards = [];
+var cusShown = 0; // the latest showDash: an answer to an earlier one is dropped
 // A widget's data by its kind: the handler's method and the sensor its cycle is read from.
 var cusKinds = {
     Ping: ['GetPingData', 'Sensor_Ping'], CPU: ['GetCpuData', 'Sensor_CPULoadPercent'], Memory: ['GetMemoryData', 'Sensor_MemoryFreeReal'],
@@ -411,6 +412,7 @@ function searchDash(clear) {
 }
 
 function showDash(id) {
+    var shown = ++cusShown;
     var board = $.grep(cusBoards, function (b) { return b.dashId === id; })[0];
     sessionStorage.setItem('cusDashId', board ? id : '');
     $('#noBoard').toggleClass('Hidden', !!board);
@@ -424,6 +426,9 @@ function showDash(id) {
     $('#boardName').text(board.dashName);
     $('[id$=LabelShowPVDesc]').text(board.dashDesc);
     cusCall('GetWidgets', { dashId: id }, function (text) {
+        if (shown !== cusShown) {
+            return;
+        }
         var widgets = cusParse(text);
         widgets = $.isArray(widgets) ? widgets : [];
         $('#noWidget').toggleClass('Hidden', widgets.length > 0);
